@@ -1,0 +1,6 @@
+/// <summary>
+/// Static class, so it can be neither instantiated nor inherited.
+/// </summary>
+internal static class Point3dUtils
+{
+}

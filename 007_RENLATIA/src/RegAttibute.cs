@@ -1,0 +1,36 @@
+using System;
+
+internal class RegAttibute : Attribute
+{
+    private string[] arr;
+
+    private bool _IsSectionValid;
+
+    private int _index;
+
+    /// <summary>
+    /// Public read of the flag; the overload that writes it is private.
+    /// </summary>
+    public bool IsSectionValid()
+    {
+        return _IsSectionValid;
+    }
+
+    private void IsSectionValid(bool p_obj)
+    {
+        _IsSectionValid = p_obj;
+    }
+
+    public int Index()
+    {
+        return _index;
+    }
+
+    /// <summary>
+    /// Private, so outside code can only read Index().
+    /// </summary>
+    private void SetValue(int value)
+    {
+        _index = value;
+    }
+}

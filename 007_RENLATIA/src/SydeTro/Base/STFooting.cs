@@ -1,0 +1,60 @@
+using System.Xml.Serialization;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Material;
+using RENLATIA.SydeTro.Project;
+using RENLATIA.SydeTro.Section;
+
+namespace RENLATIA.SydeTro.Base
+{
+	/// <summary>
+	/// Footing that stores its owner by SID and its section both by name and as an object.
+	/// </summary>
+	public class STFooting : STModelWithPoint, ISectionElement
+	{
+		private string _OwnerSID;
+
+		private string _SectionName;
+
+		private MaterialBase _Materialc;
+
+		private SectionBase _Section;
+
+		public override Category Category { get; }
+
+		public MaterialBase Material
+		{
+			get { return this._Materialc; }
+			set { this._Materialc = value; }
+		}
+
+		public string OwnerSID
+		{
+			get { return this._OwnerSID; }
+			set { this._OwnerSID = value; }
+		}
+
+		/// <summary>
+		/// Getter-only with no initializer, so it keeps its default; OwnerSID is the settable link.
+		/// </summary>
+		public STModelObject Owner { get; }
+
+		public string SectionName
+		{
+			get { return this._SectionName; }
+			set { this._SectionName = value; }
+		}
+
+		/// <summary>
+		/// Only SectionName is serialized; after loading, Section must be resolved again from the
+		/// name.
+		/// </summary>
+		[XmlIgnore]
+		[SoapIgnore]
+		public SectionBase Section
+		{
+			get { return this._Section; }
+			set { this._Section = value; }
+		}
+	}
+}

@@ -1,0 +1,1050 @@
+using RENLATIA.SydeTro.Rebar;
+using RENLATIA.SydeTro.Rebar.Outline;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ComponentModel;
+using RENLATIA.Interface.Rebar;
+
+namespace RENLATIA.SydeTro.Beam.Cross
+{
+    /// <summary>
+    /// 梁2维模型输出型钢筋对象
+    /// </summary>
+    [Serializable]
+    public class STBeamCCrossROut : BaseOutput
+    {
+        /// <summary>
+        /// 跨首梁面钢筋数据
+        /// </summary>
+        private OLayerCollection _topStart;
+
+        /// <summary>
+        /// 跨中梁面钢筋数据
+        /// </summary>
+        private OLayerCollection _topCenter;
+
+        /// <summary>
+        /// 跨尾梁面钢筋数据
+        /// </summary>
+        private OLayerCollection _topEnd;
+
+        /// <summary>
+        /// 梁底钢筋
+        /// </summary>
+        private OLayerCollection _bot;
+
+        /// <summary>
+        /// 腰筋数据
+        /// </summary>
+        private OLongitudinal _oWaist;
+
+        /// <summary>
+        /// 箍筋数据
+        /// </summary>        
+        private OHoop _oHoop;
+
+        /// <summary>
+        /// Crack widths for the top and bottom faces at span start, centre and end; they are copied
+        /// in CopyFrom and are part of the cache key.
+        /// </summary>
+        private double _wTopStart;
+
+        private double _wTopCenter;
+
+        private double _wTopEnd;
+
+        private double _wBotStart;
+
+        private double _wBotCenter;
+
+        private double _wBotEnd;
+
+        /// <summary>
+        /// 不是有效数据
+        /// </summary>
+        public override bool IsEmpty
+        {
+            get
+            {
+                // A missing or empty stirrup alone makes the result empty, whatever longitudinal
+                // bars exist.
+                bool flag = this.Hoop == null || this.Hoop.IsEmpty;
+                bool result;
+                if (flag)
+                {
+                    result = true;
+                }
+                else
+                {
+                    // Otherwise the result is empty only when every top position and the bottom
+                    // hold no bar with a positive count, and there is no waist bar; an
+                    // all-zero-count layer counts as no bars.
+                    result = ((this.Bot == null || this.Bot.Longitudinals.Count<OLongitudinal>(STBeamCCrossROut.HasBars) == 0) && (this.TopCenter == null || this.TopCenter.Longitudinals.Count<OLongitudinal>(STBeamCCrossROut.HasBars) == 0) && (this.TopEnd == null || this.TopEnd.Longitudinals.Count<OLongitudinal>(STBeamCCrossROut.HasBars) == 0) && (this.TopStart == null || this.TopStart.Longitudinals.Count<OLongitudinal>(STBeamCCrossROut.HasBars) == 0) && (this.TopStart == null || this.TopStart.Longitudinals.Count<OLongitudinal>(STBeamCCrossROut.HasBars) == 0) && this.Waist == null);
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 跨首梁面
+        /// </summary>
+        public OLayerCollection TopStart
+        {
+            get { return this._topStart; }
+            set { this._topStart = value; }
+        }
+
+        
+        [System.Xml.Serialization.XmlIgnore]
+        [System.Xml.Serialization.SoapIgnore]
+        public string TopStartString
+        {
+            // Throws when the start top layer is null; callers such as CopyFrom read this
+            // property.
+            get { return this._topStart.ToString(); }
+            set
+            {
+                // When parsing yields null, the layer is rebuilt from the bars already held, so
+                // the setter never leaves this field null.
+                this._topStart = OLayerCollection.Parse(value);
+                bool flag = this._topStart == null;
+                if (flag)
+                {
+                    this._topStart = this.CreateTopLayers();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 跨首梁面钢筋面积
+        /// </summary>
+        public double TopStartArea
+        {
+            get
+            {
+                bool flag = this.TopStart == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    // Only bars of type Normal add to the area; the start position sums each bar's
+                    // Area, while the centre and end positions compute it from diameter.
+                    result = this.TopStart.Longitudinals.Where((OLongitudinal t) => t.BarType == BarType.Normal).Sum((OLongitudinal t) => t.Area);
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 跨首梁面配筋率
+        /// </summary>
+        public double TopStartR
+        {
+            // The ratio is area over width times effective depth (H minus cover). Example: 942 mm²
+            // over 300 × (600 − 25) gives about 0.546 %. It is zero when the area is zero, but
+            // throws if the layer is null and the area is not zero cannot occur.
+            get { return (this.TopStartArea != 0.0) ? (this.TopStartArea / ((double)this.Bwidth * (double)(this.H - this.TopStart.Cover))) : 0.0; }
+        }
+
+        /// <summary>
+        /// 跨中梁面
+        /// </summary>
+        public OLayerCollection TopCenter
+        {
+            get { return this._topCenter; }
+            set { this._topCenter = value; }
+        }
+
+        /// <summary>
+        /// 字符串解析
+        /// </summary>
+        [System.Xml.Serialization.SoapIgnore]
+        [System.Xml.Serialization.XmlIgnore]
+        public string TopCenterString
+        {
+            get { return this._topCenter.ToString(); }
+            set
+            {
+                this._topCenter = OLayerCollection.Parse(value);
+                bool flag = this._topCenter == null;
+                if (flag)
+                {
+                    this._topCenter = this.CreateTopLayers();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 跨中梁面钢筋面积
+        /// </summary>
+        public double TopCenterArea
+        {
+            get
+            {
+                bool flag = this.TopCenter == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    // Area is count × legs × π × (d/2)². Example: 3 bars, 1 leg, d = 20 gives 3 ×
+                    // 314.16 ≈ 942.5 mm².
+                    result = this.TopCenter.Longitudinals.Where((OLongitudinal t) => t.BarType == BarType.Normal).Sum((OLongitudinal t) => t.Count * t.Legs * Math.PI * Math.Pow((double)t.Diameter / 2.0, 2.0));
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 跨中梁面配筋率
+        /// </summary>
+        public double TopCenterR
+        {
+            get { return (this.TopCenterArea != 0.0) ? (this.TopCenterArea / ((double)this.Bwidth * (double)(this.H - this.TopCenter.Cover))) : 0.0; }
+        }
+
+        /// <summary>
+        /// 跨尾梁面
+        /// </summary>
+        public OLayerCollection TopEnd
+        {
+            get { return this._topEnd; }
+            set { this._topEnd = value; }
+        }
+
+        /// <summary>
+        /// 字符串
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        [System.Xml.Serialization.SoapIgnore]
+        public string TopEndString
+        {
+            get { return this._topEnd.ToString(); }
+            set
+            {
+                this._topEnd = OLayerCollection.Parse(value);
+                bool flag = this._topEnd == null;
+                if (flag)
+                {
+                    this._topEnd = this.CreateTopLayers();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 跨尾梁面钢筋面积
+        /// </summary>
+        public double TopEndArea
+        {
+            get
+            {
+                bool flag = this.TopEnd == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.TopEnd.Longitudinals.Where((OLongitudinal t) => t.BarType == BarType.Normal).Sum((OLongitudinal t) => t.Count * t.Legs * Math.PI * Math.Pow((double)t.Diameter / 2.0, 2.0));
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 跨尾梁面配筋率
+        /// </summary>
+        public double TopEndR
+        {
+            get { return (this.TopEndArea != 0.0) ? (this.TopEndArea / ((double)this.Bwidth * (double)(this.H - this.TopEnd.Cover))) : 0.0; }
+        }
+
+        /// <summary>
+        /// 梁面顶筋
+        /// </summary>
+        public OLayerCollection TopOLong
+        {
+            // This getter has side effects: it merges the three top positions into one layer and
+            // writes that layer back to TopStart, TopCenter and TopEnd, so each read changes the
+            // object.
+            get
+            {
+                int num = 0;
+                int num2 = 0;
+                int num3 = 0;
+                // The three counters are filled by IsDoubleTopFirst and each one reduces the
+                // usable width by 25 below.
+                this.IsDoubleTopFirst(ref num, ref num2, ref num3);
+                Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(this.TopStart);
+                Dictionary<string, OLongitudinal> dictionary2 = this.MergeByKey(this.TopCenter);
+                Dictionary<string, OLongitudinal> dictionary3 = this.MergeByKey(this.TopEnd);
+                int num4 = 0;
+                bool flag = this.TopStart != null;
+                if (flag)
+                {
+                    // num4 becomes the largest bar-entry count among the three positions and is
+                    // used as the layer count.
+                    bool flag2 = num4 < this.TopStart.Longitudinals.Count<OLongitudinal>();
+                    if (flag2)
+                    {
+                        num4 = this.TopStart.Longitudinals.Count<OLongitudinal>();
+                    }
+                }
+                bool flag3 = this.TopCenter != null;
+                if (flag3)
+                {
+                    bool flag4 = num4 < this.TopCenter.Longitudinals.Count<OLongitudinal>();
+                    if (flag4)
+                    {
+                        num4 = this.TopCenter.Longitudinals.Count<OLongitudinal>();
+                    }
+                }
+                bool flag5 = this.TopEnd != null;
+                if (flag5)
+                {
+                    bool flag6 = num4 < this.TopEnd.Longitudinals.Count<OLongitudinal>();
+                    if (flag6)
+                    {
+                        num4 = this.TopEnd.Longitudinals.Count<OLongitudinal>();
+                    }
+                }
+                // Clear spacing is the width, less two covers, 36 and 25 per counter, split into
+                // num4 + 1 gaps. Example: 300 − (2×25 + 36) = 214, and 214 / 4 = 53 with three
+                // entries. Integer division truncates.
+                int num5 = (this.Bwidth - (this.ConcreteCover * 2 + 36 + num * 25 + num2 * 25 + num3 * 25)) / (num4 + 1);
+                OLayerCollection oLayerCollection = new OLayerCollection();
+                oLayerCollection.MaxLayer = num4;
+                // Reads the start cover without a null check, so TopStart must be set before this
+                // getter is used.
+                oLayerCollection.Cover = this.TopStart.Cover;
+                oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+                oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
+                oLayerCollection.Longitudinals.AddRange(dictionary3.Values);
+                double num6 = 0.0;
+                bool flag7 = oLayerCollection.Longitudinals.Count > 0;
+                if (flag7)
+                {
+                    num6 = oLayerCollection.Longitudinals.Sum((OLongitudinal t) => t.Area);
+                }
+                double num7 = (double)this.Bwidth * (double)(this.H - oLayerCollection.Cover);
+                // When the merged ratio is below 0.5 %, bars are added so that the layer reaches
+                // that minimum.
+                bool flag8 = num6 / num7 < 0.005;
+                if (flag8)
+                {
+                    double num8 = num7 * 0.005;
+                    // The bar count needed is the required area divided by 28.27433, rounded to
+                    // the nearest whole number.
+                    int num9 = Convert.ToInt32(num8 / 28.27433);
+                    bool flag9 = num9 <= dictionary.Count;
+                    if (flag9)
+                    {
+                        // Throws if the start dictionary is empty, because First is called on it.
+                        oLayerCollection.Longitudinals.Add(new OLongitudinal
+                        {
+                            Count = dictionary.Count,
+                            Diameter = dictionary.Values.First<OLongitudinal>().Diameter,
+                            Direction = Direction.Left,
+                            BarType = BarType.Normal
+                        });
+                    }
+                    else
+                    {
+                        bool flag10 = num9 > dictionary.Count;
+                        if (flag10)
+                        {
+                            bool flag11 = dictionary.Count == 0;
+                            if (flag11)
+                            {
+                                OLongitudinal item = new OLongitudinal
+                                {
+                                    Count = num9,
+                                    Diameter = dictionary2.Values.First<OLongitudinal>().Diameter,
+                                    Direction = Direction.Left,
+                                    BarType = BarType.Normal
+                                };
+                                oLayerCollection.Longitudinals.Add(item);
+                            }
+                            else
+                            {
+                                // Changes the count on the bar object shared with TopStart, not on
+                                // a copy.
+                                dictionary.Values.First<OLongitudinal>().Count = num9;
+                            }
+                        }
+                    }
+                }
+                // EndT bars sort first, ordered by ascending LeftLength; the other bars follow,
+                // with higher layers first and, within a layer, larger counts first.
+                oLayerCollection.Longitudinals.Sort(delegate(OLongitudinal left, OLongitudinal right)
+                {
+                    bool flag22 = left.BarType == BarType.EndT || right.BarType == BarType.EndT;
+                    int result;
+                    if (flag22)
+                    {
+                        bool flag23 = left.BarType == right.BarType && left.BarType == BarType.EndT;
+                        if (flag23)
+                        {
+                            bool flag24 = left.LeftLength == right.LeftLength;
+                            if (flag24)
+                            {
+                                result = 0;
+                            }
+                            else
+                            {
+                                bool flag25 = left.LeftLength > right.LeftLength;
+                                if (flag25)
+                                {
+                                    result = 1;
+                                }
+                                else
+                                {
+                                    result = -1;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            bool flag26 = left.BarType == BarType.EndT;
+                            if (flag26)
+                            {
+                                result = -1;
+                            }
+                            else
+                            {
+                                result = 1;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        bool flag27 = left.Layer == right.Layer;
+                        if (flag27)
+                        {
+                            bool flag28 = left.Count == right.Count;
+                            if (flag28)
+                            {
+                                result = 0;
+                            }
+                            else
+                            {
+                                bool flag29 = left.Count > right.Count;
+                                if (flag29)
+                                {
+                                    result = -1;
+                                }
+                                else
+                                {
+                                    result = 1;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            bool flag30 = left.Layer > right.Layer;
+                            if (flag30)
+                            {
+                                result = -1;
+                            }
+                            else
+                            {
+                                result = 1;
+                            }
+                        }
+                    }
+                    return result;
+                });
+                // The first two sorted bars move into a separate two-layer collection and the rest
+                // are set to layer 1. That collection is assigned to the three positions, but
+                // those assignments are overwritten right after the if block.
+                bool flag12 = oLayerCollection.Longitudinals.Count > 1 && num < 2;
+                if (flag12)
+                {
+                    OLongitudinal oLongitudinal = oLayerCollection.Longitudinals.First<OLongitudinal>();
+                    OLongitudinal oLongitudinal2 = oLayerCollection.Longitudinals.Skip(1).First<OLongitudinal>();
+                    OLayerCollection oLayerCollection2 = new OLayerCollection();
+                    oLayerCollection2.MaxLayer = 2;
+                    oLayerCollection2.Cover = oLayerCollection.Cover;
+                    oLayerCollection2.Longitudinals.Add(oLongitudinal);
+                    oLayerCollection2.Longitudinals.Add(oLongitudinal2);
+                    oLayerCollection.Longitudinals.Remove(oLongitudinal);
+                    oLayerCollection.Longitudinals.Remove(oLongitudinal2);
+                    num4--;
+                    foreach (OLongitudinal oLongitudinal3 in oLayerCollection.Longitudinals)
+                    {
+                        oLongitudinal3.Layer = 1;
+                    }
+                    oLayerCollection.MaxLayer = num4;
+                    this.TopStart = oLayerCollection2;
+                    this.TopCenter = oLayerCollection2;
+                    this.TopEnd = oLayerCollection2;
+                }
+                // The final order comes from the comparison a, which replaces the sort above for
+                // the returned layer.
+                oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
+                oLayerCollection.MaxLayer = num4;
+                oLayerCollection.SpacingX = num5;
+                this.TopStart = oLayerCollection;
+                this.TopCenter = oLayerCollection;
+                this.TopEnd = oLayerCollection;
+                return oLayerCollection;
+            }
+        }
+
+        /// <summary>
+        /// 字符串解析
+        /// </summary>
+        public string TopOlongString
+        {
+            // Reading this string runs TopOLong and so rewrites the three top positions.
+            get { return this.TopOLong.ToString(); }
+        }
+
+        /// <summary>
+        /// 梁面顶筋
+        /// </summary>
+        public double TopOLongArea
+        {
+            get
+            {
+                // Two reads of TopOLong perform the merge twice; the second pass works on
+                // already-merged data.
+                bool flag = this.TopOLong == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.TopOLong.Area;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 梁底钢筋
+        /// </summary>
+        public OLayerCollection Bot
+        {
+            get { return this._bot; }
+            set { this._bot = value; }
+        }
+
+        /// <summary>
+        /// 字符串解析
+        /// </summary>
+        [System.Xml.Serialization.SoapIgnore]
+        [System.Xml.Serialization.XmlIgnore]
+        public string BotString
+        {
+            get { return this._bot.ToString(); }
+            set
+            {
+                this._bot = OLayerCollection.Parse(value);
+                bool flag = this._bot == null;
+                if (flag)
+                {
+                    // A null bottom parse is replaced with a layer built from the top bars.
+                    this._bot = this.CreateTopLayers();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 梁底钢筋面积
+        /// </summary>
+        public double BotArea
+        {
+            get
+            {
+                bool flag = this.Bot == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.Bot.Area;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 梁底配筋率
+        /// </summary>
+        public double BotR
+        {
+            get { return (this.BotArea != 0.0) ? (this.BotArea / ((double)this.Bwidth * (double)(this.H - this.Bot.Cover))) : 0.0; }
+        }
+
+        /// <summary>
+        /// 腰筋钢筋
+        /// </summary>
+        public OLongitudinal Waist
+        {
+            get { return this._oWaist; }
+            set { this._oWaist = value; }
+        }
+
+        /// <summary>
+        /// 字符串解析
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        [System.Xml.Serialization.SoapIgnore]
+        public string WaistString
+        {
+            get { return (this.Waist == null) ? "" : this.Waist.ToString(); }
+            set { this._oWaist = OLongitudinal.Parse(value); }
+        }
+
+        /// <summary>
+        /// 腰筋钢筋面积
+        /// </summary>
+        public double WaistArea
+        {
+            get
+            {
+                bool flag = this.Waist == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.Waist.Area;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 腰筋配筋率
+        /// </summary>
+        public double WaistR
+        {
+            // The waist ratio uses the full height H with no cover deduction, unlike the other
+            // ratios.
+            get { return (this.Waist != null && this.WaistArea != 0.0) ? (this.WaistArea / ((double)this.Bwidth * (double)this.H)) : 0.0; }
+        }
+
+        /// <summary>
+        /// 箍筋钢筋
+        /// </summary>
+        public OHoop Hoop
+        {
+            get { return this._oHoop; }
+            set { this._oHoop = value; }
+        }
+
+        /// <summary>
+        /// 箍筋钢筋
+        /// </summary>
+        [System.Xml.Serialization.SoapIgnore]
+        [System.Xml.Serialization.XmlIgnore]
+        public string HoopString
+        {
+            get { return this._oHoop.ToString(); }
+            set { this._oHoop = OHoop.Parse(value); }
+        }
+
+        /// <summary>
+        /// 箍筋一肢体积率
+        /// </summary>
+        public double HoopR1
+        {
+            get
+            {
+                bool flag = this.Hoop == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.Hoop.R1;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 箍筋两肢体积率
+        /// </summary>
+        public double HoopR2
+        {
+            get
+            {
+                bool flag = this.Hoop == null;
+                double result;
+                if (flag)
+                {
+                    result = 0.0;
+                }
+                else
+                {
+                    result = this.Hoop.R2;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 箍筋两肢体积率
+        /// </summary>
+        public string HoopRS
+        {
+            get
+            {
+                bool flag = this.Hoop == null;
+                string result;
+                if (flag)
+                {
+                    // With no stirrup this formats R1 from the base class as a percentage, for
+                    // example 0.0025 → "0.25%".
+                    result = this.R1.ToString("0.00%");
+                }
+                else
+                {
+                    result = this.Hoop.RS;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 梁面跨首裂缝
+        /// </summary>
+        [DisplayName("梁面跨首裂缝")]
+        [Category("裂缝")]
+        public double WTopStart
+        {
+            get { return this._wTopStart; }
+            set { this._wTopStart = value; }
+        }
+
+        /// <summary>
+        /// 梁面跨中裂缝
+        /// </summary>
+        [DisplayName("梁面跨中裂缝")]
+        [Category("裂缝")]
+        public double WTopCenter
+        {
+            get { return this._wTopCenter; }
+            set { this._wTopCenter = value; }
+        }
+
+        /// <summary>
+        /// 梁面跨尾裂缝
+        /// </summary>
+        [DisplayName("梁面跨尾裂缝")]
+        [Category("裂缝")]
+        public double WTopEnd
+        {
+            get { return this._wTopEnd; }
+            set { this._wTopEnd = value; }
+        }
+
+        /// <summary>
+        /// 梁底跨首裂缝
+        /// </summary>
+        [Category("裂缝")]
+        [DisplayName("梁底跨首裂缝")]
+        public double WBotStart
+        {
+            get { return this._wBotStart; }
+            set { this._wBotStart = value; }
+        }
+
+        /// <summary>
+        /// 梁底跨中裂缝
+        /// </summary>
+        [Category("裂缝")]
+        [DisplayName("梁底跨中裂缝")]
+        public double WBotCenter
+        {
+            get { return this._wBotCenter; }
+            set { this._wBotCenter = value; }
+        }
+
+        /// <summary>
+        /// 梁底跨尾裂缝
+        /// </summary>
+        [DisplayName("梁底跨尾裂缝")]
+        [Category("裂缝")]
+        public double WBotEnd
+        {
+            get { return this._wBotEnd; }
+            set { this._wBotEnd = value; }
+        }
+
+        /// <summary>
+        /// 生成并返回顶筋输出钢筋数据
+        /// </summary>
+        /// <returns>顶筋输出钢筋数据</returns>
+        private OLayerCollection CreateTopLayers()
+        {
+            int num = 0;
+            int num2 = 0;
+            int num3 = 0;
+            // Start, centre and end bars are each merged by standard key before the counts are
+            // taken.
+            Dictionary<string, OLongitudinal> startBars = this.MergeByKey(this._topStart);
+            Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(this._topCenter);
+            Dictionary<string, OLongitudinal> endBars = this.MergeByKey(this._topEnd);
+            this.a(startBars, dictionary, endBars, ref num, ref num2, ref num3);
+            // Counters two and three apply only to vertical beams; otherwise they are cleared.
+            if (!this.IsBeamVertical)
+            {
+                num3 = (num2 = 0);
+            }
+            bool hSGB = this.IsHSGB;
+            if (hSGB)
+            {
+                // For HSGB the first counter takes the second one's value when IsHSGBVertical is
+                // set.
+                num = (this.IsHSGBVertical ? num2 : num);
+            }
+            bool condition = startBars.Count > 0;
+            // The base length is reserved from the width only when there are start bars.
+            int num4 = (condition ? this.BaseLength : 0);
+            condition = (this._topStart != null);
+            // A null start layer defaults the cover to 25.
+            int num5 = (condition ? this._topStart.Cover : 25);
+            int num6 = this.ConcreteCover * 2 + num5 * 2;
+            // Usable width is the width less two concrete covers, two layer covers, the base
+            // length, 25 per counter and 21 for each of the two side counters.
+            int num7 = this.Bwidth - (num6 + num4 + 25 * num) - (21 + 25 * num2) - (21 + 25 * num3);
+            int num8 = startBars.Count + dictionary.Count + endBars.Count;
+            // Spacing splits the usable width into one more gap than the number of merged entries;
+            // with zero entries the whole width is one gap.
+            int num9 = num7 / (num8 + 1);
+            OLayerCollection oLayerCollection = new OLayerCollection();
+            oLayerCollection.Cover = num5;
+            oLayerCollection.Longitudinals.AddRange(startBars.Values);
+            oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+            oLayerCollection.Longitudinals.AddRange(endBars.Values);
+            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
+            oLayerCollection.MaxLayer = num8;
+            bool flag = this._topStart != null;
+            if (flag)
+            {
+                // A single-layer start holding two or more bars is rebuilt as a two-layer
+                // collection made from its first two bars.
+                bool flag2 = this._topStart.MaxLayer == 1 && this._topStart.Longitudinals.Count<OLongitudinal>() > 1;
+                if (flag2)
+                {
+                    List<OLongitudinal> list = new List<OLongitudinal>();
+                    foreach (OLongitudinal item in oLayerCollection.Longitudinals)
+                    {
+                        list.Add(item);
+                    }
+                    Dictionary<string, OLongitudinal> dictionary2 = this.a(list);
+                    OLongitudinal item2 = this._topStart.Longitudinals[0];
+                    OLongitudinal item3 = this._topStart.Longitudinals[1];
+                    // The bars are matched by TextReal; a missing match returns null, and the
+                    // StdKey read below then throws.
+                    OLongitudinal oLongitudinal = dictionary2.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == item2.TextReal);
+                    OLongitudinal oLongitudinal2 = dictionary2.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == item3.TextReal);
+                    oLayerCollection = new OLayerCollection();
+                    oLayerCollection.MaxLayer = 2;
+                    oLayerCollection.Cover = this._topStart.Cover;
+                    oLayerCollection.Longitudinals.Add(oLongitudinal);
+                    oLayerCollection.Longitudinals.Add(oLongitudinal2);
+                    dictionary2.Remove(oLongitudinal.StdKey);
+                    dictionary2.Remove(oLongitudinal2.StdKey);
+                    // This removes items from a temporary list only and leaves the centre
+                    // dictionary unchanged.
+                    dictionary.Values.ToList<OLongitudinal>().RemoveRange(0, 2);
+                    oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
+                    oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+                    oLayerCollection.Longitudinals.AddRange(endBars.Values);
+                }
+            }
+            // When the ratio is below OValueGeneral.BeamTopLevel, the result comes from a over the
+            // three positions and is also stored in _topStart.
+            bool flag3 = (double)oLayerCollection.Area / ((double)this.Bwidth * (double)(this.H - num5)) < OValueGeneral.BeamTopLevel;
+            if (flag3)
+            {
+                // Reads TopStart through the property, which is the same field at this point.
+                this._topStart = this.a(this.TopStart, this._topCenter, this._topEnd);
+                oLayerCollection = this._topStart;
+            }
+            else
+            {
+                oLayerCollection.BarType = BarType.Normal;
+                oLayerCollection.MaxLayer = num8;
+                oLayerCollection.Direction = Direction.Left;
+                oLayerCollection.SpacingX = num9;
+            }
+            return oLayerCollection;
+        }
+
+        /// <summary>
+        /// 键值处理
+        /// </summary>
+        /// <param name="layers">钢筋层</param>
+        /// <returns>按键合并后的钢筋</returns>
+        private Dictionary<string, OLongitudinal> MergeByKey(OLayerCollection layers)
+        {
+            Dictionary<string, OLongitudinal> dictionary = new Dictionary<string, OLongitudinal>();
+            bool flag = layers != null;
+            if (flag)
+            {
+                foreach (OLongitudinal oLongitudinal in layers.Longitudinals)
+                {
+                    // Bars with the same StdKey merge into the first instance and their counts add
+                    // to it, so that object in the source layer is changed.
+                    string stdKey = oLongitudinal.StdKey;
+                    bool flag2 = !dictionary.ContainsKey(stdKey);
+                    if (flag2)
+                    {
+                        dictionary.Add(stdKey, oLongitudinal);
+                    }
+                    else
+                    {
+                        dictionary[stdKey].Count += oLongitudinal.Count;
+                    }
+                }
+            }
+            return dictionary;
+        }
+
+        /// <summary>
+        /// 键值处理
+        /// </summary>
+        /// <param name="target">目标</param>
+        /// <param name="source">来源</param>
+        private void MergeInto(Dictionary<string, OLongitudinal> target, Dictionary<string, OLongitudinal> source)
+        {
+            // A key present in both makes the source bar hold the combined count and replace the
+            // target entry, so the source objects are changed.
+            foreach (KeyValuePair<string, OLongitudinal> keyValuePair in source)
+            {
+                string key = keyValuePair.Key;
+                OLongitudinal value = keyValuePair.Value;
+                bool flag = target.ContainsKey(key);
+                if (flag)
+                {
+                    value.Count += target[key].Count;
+                }
+                target[key] = value;
+            }
+        }
+
+        /// <summary>
+        /// 获取当前箍筋的间距
+        /// </summary>
+        /// <param name="spaceCompact">加密区间距（有加密区时）</param>
+        /// <param name="space">非加密区间距</param>
+        public override void GetHoopSpace(out int spaceCompact, out int space)
+        {
+            spaceCompact = 0;
+            space = 0;
+            bool flag = this.Hoop != null;
+            if (flag)
+            {
+                // Spacing is the zone length over Count − 1 gaps. Example: 2000 / (21 − 1) = 100.
+                // A count of 1 divides by zero.
+                int num = this.Hoop.Count - 1;
+                spaceCompact = this.Hoop.WholeCompact1 / num;
+                space = this.Hoop.WholeNormal / num;
+            }
+        }
+
+        /// <summary>
+        /// 复制数据
+        /// </summary>
+        /// <param name="obj">来源数据</param>
+        public override void CopyFrom(BaseOutput obj)
+        {
+            // Objects of any other type are ignored without error.
+            bool flag = !(obj is STBeamCCrossROut);
+            if (!flag)
+            {
+                STBeamCCrossROut stbeamCCrossROut = obj as STBeamCCrossROut;
+                // Layers are copied by serialising them to text and parsing that text again, so
+                // the copy does not share objects with the source; the source layers must not be
+                // null.
+                this.TopStartString = stbeamCCrossROut.TopStartString;
+                this.TopCenterString = stbeamCCrossROut.TopCenterString;
+                this.TopEndString = stbeamCCrossROut.TopEndString;
+                this.BotString = stbeamCCrossROut.BotString;
+                this.HoopString = stbeamCCrossROut.HoopString;
+                this.WaistString = stbeamCCrossROut.WaistString;
+                this.WTopStart = stbeamCCrossROut.WTopStart;
+                this.WTopCenter = stbeamCCrossROut.WTopCenter;
+                this.WTopEnd = stbeamCCrossROut.WTopEnd;
+                this.WBotStart = stbeamCCrossROut.WBotStart;
+                this.WBotCenter = stbeamCCrossROut.WBotCenter;
+                this.WBotEnd = stbeamCCrossROut.WBotEnd;
+                // A zero base length in the source keeps the current value.
+                this.BaseLength = ((stbeamCCrossROut.BaseLength == 0) ? this.BaseLength : stbeamCCrossROut.BaseLength);
+                this.CenterLength = stbeamCCrossROut.CenterLength;
+                this.ColumnDiameter = stbeamCCrossROut.ColumnDiameter;
+            }
+        }
+
+        /// <summary>
+        /// 生成缓存对象键
+        /// </summary>
+        /// <returns>缓存对象键</returns>
+        public override string CreateKey()
+        {
+            // The key changes whenever any rebar text, size, crack width or the version tag
+            // changes; a null layer, stirrup or waist throws.
+            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20}", new object[]
+            {
+                "跨间钢筋3维",
+                "ver 1.6",
+                this.TopStart.ToString(),
+                this.TopCenter.ToString(),
+                this.TopEnd.ToString(),
+                this.Bot.ToString(),
+                this.Hoop.ToString(),
+                this.Waist.ToString(),
+                this.ConcreteCover,
+                this.Bwidth,
+                this.H,
+                this.BaseLength,
+                this.CenterLength,
+                this.FangZhu,
+                this.BeamType,
+                this.WTopStart,
+                this.WTopCenter,
+                this.WTopEnd,
+                this.WBotStart,
+                this.WBotCenter,
+                this.WBotEnd
+            });
+        }
+
+        /// <summary>
+        /// Selector for a bar's diameter.
+        /// </summary>
+        private static int GetDiameter(OLongitudinal bar)
+        {
+            return bar.Diameter;
+        }
+
+        /// <summary>
+        /// Predicate used by IsEmpty: a bar counts only when its count is positive.
+        /// </summary>
+        private static bool HasBars(OLongitudinal bar)
+        {
+            return bar.Count > 0;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Material;
+using RENLATIA.SydeTro.Section;
+using RENLATIA.SydeTro.Composite;
+
+namespace RENLATIA.SydeTro.Fitting
+{
+    /// <summary>
+    /// Fitting that reports the 柱帽 category.
+    /// </summary>
+    public class STColumnCap : STFitting
+    {
+        public override Category Category
+        {
+            get { return Category.柱帽; }
+        }
+    }
+}

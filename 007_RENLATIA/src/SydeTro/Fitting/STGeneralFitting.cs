@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Material;
+using RENLATIA.SydeTro.Section;
+using RENLATIA.SydeTro.Composite;
+
+namespace RENLATIA.SydeTro.Fitting
+{
+    /// <summary>
+    /// Generic family fitting, category 常规族.
+    /// </summary>
+    public class STGeneralFitting : STFitting
+    {
+        public override Category Category
+        {
+            get { return Category.常规族; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Material;
+using RENLATIA.SydeTro.Section;
+using RENLATIA.SydeTro.Composite;
+
+namespace RENLATIA.SydeTro.Fitting
+{
+    /// <summary>
+    /// Special equipment fitting, category 专用设备.
+    /// </summary>
+    public class STSpecialityEquipment:STFitting
+    {
+        public override Category Category
+        {
+            get { return Category.专用设备; }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml.Serialization;
+using RENLATIA.SydeTro.Element;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Jigsaw;
+using RENLATIA.SydeTro.Utils;
+using RENLATIA.SydeTro.XcAttributes;
+using RENLATIA.SydeTro.XcEnum;
+using RENLATIA.SydeTro.XcInterface;
+
+namespace RENLATIA.SydeTro.Load
+{
+    /// <summary>
+    /// 荷载
+    /// </summary>
+    [Serializable]
+    public class Load
+    {
+        /// <summary>
+        /// Fx, Fy and Fz are the force components along the three axes.
+        /// </summary>
+        public string SID { get; set; }
+        public string LoadType { get; set; }
+        public double Fx { get; set; }
+        public double Fy { get; set; }
+        public double Fz { get; set; }
+
+        /// <summary>
+        /// 荷载工况
+        /// </summary>
+        public LoadCase LoadCase { get; set; }
+    }
+}

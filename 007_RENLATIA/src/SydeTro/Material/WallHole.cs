@@ -1,0 +1,26 @@
+using System;
+using RENLATIA.SydeTro.Framework;
+
+namespace RENLATIA.SydeTro.Material
+{
+    /// <summary>
+    /// Wall opening material with a fixed Name; setting Name has no effect.
+    /// </summary>
+    [Serializable]
+    public class WallHole : MaterialBase
+    {
+        public override MaterialType Type
+        {
+            get { return MaterialType.WallHole; }
+        }
+
+
+        public override string Name
+        {
+            get
+            {
+                return "砖墙洞口";
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace RENLATIA.SydeTro.Rebar.Accurate
+{
+	[Serializable]
+	public class AStretchModelS : AStretch	{
+	}
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RENLATIA.SydeTro.Framework;
+using System.Xml.Serialization;
+using System.Text.RegularExpressions;
+using RENLATIA.Common;
+namespace RENLATIA.SydeTro.Rebar.Outline
+{
+    /// <summary>
+    /// 表达纵筋的模型
+    /// </summary>
+    [Serializable]
+    public class OLongitudinal : OutlineBase,IStringConvertable
+    {
+        /// <summary>
+        /// 弯钩数量(默认0)。0（顶弯）；1（底弯）；2（顶弯＋底弯）
+        /// </summary>
+        public int UnhookCount
+        {
+            get { return _unhookCount; }
+            set { SetProperty(ref _unhookCount, value, () => UnhookCount); }
+        }
+
+        /// <summary>
+        /// 钢筋类型(默认Default)
+        /// </summary>
+        public RebarType RebarType
+        {
+            get { return _type; }
+            set { SetProperty(ref _type, value, () => RebarType); }
+        }
+
+        /// <summary>
+        /// 获得和设置字符串值(形如“(2+1)２２＋３３＋(2+2)３４Ｕ”)
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public string SValue
+        {
+            get 
+            {
+                // The prefix depends on the bar type: GZ and AL bars use their own marker text in
+                // place of the count text.
+                string name = Base.Constants.TXT_COUNT;
+                if (this.RebarType == RebarType.GZ)
+                {
+                    name=Base.Constants.TXT_GZ;
+                }
+                else if (this.RebarType == RebarType.AL)
+                {
+                    name = Base.Constants.TXT_AL;
+                }
+
+                // The unhook marker is added whenever UnhookCount is above 0, so values 1 and 2
+                // render the same here.
+                string unhook = this.UnhookCount > 0 ? Constants.TXT_VECTOR_ONLY : String.Empty;//用正则表达式替换匹值会死机，这里改为String，直接加
+                // Count is not written into this text. Reading it back through the setter
+                // therefore needs the count to come from the parsed patterns.
+                string p_result = string.Format("{0}{1}{2}", name, this.Diameter, unhook);          
+                return p_result; 
+            }
+            set 
+            {
+                // Groups[1] is read as the count and passed to int.Parse, which throws when the
+                // match carries no numeric count.
+                Group grp = NumberParser.ParseNumberGroup(value, ((IList<Regex>)Constants.LONGS_DIAMETER_COUNT_PATTERNS));
+                this.Diameter = grp.Diameter; this.Count = int.Parse(grp.Groups[1].Value);
+                // A match with fewer than three groups means there is no hook suffix, which gives
+                // UnhookCount 0.
+                string unhook = grp.Groups.Count < 3 ? String.Empty : grp.Groups[2].Value;
+                if (unhook == String.Empty)
+                {
+                    this.UnhookCount = 0;
+                }
+                else if (Constants.Value_UNHOOK_PATTERNS_QJ.IsMatch(unhook) || Constants.Value_UNHOOK_PATTERNS_JQ.IsMatch(unhook))
+                {
+                    this.UnhookCount = 2;
+                }
+                else
+                {
+                    var o = Global.JBPZSectionParser.JBPZBLH_ORGLTDA.Where(p => p.KeyWords == unhook);
+                    // Hook keywords come from the global section table. A keyword that is not
+                    // found, or one whose TopOrBottom is false, gives 0. Only a match with
+                    // TopOrBottom true gives 1.
+                    this.UnhookCount = o.Count() > 0 ? o.First().TopOrBottom ? 1 : 0 : 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// .钢筋面积
+        /// </summary>
+        /// <returns></returns>
+        public override double GetArea()
+        {
+            // Area is PI4 × d² × count in mm2. For example, 2 bars of 20 mm give 0.78538 × 400 × 2
+            // ≈ 628.3.
+            return PI4 * Diameter * Diameter * this.Count;           
+        }
+
+        /// <summary>
+        /// 和字符串值相同,相当于调用SValue属性
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            return this.SValue;
+        }
+
+        public OLongitudinal() 
+        {
+            UnhookCount = 0;
+            RebarType = RebarType.Default;
+        }
+
+        private int _unhookCount;
+        private RebarType _type;
+
+        private static readonly Regex REG_COUNT_LEVEL_DIAMETER = new Regex(@"^也１５");
+        private static readonly Regex REG_COUNT_LEVEL_DIAMETER_JL = new Regex(@"^");
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+using RENLATIA.SydeTro.Utils;
+using RENLATIA.SydeTro.Framework;
+namespace RENLATIA.SydeTro.Rebar.Outline
+{
+    /// <summary>
+    /// 一排线的字符串集合。为了方便处理，都表达为一排
+    /// </summary>
+    [Serializable]
+    public class OLongitudinalCollection : SynchronizeObject,IStringConvertable
+    {
+        private ControledObservableCollection<OLongitudinal> _olongs=new ControledObservableCollection<OLongitudinal>();
+        [NonSerialized]
+        string _SValue;
+
+        /// <summary>
+        /// 同排线的集合
+        /// </summary>
+        public ControledObservableCollection<OLongitudinal> OLongs
+        {
+            get { return _olongs; }
+            set { _olongs = value; }
+        }
+
+        /// <summary>
+        /// 获得此的字符串值集合(如: 2＋1Φ10／5Φ15)
+        /// </summary>
+        [XmlIgnore]
+        public string SValue
+        {
+            get 
+            {
+                // A non-empty cached or assigned text wins over the computed value. Changes to
+                // OLongs after the first read are not reflected until the cache is cleared.
+                if (!this.IsEmpty(_SValue)) return _SValue;
+                // Joins the bar texts with the link character. An empty OLongs yields an empty
+                // string through DefaultIfEmpty, so Aggregate never runs on an empty sequence.
+                _SValue = this.OLongs.Select(GetSValue).DefaultIfEmpty(string.Empty).Aggregate((p, q) => string.Format("{0}{1}{2}",p,Constants.TXT_COUNT_LINK_CHAR,q));
+                return _SValue;
+            }
+            // Assigning a value overrides the generated text, and it also bypasses the bars for as
+            // long as it is non-empty.
+            set { _SValue=value; }
+        }
+
+        /// <summary>
+        /// .数量
+        /// </summary>
+        /// <returns></returns>
+        public int GetCount()
+        {
+            if (this.OLongs != null)
+            {
+                // A null OLongs gives 0. The total adds up every bar group's Count, whatever its
+                // type.
+                return this.OLongs.Sum(Count);
+            }
+            else
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// 获得钢筋面积
+        /// </summary>
+        /// <returns></returns>
+        public double GetArea()
+        {
+            double area = 0;
+            // Unlike GetCount, this loop has no null check, so a null OLongs throws here.
+            foreach (OLongitudinal olong in this.OLongs)
+            {
+                area += olong.GetArea();
+            }
+            return area;
+        }
+
+        /// <summary>
+        /// 获得最大直径,当没有钢筋时返回0
+        /// </summary>
+        /// <returns></returns>
+        public double GetMaxDiameter()
+        {
+            // Returns 0 for an empty row rather than letting Max throw.
+            return OLongs.Any() ? OLongs.Select(Diameter).Max() : 0;
+        }
+
+        /// <summary>
+        /// 处理数据改变时的此对象的状态
+        /// </summary>
+        /// <param name="obj"></param>
+        /// <param name="mode"></param>
+        /// <returns></returns>
+        protected override bool OnSynchronizing(SynchronizeObject obj, SyncMode mode)
+        {
+            // obj must be an OLongitudinalCollection. The clear runs before the null source would
+            // fail.
+            OLongitudinalCollection olb = obj as OLongitudinalCollection;
+            this.OLongs.Clear();
+            if (mode==SyncMode.Copy)
+            {
+                foreach (var v in olb.OLongs)
+                {
+                    // Copy mode adds deep copies made by an XML round trip, so the two collections
+                    // share no bar objects.
+                    this.OLongs.Add(Clone(v));
+                }
+            }
+            else
+            {
+                foreach (var v in olb.OLongs)
+                {
+                    this.OLongs.Add(MagicConvert<OLongitudinal>(v));
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 和字符串值相同,相当于调用SValue属性
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            return this.SValue;
+        }
+
+        public OLongitudinalCollection() 
+        {
+        }
+
+        private static int Count(OLongitudinal p_obj){return p_obj.Count;}
+        private static int Diameter(OLongitudinal p_obj) { return p_obj.Diameter; }
+        private static string GetSValue(OLongitudinal p_obj) { return p_obj.SValue; }
+        private static OLongitudinal Clone(OLongitudinal p_obj) { return MySerializer.CloneFromXMLSerialize<OLongitudinal>(p_obj); }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RENLATIA.SydeTro.Rebar.R3D
+{
+    /// <summary>
+    /// Values are signs (-1 and +1), so a hook's side can be flipped by multiplying by the value.
+    /// </summary>
+    public enum RHookOrientation
+    {
+        Right = -1,
+
+        Left = 1,
+    }
+}

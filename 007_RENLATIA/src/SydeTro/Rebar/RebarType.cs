@@ -1,0 +1,12 @@
+namespace RENLATIA.SydeTro.Rebar
+{
+    /// <summary>
+    /// Main is 0 and is the default value.
+    /// </summary>
+    public enum RebarType
+    {
+        Main = 0,
+        G = 1,
+        J = 2,
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using RENLATIA.Common.Language;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Common;
+using RENLATIA.SydeTro.Longitudinal;
+using RENLATIA.SydeTro.Rebar;
+using RENLATIA.SydeTro.Wall;
+using static RENLATIA.SydeTro.ConmmonConst;
+
+namespace RENLATIA.SydeTro
+{
+    /// <summary>
+    /// 墙斜撑
+    /// </summary>
+    public class STBrace : STBar
+    {
+        /// <summary>
+        /// 支撑所在层的框架梁顶标高
+        /// </summary>
+        public override Category Category => throw new ApplicationException();
+        /// <summary>
+        /// 距离顶端偏移量
+        /// </summary>
+        public double OffsetZ { get; set; }
+        /// <summary>
+        /// 距离起点偏移量
+        /// </summary>
+        public double OffsetZ1 { get; set; }
+        /// <summary>
+        /// 距离终点偏移量
+        /// </summary>
+        public double OffsetZ2 { get; set; }
+        /// <summary>
+        /// 梁端点调换
+        /// </summary>
+        public override void Swap()
+        {
+            throw new ApplicationException();
+        }
+        public override GePoint3d GetEndPoint(int index)
+        {
+            throw new ApplicationException();
+        }
+
+        public override GePoint3d GetEndPointOnlyLine(int index)
+        {
+            throw new ApplicationException();
+        }
+
+        public override void SetOffset(GeVector3d start, GeVector3d end)
+        {
+            throw new ApplicationException();
+        }
+
+        public override bool Update(STModelObject obj)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

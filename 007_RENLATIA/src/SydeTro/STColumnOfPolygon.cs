@@ -1,0 +1,19 @@
+using System;
+using RENLATIA.SydeTro.Common;
+
+namespace RENLATIA.SydeTro
+{
+    /// <summary>
+    /// Serializable polygon-section column. Its Category override must stay consistent with
+    /// STColumn.
+    /// </summary>
+    [Serializable]
+    public class STColumnOfPolygon : STBarOfPolygon
+    {
+        /// <summary>
+        /// 柱标高
+        /// </summary>
+        public override Category Category => throw new ApplicationException();
+
+    }
+}

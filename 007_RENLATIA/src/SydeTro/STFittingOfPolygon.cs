@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Common;
+using RENLATIA.SydeTro.Fitting;
+using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Longitudinal;
+
+namespace RENLATIA.SydeTro
+{
+    /// <summary>
+    /// 预埋件
+    /// </summary>
+    [Serializable]
+    public class STFittingOfPolygon : STFitting
+    {
+        /// <summary>
+        /// 预埋件标高
+        /// </summary>
+        public override Category Category => throw new ApplicationException();
+
+        /// <summary>
+        /// Backing value for H. No other member shown here uses it.
+        /// </summary>
+        private double _h;
+        public double H
+        {
+            get => throw new ApplicationException();
+            set => throw new ApplicationException();
+        }
+
+        /// <summary>
+        /// 针对预埋钢筋
+        /// </summary>
+        private List<LongBase> _longs;
+        /// <summary>
+        /// 预埋筋
+        /// </summary>
+        public List<LongBase> LongList => throw new ApplicationException();
+
+        /// <summary>
+        /// Moves the fitting by the given offset. The embedded bars in _longs are positioned
+        /// geometry too, so they must move with it to stay aligned.
+        /// </summary>
+        public override void Transform(GeVector3d offset)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

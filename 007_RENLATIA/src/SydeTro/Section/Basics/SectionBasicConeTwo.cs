@@ -1,0 +1,26 @@
+using System;
+using System.Xml.Serialization;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Help;
+
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    /// <summary>
+    /// 二阶锥形独基
+    /// </summary>
+    [Serializable]
+    [SectionType("二阶锥形独基")]
+    public class SectionBasicConeTwo : SectionBasicLadderTwo
+    {
+        /// <summary>
+        /// 类型
+        /// </summary>
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.SectionBasicConeTwo;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    /// <summary>
+    /// 桩基截面，包括管桩，矩形桩等
+    /// </summary>
+    [CategoryAt(Category.Base)]
+    public abstract class SectionPileBase:SectionBase
+    {
+        
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    [SectionType("", 99999)]
+    [Serializable]
+    public class SectionRegularOctagonCap : SectionRegularPolygonCap
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    [SectionType("", 99999)]
+    [Serializable]
+    public class SectionSteelCirclPile : SectionCirclPile
+    {
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.Type017;
+            }
+        }
+    }
+}

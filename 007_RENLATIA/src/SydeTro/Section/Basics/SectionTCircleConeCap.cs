@@ -1,0 +1,11 @@
+using System;
+
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    [SectionType("", 99999)]
+    [Serializable]
+    public class SectionTCircleConeCap : SectionTCircleOrderCap
+    {
+        
+    }
+}

@@ -1,0 +1,13 @@
+namespace RENLATIA.SydeTro.Section.Basics
+{
+    public class SectiontCapTRegularPolygonCone : SectionCapTRegularPolygon
+    {
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.ColumnCapTRegularPolygonCone;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using API;
+using RENLATIA.XcGeometry;
+
+namespace RENLATIA.SydeTro.Section
+{
+    /// <summary>
+    /// 双槽
+    /// </summary>
+    [Serializable]
+    [SectionType("双槽", 12)]
+    public class SectionDoubleChannel : SectionDoubleChannelBase
+    {
+    }
+}

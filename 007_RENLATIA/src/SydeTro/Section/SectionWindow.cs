@@ -1,0 +1,114 @@
+using System;
+using System.Data.SQLite;
+using System.Xml.Serialization;
+using RENLATIA.XcGeometry;
+using RENLATIA.XcTable;
+using RENLATIA.SydeTro.Help;
+
+namespace RENLATIA.SydeTro.Section
+{
+    /// <summary>
+    /// Window section whose outer Width and Height simply expose RWidth and RHeight, which are the
+    /// reflected, ordered properties (sort index 1 and 2).
+    /// </summary>
+    [Serializable]
+    [SectionType("窗")]
+    [CategoryAt(Category.Window)]
+    public class SectionWindow : SectionBase
+    {
+        double _width;
+        /// <summary>
+        /// 窗宽
+        /// </summary>
+        public override double Width
+        {
+            get
+            {
+                return RWidth;
+            }
+        }
+        double _height;
+        /// <summary>
+        /// 窗高
+        /// </summary>
+        public override double Height
+        {
+            get
+            {
+                return RHeight;
+            }
+        }
+
+        /// <summary>
+        /// 窗宽
+        /// </summary>
+        [SectionProperty(1, "窗宽", "宽", "w")]
+        public double RWidth
+        {
+            get { return _width; }
+            set { _width = value; }
+        }
+
+        /// <summary>
+        /// 窗高
+        /// </summary>
+        [SectionProperty(2, "窗高", "高", "h")]
+        public double RHeight
+        {
+            get { return _height; }
+            set { _height = value; }
+        }
+
+        public override XcSectionType SectionType
+        {
+            get { return XcSectionType.SectionWindow; }
+        }
+
+        public override string ShortSpecification
+        {
+            get
+            {
+                // Height is written before width, the reverse of the property sort order.
+                return $"{SectionType}{RHeight}*{RWidth}";
+            }
+        }
+
+        public override string Specification
+        {
+            get
+            {
+                return $"{SectionType}{RHeight}*{RWidth}";
+            }
+        }
+
+        public override string FullName
+        {
+            get
+            {
+                return $"{Specification} {PiShare}={PiArea}";
+            }
+        }
+
+
+        public override bool Equals(object obj)
+        {
+            if (ReferenceEquals(this, obj)) return true;
+            if (ReferenceEquals(null, obj)) return false;
+            if (obj.GetType() != this.GetType()) return false;
+
+            // Two windows are equal only when their DbId values are equal, whatever their
+            // dimensions.
+            return Equals((SectionWindow)obj);
+        }
+        protected bool Equals(SectionWindow other)
+        {
+            return Equals(DbId, other.DbId);
+        }
+        public override int GetHashCode()
+        {
+            // The hash uses Typeno rather than DbId, so windows with equal DbId must also share
+            // Typeno for dictionaries and sets to keep working.
+            return new { Typeno}.GetHashCode();
+        }
+    }
+}

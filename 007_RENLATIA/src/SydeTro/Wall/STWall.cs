@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Column.Rect;
+using RENLATIA.SydeTro.Floor;
+using RENLATIA.SydeTro.Fitting;
+using RENLATIA.SydeTro.Longitudinal;
+using RENLATIA.SydeTro.Specialized;
+using RENLATIA.SydeTro.Topologic;
+using RENLATIA.SydeTro.Beam.Rect;
+using RENLATIA.SydeTro.Utils;
+
+namespace RENLATIA.SydeTro.Wall
+{
+    [Serializable]
+    [XmlInclude(typeof(STWallC))]
+    /// <summary>
+    /// 墙的基类.
+    ///   墙属性说明:
+    ///       1.StartPoint/EndPoint: 轴线起始点
+    ///       2.Width: 材料宽度
+    /// </summary>
+    public class STWall : STAreaSegment
+    {
+        /// <summary>
+        /// Plain fields are copied by Update and compared by IsEquals, so a new field must be added
+        /// to both.
+        /// </summary>
+        double _height;                     // 墙高度
+        double _thickness;                  // 墙厚度
+        private bool _isBearing;           // 是否承重
+        private double _offset1;
+        private double _offset2;
+        private double _offsetD;
+
+        public bool IsBearing
+        {
+            get { return _isBearing; }
+            set
+            {
+                _isBearing = value;
+                InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.IsBearing));
+            }
+        }
+
+        public double OffsetZ1 { get { return _offset1; } set { _offset1 = value; } }
+
+        public double OffsetZ2 { get { return _offset2; } set { _offset2 = value; } }
+
+        public double OffsetD { get { return _offsetD; } set { _offsetD = value; } }
+
+        /// <summary>
+        /// 获取或设置墙厚度
+        /// </summary>
+        public double Thickness
+        {
+            get
+            {
+                return _thickness;
+            }
+            set
+            {
+                if (_thickness != value)
+                {
+                    _thickness = value;
+                    CalcArea();
+                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Thickness));
+                }
+            }
+        }
+        /// <summary>
+        /// 获取或设置墙高度
+        /// </summary>
+        public double Height
+        {
+            get
+            {
+                return _height;
+            }
+            set
+            {
+                if (_height != value)
+                {
+                    _height = value;
+                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Height));
+                }
+            }
+        }
+        /// <summary>
+        /// Height plus both vertical offsets, e.g. 3000 + 50 + (-20) = 3030.
+        /// </summary>
+        public double HeightReal
+        {
+            get { return Height + OffsetZ1 + OffsetZ2; }
+        }
+
+        /// <summary>
+        /// A rectangular wall face is assumed to have exactly four polygon points.
+        /// </summary>
+        public bool IsRect => Polygon.Count == 4;
+
+        public override RENLATIA.SydeTro.Category Category
+        {
+            get { return RENLATIA.SydeTro.Category.IWall; }
+        }
+
+        [XmlIgnore]
+        public override RENLATIA.SydeTro.STType STType { get { return base.STType; } set { base.STType = value; } }
+
+        /// <summary>
+        /// End points are raised by Height, so they lie on the top of the wall rather than the
+        /// base.
+        /// </summary>
+        public override GePoint3d GetEndPointOnlyLine(int index)
+        {
+            var zv = Height;
+
+            return base.GetEndPointOnlyLine(index) + GeVector3d.ZAxis * zv;
+        }
+        public override GePoint3d GetEndPoint(int index)
+        {
+            var zv = Height;
+
+            return base.GetEndPoint(index) + GeVector3d.ZAxis * zv;
+        }
+
+        public override void Swap()
+        {
+            base.Swap();
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0}_{1}:{2}_{3}_h{4}_c{5}", STType, Id, _thickness, _height, _offset1, _offset2);
+        }
+        public override bool Update(STModelObject obj)
+        {
+            if (base.Update(obj))
+            {
+                if (obj is STWall)
+                {
+                    STWall wall = obj as STWall;
+                    // Fields are copied directly, so these assignments raise no property-changed
+                    // events and do not recalculate the area.
+                    _height = wall._height;
+                    _thickness = wall._thickness;
+                    _isBearing = wall._isBearing;
+
+                    _offset1 = wall._offset1;
+                    _offset2 = wall._offset2;
+                    _offsetD = wall._offsetD;
+
+                    return true;
+                }
+            }
+            return false;
+        }
+        public override bool IsEquals(object obj)
+        {
+            if (base.IsEquals(obj))
+            {
+                if (obj is STWall)
+                {
+                    STWall wall = obj as STWall;
+                    // Only thickness is compared with a tolerance; height and the three offsets
+                    // must match exactly.
+                    return (_height == wall._height) && (Math.Abs(_thickness - wall.Thickness) < Utils.Global.DoubleEqlTorlenrace) && (_isBearing == wall.IsBearing)
+                        && _offset1 == wall._offset1 && _offset2 == wall._offset2 && _offsetD == wall._offsetD;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// First the top offset relative to neighbouring members is removed, then the new offsets
+        /// are computed, then the neighbour offset is applied again; changing this order mixes the
+        /// two offsets.
+        /// </summary>
+        public override void SetOffset(GeVector3d start, GeVector3d end)
+        {
+            //将相对于相邻构件的偏移去掉
+            GeVector3d delt = GetOffsetV();
+            Matrix3d mat = GetMatrix(delt);
+            mat = mat.Inverse();
+            GeVector3d real = GeVector3d.ZAxis * RealTopOffset;
+            real = real.TransformBy(mat);
+            Offset1 += real.Z;
+            Offset2 -= real.Z;
+
+            ///将框选的点前移一段距离
+            var v1 = GePoint3d.CalcVector(Start.Position, End.Position);
+            v1 = v1.CrossProduct(GeVector3d.ZAxis);
+            v1.Normalize();
+
+            //计算offset数据
+            var alpha = RENLATIA.XcGeometry.GeVector3d.AngleBetween(end, v1);
+            var dt = start.CrossProduct(v1).Length;
+            dt = dt * Math.Tan(alpha);
+            var dlt = dt * v1;
+            var vn = GeVector3d.ZAxis.CrossProduct(v1);
+            var dlt1 = dlt.ProjectTo(v1);
+            var dlt2 = dlt.ProjectTo(vn);
+
+            //设置三个偏移属性(注意进行四舍五入)
+            OffsetZ1 = Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
+            OffsetZ2 = Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
+            // Same sign-restoring rounding on dlt1.Z; NaN if dlt1.Z is 0.
+            OffsetD = Math.Round(Math.Abs(dlt1.Z), 0) * dlt1.Z / Math.Abs(dlt1.Z);
+
+            //将相对于相邻构件的偏移建立
+            var delt1 = GetOffsetV();
+            var mat1 = GetMatrix(delt1);
+            var real1 = GeVector3d.ZAxis * RealTopOffset;
+            real1 = real1.TransformBy(mat1);
+            OffsetZ1 -= real1.Z;
+            OffsetZ2 += real1.Z;
+        }
+
+        public override double GetOffsetY(LongBase curve, bool? bNear = true, double dDist = 0)
+        {
+            double z = base.GetOffsetY(curve, bNear, dDist);
+            // A far-end lookup against the floor with this wall's storey id keeps the base offset;
+            // every other case adds OffsetZ2.
+            if (curve is STFloor && curve.Id == SIDInStorey && bNear == false)
+            { //标准层远端不进行处理
+            }
+            else
+            {
+                z += this.OffsetZ2;
+            }
+            return z;
+        }
+
+        /// <summary>
+        /// Points are projected into the wall plane, sorted by X then Y, and converted back to 3D,
+        /// so the stored polygon order does not depend on input order.
+        /// </summary>
+        public void SetPolygon(IEnumerable<GePoint3d> polygon)
+        {
+            var oPoly = polygon.OrderBy(GetZ).ToList();
+            var pts = from GePoint3d pnt in oPoly
+                      select pnt.Convert2d(new RENLATIA.XcGeometry.GePlane(this.Start.Position, this.End.Position, this.GetTopPoint(this.Start.Position)));
+            Polygon = pts.OrderBy(p => p.X).ThenBy(p => p.Y).Select(p => p.Convert3d(new RENLATIA.XcGeometry.GePlane(this.Start.Position, this.End.Position, this.GetTopPoint(this.Start.Position)))).ToList();
+        }
+
+        private static double GetZ(GePoint3d point)
+        {
+            return point.Z;
+        }
+    }
+}

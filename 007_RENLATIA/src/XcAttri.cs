@@ -1,0 +1,28 @@
+using System;
+using RENLATIA.SydeTro;
+using RENLATIA.SydeTro.Material;
+
+/// <summary>
+/// AllowMultiple is false, so a class can carry this attribute only once.
+/// </summary>
+[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+internal class CategoryAt : Attribute
+{
+    private Category[] arr;
+}
+
+/// <summary>
+/// AllowMultiple is true, so one field can carry several of these, each with its own material type.
+/// </summary>
+[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+internal class MaterialAttribute : Attribute
+{
+    private string[] arr;
+
+    private MaterialType mType;
+
+    public void SetMType(MaterialType p_obj)
+    {
+        mType = p_obj;
+    }
+}

@@ -1,0 +1,19 @@
+namespace RENLATIA.YJK
+{
+	/// <summary>
+	/// Reads crane position deletion records; nothing is added to the document.
+	/// </summary>
+	class HoistDeleteFactory : CreateElementFactory
+	{
+		protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
+		{
+			ElementWrapper ele = new HoistPositionDeleteWrapper(DataProvider.Datas, nPos, version);
+			return ele;
+		}
+
+		protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
+		{
+			
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// Creates no element, so cranes are not imported by this factory.
+    /// </summary>
+    class HoistFactory : CreateElementFactory
+    {
+        protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
+        {
+            return null;
+        }
+
+        protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Reads crane position records but does not add them to the document.
+    /// </summary>
+    class HoistPositionFactory : CreateElementFactory
+    {
+        protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
+        {
+            ElementWrapper ele = new HoistPositionWrapper(DataProvider.Datas, nPos, version);
+            return ele;
+        }
+
+        protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
+        {
+
+        }
+    }
+}

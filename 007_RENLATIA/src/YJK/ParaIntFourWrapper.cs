@@ -1,0 +1,103 @@
+namespace RENLATIA.YJK
+{
+
+  /// <summary>
+  /// 整形数，4个参数
+  /// </summary>
+  class ParaIntFourWrapper : RefElementWrapper
+  {
+    #region 实现类继承的接口
+
+    /// <summary>
+    /// 大小
+    /// </summary>
+    public override int Size
+    {
+      get
+      {
+       
+        // Fixed record of 12 bytes. U1 to U4 read ints at offsets 0, 4, 8 and 12.
+        int rtv = 12;
+        return rtv;
+      }
+    }
+
+    #endregion
+
+    #region 与外部实现相关的属性
+
+    /// <summary>
+    /// U1
+    /// </summary>
+    public int U1
+    {
+      get
+      {
+        return (int)GetValue(m_data, m_nStartPos + 0);
+      }
+    }
+
+    /// <summary>
+    /// U2
+    /// </summary>
+    public int U2
+    {
+      get
+      {
+        return (int)GetValue(m_data, m_nStartPos + 4);
+      }
+    }
+
+    /// <summary>
+    /// U3
+    /// </summary>
+    public int U3
+    {
+      get
+      {
+        return (int)GetValue(m_data, m_nStartPos + 8);
+      }
+    }
+
+    /// <summary>
+    /// U4
+    /// </summary>
+    public int U4
+    {
+      get
+      {
+       
+        int rtv = (int)GetValue(m_data, m_nStartPos + 12);
+        return rtv;
+      }
+    }
+
+
+    #endregion
+
+    #region 构造函数
+
+    public ParaIntFourWrapper(byte[] data, int nStartPos, int nIndex, int nCount)
+            : base(data, nStartPos, nIndex, nCount)
+    {
+   
+
+
+    }
+
+    #endregion
+
+    #region 覆写函数
+
+    public override string ToString()
+    {
+      string rtv = base.ToString();
+
+      return rtv;
+    }
+
+    #endregion
+
+  }
+
+}

@@ -1,0 +1,97 @@
+namespace RENLATIA.YJK
+{
+
+  /// <summary>
+  /// 结构3个参数的集合
+  /// </summary>
+  class ParaIntThreesWrapper : ElementsWrapper<ParaIntThreeWrapper>
+  {
+    #region 实现类继承的接口
+
+    public override int Count
+    {
+      get
+      {
+        // Lazy cached read of the count at byte 12. A stored 0 is reported as 1.
+        if (m_nCount == 0)
+        {
+          int nOff = GetCountOffset();
+          m_nCount = (int)GetValue(m_data, m_nStartPos + nOff);
+          if (m_nCount == 0)
+          {
+            m_nCount = 1;
+          }
+        }
+        return m_nCount;
+      }
+      set
+      {
+        // Keeps the cache and the buffer in step.
+        m_nCount = value;
+        int nOff = GetCountOffset();
+        SetValue(m_data, m_nStartPos + nOff, value);
+      }
+    }
+
+    public override int Size
+    {
+      get
+      {
+        // 16 bytes per element. For example, Count 3 gives 48.
+        int rtv = 16 * Count;
+        return rtv;
+      }
+    }
+
+
+    #endregion
+
+    #region 覆写函数
+
+    /// <summary>
+    /// 创建Count个结构的参数
+    /// </summary>
+    /// <param name="nPos"></param>
+    /// <param name="nCount"></param>
+    protected override void CreateElements(int nPos, int nCount)
+    {
+      
+
+
+    }
+
+    /// <summary>
+    /// 获得Count位置
+    /// </summary>
+    /// <returns></returns>
+    protected override int GetCountOffset()
+    {
+      // The count is the int at byte 12 of the group.
+      int rtv = 12;
+
+      return rtv;
+    }
+
+    /// <summary>
+    /// 根据后面四个参数，创建一个规范的结构参数
+    /// </summary>
+    /// <param name="data"></param>
+    /// <param name="nStartPos"></param>
+    /// <param name="nIndex"></param>
+    /// <param name="nCount"></param>
+    /// <returns></returns>
+    protected override ParaIntThreeWrapper Create(byte[] data, int nStartPos, int nIndex, int nCount)
+    {
+      return new ParaIntThreeWrapper(data, nStartPos, nIndex, nCount);
+    }
+
+    public override string ToString()
+    {
+      string rtv = base.ToString();
+
+      return rtv;
+    }
+    #endregion
+  }
+
+}

@@ -1,0 +1,20 @@
+using RENLATIA.Common;
+
+namespace RENLATIA.YJK.Slab
+{
+    /// <summary>
+    /// Column delete commands share the common delete wrapper.
+    /// </summary>
+    class SlabColumnDeleteFactory : CreateSlabPmElementFactory
+    {
+        protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion version)
+        {
+            return new DeleteElementWrapper(m_Data, nPos, this.Sign.Length, version);
+        }
+
+        protected override void AddToDocument(YjkSlabPmDocument doc, ElementWrapper ele)
+        {
+            doc.AddElement(ele);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using RENLATIA.Common;
+
+namespace RENLATIA.YJK.Slab
+{
+    /// <summary>
+    /// Always builds the column wrapper as YSPM, whatever version is passed in.
+    /// </summary>
+    class SlabColumnFactory : CreateSlabPmElementFactory
+    {
+        protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion  version)
+        {
+            return new SlabColumnWrapper(m_Data, nPos, YJKSlabPmVersion.YSPM);
+        }
+
+
+        protected override void AddToDocument(YjkSlabPmDocument doc, ElementWrapper ele)
+        {
+            doc.AddElement(ele);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.DB;
+using RENLATIA.XcSql;
+using System.Data.SQLite;
+using RENLATIA.YJK;
+using System.Xml.Serialization;
+using RENLATIA.XcCore;
+using RENLATIA.Model_Export;
+using RENLATIA.公用Macro;
+using RENLATIA.SydeTro;
+using RENLATIA.SydeTro.WallGroup;
+
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// Links a wall to its layer and floor number.
+    /// </summary>
+    class WallNumber
+    {
+        public int Layer { set; get; }
+
+        public int Id { set; get; }
+
+        public int FloorNumber { set; get; }
+
+
+
+
+    }
+}

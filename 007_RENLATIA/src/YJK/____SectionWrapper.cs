@@ -1,0 +1,120 @@
+using RENLATIA.common;
+
+namespace RENLATIA.YJK
+{
+    class 实腹组合SectionWrapper : SectionWrapper
+    {
+        public int U1
+        {
+            get;
+        }
+        public int U2
+        {
+            get;
+        }
+
+        public int SolidType
+        {
+            get;
+        }
+
+        public string 型钢1Name1
+        {
+            get;
+        }
+
+        public string 型钢1Name2
+        {
+            get;
+        }
+
+        public string 型钢1Name3
+        {
+            get;
+        }
+
+        public string 型钢1Name4
+        {
+            get;
+        }
+
+        public string 型钢1Name5
+        {
+            get;
+        }
+
+        public string 型钢1Name6
+        {
+            get;
+        }
+
+        public string 型钢1Name7
+        {
+            get;
+        }
+
+        public string 型钢1Name8
+        {
+            get;
+        }
+
+        public string 型钢2Name1
+        {
+            get;
+        }
+
+        public string 型钢2Name2
+        {
+            get;
+        }
+
+        public string 型钢2Name3
+        {
+            get;
+        }
+
+        public string 型钢2Name4
+        {
+            get;
+        }
+
+        public string 型钢2Name5
+        {
+            get;
+        }
+
+        public string 型钢2Name6
+        {
+            get;
+        }
+
+        public string 型钢2Name7
+        {
+            get;
+        }
+
+        public string 型钢2Name8
+        {
+            get;
+        }
+
+        /// <summary>
+        /// Reads the record after the shared header as consecutive 4-byte ints: SolidType,
+        /// TotalThickness, U1, U2. The order must match the file layout, because each field's
+        /// offset depends on the fields before it.
+        /// </summary>
+        public 实腹组合SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+            // Fields specific to this type start right after the common header, so the offset is
+            // nStartPos plus headerLength.
+            int nPos = nStartPos + SectionWrapper.headerLength;
+            SolidType = Kit.ToInt(data, nPos);
+            nPos += 4;
+            TotalThickness = Kit.ToInt(data, nPos);
+            nPos += 4;
+            U1 = Kit.ToInt(data, nPos);
+            nPos += 4;
+            U2 = Kit.ToInt(data, nPos);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Text;
+
+using RENLATIA.Common.报错.Command模块;
+using XC4IO = RENLATIA.Common.模型转换.XC4IO;
+using XC4DB = RENLATIA.Common.模型转换.XC4Database;
+using XC4String = RENLATIA.Common.模型转换.XC4String;
+using RENLATIA.DataBaseCommon.数据库操作;
+using RENLATIA.DataBaseCommon.所有构件;
+using RENLATIA.Common.模型转换;
+using RENLATIA.DataBaseCommon.模型辅助.模型对象类;
+using RENLATIA.SydeTro.Section.SpecialSection;
+using RENLATIA.SydeTro.Section;
+using RENLATIA.XCM.Models.Columns;
+using RENLATIA.SydeTro.Material;
+using RENLATIA.ProjectBase.模型转换;
+
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// 圆形柱内工字型钢
+    /// </summary>
+    internal class 圆形柱内工字型钢SectionWrapper : SectionWrapper
+    {
+        /// <summary>
+        /// 圆形直径
+        /// /44
+        /// </summary>
+        public int 圆形直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["圆形直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["圆形直径"].Origin, 4); } }
+
+        /// <summary>
+        /// 腹板厚度
+        /// /48
+        /// </summary>
+        public int 腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["腹板厚度"].Origin, 4); } }
+
+        /// <summary>
+        /// 高度
+        /// /52
+        /// </summary>
+        public int 高度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["高度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["高度"].Origin, 4); } }
+
+        /// <summary>
+        /// 翼缘宽度
+        /// /56
+        /// </summary>
+        public int 翼缘宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["翼缘宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["翼缘宽度"].Origin, 4); } }
+
+        /// <summary>
+        /// 翼缘厚度
+        /// /60
+        /// </summary>
+        public int 翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["翼缘厚度"].Origin, 4); } }
+
+        #region 获得相应类型的截面
+        /// <summary>
+        /// The section is rebuilt on every access and may throw. The positions argument is not
+        /// used.
+        /// </summary>
+        protected override SectionBase SectionBase { get { return GetSectionBase(header.Positions); } }
+        private SectionBase GetSectionBase(List<float> positions)
+        {
+            // The web height is the height minus two flange thicknesses. For example, 400 - 2×16 =
+            // 368. The steel lookup uses web thickness, flange thickness and that web height, and
+            // not the flange width.
+            var steel = ConvertHelper.GetSteel(材料分类.slChinese, XC4IO.柱内工字型钢, XC4DB.钢材, 腹板厚度, 翼缘厚度, 高度 - 2 * 翼缘厚度);
+            if (null == steel)
+            {
+                // If there is no matching steel, this throws instead of building a section without
+                // steel.
+                throw new MyException("钢材类型不匹配");
+            }
+
+            // The same steel object is passed for both material slots. The header points are
+            // copied, so the section can be changed without affecting the header.
+            return new TSection(this.header.Positions.Points.Copy(), 圆形直径, 高度, 腹板厚度, 翼缘宽度, 翼缘厚度, 高度 - 2 * 翼缘厚度, steel, steel);
+        }
+        #endregion
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="data">存储构件数据的内存块</param>
+        /// <param name="nStartPos">构件在数据集中的起始位置</param>
+        /// <param name="version">软件版本对象</param>
+        public 圆形柱内工字型钢SectionWrapper(byte[] data, int nStartPos, YJKVersion version)
+            : base(data, nStartPos, version)
+        {
+        }
+
+        /// <summary>
+        /// 将数据转成字符串
+        /// </summary>
+        /// <returns>构件对象字符串</returns>
+        public override string ToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.AppendLine(TypeString);
+            stringBuilder.AppendLine(base.ToString());
+            // The label says 截面直径, but the value printed is 圆形直径.
+            stringBuilder.AppendLine("截面直径:" + 圆形直径.ToString());
+            stringBuilder.AppendLine("腹板厚度:" + 腹板厚度.ToString());
+            stringBuilder.AppendLine("高度:" + 高度.ToString());
+            stringBuilder.AppendLine("翼缘宽度:" + 翼缘宽度.ToString());
+            stringBuilder.AppendLine("翼缘厚度:" + 翼缘厚度.ToString());
+            return stringBuilder.ToString();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace RENLATIA.Common.Model
+{
+    public class XcNewXYZ : XYZ, IComparer<XcNewXYZ>
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public XcNewXYZ() : base()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public XcNewXYZ(XYZ p) : base(p.X, p.Y, p.Z)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public XcNewXYZ(double x, double y, double z) : base(x, y, z)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int Compare(XcNewXYZ xyz1, XcNewXYZ xyz2)
+        {
+            // Exact equality gives 0; every other pair returns -1, so this defines no consistent
+            // ordering.
+            if (xyz1.X == xyz2.X && xyz1.Y == xyz2.Y && xyz1.Z == xyz2.Z)
+                return 0;
+            else
+                return -1;
+        }
+    }
+}

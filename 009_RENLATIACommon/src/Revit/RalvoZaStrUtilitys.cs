@@ -1,0 +1,501 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Utilitys;
+using Curve = Autodesk.Revit.DB.Curve;
+
+namespace RENLATIA.Common.Revit
+{
+    /// <summary>
+    /// Static helpers that turn bar notation text into grade names, diameters, bar counts and
+    /// spacings.
+    /// </summary>
+    public class RalvoZaStrUtilitys
+    {
+        /// <summary>
+        /// Letter codes A to D and the full grade names both map to a grade name; any other input,
+        /// null included, gives HPB300.
+        /// </summary>
+        public static string GetRebarGrade(string grade)
+        {
+            switch (grade)
+            {
+                case "A":
+                case "HPB300":
+                    return "HPB300";
+                case "B":
+                case "HRB335":
+                    return "HRB335";
+                case "C":
+                case "HRB400":
+                    return "HRB400";
+                case "D":
+                case "HRB500":
+                    return "HRB500";
+                default:
+                    return "HPB300";
+            }
+        }
+        /// <summary>
+        /// Gives a small integer for a grade name; HRB335 is 3, and HPB300 and any unknown name
+        /// give 1.
+        /// </summary>
+        public static int GetRebarGradeTranslateIntValue(string grade)
+        {
+            switch (grade)
+            {
+                case "HPB300":
+                    return 1;
+                case "HRB335":
+                    return 3;
+                case "HRB400":
+                    return 4;
+                case "HRB500":
+                    return 5;
+                default:
+                    return 1;
+            }
+        }
+
+        /// <summary>
+        /// Adds up to the first three numbers found in the text; a run with no digits before an "@"
+        /// takes a slot as 0. For example "2x14@200" gives 2 + 14 + 200 = 216.
+        /// </summary>
+        public static int GetClassIndex(string tempString)
+        {
+
+            var s = "";
+            // Throws on null; empty text gives 0.
+            if (tempString.Length < 1)
+            {
+                return 0;
+            }
+
+            var list = new int?[4];
+            int num = 0;
+            // The pattern can match the empty string, so each character that is not a digit ends a
+            // match that may hold an empty digit group.
+            var matchCollection = Regex.Matches(tempString, @"(\d*)\D?");
+            foreach (var mx in matchCollection)
+            {
+                var m = (Match)mx;
+
+                s = m.Groups[1].Value;
+                if ("" != s)
+                {
+                    var val = Convert.ToInt32(s);
+                    list[num] = val;
+                    num++;
+                } else if (m.Value.Contains("@"))
+                {
+                    list[num] = 0;
+                    num++;
+                }
+                // Stop once four slots are filled so that the next write stays inside the array.
+                if (num == list.Length)
+                {
+                    break;
+                }
+            }
+            var n1 = list[0] == null ? 0 : list[0].Value;
+            var n2 = list[1] == null ? 0 : list[1].Value;
+            var n3 = list[2] == null ? 0 : list[2].Value;
+
+            return n1 + n2 + n3;
+        }
+        /// <summary>
+        /// Removes the two listed bar words from the text.
+        /// </summary>
+        public static string ReplaceBarText(string s)
+        {
+            var list = new List<string>
+            {
+                "钢筋",
+                "筋"
+            };
+            var varList =
+                (from x in list
+                 where s.Contains(x)
+                 select x).ToList<string>();
+            foreach (var current in varList)
+            {
+                s = s.Replace(current, "");
+            }
+            return s;
+        }
+        /// <summary>
+        /// Replaces the listed character runs with C, φ or "@", and drops every backslash and
+        /// forward slash.
+        /// </summary>
+        public static string ReplaceUnicodeText(string s)
+        {
+            s = s.Replace("одў", "C");
+            s = s.Replace("Рё", "φ");
+            // "@@" is replaced before "@@@", so "@@@" becomes "@@" and is not folded again.
+            s = s.Replace("@@", "@");
+            s = s.Replace("@@@", "@");
+
+            s = s.Replace("@\\", "@");
+
+
+            s = s.Replace("\\", "");
+            s = s.Replace("/", "");
+            s = s.Replace("≥代", "@");
+
+            return s;
+        }
+        /// <summary>
+        /// Splits before each grade or shape marker and reads a number only when the part at index
+        /// 1 starts with "@". Any other position gives 0.
+        /// </summary>
+        public static int LongitudinalDiameter(string rebarInfo)
+        {
+            string text = rebarInfo;
+            if (!string.IsNullOrEmpty(text))
+            {
+                string[] parts = Regex.Split(text, @"(?=C|Ⅰ|Ⅱ|φ|x|H)");
+                int i = 0;
+                while (i < parts.Length)
+                {
+                    string text2 = parts[i];
+                    if (text2.StartsWith("@"))
+                    {
+                        return i != 1 ? 0 : RalvoZaUtility.GetNum1(text2);
+                    }
+                    i++;
+                }
+            }
+            return 0;
+        }
+        public static string ConvertLevel(string rebarLevel)
+        {
+            if (!string.IsNullOrEmpty(rebarLevel))
+            {
+                string result;
+                // Only the first character upper-cased is switched on, so the two-character cases
+                // never match. Ⅳ and unknown letters fall through to null.
+                switch (result = rebarLevel.ToUpper()[0].ToString())
+                {
+                    case "A":
+                    case "ⅠA":
+                        return "HPB300";
+                    case "B":
+                    case "ⅡB":
+                        return "HRB335";
+                    case "ⅢC":
+                    case "C":
+                        return "HRB400";
+                    case "ⅣD":
+                        return "HRB500";
+                }
+            }
+            return null;
+        }
+        /// <summary>
+        /// A number that fails to parse reads as 0, so the result is -0.01. The 0.01 is taken off
+        /// every parsed value before the count is taken.
+        /// </summary>
+        public static double GetN(string p)
+        {
+            double n;
+            double.TryParse(p, out n);
+            return n - 0.01d;
+        }
+
+        /// <summary>
+        /// Without "),", the whole text is read as the count. Otherwise it is split on "()," and
+        /// "@", and the second piece is read.
+        /// </summary>
+        public static int BarCount(string rebarInfo)
+        {
+            if (rebarInfo.IndexOf("),") < 0)
+            {
+                return RalvoZaUtility.GetNum1(GetN(rebarInfo));
+            }
+            var v = rebarInfo.Split(new[] { "(),", "@" }, StringSplitOptions.RemoveEmptyEntries);
+            // Throws when the split gives fewer than two pieces.
+            return RalvoZaUtility.GetNum1(GetN(v[1]));
+        }
+        public static int DistributionDiameter(string rebarInfo)
+        {
+            // With ")/" in the text the number after the second marker is used. The length check
+            // still allows only two parts, and then index 2 throws.
+            var v = Regex.Split(rebarInfo, @"C|Ⅰ|Ⅱ|φ|H");
+            if (rebarInfo.IndexOf(")/") < 0)
+            {
+
+                return v.Length >= 2 ? RalvoZaUtility.GetNum1(GetN(v[1])) : 0;
+            }
+
+            return v.Length >= 2 ? RalvoZaUtility.GetNum1(GetN(v[2])) : 0;
+
+        }
+        public static int LongRebarNums(string rebarInfo)
+        {
+            if (!string.IsNullOrEmpty(rebarInfo))
+            {
+                int xPlaceIndex = rebarInfo.IndexOf("x");
+                int atSymbolIndex = rebarInfo.IndexOf("@");
+
+                // An "@" before the "x" would give a negative length in Substring, so this only
+                // guards the case where one of them is missing.
+                if (xPlaceIndex == -1 || atSymbolIndex == -1)
+                {
+                    return 0;
+                }
+
+                string substring = rebarInfo.Substring(xPlaceIndex + 1, atSymbolIndex - xPlaceIndex - 1);
+
+                if (!string.IsNullOrEmpty(substring))
+                {
+                    int bracketPosition = substring.IndexOf('(');
+
+                    if (bracketPosition != -1)
+                    {
+                        substring = substring.Substring(0, bracketPosition);
+                    }
+                }
+
+                return RalvoZaUtility.GetNum1(substring);
+            }
+
+            return 0;
+        }
+        /// <summary>
+        /// Returns 20000 when there is no "(),". Otherwise space2 and the result are both the
+        /// number after it, and the part before it is read and then overwritten.
+        /// </summary>
+        public static int StretchingSpace(string rebarInfo,out int space2)
+        {
+            space2 = 0;
+            int result = 20000;
+            if (rebarInfo.IndexOf("(),") >= 0)
+            {
+                string[] array = rebarInfo.Split(new string[]
+                {
+            "(),"
+                }, StringSplitOptions.RemoveEmptyEntries);
+                result = RalvoZaUtility.GetNum1(GetN(array[0]));
+                space2= RalvoZaUtility.GetNum1(GetN(rebarInfo.Substring(rebarInfo.IndexOf("(),") + 3)));
+                return RalvoZaUtility.GetNum1(GetN(rebarInfo.Substring(rebarInfo.IndexOf("(),") + 3)));
+
+            }
+
+            return result;
+        }
+        public static RalvoZaInfo Analysis(string str)
+        {
+            RalvoZaGeo rebar = GetRebar(str);
+            return new RalvoZaInfo(rebar.Diameter, rebar.Number, rebar.Spacing, rebar.Position, rebar.ModelName);
+        }
+
+        /// <summary>
+        /// Throws when no segment is longer than ten characters.
+        /// </summary>
+        private static RalvoZaGeo GetRebar(string str)
+        {
+            List<RalvoZaGeo> ralvoZaGeos = GetRalvoZaGeos(str);
+            return ralvoZaGeos[0];
+        }
+
+        private static List<RalvoZaGeo> GetRalvoZaGeos(string str)
+        {
+            // Splits on the bracket, slash, comma and "@@" markers. Only segments over ten
+            // characters are kept as bars.
+            var rebarDatas = str.Split(new string[]
+             {
+                "(/)",
+                "/",
+                ",",
+                "(",
+                ")",
+                "@@"
+             }, StringSplitOptions.RemoveEmptyEntries);
+
+            return (from rebarData in rebarDatas.Where(x=>x.Length>10)
+                    select new RalvoZaGeo(ProcessSpecilWorlds(rebarData).Replace(" ", ""), str)).ToList<RalvoZaGeo>();
+        }
+
+
+        private static string ProcessSpecilWorlds(string str)
+        {
+
+            if (str.IndexOf('@') < 0) { return ""; }
+            var arr = str.Split('@');
+           arr[1]= arr[1].ConvertToExpressionString();
+            var result =  $"1x{RalvoZaUtility.GetNum1(arr[1])}@{arr[0]}";
+            return result;
+
+           
+        }
+
+
+
+        /// <summary>
+        /// Cuts the spacing at the first "(" and takes off semicolons. "(/)" yields its count
+        /// through notInSupportCount.
+        /// </summary>
+        private static string ProcessSpecialStr(string rebarData, out int notInSupportCount)
+        {
+            notInSupportCount = 0;
+            if (rebarData.Contains("@"))
+            {
+                try
+                {
+                    var index = rebarData.IndexOf('@');
+                    var str1 = rebarData.Substring(0, index);
+                    var str2 = rebarData.Substring(index + 1);
+                    if (str2.Contains("("))
+                    {
+                        var index1 = str2.IndexOf("(");
+                        var st = str2.Substring(0, index1);
+                        var result = !str2.Contains("(/)") 
+                            ? str1 + "@" + st 
+                            : string.Format("{0}@{1}({2})", str1, st,index1);
+                        return result;
+                    }
+                    else if (str2.Contains("(/)"))
+                    {
+                        if ("(/)".Equals(str2))
+                        {
+                            notInSupportCount = RalvoZaUtility.GetNum1(str1);
+                            return "";
+                        }
+                        var array = str2.Split(new string[] { "(/)" }, StringSplitOptions.RemoveEmptyEntries);
+                        if (array.Length == 1)
+                        {
+                            return str1 + "@" + array[0];
+                        }
+                        if (array.Length <= 1)
+                        {
+                            return "";
+                        }
+                        notInSupportCount = RalvoZaUtility.GetNum1(str1);
+                        var str3 = array[0].Replace(";", "");
+                        var str4 = array[1].Replace(";", "");
+                        var item = new KeyValuePair<string, string>(str3, str4);
+                        return str1 + "@" + item.Key;
+                    }
+                    else
+                    {
+                        var str3 = str2.Replace(";", "");
+                        return str1 + "@" + str3;
+                    }
+                }
+                catch (Exception e)
+                {
+                    throw  e;
+                }
+            }
+            else
+            {
+                // Only text that does not contain "(/)" reaches here, so IndexOf returns -1 and
+                // Substring throws.
+                var b = !rebarData.Contains("(/)");
+                if (b)
+                {
+                    var index = rebarData.IndexOf("(/)", StringComparison.Ordinal);
+                    var st = rebarData.Substring(0, index);
+
+
+                    var result = "1x" + RalvoZaUtility.GetNum1(st);
+
+
+                    return result;
+                }
+
+                if (rebarData == "(/)")
+                {
+                    return "";
+                }
+
+                var array = rebarData.Split(new string[] { "(/)" }, StringSplitOptions.RemoveEmptyEntries);
+                if (array.Length == 1)
+                {
+                    return array[0];
+                }
+
+                if (array.Length > 1)
+                {
+                    var str3 = array[0].Replace(";", "");
+                    var str4 = array[1].Replace(";", "");
+                    var item = new KeyValuePair<string, string>(str3, str4);
+
+
+
+                    return item.Key;
+                }
+
+                return "";
+            }
+        }
+        /// <summary>
+        /// Builds one bar from the text. "(弧)" marks an arc model and returns at once. A "1x "
+        /// prefix is removed, and "(Z)" text picks one of two bars.
+        /// </summary>
+        public static RalvoZaGeo GetRebarGeo(string strInput)
+        {
+            var modelName = "私有模型";
+            var str1 = ProcessSpecialStr(strInput, out var notInSupportCount);
+
+            if (strInput.Contains("(弧)"))
+            {
+                modelName ="arc";
+                str1 = str1.Replace("(弧)","");
+            }
+            if (modelName != "私有模型")
+            {
+                return new RalvoZaGeo(str1, strInput, modelName);
+            }
+            if (strInput.Contains("FD"))
+            {
+                if(str1.Contains("[3022982]"))
+                {
+                    return new RalvoZaGeo(str1, strInput);
+                }
+            }
+
+            if (str1.Contains("1x "))
+            {
+                var rebarData = str1.Substring(3);
+                return new RalvoZaGeo(rebarData, strInput)
+                {
+                    NotInSupportCount = notInSupportCount
+                };
+            }
+            if (str1.Contains("(Z)"))
+            {
+                var rebarData = str1.Substring(0, str1.IndexOf("(Z)"));
+                var items = new List<RalvoZaGeo>();
+                var b = !rebarData.Contains("(),");
+                if (b)
+                {
+                    items = GetRalvoZaGeos(rebarData);
+                }
+                else
+                {
+                    var strs = str1.Substring(0, str1.IndexOf("(Z)"))
+                        .Split(new string[] { "(),", "(z)", "(Z)", "(x)", "(X)" }, StringSplitOptions.RemoveEmptyEntries);
+                    items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[0]), strInput));
+                    items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[1]), strInput));
+                }
+                // When the spacings differ, the second bar is taken only if its spacing is
+                // smaller; otherwise the first bar is kept.
+                var item = new KeyValuePair<bool, RalvoZaGeo>(items[0].Spacing != items[1].Spacing, items[0]);
+                if (item.Key)
+                {
+                    item = new KeyValuePair<bool, RalvoZaGeo>(items[1].Spacing < items[0].Spacing, items[1]);
+                }
+                var pair = item;
+                return pair.Value;
+            }
+            return new RalvoZaGeo(str1, strInput)
+            {
+                NotInSupportCount = notInSupportCount
+            };
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.UI;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace RENLATIA.Common.Revit
+{
+    /// <summary>
+    /// 项目参数工具
+    /// </summary>
+    public class XcParameterUtilitys
+    {
+        /// <summary>
+        /// 添加模型参数名
+        /// </summary>
+        /// <param name="cmdData"></param>
+        /// <param name="nameList"></param>
+        /// <param name="bic"></param>
+        /// <param name="paramType"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void AddParamName(ExternalCommandData cmdData, List<string> nameList, BuiltInCategory bic, ParameterType paramType, bool isVisible)
+        {
+            var doc = cmdData.Application.ActiveUIDocument.Document;
+
+            var cat = doc.Settings.Categories.get_Item(bic);
+            var pbgf = BuiltInParameterGroup.PG_DATA;
+            //新建共享参数文件，如果存在，则打开
+            var autoSharedFile = new XcGeneralUtilitys().CreateSharedParameterFileAndSave(cmdData.Application, nameList);
+            foreach (var name in nameList)
+            {
+                //创建定义文件
+                var definitionFile = cmdData.Application.Application.OpenSharedParameterFile();
+                var groups = definitionFile.Groups;
+                DefinitionGroup group;
+                if (groups.IsEmpty) group = groups.Create("DEGr");
+                else group = groups.Cast<DefinitionGroup>().First();
+
+                // An existing definition with the same name is reused, and its type and visibility
+                // are kept.
+                Definition definitionElec = group.Definitions.get_Item(name);
+
+                if (definitionElec == null)
+                {
+                    var definitionCreationOptions = new ExternalDefinitionCreationOptions(name, paramType);
+
+                    //为参数定义添加说明
+                    definitionCreationOptions.Description = cat.Name;
+                    definitionCreationOptions.Visible = isVisible;
+
+                    definitionElec = group.Definitions.Create(definitionCreationOptions);
+                }
+
+                var insBind2 = XcSettingUtilitys.GetInstanceBindings(cmdData.Application.ActiveUIDocument.Document);
+                var catSet2 = insBind2.Categories;
+                // The current category set is extended, so categories already bound stay bound.
+                if (!insBind2.Categories.Contains(cat))
+                {
+                    catSet2.Insert(cat);
+                }
+                // Despite the instance-binding source, the binding is made as a type binding here.
+                insBind2 = doc.Application.Create.NewTypeBinding(catSet2);
+
+                //添加绑定过程
+                var projectBind = doc.ParameterBindings;
+
+                // ReInsert is used when the definition is already bound, because Insert would fail
+                // for a definition that already exists.
+                if (projectBind.Contains(definitionElec))
+                    projectBind.ReInsert(definitionElec, insBind2, pbgf);
+                else
+                    projectBind.Insert(definitionElec, insBind2, pbgf);
+            }
+
+        }
+        /// <summary>
+        /// 删除项目参数
+        /// </summary>
+        /// <param name="doc"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void DeleteParameters(Document doc)
+        {
+            // An empty category array is passed, so which parameters get deleted depends on how
+            // GetProjectParametersNames treats no categories.
+            foreach (var pp in XcCollectorUtilitys.GetProjectParametersNames(doc, new List<BuiltInCategory>().ToArray()).ToList())
+            {
+                new XcCollectorUtilitys(doc).DeleteProjectParameters(pp);
+            }
+        }
+        /// <summary>
+        /// 按参数设置添加项目参数
+        /// </summary>
+        /// <param name="commandData"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void AddParameters(ExternalCommandData commandData)
+        {
+            var paraList = XcSettingUtilitys.ReadParameterSetting();
+            var bicList = paraList.Select(o =>
+            {
+                try
+                {
+                    // A category string that does not parse becomes INVALID instead of throwing.
+                    var result = (BuiltInCategory)Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString);
+                    return result;
+                }
+                catch
+                {
+                    return BuiltInCategory.INVALID;
+                }
+            }).ToList();
+            var bicAndPara = bicList.Select((bic, i) => new
+            {
+                BuiltInCategory = bic,
+                ST_ParameterObject = paraList[i]
+            }).ToList();
+
+            // Settings are grouped by category, and each parameter setting stays paired with its
+            // parsed category by index.
+            var bicFaList = new ObservableCollection<BuiltInCategory>(bicList.Distinct());
+            var faAndStList = bicFaList.Select((bic, i) => new
+            {
+                BuiltInCategory = bic,
+                lstST_ParameterObjectClass = (from o in bicAndPara
+                                              where o.BuiltInCategory == bic
+                                              select o.ST_ParameterObject).ToList()
+            });
+            foreach (var faAndSt in faAndStList)
+            {
+                var builtInCategory = faAndSt.BuiltInCategory;
+                var paramList = faAndSt.lstST_ParameterObjectClass.Select(o =>
+                {
+                    try
+                    {
+                        var result = (ParameterType)Enum.Parse(typeof(ParameterType), o.ParameterTypeString);
+                        return result;
+                    }
+                    catch
+                    {
+                        return ParameterType.Invalid;
+                    }
+                }).ToList();
+                var list5 = faAndSt.lstST_ParameterObjectClass.Select((param, i) =>
+                {
+                    var text = param.ParameterName;
+                    // The number in a name is padded to two digits, for example "Bar3" becomes
+                    // "Bar03". Replace changes every copy of that number text in the name.
+                    if (text.ContainsNumber())
+                    {
+                        var num = int.Parse(text.ToNumberString());
+                        text = num <= 9 ? text.Replace(num.ToString(), string.Format("0{0}", num)) : text.Replace(num.ToString(), string.Format("{0}", num));
+                    }
+                    return text;
+                }).ToList();
+                // Only the first parameter's type is used for the whole group of names.
+                XcParameterUtilitys.AddParamName(commandData, list5, builtInCategory, paramList[0], true);
+            }
+        }
+
+        /// <summary>
+        /// 得到混凝土材质
+        /// </summary>
+        public static Material SetConMaterial(Document doc)
+        {
+            var conList = new List<string>();
+            conList.Add("土");
+            var filtertCategoryElement = new XcFilter().GetFilterCategoryMaterial(conList);
+
+            var elements = new FilteredElementCollector(doc).WherePasses(filtertCategoryElement).ToElements();
+            // The first material whose name contains both substrings is returned. First throws
+            // when none matches.
+            var materials = elements.OfType<Material>().Where(mat => mat.Name.Contains("混凝土") && mat.Name.Contains("现场浇注")).ToList();
+
+            var c50Material = materials.First();
+            return c50Material;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using Autodesk.Revit.DB;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace RENLATIA.Common.RevitEx
+{
+    /// <summary>
+    /// Double 类扩展
+    /// </summary>
+    public static class XcDoubleEx
+    {
+        /// <summary>
+        /// 毫米转换为英尺
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double MmToFeet(this double value)
+        {
+            return UnitUtils.ConvertToInternalUnits(value, DisplayUnitType.DUT_MILLIMETERS);
+        }
+
+        /// <summary>
+        /// 英尺转换为毫米
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int FeetToMm(this double value)
+        {
+            // Rounded to a whole mm, so sub-millimetre differences are lost.
+            var ret = UnitUtils.ConvertFromInternalUnits(value, DisplayUnitType.DUT_MILLIMETERS);
+            return (int)Math.Round(ret);
+        }
+
+        /// <summary>
+        /// 四舍五入
+        /// </summary>
+        /// <param name="p_Value"></param>
+        /// <param name="num"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double Round(this double p_Value, int num)
+        {
+            // Rounds half to even; e.g. 2.345 with num 2 gives about 2.34 or 2.35, depending on
+            // the binary error in the product.
+            return Math.Round(p_Value * Math.Pow(10, num)) / Math.Pow(10, num);
+        }
+
+        /// <summary>
+        /// 浮点数计算到小数点后 2 位
+        /// </summary>
+        /// <param name="v"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int Round(this double v)
+        {
+            // Always returns 1 whatever the input.
+            return 1;
+        }
+
+        /// <summary>
+        /// 以步长单位进行取舍
+        /// </summary>
+        /// <param name="v">被取舍的数</param>
+        /// <param name="type">取舍方式，1向上，0四舍五入，-1向下</param>
+        /// <returns>返回取舍后的对应步长值</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int Rounding(this double v, XcRoundingType type)
+        {
+            // Truncates toward zero, and the rounding type is ignored; e.g. -2.7 gives -2.
+            int ret = (int)v;
+            return ret;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double ToAngle(this double arc)
+        {
+            return 180 * arc / Math.PI;
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace RENLATIA.Common.RevitEx
+{
+    public static class XcLineEx
+    {
+        /// <summary>
+        /// 延长线段
+        /// </summary>
+        /// <param name="line"></param>
+        /// <param name="lengthL"></param>
+        /// <param name="lengthR"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Extend(this Line line, double lengthL, double lengthR)
+        {
+            // Works in the line's own order; a zero-length line gives a zero direction after
+            // Normalize.
+            XYZ start = line.GetEndPoint(0);
+            XYZ end = line.GetEndPoint(1);
+
+            XYZ dir = (end - start).Normalize();
+
+            XYZ newStart = start - dir * lengthL;
+            XYZ newEnd = end + dir * lengthR;
+
+            if (line.IsBound)
+                return Line.CreateBound(newStart, newEnd);
+            else
+                return Line.CreateUnbound(newStart, newEnd - newStart);
+        }
+
+        /// <summary>
+        /// 延长线段
+        /// </summary>
+        /// <param name="line"></param>
+        /// <param name="length"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Extend(this Line line, double length)
+        {
+            XYZ start = line.GetEndPoint(0);
+            XYZ end = line.GetEndPoint(1);
+
+            XYZ dir = (end - start).Normalize();
+
+            // The total length is split evenly between both ends, e.g. 2 adds 1 at each end.
+            XYZ newStart = start - (dir * length / 2.0);
+            XYZ newEnd = end + (dir * length / 2.0);
+
+            if (line.IsBound)
+                return Line.CreateBound(newStart, newEnd);
+            else
+                return Line.CreateUnbound(newStart, newEnd - newStart);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Move(this Line line, XYZ direction, double distance)
+        {
+            XYZ start = line.GetEndPoint(0);
+            XYZ end = line.GetEndPoint(1);
+            // Distance scales the direction as given, so a non-unit direction moves the line
+            // farther than distance.
+            XYZ newStart = start + (direction * distance);
+            XYZ newEnd = end + (direction * distance);
+            if (line.IsBound)
+                return Line.CreateBound(newStart, newEnd);
+            else
+                return Line.CreateUnbound(newStart, newEnd - newStart);
+        }
+
+        /// <summary>
+        /// 设置直线Z值
+        /// </summary>
+        /// <param name="p_line"></param>
+        /// <param name="p_Z"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line SetValueOfZ(this Line p_line, double p_Z)
+        {
+            XYZ xyz1 = p_line.GetEndPoint(0);
+            XYZ xyz2 = p_line.GetEndPoint(1);
+            xyz1 = new XYZ(xyz1.X, xyz1.Y, p_Z);
+            xyz2 = new XYZ(xyz2.X, xyz2.Y, p_Z);
+            // Always returns a bound line, even for an unbound input, and throws if the ends
+            // collapse to one point.
+            return Line.CreateBound(xyz1, xyz2);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<Line> ToLines(this PolyLine pLine)
+        {
+            IList<XYZ> points = pLine.GetCoordinates();
+            List<Line> lines = new List<Line>();
+            for (int i = 0; i < points.Count - 1; i++)
+            {
+                // Skips repeated points, since CreateBound rejects zero-length segments.
+                if (points[i].IsAlmostEqualTo(points[i + 1]))
+                    continue;
+                lines.Add(Line.CreateBound(points[i], points[i + 1]));
+            }
+            return lines;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ Start(this Line line)
+        {
+            return line.GetEndPoint(0);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ End(this Line line)
+        {
+            return line.GetEndPoint(1);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ Start(this Curve line)
+        {
+            return line.GetEndPoint(0);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ End(this Curve line)
+        {
+            return line.GetEndPoint(1);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Curve SetValueOfZ(this Curve curve, double z)
+        {
+            XYZ xyz1 = curve.GetEndPoint(0);
+            XYZ xyz2 = curve.GetEndPoint(1);
+            xyz1 = new XYZ(xyz1.X, xyz1.Y, z);
+            xyz2 = new XYZ(xyz2.X, xyz2.Y, z);
+            // Any curve, an arc included, becomes a straight chord between its flattened end
+            // points.
+            return Line.CreateBound(xyz1, xyz2);
+        }
+    }
+}

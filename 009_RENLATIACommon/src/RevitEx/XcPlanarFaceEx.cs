@@ -1,0 +1,94 @@
+using Autodesk.Revit.DB;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace RENLATIA.Common.RevitEx
+{
+    /// <summary>
+    /// PlanarFace扩展
+    /// </summary>
+    public static class XcPlanarFaceEx
+    {
+        /// <summary>
+        /// 判断点是否在Face面内
+        /// </summary>
+        /// <param name="planarFace"></param>
+        /// <param name="point"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Contains(this PlanarFace planarFace, XYZ point)
+        {
+            BoundingBoxUV bb = planarFace.GetBoundingBox();
+            // Uses the UV box centre as a reference point on the face.
+            UV uvCenter = (bb.Max + bb.Min) / 2;
+            UV centerUV = new UV(uvCenter.U, uvCenter.V);
+            XYZ center = planarFace.Evaluate(centerUV);
+
+            UV uv = planarFace.Project(point).UVPoint;
+            XYZ pointOnPlane = planarFace.Evaluate(uv);
+
+            // Because the point projected onto the plane is never farther from the centre than the
+            // point itself, this comparison holds for nearly any input.
+            if (center.DistanceTo(pointOnPlane) <= center.DistanceTo(point))
+            {
+                return true;
+            }
+
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 判断点是否位于face面内
+        /// </summary>
+        /// <param name="planarFace"></param>
+        /// <param name="point"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Contains2(this PlanarFace planarFace, XYZ point)
+        {
+            BoundingBoxUV bb = planarFace.GetBoundingBox();
+
+            UV uv = planarFace.Project(point).UVPoint;
+
+            // Tests against the UV bounding rectangle only, so points in holes or in cut-away
+            // corners of a non-rectangular face still count as inside.
+            if (uv.U >= bb.Min.U && uv.U <= bb.Max.U && uv.V >= bb.Min.V && uv.V <= bb.Max.V)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// 判断点是否在Face面内
+        /// </summary>
+        /// <param name="cylindricalFace"></param>
+        /// <param name="point"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Contains(this CylindricalFace cylindricalFace, XYZ point)
+        {
+            BoundingBoxUV bb = cylindricalFace.GetBoundingBox();
+            UV uvCenter = (bb.Max + bb.Min) / 2;
+            UV centerUV = new UV(uvCenter.U, uvCenter.V);
+            XYZ center = cylindricalFace.Evaluate(centerUV);
+
+            UV uv = cylindricalFace.Project(point).UVPoint;
+            XYZ pointOnPlane = cylindricalFace.Evaluate(uv);
+
+            if (center.DistanceTo(pointOnPlane) <= center.DistanceTo(point))
+            {
+                return true;
+            }
+
+            else
+            {
+                return false;
+            }
+        }
+    }
+}

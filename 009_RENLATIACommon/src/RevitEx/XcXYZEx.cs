@@ -1,0 +1,167 @@
+using Autodesk.Revit.DB;
+using System;
+using System.Runtime.CompilerServices;
+using RENLATIA.Common.Model;
+
+namespace RENLATIA.Common.RevitEx
+{
+    public static class XcXYZEx
+    {
+        /// <summary>
+        /// CAD点坐标转Revit坐标
+        /// </summary>
+        /// <param name="p_DPoint"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ ToXYZ(this CADImport.DPoint p_DPoint)
+        {
+            // Copies the coordinates as they are, with no unit conversion.
+            return new XYZ(p_DPoint.x, p_DPoint.y, p_DPoint.z);
+        }
+
+        /// <summary>
+        /// 小数点后指定位数
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="p_PointNum"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ Round(this XYZ p, int p_PointNum)
+        {
+            return new XYZ(Math.Round(p.X, p_PointNum), Math.Round(p.Y, p_PointNum), Math.Round(p.Z, p_PointNum));
+        }
+
+        /// <summary>
+        /// 设置XYZ中的Z轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="z"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ SetValueOfZ(this XYZ p, double z)
+        {
+            return new XYZ(p.X, p.Y, z);
+        }
+
+        /// <summary>
+        /// 设置XYZ中X轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="x"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ SetValueOfX(this XYZ p, double x)
+        {
+            return new XYZ(x, p.Y, p.Z);
+        }
+
+        /// <summary>
+        /// 设置XYZ中Y轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="y"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ SetValueOfY(this XYZ p, double y)
+        {
+            return new XYZ(p.X, y, p.Z);
+        }
+
+        /// <summary>
+        /// 设置XYZ中X轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="x"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ AddX(this XYZ p, double x)
+        {
+            return new XYZ(p.X + x, p.Y, p.Z);
+        }
+
+        /// <summary>
+        /// 设置XYZ中Y轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="y"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ AddY(this XYZ p, double y)
+        {
+            return new XYZ(p.X, p.Y + y, p.Z);
+        }
+
+        /// <summary>
+        /// 设置XYZ中Z轴值
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="z"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ AddZ(this XYZ p, double z)
+        {
+            return new XYZ(p.X, p.Y, p.Z + z);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ ConvertXYZ(this CADImport.DPoint p_DPoint)
+        {
+            //CAD转 英尺 转 mm
+            XYZ returnXYZ = new XYZ();
+            // Each coordinate is taken as internal feet and rounded to 3 decimals in decimal feet.
+            returnXYZ = new XYZ(
+                                Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.x, DisplayUnitType.DUT_DECIMAL_FEET), 3),
+                                Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.y, DisplayUnitType.DUT_DECIMAL_FEET), 3),
+                                Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.z, DisplayUnitType.DUT_DECIMAL_FEET), 3)
+                                );
+            return returnXYZ;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ ConvertFeetXYZ(this CADImport.DPoint p_DPoint)
+        {
+            //CAD转 英尺 转 mm
+            XYZ returnXYZ = new XYZ();
+            // Same conversion through the fractional-inches display unit, rounded to 3 decimals.
+            returnXYZ = new XYZ(
+                                 Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.x, DisplayUnitType.DUT_FEET_FRACTIONAL_INCHES), 3),
+                                Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.y, DisplayUnitType.DUT_FEET_FRACTIONAL_INCHES), 3),
+                                Math.Round(UnitUtils.ConvertFromInternalUnits(p_DPoint.z, DisplayUnitType.DUT_FEET_FRACTIONAL_INCHES), 3)
+                                );
+            return returnXYZ;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ GetMidXYZ(this Curve p_line)
+        {
+            XYZ emdXYZ = new XYZ();
+
+            emdXYZ = new XYZ(
+                (p_line.GetEndPoint(0).X + p_line.GetEndPoint(1).X) / 2,
+                (p_line.GetEndPoint(0).Y + p_line.GetEndPoint(1).Y) / 2,
+                (p_line.GetEndPoint(0).Z + p_line.GetEndPoint(1).Z) / 2
+                );
+
+            return emdXYZ;
+        }
+
+        /// <summary>
+        /// 小数点后指定位数
+        /// </summary>
+        /// <param name="p"></param>
+        /// <param name="p_PointNum"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ ConvertPoint(this XYZ p, int p_PointNum)
+        {
+            // Same rounding as Round; GetRestPlatform relies on 4 decimals.
+            return new XYZ(Math.Round(p.X, p_PointNum), Math.Round(p.Y, p_PointNum), Math.Round(p.Z, p_PointNum));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XcXyz Convert(this XYZ xyz)
+        {
+            return new XcXyz(xyz.X, xyz.Y, xyz.Z);
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using RENLATIA.Common.Revit.Function;
+using RENLATIA.Common.Revit.Function.Architecture;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.RevitEx;
+using RENLATIA.Rebar.CAD;
+using RENLATIA.Rebar.Function;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Beam;
+using RENLATIA.Rebar.Model.Column;
+using RENLATIA.Rebar.Model.Common;
+using RENLATIA.Rebar.Model.Enum;
+using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.Factory.Rebar.Beam;
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.Factory.Rebar.Column;
+using System.Runtime.CompilerServices;
+
+namespace RENLATIA.Rebar.Core.BeamReabarService
+{
+    /// <summary>
+    /// 长度段分段信息
+    /// </summary>
+    public class SegLen
+    {
+        /// <summary>
+        /// Idx
+        /// </summary>
+        public int Idx;
+        /// <summary>
+        /// Start
+        /// </summary>
+        public double Start;
+        /// <summary>
+        /// End
+        /// </summary>
+        public double End;
+        /// <summary>
+        /// 额外添加点
+        /// 0 添加起始箍筋
+        /// 1 添加末尾箍筋
+        /// 2 均不添加
+        /// </summary>
+        public int AddPoint;
+    }
+}

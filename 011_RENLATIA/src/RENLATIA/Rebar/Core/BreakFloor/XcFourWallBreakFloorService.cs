@@ -1,0 +1,82 @@
+using Autodesk.Revit.DB.Structure;
+using RENLATIA.Common.Revit.Service;
+using RENLATIA.Common.Revit.Wrapper;
+using System.Collections.Generic;
+using RENLATIA.Common.Revit.Model.Rebar;
+using Autodesk.Revit.DB;
+
+
+using RENLATIA.Common.Core.Service;
+using RENLATIA.Rebar.UI.Manager;
+using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.UI;
+using RENLATIA.Rebar.Model.BreakFloor;
+using RENLATIA.Rebar.Model;
+
+
+
+namespace RENLATIA.Rebar.Core.BreakFloor
+{
+    public partial class XcFourWallBreakFloorService : XcBaseBreakFloorService, IBreakFloorRebar
+    {
+        XcBaseFourWallRebar baseFourWallRebar;
+        /// <summary>
+        /// This rebargeo hides the base field of the same name. The base Cal_ methods do not see
+        /// it.
+        /// </summary>
+        RalvoZaGeo rebargeo;
+        private XYZ BreakFloorDirection;
+        /// <summary>
+        /// The constructor fills only this class's fields. The base calculations still need
+        /// GetRebarParameter, which takes an XcBaseOneWallRebar.
+        /// </summary>
+        public XcFourWallBreakFloorService(RalvoZaGeo rebarGeo, XcBaseFourWallRebar fourwall)
+        {
+            this.rebargeo = rebarGeo;
+            this.baseFourWallRebar = fourwall;
+        }
+        /// <summary>
+        /// Groups are appended in a fixed order: the four wall sides, ties, the upper floor, then
+        /// the lower floor. Each group adds whatever its getter returns.
+        /// </summary>
+        public List<XcBaseRebarData> GetDatas()
+        {
+            List<XcBaseRebarData> results = new List<XcBaseRebarData>();
+            var wallLeftVerticalDatas = GetLeftVerticalRebar();
+            results.AddRange(wallLeftVerticalDatas);
+            var wallRightVerticalDatas = GetRightVerticalRebar();
+            results.AddRange(wallRightVerticalDatas);
+            var wallLeftUpVerticalDatas = GetLeftUpVerticalRebar();
+            results.AddRange(wallLeftUpVerticalDatas);
+            var wallRightUpVerticalDatas = GetRightUpVerticalRebar();
+            results.AddRange(wallRightUpVerticalDatas);
+            var walltieRebarDatas = GetTieRebar();
+            results.AddRange(walltieRebarDatas);
+            var UpFloorUpVerticalDatas = GetUpFloorUpVerticalRebar();
+            results.AddRange(UpFloorUpVerticalDatas);
+            var UpFloorDownVerticaDatas = GetUpFloorDownVerticalRebar();
+            results.AddRange(UpFloorDownVerticaDatas);
+            var UpFloorUpSpreadDatas = GetUpFloorUpSpreadRebar();
+            results.AddRange(UpFloorUpSpreadDatas);
+            var UpFloorDownSpreadDatas = GetUpFloorDownSpreadRebar();
+            results.AddRange(UpFloorDownSpreadDatas);
+
+            var DownFloorUpVerticalDatas = GetDownFloorUpVerticalRebar();
+            results.AddRange(DownFloorUpVerticalDatas);
+            var DownFloorDownVerticalDatas = GetDownFloorDownVerticalRebar();
+            results.AddRange(DownFloorDownVerticalDatas);
+            var DownFloorupSpreadDatas = GetDownFloorUpSpreadRebar();
+            results.AddRange(DownFloorupSpreadDatas);
+            var DownFloorDownSpreadDatas = GetDownFloorDownSpreadRebar();
+            results.AddRange(DownFloorDownSpreadDatas);
+            return results;
+        }
+        /// <summary>
+        /// Only calls the base method, so the base calculation order applies unchanged.
+        /// </summary>
+        public override void CalculateBrakeFloorRebar()
+        {
+            base.CalculateBrakeFloorRebar();
+        }
+    }
+}

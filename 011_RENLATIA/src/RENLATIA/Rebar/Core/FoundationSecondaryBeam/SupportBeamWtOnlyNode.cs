@@ -1,0 +1,114 @@
+using RENLATIA.Common.Revit;
+using RENLATIA.Common.Revit.Attribute;
+using RENLATIA.Common.Revit.Model.Geom;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.Revit.Otr;
+using RENLATIA.Rebar.Core.XcProtocols;
+using RENLATIA.Rebar.Invoke.XcProtocols;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.UI.Model;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using RENLATIA.CADTools;
+using RENLATIA.Common.Revit.Model.Struct.XCTZSuppotDataBulider;
+using RENLATIA.Common.Revit.Pdf;
+
+namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
+{
+    /// <summary>
+    /// Single-support node reading only WT. Top and bottom bars get 0 when the support is HasRebar
+    /// and 1 otherwise. Side bars always get 2.
+    /// </summary>
+    class SupportBeamWtOnlyNode : XcBaseNode, IXcNode
+    {
+        #region 字段
+        private readonly string _wt;
+        /// <summary>
+        /// 支座类型
+        /// </summary>
+        private readonly string _supportType;
+        #endregion
+        #region 构造函数
+        /// <summary>
+        /// 公共构造函数
+        /// </summary>
+        public SupportBeamWtOnlyNode() : base()
+        {
+
+        }
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="nodeInfo">节点信息</param>
+        /// <param name="supportType">支座类型</param>
+        public SupportBeamWtOnlyNode(XcNodeInfo nodeInfo, string supportType) :
+            base(nodeInfo)
+        {
+            // Key match is exact, and the first WT factor wins on duplicates. supportType is
+            // stored as given.
+            this._wt = nodeInfo.Factors.FirstOrDefault(a => a.Key == "WT").Value;
+            this._supportType = supportType;
+        }
+        #endregion
+        #region 方法
+        /// <summary>
+        /// 节点执行
+        /// </summary>
+        /// <param name="baseElem">构件对象</param>
+        /// <param name="data">可生成Revit钢筋的对象</param>
+        public void Execute(XcBaseElem baseElem, RalvoZaDataForCurve data)
+        {
+            // No marking for curve data; the base logic runs alone.
+            base.Execute(baseElem);
+        }
+        /// <summary>
+        /// 节点执行
+        /// </summary>
+        /// <param name="baseElem">构件对象</param>
+        /// <param name="datas">可生成Revit钢筋的对象集合</param>
+        public void Execute(XcBaseElem baseElem, List<RalvoZaDataForCurve> datas)
+        {
+            base.Execute(baseElem);
+        }
+        /// <summary>
+        /// 节点执行
+        /// </summary>
+        /// <param name="baseElem">构件对象</param>
+        public void Execute(XcBaseElem baseElem, RalvoZaDataForShape data)
+        {
+            // ForStruct must be XcS_XC_Support_Data01 for UseStull to be read.
+            var baseStruct = baseElem.ForStruct as XcS_XC_Support_Data01;
+            int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
+            // Names other than top or bottom, including unexpected ones, all get 2. Example:
+            // HasRebar gives top 0 and left 2.
+            data.UseStirrupOrTieRebar =
+                (data.Name == XcCoreName.m_strBeamUpRebar ||
+                data.Name == XcCoreName.m_strBeamDownRebar) ?
+                (int)useStull : 2;
+            base.Execute(baseElem);
+        }
+        /// <summary>
+        /// 节点执行
+        /// </summary>
+        /// <param name="baseElem">构件对象</param>
+        /// <param name="datas">可生成Revit钢筋的对象集合</param>
+        public void Execute(XcBaseElem baseElem, List<RalvoZaDataForShape> datas)
+        {
+            var baseStruct = baseElem.ForStruct as XcS_XC_Support_Data01;
+            int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
+            datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
+                a.Name == XcCoreName.m_strBeamDownRebar).
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+            // Side bars are fixed at 2. Unnamed or other bars in the list keep their value, unlike
+            // the single overload. An empty list still runs the base.
+            datas.Where(a => a.Name == XcCoreName.m_strLeftRebar).ToList().
+                ForEach(a => a.UseStirrupOrTieRebar = 2);
+            datas.Where(a => a.Name == XcCoreName.m_strRightRebar).ToList().
+                ForEach(a => a.UseStirrupOrTieRebar = 2);
+            base.Execute(baseElem);
+        }
+        #endregion
+    }
+
+}

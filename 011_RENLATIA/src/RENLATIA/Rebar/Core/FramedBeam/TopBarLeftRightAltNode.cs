@@ -1,0 +1,50 @@
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Beam;
+using RENLATIA.Rebar.UI.Model;
+
+namespace RENLATIA.Rebar.Core.FramedBeam
+{
+    /// <summary>
+    /// 无梁相邻梁标高低边高于相邻梁，相邻梁上部钢筋试验接头
+    /// </summary>
+    public class TopBarLeftRightAltNode : XcBaseNode
+    {
+        /// <summary>
+        /// Both fields are readonly and stay null unless the XcNodeInfo constructor fills them.
+        /// </summary>
+        private readonly string _wt;
+        private readonly string _zmc;
+        /// <summary>
+        /// 配置当前节点类型
+        /// </summary>
+        public TopBarLeftRightAltNode()
+        {
+        }
+
+        public TopBarLeftRightAltNode(XcNodeInfo nodeInfo)
+        {
+            AfterWork=nodeInfo.AfterWork;
+            BeforeWork=nodeInfo.BeforWork;
+            ProcessType = nodeInfo.ProcessType;
+            Type=nodeInfo.NodeStyle;
+            LaeArgument = nodeInfo.LaeArgument;
+            // The mapping is reversed from TopBarLeftRightNode: _wt comes from NumCons.C0 and _zmc
+            // from NumCons.C1. Any count other than two leaves both null.
+            if (nodeInfo.ValueSetList != null && nodeInfo.ValueSetList.Count == 2)
+            {
+                _wt = nodeInfo.ValueSetList[NumCons.C0].Set;
+                _zmc = nodeInfo.ValueSetList[NumCons.C1].Set;
+            }
+        }
+        
+        /// <summary>
+        /// 当前节点业务操作
+        /// </summary>
+        /// <param name="baseElem1"></param>
+        /// <param name="baseElem2"></param>
+        public override void Execute(XcBaseElem baseElem1, XcBaseElem baseElem2)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Rebar;
+using RENLATIA.Rebar.Model.RebarFactory;
+using RENLATIA.Rebar.Model.Slab;
+using RENLATIA.Rebar.UI.Model;
+
+namespace RENLATIA.Rebar.Core.Slab
+{
+    /// <summary>
+    /// Shared base for slab detailing rules; subclasses read the slab and node info fields.
+    /// </summary>
+    public class XcSlabNodeBase : XcBaseNode, IXcNode
+    {
+        protected XcSlab XcSlab;
+        protected XcNodeInfo XcNodeInfo;
+        protected int EndPoint;
+    }
+}

@@ -1,0 +1,19 @@
+using RENLATIA.Common.Revit;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.RENLATIA.Common;
+using RENLATIA.Rebar.Core.Slab.板底层筋布置方式;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.RebarFactory;
+using RENLATIA.Rebar.Model.Slab;
+using RENLATIA.Rebar.Model.Wall;
+using RENLATIA.Rebar.UI.Model;
+
+namespace RENLATIA.Rebar.Core.Slab
+{
+    /// <summary>
+    /// 阳角无支座上部钢筋:锚入支座时
+    /// </summary>
+    public class XcYJWZZSBGJ_Node2 : XcSlabNodeBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.RENLATIA.Common;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Slab;
+using RENLATIA.Rebar.Model.Wall;
+using RENLATIA.Rebar.UI.Model;
+using static RENLATIA.Common.Revit.XcCurveGeoUtilitys;
+
+namespace RENLATIA.Rebar.Core.Slab
+{
+    /// <summary>
+    /// 阴角有支座上部钢筋
+    /// </summary>
+    public class XcYinJYZZSBGJ_Node1 : XcSlabNodeBase
+    {
+        /// <summary>
+        /// The same literal is declared privately in other corner rules; changing it here affects
+        /// only this class.
+        /// </summary>
+        private readonly string BWLA = "BWLA";
+    }
+}

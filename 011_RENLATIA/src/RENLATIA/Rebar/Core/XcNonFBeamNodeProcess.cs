@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Rebar.Model.Beam;
+using RENLATIA.Rebar.Model.Column;
+using RENLATIA.Rebar.Model.Wall;
+using RENLATIA.Utilitys;
+
+namespace RENLATIA.Rebar.Core
+{
+    /// <summary>
+    /// Has two data constructors. One takes a list plus start and end node names; the other takes a
+    /// single record and no names. Both read xcBaseBeam.Doc during the base call, so a null beam
+    /// fails before the body runs. The names are readonly, so only constructors can set them.
+    /// </summary>
+    public class XcNonFBeamNodeProcess : XcNodeProcess
+    {
+        /// <summary>
+        /// 开始节点名称
+        /// </summary>
+        private readonly string _startNodeName;
+
+        /// <summary>
+        /// 结束节点名称
+        /// </summary>
+        private readonly string _endNodeName;
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public XcNonFBeamNodeProcess() 
+        {
+            throw new ApplicationException();
+        }
+        
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="xcBaseBeam">处理的梁</param>
+        /// <param name="datas">处理梁对应的钢筋</param>
+        /// <param name="startNodeName">开始节点名称</param>
+        /// <param name="endNodeName">结束节点名称</param>
+        public XcNonFBeamNodeProcess(XcBaseBeam xcBaseBeam, List<XcBaseRebarData> datas, string startNodeName, string endNodeName) 
+            : base(xcBaseBeam.Doc, datas)
+        {
+            throw new ApplicationException();
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="xcBaseBeam">处理的梁</param>
+        /// <param name="data">处理梁对应的钢筋</param>
+        public XcNonFBeamNodeProcess(XcBaseBeam xcBaseBeam, XcBaseRebarData data) 
+            : base(xcBaseBeam.Doc, data)
+        {
+            throw new ApplicationException();
+        }
+
+        /// <summary>
+        /// 节点处理
+        /// </summary>
+        public override void Process()
+        {
+            throw new ApplicationException();
+        }
+    }
+}

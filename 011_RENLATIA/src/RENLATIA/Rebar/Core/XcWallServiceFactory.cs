@@ -1,0 +1,28 @@
+using System;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Column;
+using RENLATIA.Rebar.Model.Wall;
+using RENLATIA.Rebar.UI.Model;
+using Rebar.Core.Wall;
+
+namespace RENLATIA.Rebar.Core
+{
+    /// <summary>
+    /// Static entry point. It picks the wall service from the given wall and hands back only the
+    /// IXcWallService interface.
+    /// </summary>
+    public class XcWallServiceFactory
+    {
+
+        /// <summary>
+        /// 判断 墙与墙 墙与基础 墙与顶板
+        /// </summary>
+        /// <param name="baseWall"></param>
+        /// <returns></returns>
+        public static IXcWallService Instance(XcBaseWall baseWall)
+        {
+            throw new ApplicationException();
+        }
+
+    }
+}

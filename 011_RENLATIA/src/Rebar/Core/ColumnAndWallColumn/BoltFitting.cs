@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+
+
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.UI.Model;
+
+namespace Rebar.Core.ColumnAndWallColumn
+{
+    /// <summary>
+    /// 小于导角边长的纵向钢筋的锝栓搭接节点(2根一绑)
+    /// </summary>
+    internal class BoltFitting
+    {
+    }
+}

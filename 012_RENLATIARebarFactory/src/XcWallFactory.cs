@@ -1,0 +1,22 @@
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.Model.Wall;
+
+namespace RENLATIA.Rebar.Factory
+{
+    /// <summary>
+    /// 墙的工厂
+    /// </summary>
+    public class XcWallFactory : IXcWallFactory
+    {
+        /// <summary>
+        /// Every wall element becomes an XcStructWall, regardless of its wall type.
+        /// </summary>
+        public XcBaseWall Create(Element wall)
+        {
+            XcBaseWall xcWall = null;
+            xcWall = new XcStructWall(wall);
+            return xcWall;
+        }
+    }
+}

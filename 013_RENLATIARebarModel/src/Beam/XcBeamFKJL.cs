@@ -1,0 +1,21 @@
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using System;
+
+namespace RENLATIA.Rebar.Model.Beam
+{
+    public class XcBeamFKJL : XcBaseBeam
+    {
+        public XcBeamFKJL()
+        {
+            throw new ApplicationException();
+        }
+        /// <summary>
+        /// Passes the UI beam settings through to the base beam.
+        /// </summary>
+        public XcBeamFKJL(Element elem, XcUIBaseBeam uiBeamInfo) : base(elem, uiBeamInfo)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

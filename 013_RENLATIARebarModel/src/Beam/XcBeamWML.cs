@@ -1,0 +1,21 @@
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using System;
+
+namespace RENLATIA.Rebar.Model.Beam
+{
+    public class XcBeamWML : XcBaseBeam
+    {
+        public XcBeamWML()
+        {
+            throw new ApplicationException();
+        }
+        /// <summary>
+        /// Passes the UI beam settings through to the base beam.
+        /// </summary>
+        public XcBeamWML(Element elem, XcUIBaseBeam uiBeamInfo) : base(elem, uiBeamInfo)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using System;
+
+namespace RENLATIA.Rebar.Model.Beam
+{
+    public class XcBendBeam : XcBaseBeam
+    {
+
+        public XcBendBeam():base()
+        {
+            throw new ApplicationException();
+        }
+        /// <summary>
+        /// Passes the UI beam settings through to the base beam.
+        /// </summary>
+        public XcBendBeam(Element elem, XcUIBaseBeam uiBeamInfo) : base(elem,uiBeamInfo)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

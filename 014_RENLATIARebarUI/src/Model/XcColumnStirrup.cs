@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace RENLATIA.Rebar.UI.Model
+{
+    /// <summary>
+    /// One stirrup leg combination for a column. The B side and the H side each carry a leg count,
+    /// a layout type of 1 or 2 as the property notes state, and the list of type options.
+    /// </summary>
+    public class XcColumnStirrup
+    {
+        /// <summary>
+        /// 肢数组合
+        /// </summary>
+        [DisplayName("肢数组合")]
+        public string Name { get; set; }
+        /// <summary>
+        /// B边肢数
+        /// </summary>
+        [DisplayName("B边肢数")]
+        public int BNum { get; set; }
+        /// <summary>
+        /// B边肢数类型：1为AX/2形式，2为AY*B/2形式
+        /// </summary>
+        [DisplayName("B边肢数类型")]
+        public int BType { get; set; }
+        /// <summary>
+        /// B边肢数类型选项
+        /// </summary>
+        [DisplayName("B边肢数类型选项")]
+        public List<int> BTypeItems { get; set; }
+
+        /// <summary>
+        /// H边肢数
+        /// </summary>
+        [DisplayName("H边肢数")]
+        public int HNum { get; set; }
+        /// <summary>
+        /// H边肢数类型：1为AX/2形式，2为AY*B/2形式
+        /// </summary>
+        [DisplayName("H边肢数类型")]
+        public int HType { get; set; }
+        /// <summary>
+        /// H边肢数类型选项
+        /// </summary>
+        [DisplayName("H边肢数类型选项")]
+        public List<int> HTypeItems { get; set; }
+    }
+}

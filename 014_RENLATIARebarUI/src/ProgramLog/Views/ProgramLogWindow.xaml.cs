@@ -1,0 +1,105 @@
+using Arthas.Controls.Metro;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using RENLATIA.Common.Revit;
+using RENLATIA.Rebar.UI.ProgramLog.ViewModels;
+
+namespace RENLATIA.Rebar.UI.ProgramLog.Views
+{
+    /// <summary>
+    /// ProgramLogWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class ProgramLogWindow : MetroWindow
+    {
+        /// <summary>
+        /// One shared window is kept here. Window_Closed clears it so the next GetWindow call
+        /// builds a new one, since a closed WPF window cannot be shown again.
+        /// </summary>
+        private static ProgramLogWindow _programLogWindow;
+        private Autodesk.Revit.UI.UIDocument _uiDoc;
+
+        private ProgramLogWindow()
+        {
+            InitializeComponent();
+        }
+        
+        private ProgramLogWindow(Autodesk.Revit.UI.UIDocument uiDoc)
+        {
+            this._uiDoc = uiDoc;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The uiDoc argument is used only when the window is created. While that window stays
+        /// open, later calls get the window bound to the first document.
+        /// </summary>
+        public static ProgramLogWindow GetWindow(Autodesk.Revit.UI.UIDocument uiDoc)
+        {
+            if (_programLogWindow == null)
+            {
+                _programLogWindow = new ProgramLogWindow(uiDoc);
+
+                return _programLogWindow;
+            }
+            else return _programLogWindow;
+        }
+        /// <summary>
+        /// 点击该复选框，选中或取消DataGrid中全部数据的复选框
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CheckAll_Click(object sender, RoutedEventArgs e)
+        {
+            ProgramLogWindow_VM programLogWindowVM = this.DataContext as ProgramLogWindow_VM;
+            int cnt = programLogWindowVM.LogInfos.Count;
+            // Each assignment raises SelectionChanged, so the zoom handler runs once per row.
+            for (int i = 0; i < cnt; i++)
+            {
+                Dg_LogDatas.SelectedIndex = i;
+            }
+        }
+
+        /// <summary>
+        /// 在datagrid选中数据时，算出所有选中数据BoundingBoxXYZ的最大点和最小点，并放大显示这部分
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Dg_LogDatas_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            List<long> selectedLst = new List<long>();
+            foreach (object selecObject in Dg_LogDatas.SelectedItems)
+            {
+                selectedLst.Add(((LogInfo)selecObject).Id);
+            }
+            if (selectedLst.Count <= 0) return;
+            //遍历所有要显示的元素
+            foreach (long id in selectedLst)
+            {
+                Element element = _uiDoc.Document.GetElement(new ElementId(id));
+
+                //找出BoundingBoxXYZ的最大点和最小点
+                BoundingBoxXYZ boundingBoxXYZ = element.get_BoundingBox(_uiDoc.ActiveView);
+                XYZ max = boundingBoxXYZ.Max;
+                XYZ min = boundingBoxXYZ.Min;
+
+                // ZoomBox runs once per selected element, so with several selections the last call
+                // decides the view.
+                XcRevitUtils.ZoomBox(_uiDoc, max, min);
+            }     
+        }
+
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            _programLogWindow = null;
+        }
+
+        private void cb_Loaded(object sender, RoutedEventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace RENLATIA.Rebar.UI
+{
+    /// <summary>
+    /// 属性窗体的节点一
+    /// </summary>
+    [Serializable]
+    public class PropertyNodeItem
+    {
+        public Guid Id { get; set; }
+
+        public Guid ParentId { get; set; }
+
+        public string Name { get; set; }
+
+        public string Icon { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public int NodeOrder { get; set; }
+
+        public int Level { get; set; }
+        public bool IsSelected { get; set; }
+
+        public bool IsExpanded { get; set; }
+
+        public List<PropertyNodeItem> Children { get; set; }
+
+        /// <summary>
+        /// When Node.xml is missing, NodePath shows a warning and returns its message text. That
+        /// text is not an existing file, so this returns null.
+        /// </summary>
+        public static List<PropertyNodeItem> GetDataSources()
+        {
+            return DataSerializabler.XmlToObject<List<PropertyNodeItem>>(CommonUtils.NodePath);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
+{
+    /// <summary>
+    /// 框架梁非框架梁下端与柱（梁）平面相交
+    /// </summary>
+    public class LLNode_Three : LLBaseNode
+    {
+        //上部竖向筋
+        public string DiagonalACVerRebar
+        {
+            get;
+            set;
+        }
+        //箍筋
+        public string DiagonalACStirrupRebar
+        {
+            get;
+            set;
+        }
+
+        //侧边构造纵筋
+        public string DiagonalACDragRebar
+        {
+            get;
+            set;
+        }
+
+        public string SizeL
+        {
+            get;
+            set;
+        }
+        public string SizeR
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Of all parameters, only sizeR is kept, stored in base SizeR3. NodeName and every other
+        /// property stay null.
+        /// </summary>
+        public LLNode_Three(string nodeName, string right_LAE, string diagonalACVerRebar,
+                                string diagonalACStirrupRebar, string diagonalACDragRebar, string sizeL, string sizeR)
+        {
+            this.SizeR3 = sizeR;
+        }
+    }
+}

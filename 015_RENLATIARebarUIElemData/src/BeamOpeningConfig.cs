@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace RENLATIA.Rebar.UI.ElemData
+{
+    /// <summary>
+    /// Plain data holder with three string fields, filled and read by the caller.
+    /// </summary>
+    public class BeamOpeningConfig
+    {
+        public string strZj;     //直径
+        public string strGj;     //高度
+        public string Zmc;       //掌上箍名
+        public BeamOpeningConfig()
+        {
+
+        }
+    }
+
+  
+
+}

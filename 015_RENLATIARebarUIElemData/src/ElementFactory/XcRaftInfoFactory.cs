@@ -1,0 +1,41 @@
+using System;
+using RENLATIA.Rebar.UI.ElemData.Model.HorseSettings;
+using RENLATIA.Rebar.UI.ElemData.Util;
+using RENLATIA.Rebar.UI.ElemData.Sqlite3;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Rebar.UI.ElemData.Dal;
+using RENLATIA.Rebar.UI.ElemData.Converter;
+
+namespace RENLATIA.Rebar.UI.ElemData.ElementFactory
+{
+    /// <summary>
+    /// This factory builds a raft-slab model, keeping the element and a context.
+    /// </summary>
+    public class XcRaftInfoFactory : IXcElemFactory
+    {
+        private readonly Autodesk.Revit.DB.Element _elem;
+        private readonly XcContext _xcContext;
+        private XcUIRaftSlab _xcUiRaftSlab;
+
+        /// <summary>
+        /// The parameterless constructor always throws ApplicationException.
+        /// </summary>
+        public XcRaftInfoFactory()
+        {
+            throw new ApplicationException();
+        }
+
+        public XcRaftInfoFactory(Autodesk.Revit.DB.Element elem)
+        {
+            throw new ApplicationException();
+        }
+
+        /// <summary>
+        /// When blnQuery is left out it is true; the method always throws ApplicationException.
+        /// </summary>
+        public XcUIBaseElem Create(bool blnQuery = true)
+        {
+            throw new ApplicationException();
+        }
+    }
+}

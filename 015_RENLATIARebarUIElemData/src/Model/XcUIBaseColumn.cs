@@ -1,0 +1,139 @@
+using System;
+
+namespace RENLATIA.Rebar.UI.ElemData.Model
+{
+    /// <summary>
+    ///     XC-柱模型属性
+    /// </summary>
+    public class XcUIBaseColumn : XcUIBaseElem
+    {
+        /// <summary>
+        /// The column base has only a parameterless constructor, and it always throws
+        /// ApplicationException.
+        /// </summary>
+        public XcUIBaseColumn()
+        {
+            throw new ApplicationException();
+        }
+
+        /// <summary>
+        ///     沿柱高度方向钢筋
+        /// </summary>
+        public string RebarJson { get; set; }
+
+        /// <summary>
+        ///     顶部标高
+        /// </summary>
+        public string UpLevel { get; set; }
+
+        /// <summary>
+        ///     底部标高
+        /// </summary>
+        public string DownLevel { get; set; }
+
+        /// <summary>
+        ///     顶部标高偏移
+        /// </summary>
+        public double UpOffset { get; set; }
+
+        /// <summary>
+        ///     底部标高偏移
+        /// </summary>
+        public double DownOffset { get; set; }
+
+        /// <summary>
+        ///     截面箍筋
+        /// </summary>
+        public string Stirrup { get; set; }
+
+        /// <summary>
+        ///     其它箍筋
+        /// </summary>
+        public string OtherStirrup { get; set; }
+
+        /// <summary>
+        ///     短柱设置
+        /// </summary>
+        public XcUIStem Stem { get; set; }
+
+        /// <summary>
+        ///     节点区箍筋
+        /// </summary>
+        public string NodeStirrup { get; set; }
+
+        /// <summary>
+        ///     顶部加密范围
+        /// </summary>
+        public string UpEncRange { get; set; }
+
+        /// <summary>
+        ///     底部加密范围
+        /// </summary>
+        public string DownEncRange { get; set; }
+
+        /// <summary>
+        ///     柱类型编辑
+        /// </summary>
+        public XcListViewValue ColumnType { get; set; }
+
+        /// <summary>
+        ///     截面编辑
+        /// </summary>
+        public XcListViewValue SectionEdit { get; set; }
+
+        /// <summary>
+        ///     宽度(b边)
+        /// </summary>
+        public double SecBSide { get; set; }
+
+        /// <summary>
+        ///     高度(h边)
+        /// </summary>
+        public double SecHSide { get; set; }
+
+        /// <summary>
+        ///     直角边筋
+        /// </summary>
+        public string Horns { get; set; }
+
+        /// <summary>
+        ///     b边筋
+        /// </summary>
+        public string BLongBar { get; set; }
+
+        /// <summary>
+        ///     h边筋
+        /// </summary>
+        public string HLongBar { get; set; }
+
+        /// <summary>
+        ///     段数
+        /// </summary>
+        public string NumOfSeg { get; set; }
+
+        /// <summary>
+        ///     全部纵筋
+        /// </summary>
+        public string AllLongBar { get; set; }
+
+        /// <summary>
+        ///     截面形状(矩形取h / 圆形取D)
+        /// </summary>
+        public string SecShape { get; set; }
+
+        /// <summary>
+        ///     圆柱直径范围
+        /// </summary>
+        public double Diameter { get; set; }
+
+        /// <summary>
+        ///     箍筋类型
+        /// </summary>
+        public string StirrupType { get; set; }
+
+        /// <summary>
+        ///     与梁连接情况
+        /// </summary>
+        public XcListViewValue JoinBar { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace RENLATIA.Rebar.UI.ElemData.Model
+{
+    /// <summary>
+    ///     XC-板模型属性
+    /// </summary>
+    public class XcUISlab : XcUIBaseSlab
+    {
+        /// <summary>
+        /// Both constructors of this slab always throw ApplicationException.
+        /// </summary>
+        public XcUISlab()
+        {
+            throw new ApplicationException();
+        }
+
+        public XcUISlab(Autodesk.Revit.DB.Element elem)
+        {
+            throw new ApplicationException();
+        }
+
+        /// <summary>
+        /// The X and Y temperature reinforcement are kept as strings.
+        /// </summary>
+        public string XTempRebar { get; set; }
+        public string YTempRebar { get; set; }
+    }
+}

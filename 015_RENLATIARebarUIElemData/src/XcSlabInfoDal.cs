@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using RENLATIA.Common;
+using RENLATIA.DBHelper;
+using RENLATIA.Rebar.UI.ElemData.Model;
+
+namespace RENLATIA.Rebar.UI.ElemData
+{
+    /// <summary>
+    /// 保存缓存数据
+    /// </summary>
+    public class XcSlabInfoDal : XcBaseDal
+    {
+        /// <summary>
+        /// 判断字段是否存在
+        /// </summary>
+        /// <param name="fieldName"></param>
+        private void checkField(string fieldName)
+        {
+            var sql = $@"PRAGMA table_info(rebar_slab_info)";
+            var dataTable = QuerySql(sql);
+            var flag = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
+            if (flag)
+            {
+                // The new column has no declared type, and the name must not contain a single
+                // quote.
+                sql = $"alter table rebar_slab_info add column '{fieldName}'";
+                ExecuteSqlTran(new List<string> { sql });
+            }
+        }
+
+        // 将属性添加到数据表的最后一行
+        public void InserField(string column1)
+        {
+            var lstSql = new List<string>();
+            var fieldName = string.Empty;
+            // Always false, since fieldName is empty, so nothing below executes.
+            if (!fieldName.IsNullOrWhiteSpace())
+            {
+                checkField("");
+                checkField("");
+                checkField("");
+                ExecuteSqlTran(lstSql);
+            }
+        }
+
+        /// <summary>
+        /// 获取图元
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        public override XcUIBaseElem GetModel(int id)
+        {
+            // Selects all columns for the matching ElemId.
+            var strSQL = string.Format(SQL.GenerateBpImpl("rebar_slab_info", new string[0], new string[0], "ElemId= " + id));
+            var dataTable = QuerySql(strSQL);
+            if (!dataTable.IsEmpty())
+            {
+                return dataTable.ToModel<XcUISlab>();
+            }
+
+            // Returns null when no row matches the id.
+            return null;
+        }
+    }
+}
