@@ -4,12 +4,8 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.WPFHelper;
-using RENLATIA.Common.Revit.XtraUI;
-using RENLATIA.Rebar.App.Model;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.UI.ElemData;
-using RENLATIA.Rebar.UI.Walls;
 using Line = Autodesk.Revit.DB.Line;
 using System.Windows.Forms;
 

@@ -4,15 +4,10 @@ using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Revit;
-using RENLATIA.Common.Revit.GeoUtilities;
-using RENLATIA.Common.Revit.Geometry;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Fac;
-using RENLATIA.Common.Revit.FamilyKits;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.UI.ElemData;
 using Floor = Autodesk.Revit.DB.Floor;
-using RENLATIA.Rebar.ElemCal.Slab;
 
 namespace RENLATIA.Rebar.App
 {

@@ -9,7 +9,6 @@ using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RENLATIA.Rebar.FactoryAbs;
 
 #endregion
 

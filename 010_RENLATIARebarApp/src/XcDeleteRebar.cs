@@ -9,7 +9,6 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.App.Model;
 using RENLATIA.Rebar.Factory;
 using Line = Autodesk.Revit.DB.Line;
 using MessageBox = System.Windows.Forms.MessageBox;

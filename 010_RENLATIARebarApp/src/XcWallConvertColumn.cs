@@ -8,18 +8,13 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model;
-using RENLATIA.Common.Revit.WPFHelper;
 using RENLATIA.Rebar.App;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.UI.Columns;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.UI.Walls;
 using Application = Autodesk.Revit.ApplicationServices.Application;
 using ComboBox = System.Windows.Controls.ComboBox;
 using MessageBox = System.Windows.Forms.MessageBox;
 using View = Autodesk.Revit.DB.View;
-using RENLATIA.Rebar.UI.Beams;
-using XcTools.ComTools.ComTool;
 
 #endregion
 

@@ -5,9 +5,6 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using System.Runtime.CompilerServices;
 using RENLATIA.CADTools;
-using RENLATIA.Rebar.Core.Handle;
-using RENLATIA.Rebar.Core.Helpers;
-using RENLATIA.Rebar.Factory.RebarFactory.Request;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
 namespace RENLATIA.Rebar.App.CAD识别

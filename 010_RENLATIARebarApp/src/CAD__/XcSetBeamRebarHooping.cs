@@ -4,11 +4,6 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using System.Runtime.CompilerServices;
-using RENLATIA.Common.Request;
-using RENLATIA.Common.Repsonse;
-using RENLATIA.Rebar.Core.Handle;
-using RENLATIA.Rebar.Core.Helpers;
-using RENLATIA.Rebar.Factory.RebarFactory.Request;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.ElemData.Model;
 

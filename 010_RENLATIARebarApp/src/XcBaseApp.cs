@@ -1,0 +1,24 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace RENLATIA.Rebar.App
+{
+    /// <summary>
+    /// Base of the add-in's commands: Revit calls Execute, which keeps the application, the active
+    /// document and its model in the fields the commands read.
+    /// </summary>
+    public abstract class XcBaseApp : IExternalCommand
+    {
+        protected UIApplication _uiApp;
+        protected UIDocument _uiDoc;
+        protected Document _doc;
+
+        public virtual Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            _uiApp = commandData.Application;
+            _uiDoc = _uiApp.ActiveUIDocument;
+            _doc = _uiDoc?.Document;
+            return Result.Succeeded;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public class BoundingBoxXYZ
+    {
+        public XYZ Min { get; set; } = XYZ.Zero;
+        public XYZ Max { get; set; } = XYZ.Zero;
+        public Transform Transform { get; set; } = Transform.Identity;
+        public bool Enabled { get; set; } = true;
+    }
+}

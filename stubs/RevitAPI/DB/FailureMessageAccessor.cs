@@ -1,0 +1,18 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public class FailureMessageAccessor
+    {
+        private readonly FailureSeverity severity;
+
+        public FailureMessageAccessor(FailureSeverity severity, string description)
+        {
+            this.severity = severity;
+            Description = description;
+        }
+
+        public string Description { get; }
+        public FailureSeverity GetSeverity() => severity;
+        public string GetDescriptionText() => Description;
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public class Floor : Element
+    {
+        public Floor(Document document) : base(document)
+        {
+            Category = Category.GetCategory(document, BuiltInCategory.OST_Floors);
+        }
+    }
+}

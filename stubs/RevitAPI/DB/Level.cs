@@ -1,0 +1,13 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public class Level : Element
+    {
+        public Level(Document document) : base(document)
+        {
+            Category = Category.GetCategory(document, BuiltInCategory.OST_Levels);
+        }
+
+        public double Elevation { get; set; }
+    }
+}

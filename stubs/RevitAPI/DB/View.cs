@@ -1,0 +1,22 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public class View : Element
+    {
+        private readonly HashSet<ElementId> hiddenCategories = new HashSet<ElementId>();
+
+        public View(Document document) : base(document) { }
+
+        /// <summary>The form of the host's releases before 2019: true shows the category.</summary>
+        public void SetVisibility(Category category, bool visible) => SetCategoryHidden(category.Id, !visible);
+
+        public void SetCategoryHidden(ElementId categoryId, bool hide)
+        {
+            if (hide) hiddenCategories.Add(categoryId); else hiddenCategories.Remove(categoryId);
+        }
+
+        public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
+    }
+}

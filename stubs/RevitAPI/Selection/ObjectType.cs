@@ -1,0 +1,14 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.UI.Selection
+{
+    public enum ObjectType
+    {
+        Nothing,
+        Element,
+        PointOnElement,
+        Edge,
+        Face,
+        LinkedElement,
+        Subelement
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public interface IExternalCommand
+    {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.UI
+{
+    public enum Result
+    {
+        Failed = -1,
+        Succeeded = 0,
+        Cancelled = 1
+    }
+}

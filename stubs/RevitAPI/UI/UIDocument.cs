@@ -1,0 +1,24 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public class UIDocument
+    {
+        public UIDocument(Document document)
+        {
+            Document = document;
+            Selection = new Selection.Selection(document);
+        }
+
+        public Document Document { get; }
+        public Selection.Selection Selection { get; }
+        public View ActiveView
+        {
+            get => Document.ActiveView;
+            set => Document.ActiveView = value;
+        }
+
+        public void RefreshActiveView() { }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using RevitHost;
+using Xunit;
+
+namespace RENLATIA.Rebar.App.Tests
+{
+    public class StartTests
+    {
+        /// <summary>The manifest the build ships beside the launcher and the add-in.</summary>
+        private static string Manifest
+        {
+            get
+            {
+                var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(folder.FullName, "RENLATIA.sln"))) folder = folder.Parent;
+                return Path.Combine(folder.FullName, "out", "0GartaBex.addin");
+            }
+        }
+
+        [Fact]
+        public void HostStartsTheApplicationFromTheManifestAndTheRibbonHoldsEveryCommand()
+        {
+            var host = new Host();
+
+            Assert.Equal(Result.Succeeded, host.Start(Manifest));
+
+            string[] classes = host.Buttons.Select(b => b.ClassName).ToArray();
+            Assert.Equal(20, classes.Length);
+            Assert.Equal(classes.Length, classes.Distinct().Count());
+            Assert.Contains("RENLATIA.Rebar.App.CAD识别.XcInitWallNum", classes);
+            Assert.Contains("RENLATIA.SoftAuthorize.AuthorizeCommand", classes);
+            Assert.Contains("TransYJK.Main", classes);
+            // Every command class the add-in assembly holds has its button.
+            var commands = typeof(XcBaseApp).Assembly.GetTypes().Where(t => typeof(IExternalCommand).IsAssignableFrom(t) && !t.IsAbstract);
+            Assert.All(commands, t => Assert.Contains(t.FullName, classes));
+        }
+
+        [Fact]
+        public void CommandRunsThroughXcBaseAppOnTheDocumentItWasHanded()
+        {
+            var host = new Host();
+            host.Start(Manifest);
+            Assert.Equal(Result.Succeeded, host.Run("RENLATIA.Rebar.App.XcWallConvertColumn", new Document(), out _));
+
+            var document = new Document("Model");
+            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(document) };
+            string message = null;
+            var command = new XcWallConvertColumn();
+            command.Execute(new ExternalCommandData(application), ref message, new ElementSet());
+            Assert.Same(document, typeof(XcBaseApp).GetField("_doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(command));
+        }
+    }
+}
