@@ -64,16 +64,4 @@ namespace RENLATIA.Rebar.UI.ElemData
         public int Count_Hor { get; set; }
 
     }
-
-    /// <summary>
-    /// Serializable, so every property here, including Password, is part of the serialized form.
-    /// </summary>
-    [Serializable]
-    public class LoginData
-    {
-        public string CellPhone { get; set; }
-        public string Password { get; set; }
-        public bool IsAutoLogin { get; set; }
-        public bool IsRemember { get; set; }
-    }
 }

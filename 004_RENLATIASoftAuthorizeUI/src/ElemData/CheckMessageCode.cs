@@ -1,15 +1,28 @@
+using ProductManager.Model;
+
 namespace RENLATIA.SoftAuthorize.UI.ElemData
 {
-    class CheckMessageCode
+    public class CheckMessageCode
     {
+        public CheckMessageCode()
+        {
+        }
+
         public CheckMessageCode(string phoneNumber)
         {
             this.PhoneNumber = phoneNumber;
+            this.Cellphone = phoneNumber;
+            this.Id = phoneNumber;
         }
 
 
         public string PhoneNumber { get; set; }
-        string Code { get; set; }
+        public string Code { get; set; }
+        //验证码所属的手机号
+        public string Cellphone { get; set; }
+        //验证码发往的手机号
+        public string Id { get; set; }
+        public UserInfo User { get; set; }
 
         public void SendMessage()
         {

@@ -1,5 +1,4 @@
 using Aliyun.Acs.Core;
-using Aliyun.Acs.Core.Exceptions;
 using Aliyun.Acs.Core.Profile;
 using Aliyun.Acs.Dysmsapi.Model.V20170525;
 using System;

@@ -6,5 +6,8 @@ namespace RENLATIA.SoftAuthorize.UI.ElemData
         public string SoftName { get; set; }
         public string ApplyCode { get; set; }
         public string EndDate { get; set; }
+        //列表显示的项与值
+        public string Item { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -33,6 +33,13 @@ namespace RENLATIA.SoftAuthorize.UI.ElemData
             }
         }
 
+        //授权信息：机器码、授权日期、到期日期、账户、计算机名
+        public string Key { get; set; }
+        public string Date { get; set; }
+        public string EndDate { get; set; }
+        public string Account { get; set; }
+        public string PcName { get; set; }
+
         #region 获取硬件信息
 
         /// <summary>

@@ -7,6 +7,9 @@ using Winform = System.Windows.Forms;
 using Microsoft.Win32;
 using Arthas.Utilities;
 using System.Xml;
+using System.Text;
+using System.Security.Cryptography;
+using System.Windows.Threading;
 using ProductManager.Model;
 using RENLATIA.SoftAuthorize.UI.ElemData;
 using RENLATIA.SoftAuthorize.UI.Utils;
@@ -173,6 +176,28 @@ namespace RENLATIA.SoftAuthorize.UI.Views
 		private void linkClose_Click(object sender, RoutedEventArgs e)
 		{
 			base.DialogResult = new bool?(false);
+		}
+
+		//界面在长操作中刷新
+		private void RefreshUi()
+		{
+			base.Dispatcher.Invoke(DispatcherPriority.Background, new Action(delegate
+			{
+			}));
+		}
+
+		//与登录窗口相同的MD5(32位或16位小写)
+		public string MD5Encrypt(string password, int bit)
+		{
+			MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
+			byte[] array = mD5CryptoServiceProvider.ComputeHash(Encoding.Default.GetBytes("@@ *** " + password));
+			StringBuilder stringBuilder = new StringBuilder(32);
+			foreach (byte b in array)
+			{
+				stringBuilder.Append(b.ToString("x").PadLeft(2, '0'));
+			}
+			string result = (bit == 32 || bit == 16) ? stringBuilder.ToString().ToLower() : "";
+			return (bit == 16) ? result.Substring(8, 16) : result;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using RENLATIA.Common.RevitEx;
 
@@ -61,6 +62,92 @@ namespace RENLATIA.Common.Model
         /// </summary>
         public List<XcLongBarInfo> JoinWallLongBars { get; set; }
 
+        /// <summary>
+        /// 角筋
+        /// </summary>
+        public XcLongBaseInfo JJ { get; set; }
+        /// <summary>
+        /// B边中筋
+        /// </summary>
+        public XcLongBaseInfo BMJ { get; set; }
+        /// <summary>
+        /// H边中筋
+        /// </summary>
+        public XcLongBaseInfo HMJ { get; set; }
+        /// <summary>
+        /// 拉筋
+        /// </summary>
+        public XcLongBaseInfo LJ { get; set; }
+        /// <summary>
+        /// B边左侧纵筋
+        /// </summary>
+        public XcLongBaseInfo BLeft { get; set; }
+        /// <summary>
+        /// B边右侧纵筋
+        /// </summary>
+        public XcLongBaseInfo BRight { get; set; }
+        /// <summary>
+        /// H边左侧纵筋
+        /// </summary>
+        public XcLongBaseInfo HLeft { get; set; }
+        /// <summary>
+        /// H边右侧纵筋
+        /// </summary>
+        public XcLongBaseInfo HRight { get; set; }
+        /// <summary>
+        /// 柱截面尺寸
+        /// </summary>
+        public XcSection Columnsize { get; set; }
+        /// <summary>
+        /// B边所在面的标高
+        /// </summary>
+        public double BFaceLoc { get; set; }
+        /// <summary>
+        /// 基本长度（钢筋直径的倍数所依据的长度）
+        /// </summary>
+        public double XBaseLen { get; set; }
+
+        /// <summary>
+        /// 除角筋外的各组，按编号的整体顺序
+        /// </summary>
+        private IEnumerable<XcLongBaseInfo> OrderedGroups()
+        {
+            return new[] { BMJ, HMJ, LJ, BLeft, BRight, HLeft, HRight }.Where(o => o != null);
+        }
+
+        /// <summary>
+        /// 各组纵筋按编号（原来整体的顺序）排序
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SortUserOrder()
+        {
+            foreach (var group in OrderedGroups())
+            {
+                group.LongBarInfos = group.LongBarInfos.OrderBy(o => o.UserOrder).ToList();
+            }
+        }
+
+        /// <summary>
+        /// B边（Y 最小的一边）上角筋与B边中筋沿 X 的相邻间距，从 X 小的一端起
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<double> GetBXLens()
+        {
+            var lens = new List<double>();
+            if (JJ == null || JJ.LongBarInfos.Count == 0)
+            {
+                return lens;
+            }
+            double minY = JJ.LongBarInfos.Min(o => o.Location.Y);
+            var xs = JJ.LongBarInfos.Where(o => o.Location.Y.IsAlmostEqual(minY)).Concat(BMJ?.LongBarInfos ?? new List<XcLongBarInfo>())
+                .Select(o => o.Location.X).OrderBy(x => x).ToList();
+            for (int i = 1; i < xs.Count; i++)
+            {
+                lens.Add(xs[i] - xs[i - 1]);
+            }
+            return lens;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcColumnDetail()
         {
@@ -76,6 +163,14 @@ namespace RENLATIA.Common.Model
             Location = new XcXyz();
             JoinPoints = new List<List<XcXyz>>();
             JoinWallLongBars = new List<XcLongBarInfo>();
+            JJ = new XcLongBaseInfo();
+            BMJ = new XcLongBaseInfo();
+            HMJ = new XcLongBaseInfo();
+            LJ = new XcLongBaseInfo();
+            BLeft = new XcLongBaseInfo();
+            BRight = new XcLongBaseInfo();
+            HLeft = new XcLongBaseInfo();
+            HRight = new XcLongBaseInfo();
         }
     }
 }

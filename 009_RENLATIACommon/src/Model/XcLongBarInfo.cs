@@ -50,5 +50,10 @@ namespace RENLATIA.Common.Model
         /// 直径
         /// </summary>
         public int Diameter { get; set; }
+
+        /// <summary>
+        /// 在整个详图中的编号（角筋没有）
+        /// </summary>
+        public int UserOrder { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.Common.RENLATIA.Common.Sqlite;
 using System.Runtime.CompilerServices;
 
 namespace RENLATIA.Common.Model

@@ -9,6 +9,34 @@ namespace RENLATIA.Common.Model
     /// </summary>
     public class XcText
     {
+        public XcText()
+        {
+        }
+
+        /// <summary>
+        ///     由文字外框的两角与文字创建，位置取外框中心
+        /// </summary>
+        public XcText(XYZ minXYZ, XYZ maxXYZ, string text)
+        {
+            MinXYZ = minXYZ;
+            MaxXYZ = maxXYZ;
+            Text = text;
+            Position = (minXYZ + maxXYZ) / 2;
+        }
+
+        /// <summary>
+        ///     由文字外框的两角、文字与图纸图层创建
+        /// </summary>
+        public XcText(XYZ minXYZ, XYZ maxXYZ, string text, CADImport.CADPenTableItem layer) : this(minXYZ, maxXYZ, text)
+        {
+            LayerName = layer?.Name;
+        }
+
+        /// <summary>
+        ///     所在图层
+        /// </summary>
+        public string LayerName { get; set; }
+
         public XYZ Position { get; set; }
 
         public string Text { get; set; }

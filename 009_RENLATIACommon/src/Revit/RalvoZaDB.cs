@@ -4,8 +4,10 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.Runtime.CompilerServices;
-using RENLATIA.Common.Revit.Model.Rebar.Enum;
 
 
 namespace RENLATIA.Common.Revit
@@ -504,6 +506,136 @@ namespace RENLATIA.Common.Revit
         /// 钢筋形状属性信息
         /// </summary>
         public XcBaseRebarData RebarShapeData;
+
+        /// <summary>
+        /// 行所属的程序对象（双击定位时为 UIApplication）
+        /// </summary>
+        public object Document { get; set; }
+
+        /// <summary>
+        /// 行对应的图元ID
+        /// </summary>
+        public ElementId ElementID { get; set; }
+
+        #region 钢筋明细表 DBJingFa 的列
+        /// <summary>
+        /// 构件ID
+        /// </summary>
+        public int HostId { get; set; }
+        /// <summary>
+        /// 构件唯一ID
+        /// </summary>
+        public string HostUniqeId { get; set; }
+        /// <summary>
+        /// 构件名称
+        /// </summary>
+        public string HostName { get; set; }
+        /// <summary>
+        /// 构件长度
+        /// </summary>
+        public double HostLength { get; set; }
+        /// <summary>
+        /// 构件高度
+        /// </summary>
+        public double HostHeight { get; set; }
+        /// <summary>
+        /// 构件厚度
+        /// </summary>
+        public double HostThickness { get; set; }
+        /// <summary>
+        /// 楼层名称
+        /// </summary>
+        public string LevelNum { get; set; }
+        /// <summary>
+        /// 钢筋名称
+        /// </summary>
+        public string RebarName { get; set; }
+        /// <summary>
+        /// 钢筋直径
+        /// </summary>
+        public double RebarDiameter { get; set; }
+        /// <summary>
+        /// 钢筋分布类型
+        /// </summary>
+        public int Module { get; set; }
+        /// <summary>
+        /// 钢筋唯一ID
+        /// </summary>
+        public string RebarUniqeId { get; set; }
+        /// <summary>
+        /// 钢筋根数
+        /// </summary>
+        public int RebarCount { get; set; }
+        /// <summary>
+        /// 计算方式
+        /// </summary>
+        public int Type { get; set; }
+        /// <summary>
+        /// 钢筋计算长度
+        /// </summary>
+        public double CalRebarLength { get; set; }
+        /// <summary>
+        /// 钢筋长度
+        /// </summary>
+        public double RebarLength { get; set; }
+        /// <summary>
+        /// 钢筋初始长度
+        /// </summary>
+        public double OrginalRebarLength { get; set; }
+        /// <summary>
+        /// 钢筋结构长度
+        /// </summary>
+        public double StructuralRebarLength { get; set; }
+        /// <summary>
+        /// 指北针角度
+        /// </summary>
+        public double Angle { get; set; }
+        /// <summary>
+        /// 构件类别
+        /// </summary>
+        public string ConstructionPartType { get; set; }
+
+        /// <summary>
+        /// 明细表列名与属性名
+        /// </summary>
+        private static readonly Dictionary<string, string> ColumnProperties = new Dictionary<string, string>
+        {
+            { "构件ID", nameof(HostId) }, { "构件唯一ID", nameof(HostUniqeId) }, { "构件名称", nameof(HostName) },
+            { "构件长度", nameof(HostLength) }, { "构件高度", nameof(HostHeight) }, { "构件厚度", nameof(HostThickness) },
+            { "楼层名称", nameof(LevelNum) }, { "钢筋名称", nameof(RebarName) }, { "钢筋间距", nameof(RebarSpace) },
+            { "钢筋直径", nameof(RebarDiameter) }, { "钢筋分布类型", nameof(Module) }, { "钢筋唯一ID", nameof(RebarUniqeId) },
+            { "钢筋根数", nameof(RebarCount) }, { "计算方式", nameof(Type) }, { "钢筋计算长度", nameof(CalRebarLength) },
+            { "钢筋长度", nameof(RebarLength) }, { "钢筋初始长度", nameof(OrginalRebarLength) }, { "钢筋结构长度", nameof(StructuralRebarLength) },
+            { "指北针角度", nameof(Angle) }, { "构件类别", nameof(ConstructionPartType) }, { "钢筋ID", nameof(RebarID) }
+        };
+
+        /// <summary>
+        /// 明细表的每一行转为一条记录；表中没有的列、空值保持默认
+        /// </summary>
+        public static List<RalvoZaDB> FromDatatable(DataTable dt)
+        {
+            var list = new List<RalvoZaDB>();
+            if (dt == null)
+            {
+                return list;
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                var db = new RalvoZaDB();
+                foreach (var pair in ColumnProperties)
+                {
+                    if (!dt.Columns.Contains(pair.Key) || row[pair.Key] == DBNull.Value)
+                    {
+                        continue;
+                    }
+                    var property = typeof(RalvoZaDB).GetProperty(pair.Value);
+                    property.SetValue(db, Convert.ChangeType(row[pair.Key], property.PropertyType, CultureInfo.InvariantCulture), null);
+                }
+                list.Add(db);
+            }
+            return list;
+        }
+        #endregion
 
         /// <summary>
         /// Maps 0 to 17 onto LengthA to LengthR, e.g. index 2 reads LengthC. Any other index,

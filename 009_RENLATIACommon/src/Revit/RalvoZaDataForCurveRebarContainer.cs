@@ -21,6 +21,117 @@ namespace RENLATIA.Common.Revit
         /// </summary>
         public List< RebarCurve> lstRebarCurve = null;
 
+        #region 配筋集参数
+        /// <summary>
+        /// 钢筋用途（EsRebarStructuralUsageEnum 的名称）
+        /// </summary>
+        public string RebarType;
+        /// <summary>
+        /// 明细表键
+        /// </summary>
+        public string ScheduleKey;
+        /// <summary>
+        /// 钢筋名
+        /// </summary>
+        public string key;
+        /// <summary>
+        /// 曲线间距
+        /// </summary>
+        public double space;
+        /// <summary>
+        /// 重复间距
+        /// </summary>
+        public double repeatSpace;
+        /// <summary>
+        /// 层数
+        /// </summary>
+        public int layerCount;
+        /// <summary>
+        /// 层距
+        /// </summary>
+        public double layerSpace;
+        /// <summary>
+        /// 各层交错布置
+        /// </summary>
+        public bool isstagger;
+        /// <summary>
+        /// 每条曲线的钢筋根数
+        /// </summary>
+        public int barCount;
+        /// <summary>
+        /// 钢筋总根数
+        /// </summary>
+        public int barNumber;
+        /// <summary>
+        /// 直径
+        /// </summary>
+        public double diameter;
+        /// <summary>
+        /// 钢材等级
+        /// </summary>
+        public string strength;
+        /// <summary>
+        /// 包含首根钢筋
+        /// </summary>
+        public bool isIncludeFirstBar;
+        /// <summary>
+        /// 包含最后一根钢筋
+        /// </summary>
+        public bool isIncludelLastBar;
+        /// <summary>
+        /// 形状代码
+        /// </summary>
+        public string shapeCode;
+        /// <summary>
+        /// 标注文本
+        /// </summary>
+        public string Remark;
+        /// <summary>
+        /// 关联的族ID
+        /// </summary>
+        public int FamilyID;
+        /// <summary>
+        /// 钢筋简图
+        /// </summary>
+        public System.Windows.Media.Imaging.BitmapImage sketchImage;
+        /// <summary>
+        /// 单根质量
+        /// </summary>
+        public double singlWeight;
+        /// <summary>
+        /// 始端、末端弯钩形状
+        /// </summary>
+        public int startHookType, endHookType;
+        /// <summary>
+        /// 始端、末端弯钩长度与角度
+        /// </summary>
+        public double startHookLength, startHookAngle, endHookLength, endHookAngle;
+        /// <summary>
+        /// 各边长
+        /// </summary>
+        public double lengthA, lengthB, lengthC, lengthD, lengthE, lengthF, lengthG, lengthH, lengthI, lengthJ, lengthK, lengthL;
+        #endregion
+
+        /// <summary>
+        /// 曲线的固定长度（曲线长）；regionWidth 为两端点的弦长，regionWidth2 为曲线离开弦的最大距离
+        /// </summary>
+        public double GetStandardLength(Curve curve, ref double regionWidth, ref double regionWidth2)
+        {
+            XYZ start = curve.GetEndPoint(0), end = curve.GetEndPoint(1);
+            regionWidth = start.DistanceTo(end);
+            double rise = 0;
+            if (regionWidth > 0)
+            {
+                Line chord = Line.CreateBound(start, end);
+                for (int i = 1; i < 32; i++)
+                {
+                    rise = Math.Max(rise, chord.Distance(curve.Evaluate(i / 32.0, true)));
+                }
+            }
+            regionWidth2 = rise;
+            return curve.Length;
+        }
+
         /// <summary>
         /// 曲线钢筋配筋集
         /// </summary>
@@ -61,7 +172,7 @@ namespace RENLATIA.Common.Revit
             double regionWidth2 = 0;
             // The standard length is measured from the first curve only. The two region widths
             // filled by the call are not read afterwards.
-            double standardLength= GetStandardLength(item.lstRebarCurve[0].Curve,ref  regionWidth, ref regionWidth2);
+            double standardLength= GetStandardLength(item.lstRebarCurve[0].Curves[0],ref  regionWidth, ref regionWidth2);
             // Example: 4 curves at space 0.5 plus repeatSpace 0.25 give a layer length of 2.25.
             double layerlength = this.lstRebarCurve.Count* item.space+ item.repeatSpace;
             double arrayLength = RebarDistribution.CalcArrayLength(layerlength, item.layerCount, item.layerSpace, item.isstagger);
@@ -93,10 +204,10 @@ namespace RENLATIA.Common.Revit
             rebarModel.LengthL = item.lengthL;
 
             rebarModel.Name = item.key;
-            rebarModel.Origin = item.Origin;
+            rebarModel.Origin = item.Origin.ToString();
             rebarModel.Shape = item.shapeCode;
-            rebarModel.XVec = item.XVector.ToString();
-            rebarModel.YVec = item.YVector.ToString();
+            rebarModel.XVec = item.XVec.ToString();
+            rebarModel.YVec = item.YVec.ToString();
             rebarModel.Texts = item.Remark;
 
             rebarModel.HookTypeE = item.endHookType;

@@ -1303,5 +1303,31 @@ namespace RENLATIA.Common.Revit
                 end
             }).IsValidItems();
         }
+
+        /// <summary>
+        /// 线上距起点 x 的点（x 为 0 时是起点，为线长时是终点）
+        /// </summary>
+        /// <param name="line"></param>
+        /// <param name="x"></param>
+        /// <returns></returns>
+        public static XYZ XcCreatePointByX(Line line, double x)
+        {
+            return line.GetEndPoint(0) + line.Direction * x;
+        }
+
+        /// <summary>
+        /// 面所在平面的角点数：水平面（法向平行于 Z 轴）的上下边同长，为 1；
+        /// 斜面的上下边不同长，为 2。returnpoint 为平面的原点
+        /// </summary>
+        /// <param name="origin">平面原点</param>
+        /// <param name="normal">平面法向</param>
+        /// <param name="xVector">平面的 X 方向</param>
+        /// <param name="returnpoint">角点</param>
+        /// <returns></returns>
+        public static int XcGetPlanarFacePlaneAnglePointLoopCount(XYZ origin, XYZ normal, XYZ xVector, out XYZ returnpoint)
+        {
+            returnpoint = origin;
+            return normal.IsParallel(XYZ.BasisZ) ? 1 : 2;
+        }
     }
 }

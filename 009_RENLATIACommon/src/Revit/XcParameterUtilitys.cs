@@ -11,7 +11,7 @@ namespace RENLATIA.Common.Revit
     /// <summary>
     /// 项目参数工具
     /// </summary>
-    public class XcParameterUtilitys
+    public static class XcParameterUtilitys
     {
         /// <summary>
         /// 添加模型参数名
@@ -156,6 +156,80 @@ namespace RENLATIA.Common.Revit
                 // Only the first parameter's type is used for the whole group of names.
                 XcParameterUtilitys.AddParamName(commandData, list5, builtInCategory, paramList[0], true);
             }
+        }
+
+        /// <summary>
+        /// 内置参数的值：按参数的存储类型读出再转为 T；没有该参数时为 default(T)
+        /// </summary>
+        public static T GetParamValue<T>(this Element elem, BuiltInParameter bip)
+        {
+            return GetParamValue<T>(elem?.get_Parameter(bip));
+        }
+
+        /// <summary>
+        /// 该名称参数的值：按参数的存储类型读出再转为 T；没有该参数时为 default(T)
+        /// </summary>
+        public static T GetParamValue<T>(this Element elem, string paramName)
+        {
+            return GetParamValue<T>(elem?.LookupParameter(paramName));
+        }
+
+        private static T GetParamValue<T>(Parameter param)
+        {
+            if (param == null)
+            {
+                return default(T);
+            }
+            object value;
+            switch (param.StorageType)
+            {
+                case StorageType.Double:
+                    value = param.AsDouble();
+                    break;
+                case StorageType.Integer:
+                    value = param.AsInteger();
+                    break;
+                case StorageType.String:
+                    value = param.AsString();
+                    break;
+                case StorageType.ElementId:
+                    value = param.AsElementId();
+                    break;
+                default:
+                    return default(T);
+            }
+            if (value is T result)
+            {
+                return result;
+            }
+            return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 逐项读取参数文字：先取内置参数，没有或为空时取同序号的命名参数；都没有时为 ""
+        /// </summary>
+        public static string[] GetStringParametersValue(this Element elem, BuiltInParameter[] bbParamName, string[] strParamName)
+        {
+            var result = new string[bbParamName.Length];
+            for (int i = 0; i < bbParamName.Length; i++)
+            {
+                string value = GetParamString(elem.get_Parameter(bbParamName[i]));
+                if (string.IsNullOrEmpty(value) && i < strParamName.Length)
+                {
+                    value = GetParamString(elem.LookupParameter(strParamName[i]));
+                }
+                result[i] = value ?? "";
+            }
+            return result;
+        }
+
+        private static string GetParamString(Parameter param)
+        {
+            if (param == null)
+            {
+                return null;
+            }
+            return param.StorageType == StorageType.String ? param.AsString() : param.AsValueString();
         }
 
         /// <summary>

@@ -78,5 +78,22 @@ namespace RENLATIA.Common.RevitEx
         {
             return 180 * arc / Math.PI;
         }
+
+        /// <summary>
+        /// 比较精度（英尺）
+        /// </summary>
+        public const double Precision = 1e-6;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsAlmostEqual(this double a, double b)
+        {
+            return Math.Abs(a - b) < Precision;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsAlmost(this double a, double b)
+        {
+            return a.IsAlmostEqual(b);
+        }
     }
 }

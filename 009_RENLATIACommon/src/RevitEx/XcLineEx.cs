@@ -139,5 +139,42 @@ namespace RENLATIA.Common.RevitEx
             // points.
             return Line.CreateBound(xyz1, xyz2);
         }
+
+        /// <summary>
+        /// 反向
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Reverse(this Line line)
+        {
+            return Line.CreateBound(line.GetEndPoint(1), line.GetEndPoint(0));
+        }
+
+        /// <summary>
+        /// 由方向、起点和长度创建线
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Create(XYZ direction, XYZ start, double length)
+        {
+            return Line.CreateBound(start, start + direction.Normalize() * length);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Line Create(XYZ direction, double length, XYZ start)
+        {
+            return Create(direction, start, length);
+        }
+
+        /// <summary>
+        /// 延长曲线：直线两端各延长一半，圆弧两端各延长一半弧长
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Curve Extend(this Curve curve, double length)
+        {
+            if (curve is Line line)
+                return line.Extend(length);
+            Arc arc = (Arc)curve;
+            double angle = length / 2.0 / arc.Radius;
+            return Arc.Create(arc.Center, arc.Radius, arc.StartAngle - angle, arc.EndAngle + angle, arc.XDirection, arc.YDirection);
+        }
     }
 }

@@ -30,5 +30,14 @@ namespace RENLATIA.Common.RevitEx
             // Treats null and empty alike.
             return (null == list || list.Count == 0);
         }
+
+        /// <summary>
+        /// 不为 null 且有元素
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsValidItems<T>(this IEnumerable<T> source)
+        {
+            return source != null && source.Any();
+        }
     }
 }

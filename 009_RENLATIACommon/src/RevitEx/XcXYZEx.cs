@@ -1,7 +1,10 @@
 using Autodesk.Revit.DB;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using RENLATIA.Common.Model;
+using RENLATIA.Common.Revit;
 
 namespace RENLATIA.Common.RevitEx
 {
@@ -162,6 +165,53 @@ namespace RENLATIA.Common.RevitEx
         public static XcXyz Convert(this XYZ xyz)
         {
             return new XcXyz(xyz.X, xyz.Y, xyz.Z);
+        }
+
+        /// <summary>
+        /// 从起点沿方向取指定距离的点
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ GetPoint(XYZ direction, XYZ start, double distance)
+        {
+            return start + direction.Normalize() * distance;
+        }
+
+        /// <summary>
+        /// 平行（同向或反向）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsParallel(this XYZ a, XYZ b)
+        {
+            return a.Normalize().CrossProduct(b.Normalize()).GetLength().IsAlmostEqual(0);
+        }
+
+        /// <summary>
+        /// 同向
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsSameDirection(this XYZ a, XYZ b)
+        {
+            return a.IsParallel(b) && a.DotProduct(b) > 0;
+        }
+
+        /// <summary>
+        /// 三个不同的点在一条直线上；有重合点时为 false
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsCollinear(this XYZ p1, XYZ p2, XYZ p3)
+        {
+            if (p1.IsAlmostEqualTo(p2, XcDoubleEx.Precision) || p2.IsAlmostEqualTo(p3, XcDoubleEx.Precision) || p1.IsAlmostEqualTo(p3, XcDoubleEx.Precision))
+                return false;
+            return (p2 - p1).IsParallel(p3 - p1);
+        }
+
+        /// <summary>
+        /// 去除重复点（XcXyzComparer 的精度）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static IEnumerable<XYZ> DistinctXYZ(this IEnumerable<XYZ> points)
+        {
+            return points.Distinct(new XcComparer.XcXyzComparer());
         }
     }
 }

@@ -7,5 +7,14 @@ namespace Autodesk.Revit.ApplicationServices
         public string VersionName => "Autodesk Revit " + VersionNumber;
         public string Language { get; set; } = "Chinese_Simplified";
         public string Username { get; set; } = string.Empty;
+
+        public Autodesk.Revit.Creation.Application Create { get; } = new Autodesk.Revit.Creation.Application();
+
+        /// <summary>The shared parameter file in use; empty where none is set.</summary>
+        public string SharedParametersFilename { get; set; } = string.Empty;
+
+        /// <summary>The shared parameter file, read; null where none is set or it does not exist.</summary>
+        public Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() =>
+            string.IsNullOrEmpty(SharedParametersFilename) || !System.IO.File.Exists(SharedParametersFilename) ? null : new Autodesk.Revit.DB.DefinitionFile(SharedParametersFilename);
     }
 }

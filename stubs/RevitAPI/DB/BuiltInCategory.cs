@@ -13,6 +13,8 @@ namespace Autodesk.Revit.DB
         OST_Rebar = -2009000,
         OST_Stairs = -2000120,
         OST_Levels = -2000240,
-        OST_GenericModel = -2000151
+        OST_GenericModel = -2000151,
+        OST_GenericAnnotation = -2000150,
+        OST_StairsStringers = -2000940
     }
 }

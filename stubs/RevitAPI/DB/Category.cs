@@ -7,6 +7,18 @@ namespace Autodesk.Revit.DB
 
         public ElementId Id { get; }
         public string Name { get; }
+        public Category Parent { get; internal set; }
+        public Color LineColor { get; set; } = new Color(0, 0, 0);
+
+        internal System.Collections.Generic.Dictionary<string, Category> SubCategories { get; } = new System.Collections.Generic.Dictionary<string, Category>();
+        internal System.Collections.Generic.Dictionary<GraphicsStyleType, GraphicsStyle> Styles { get; } = new System.Collections.Generic.Dictionary<GraphicsStyleType, GraphicsStyle>();
+        private readonly System.Collections.Generic.Dictionary<GraphicsStyleType, int> lineWeights = new System.Collections.Generic.Dictionary<GraphicsStyleType, int>();
+
+        public void SetLineWeight(int lineWeight, GraphicsStyleType graphicsStyleType) => lineWeights[graphicsStyleType] = lineWeight;
+        public int? GetLineWeight(GraphicsStyleType graphicsStyleType) => lineWeights.TryGetValue(graphicsStyleType, out int weight) ? weight : (int?)null;
+
+        /// <summary>The style of a subcategory made in the document; null for the built-in categories here.</summary>
+        public GraphicsStyle GetGraphicsStyle(GraphicsStyleType graphicsStyleType) => Styles.TryGetValue(graphicsStyleType, out var style) ? style : null;
 
         public static Category GetCategory(Document document, ElementId categoryId) =>
             new Category(categoryId, System.Enum.GetName(typeof(BuiltInCategory), categoryId.IntegerValue) ?? categoryId.ToString());

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
         public string Title { get; }
         public string PathName { get; set; } = string.Empty;
         public View ActiveView { get; set; }
-        public Autodesk.Revit.ApplicationServices.Application Application { get; set; }
+        public Autodesk.Revit.ApplicationServices.Application Application { get; set; } = new Autodesk.Revit.ApplicationServices.Application();
         public bool IsModifiable => OpenTransaction != null;
         internal Transaction OpenTransaction { get; set; }
 
@@ -61,5 +61,17 @@ namespace Autodesk.Revit.DB
         internal IEnumerable<Element> Elements => elements.Values;
 
         public void Regenerate() { }
+
+        /// <summary>The parameters bound to categories of the project.</summary>
+        public BindingMap ParameterBindings { get; } = new BindingMap();
+
+        internal ElementId NextElementId() => new ElementId(nextId++);
+
+        private Settings settings;
+        public Settings Settings => settings ?? (settings = new Settings(this));
+
+        private Autodesk.Revit.Creation.Document create;
+        /// <summary>The factory of the document's elements.</summary>
+        public Autodesk.Revit.Creation.Document Create => create ?? (create = new Autodesk.Revit.Creation.Document(this));
     }
 }

@@ -37,6 +37,12 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
+        public FilteredElementCollector WherePasses(ElementFilter filter)
+        {
+            elements = elements.Where(filter.PassesFilter);
+            return this;
+        }
+
         public FilteredElementCollector WhereElementIsNotElementType()
         {
             elements = elements.Where(e => !(e is ElementType));

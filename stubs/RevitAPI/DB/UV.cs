@@ -20,6 +20,7 @@ namespace Autodesk.Revit.DB
         public static UV operator +(UV left, UV right) => new UV(left.U + right.U, left.V + right.V);
         public static UV operator -(UV left, UV right) => new UV(left.U - right.U, left.V - right.V);
         public static UV operator *(UV left, double value) => new UV(left.U * value, left.V * value);
+        public static UV operator /(UV left, double value) => new UV(left.U / value, left.V / value);
 
         public override string ToString() => $"({U}, {V})";
     }

@@ -20,5 +20,8 @@ namespace Autodesk.Revit.UI
         }
 
         public void RefreshActiveView() { }
+
+        /// <summary>Zooms the active view to the element; there is no view to move here.</summary>
+        public void ShowElements(ElementId elementId) { }
     }
 }

@@ -18,19 +18,19 @@ namespace RENLATIA.Common.Revit.SelectFilters
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcSelFilter(System.Func<Element, bool> pFunc)
         {
-            throw new ApplicationException();
+            fun = pFunc;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AllowElement(Element elem)
         {
-            throw new ApplicationException();
+            return fun(elem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AllowReference(Reference reference, XYZ position)
         {
-            throw new ApplicationException();
+            return false;
         }
     }
 }

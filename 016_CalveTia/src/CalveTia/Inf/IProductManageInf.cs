@@ -40,5 +40,22 @@ namespace CalveTia.Inf
         int SetAdminIsValid(bool isValid, int adminId);
         [OperationContract]
         int AddAdminOperation(AdminOperation adminOperation);
+        //单点登录校验，用户为XML
+        [OperationContract]
+        MsgResult UserCheckDj(string user);
+        //网络登录校验，用户与登录信息为XML
+        [OperationContract]
+        MsgResult UserCheckNet(string user, string loginData);
+        //以程序标识登录
+        [OperationContract(Name = "LoginByAppKey")]
+        MsgResult Login(string appKey, string loginData);
+        [OperationContract(Name = "LoginUser")]
+        MsgResult Login(UserInfo user);
+        //退出登录，用户为XML
+        [OperationContract]
+        MsgResult UserLoginOut(string user, string uiKey);
+        //保存用户信息，用户为XML
+        [OperationContract]
+        MsgResult SaveUserInfo(string user);
     }
 }

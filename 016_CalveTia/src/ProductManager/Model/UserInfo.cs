@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Xml.Serialization;
 namespace ProductManager.Model
 { 
   /// <summary>
@@ -51,5 +52,27 @@ namespace ProductManager.Model
         public bool IsNet { get; set; }
 
         public bool IsEnd { get; set; }
+
+        //以下为同一字段的另一名称
+        [XmlIgnore]
+        public string Password { get { return this.PassWord; } set { this.PassWord = value; } }
+
+        [XmlIgnore]
+        public string UnitName { get { return this.CompanyName; } set { this.CompanyName = value; } }
+
+        [XmlIgnore]
+        public string UnitTelephone { get { return this.CompanyPhone; } set { this.CompanyPhone = value; } }
+
+        [XmlIgnore]
+        public string PcName { get { return this.ComputerName; } set { this.ComputerName = value; } }
+
+        //注册提示(注册时为手机号)
+        public string Tips { get; set; }
+
+        //当前登录信息
+        public LoginData CurrentLoginInfo { get; set; }
+
+        //修改状态：2 网络注册，3 须先选单点授权
+        public int ModifiedState { get; set; }
     }
 }

@@ -100,7 +100,6 @@ namespace RENLATIA.Common.Revit.Model.Beam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcBeamRebarInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Revit.Common;
 using RENLATIA.Common.Revit.Model.Beam;
 using System.Runtime.CompilerServices;
 using System;
@@ -43,7 +42,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaDataForCurve()
 		{
-            throw new ApplicationException();
+            RebarProfile = new List<Curve>();
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENLATIA.Common.Revit.Common;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Beam;
@@ -31,7 +30,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaDataForCurvesAndShape()
 		{
-            throw new ApplicationException();
+            RebarProfile = new List<Curve>();
         }
     }
 }

@@ -1,4 +1,3 @@
-using RENLATIA.Common.Revit.Common;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Beam;
@@ -47,7 +46,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaDataForShape()
 		{
-            throw new ApplicationException();
         }
 		#endregion
 	}

@@ -1,6 +1,8 @@
 using System;
 
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using RENLATIA.Utilitys;
 
 namespace RENLATIA.Common.Revit.Model.Rebar
 {
@@ -13,16 +15,64 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaGeo()
 		{
-            throw new ApplicationException();
+            Bay = 1;
+            NumOfSeg = 1;
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public RalvoZaGeo(string level, int diameter)
+		public RalvoZaGeo(string level, int diameter) : this()
 		{
-            throw new ApplicationException();
+            Level = level;
+            Diameter = diameter;
+        }
+
+        /// <summary>
+        /// 由钢筋文字创建：rebarData 形如 "[根数x][级别]直径@间距"，如 "2xC14@200"；strInput 为原文
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RalvoZaGeo(string rebarData, string strInput) : this()
+        {
+            Position = strInput;
+            ModelName = "私有模型";
+            string text = rebarData ?? string.Empty;
+            int at = text.IndexOf('@');
+            string head = at < 0 ? text : text.Substring(0, at);
+            int x = head.IndexOf('x');
+            Number = x < 0 ? 1 : RalvoZaUtility.GetNum1(head.Substring(0, x));
+            string bar = x < 0 ? head : head.Substring(x + 1);
+            Match grade = Regex.Match(bar, "[A-DⅠⅡⅢⅣφH]");
+            Level = grade.Success ? grade.Value : null;
+            Diameter = RalvoZaUtility.GetNum1(bar);
+            Spacing = at < 0 ? 0 : RalvoZaUtility.GetNum1(text.Substring(at + 1));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RalvoZaGeo(string rebarData, string strInput, string modelName) : this(rebarData, strInput)
+        {
+            ModelName = modelName;
         }
         #endregion
         #region 成员属性
+
+        /// <summary>
+        /// 模型名称（"私有模型"，弧形为 "arc"）
+        /// </summary>
+        public string ModelName { get; set; }
+
+        /// <summary>
+        /// 根数
+        /// </summary>
+        public int Number { get; set; }
+
+        /// <summary>
+        /// 间距
+        /// </summary>
+        public int Spacing { get; set; }
+
+        /// <summary>
+        /// 读出此钢筋的原文
+        /// </summary>
+        public string Position { get; set; }
 
         public string Level { get; set; }
 		/// <summary>
@@ -33,7 +83,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                throw new ApplicationException();
+                return GetRebarGrade(Level);
             }
 		}
 		/// <summary>
@@ -44,7 +94,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-                throw new ApplicationException();
+                return GetRebarGradeTranslateIntValue(RebarGrade);
             }
 
 		}
@@ -95,7 +145,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRebarGrade(string grade)
 		{
-            throw new ApplicationException();
+            return RalvoZaStrUtilitys.GetRebarGrade(grade);
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,13 +159,13 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int GetRebarGradeTranslateIntValue(string grade)
 		{
-            throw new ApplicationException();
+            return RalvoZaStrUtilitys.GetRebarGradeTranslateIntValue(grade);
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool IsSameInfo(RalvoZaGeo obj)
 		{
-            throw new ApplicationException();
+            return obj != null && RebarGrade == obj.RebarGrade && Diameter == obj.Diameter && EncDistance == obj.EncDistance && NoEncDistance == obj.NoEncDistance && Count == obj.Count;
         }
 
 

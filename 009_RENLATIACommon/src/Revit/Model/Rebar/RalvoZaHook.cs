@@ -28,20 +28,20 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaHook()
 		{
-            throw new ApplicationException();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaHook(double angle, double multiple)
 		{
-            throw new ApplicationException();
+            Angle = angle;
+            Multiple = multiple;
         }
 		#endregion
 		#region 对象复制
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaHook Copy()
 		{
-            throw new ApplicationException();
+            return new RalvoZaHook(Angle, Multiple) { HookOrientation = HookOrientation };
         }
 		#endregion
 		#region 重载父类方法

@@ -18,7 +18,17 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RalvoZaInfo()
         {
-            throw new System.ApplicationException();
+            RebarGeos = new List<RalvoZaGeo>();
+            BayNum = 1;
+        }
+
+        /// <summary>
+        /// 由一种钢筋的直径、根数、间距、原文和模型名称创建
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RalvoZaInfo(int diameter, int number, int spacing, string position, string modelName) : this()
+        {
+            RebarGeos.Add(new RalvoZaGeo { Diameter = diameter, Number = number, Spacing = spacing, Position = position, ModelName = modelName });
         }
     }
 }

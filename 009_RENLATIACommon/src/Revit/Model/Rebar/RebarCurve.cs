@@ -18,7 +18,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RebarCurve()
         {
-            throw new ApplicationException();
+            Curves = new List<Curve>();
         }
     }
 }

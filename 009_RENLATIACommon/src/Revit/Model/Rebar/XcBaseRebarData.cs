@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
@@ -18,7 +19,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcBaseRebarData()
         {
-            throw new ApplicationException();
         }
 
         public int RebarID { get; set; }
@@ -196,7 +196,16 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RebarHookType GetHookType(Document doc, RalvoZaHook hook)
         {
-            throw new ApplicationException();
+            // No hook, no hook type. Angle is in degrees; the hook type of that angle and
+            // multiple is reused, else made.
+            if (hook == null)
+            {
+                return null;
+            }
+            double angle = hook.Angle * Math.PI / 180;
+            RebarHookType hookType = new FilteredElementCollector(doc).OfClass(typeof(RebarHookType)).Cast<RebarHookType>()
+                .FirstOrDefault(o => Math.Abs(o.HookAngle - angle) < 1e-6 && Math.Abs(o.StraightLineMultiplier - hook.Multiple) < 1e-6);
+            return hookType ?? RebarHookType.Create(doc, angle, hook.Multiple);
         }
         #endregion
 

@@ -41,7 +41,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallBeamInfo()
         {
-            throw new ApplicationException();
         }
     }
 

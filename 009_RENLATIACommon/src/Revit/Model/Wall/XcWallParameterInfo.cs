@@ -68,7 +68,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallParameterInfo()
         {
-            throw new ApplicationException();
         }
     }
 

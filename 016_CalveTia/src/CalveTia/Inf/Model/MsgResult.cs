@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 
 namespace CalveTia.Inf.Model
 {
@@ -16,6 +17,19 @@ namespace CalveTia.Inf.Model
         /// 消息
         /// </summary>
         public string Msg { get; set; }
+        /// <summary>
+        /// 结果，"success" 为成功
+        /// </summary>
+        public string Result { get; set; }
+        /// <summary>
+        /// 消息，同 Msg
+        /// </summary>
+        [XmlIgnore]
+        public string Message { get { return this.Msg; } set { this.Msg = value; } }
+        /// <summary>
+        /// 附加消息(如用户XML)
+        /// </summary>
+        public string Message2 { get; set; }
     }
 
 }

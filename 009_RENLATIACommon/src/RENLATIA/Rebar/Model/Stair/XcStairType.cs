@@ -22,6 +22,14 @@ namespace RENLATIA.Rebar.Model.Stair
 
         TwoDirectionCType,
 
-        TwoDirectionDType
+        TwoDirectionDType,
+
+        Type2,
+
+        Type3,
+
+        Type5,
+
+        Unknow
     }
 }

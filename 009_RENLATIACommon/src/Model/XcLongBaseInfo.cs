@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace RENLATIA.Common.Model
+{
+    /// <summary>
+    /// 一组纵筋：级别、直径与各根的位置
+    /// </summary>
+    [Serializable]
+    public class XcLongBaseInfo
+    {
+        public XcLongBaseInfo()
+        {
+            LongBarInfos = new List<XcLongBarInfo>();
+        }
+
+        /// <summary>
+        /// 级别
+        /// </summary>
+        public string Level { get; set; }
+
+        /// <summary>
+        /// 直径
+        /// </summary>
+        public int Diameter { get; set; }
+
+        /// <summary>
+        /// 各根纵筋
+        /// </summary>
+        public List<XcLongBarInfo> LongBarInfos { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in of the Aliyun SDK type of the same name (not served): only what the project calls; it sends nothing.
+namespace Aliyun.Acs.Core.Profile
+{
+    public interface IClientProfile
+    {
+        string RegionId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in of the CAD import library's layer type (the library is not served): only what the project calls.
+namespace CADImport
+{
+    public class CADLayer : CADPenTableItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public enum BuiltInParameterGroup
+    {
+        INVALID = -1,
+        PG_DATA = -5000100,
+        PG_TEXT = -5000123,
+        PG_GEOMETRY = -5000200
+    }
+}

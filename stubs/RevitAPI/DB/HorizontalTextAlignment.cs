@@ -1,0 +1,10 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public enum HorizontalTextAlignment
+    {
+        Left = 64,
+        Center = 128,
+        Right = 256
+    }
+}
