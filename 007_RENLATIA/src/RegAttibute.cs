@@ -8,6 +8,23 @@ internal class RegAttibute : Attribute
 
     private int _index;
 
+    public RegAttibute(int index, params string[] arr)
+    {
+        _index = index;
+        this.arr = arr;
+    }
+
+    public RegAttibute(bool isSectionValid, params string[] arr)
+    {
+        _IsSectionValid = isSectionValid;
+        this.arr = arr;
+    }
+
+    public RegAttibute(params string[] arr)
+    {
+        this.arr = arr;
+    }
+
     /// <summary>
     /// Public read of the flag; the overload that writes it is private.
     /// </summary>

@@ -9,6 +9,13 @@ using RENLATIA.SydeTro.Material;
 internal class CategoryAt : Attribute
 {
     private Category[] arr;
+
+    public CategoryAt(params Category[] arr)
+    {
+        this.arr = arr;
+    }
+
+    public Category[] Categories => arr;
 }
 
 /// <summary>
@@ -20,6 +27,12 @@ internal class MaterialAttribute : Attribute
     private string[] arr;
 
     private MaterialType mType;
+
+    public MaterialAttribute(MaterialType mType, params string[] arr)
+    {
+        this.mType = mType;
+        this.arr = arr;
+    }
 
     public void SetMType(MaterialType p_obj)
     {

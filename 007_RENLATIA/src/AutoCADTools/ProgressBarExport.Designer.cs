@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace AutoCADTools
 {
-    public class ProgressBarExport : Form
+    public partial class ProgressBarExport : Form
     {
         public bool bAbort;
 

@@ -95,6 +95,10 @@ namespace RENLATIA.SydeTro
         [RegAttibute(true, "独基")]
         SingleBase=82,
         /// <summary>
+        /// 条基
+        /// </summary>
+        Strip=83,
+        /// <summary>
         /// 门
         /// </summary>
         [RegAttibute(10,"门"),MaterialAttribute(Material.MaterialType.Other,"其他"), MaterialAttribute(Material.MaterialType.Wood, "木复合"),MaterialAttribute(Material.MaterialType.Aluminum,"铝合金"), MaterialAttribute(Material.MaterialType.Aluminum, "断桥铝"), MaterialAttribute(Material.MaterialType.Steel, "塑形钢"), MaterialAttribute(Material.MaterialType.Steel, "钢塑门"), MaterialAttribute(Material.MaterialType.Glass, "玻璃门")]

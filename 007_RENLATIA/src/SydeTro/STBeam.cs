@@ -1,16 +1,11 @@
 using System;
-using RENLATIA.Common.Language;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Beam.Rect;
-using RENLATIA.SydeTro.Common;
-using RENLATIA.SydeTro.FittingInfo;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Wall;
-using RENLATIA.SydeTro.Wall.Beam;
-using static RENLATIA.SydeTro.ConmmonConst;
 
 namespace RENLATIA.SydeTro
 {

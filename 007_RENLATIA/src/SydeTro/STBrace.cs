@@ -1,11 +1,8 @@
 using System;
-using RENLATIA.Common.Language;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Common;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Wall;
-using static RENLATIA.SydeTro.ConmmonConst;
 
 namespace RENLATIA.SydeTro
 {

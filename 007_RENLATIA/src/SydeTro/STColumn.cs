@@ -1,18 +1,12 @@
 using System;
-using RENLATIA.Common.Language;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Column.Cross;
 using RENLATIA.SydeTro.Column.Rect;
 using RENLATIA.SydeTro.Column.Round;
-using RENLATIA.SydeTro.Common;
-using RENLATIA.SydeTro.FaceInfo;
-using RENLATIA.SydeTro.FittingInfo;
 using RENLATIA.SydeTro.Longitudinal;
-using RENLATIA.SydeTro.Raft;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Wall;
-using static RENLATIA.SydeTro.ConmmonConst;
 
 namespace RENLATIA.SydeTro
 {

@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.SydeTro.Common;
 
 namespace RENLATIA.SydeTro
 {

@@ -1,21 +1,16 @@
 using System;
 using System.Collections.Generic;
-using RENLATIA.Common.Language;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Beam;
 using RENLATIA.SydeTro.Brace;
 using RENLATIA.SydeTro.Column;
-using RENLATIA.SydeTro.Common;
-using RENLATIA.SydeTro.FittingInfo;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Specialized;
-using RENLATIA.SydeTro.Transverse;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.Wall;
-using static RENLATIA.SydeTro.ConmmonConst;
 
 namespace RENLATIA.SydeTro
 {

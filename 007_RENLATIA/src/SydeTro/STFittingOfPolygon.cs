@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Common;
 using RENLATIA.SydeTro.Fitting;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Longitudinal;

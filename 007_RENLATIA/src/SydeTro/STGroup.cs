@@ -6,8 +6,6 @@ using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
 using Autodesk.Revit.DB;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Progress;
-using RENLATIA.Extention.ProgressBar;
 
 namespace RENLATIA.SydeTro
 {
@@ -27,7 +25,7 @@ namespace RENLATIA.SydeTro
             // The collection is created here and its change handler is attached only to this
             // instance, so a list later assigned through the Ids setter carries no such handler.
             Ids = new ControledObservableCollection<string>();
-            Ids.SenderPropertyChanged += (sender, e) => TimeStampUpdate();
+            Ids.PropertyChanged += (sender, e) => TimeStampUpdate();
         }
 
         string _name;

@@ -1,10 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using XC;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Base;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.ClassExt;
 
 namespace RENLATIA.SydeTro
 {

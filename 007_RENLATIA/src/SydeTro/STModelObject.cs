@@ -1,12 +1,7 @@
 using System.ComponentModel;
-using XC;
-using XC.Convert;
-using RENLATIA.Common;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Longitudinal;
-using RENLATIA.SydeTro.ClassExt;
-using RENLATIA.SydeTro.UI;
 using System.Xml.Serialization;
 
 namespace RENLATIA.SydeTro
@@ -85,7 +80,7 @@ namespace RENLATIA.SydeTro
     /// <summary>
     /// 类型
     /// </summary>
-    public virtual Category Category => Category.UnKnow;
+    public virtual Category Category => Category.Unknow;
     /// <summary>
     /// 没有提取真实图元:
     /// 主要是构造大样、隔板辅助数据

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using RENLATIA.ElvoRia;
+using RENLATIA.XcGeometry;
 using System.Threading;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Framework;

@@ -46,6 +46,7 @@ namespace RENLATIA.SydeTro
         /// 板
         /// </summary>
         B_B =300,
+        STFloorC = 301,//普通板块
         /// <summary>
         /// 墙
         /// </summary>

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using XC;
-using XC.Convert;
-using RENLATIA.Common;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.ClassExt;
 using RENLATIA.SydeTro;
 using System.Xml;
 using System.Xml.Serialization;

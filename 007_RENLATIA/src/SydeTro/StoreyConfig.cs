@@ -1,19 +1,12 @@
 using System;
 using System.Windows.Forms; 
-using System.Data.SQLite;
 using System.ComponentModel;
 
 using WindowsForm = System.Windows.Forms.Form;
 
-using RENLATIA.Common.Library.Base;
-using RENLATIA.Common.Library.Text;
-using RENLATIA.Common.Library.Win32;
-using RENLATIA.SydeTro.Component;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Structure;
-using RENLATIA.SydeTro.Report;
 
 namespace RENLATIA.SydeTro
 {

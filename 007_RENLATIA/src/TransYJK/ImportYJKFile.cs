@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Autodesk.Revit.UI;
-using RENLATIA.Common;
 using System.Data.OleDb;
 using System.Windows;
 

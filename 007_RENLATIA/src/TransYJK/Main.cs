@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using RENLATIA.Common;
 using ZaltaVo;
 using System.Windows;
 
@@ -86,7 +85,7 @@ namespace TransYJK
         }
         public override Result MyExecute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            return Result.Succeeded;
+            return new CmdImportYJK().Execute(commandData, ref message, elements);
         }   
 
     }

@@ -2,14 +2,10 @@ using System.Collections.Generic;
 
 using RENLATIA.SydeTro;
 using RENLATIA.XcGeometry;
-using RENLATIA.WViewModel;
-using RENLATIA.SydeTro.Exception;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Wall;
 using RENLATIA.SydeTro.Fitting;
-using RENLATIA.SydeTro.NRebar;
 using RENLATIA.SydeTro.Utils;
-using RENLATIA.XcGeometry.Operator;
 
 namespace RENLATIA.XcCore
 {

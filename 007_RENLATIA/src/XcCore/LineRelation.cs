@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcGeometry.Operator;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Exception;
 using RENLATIA.SydeTro.Longitudinal;
-using RENLATIA.SydeTro.NRebar;
 using RENLATIA.SydeTro.Wall;
 
 namespace RENLATIA.XcCore

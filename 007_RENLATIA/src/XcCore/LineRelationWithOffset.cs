@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Exception;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Wall;
-using RENLATIA.SydeTro.NRebar;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.XcCore

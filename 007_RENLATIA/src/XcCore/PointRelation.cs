@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Exception;
-using RENLATIA.SydeTro.NRebar;
 
 namespace RENLATIA.XcCore
 {

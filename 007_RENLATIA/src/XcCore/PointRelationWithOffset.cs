@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENLATIA.SydeTro.Exception;
 
 namespace RENLATIA.XcCore
 {

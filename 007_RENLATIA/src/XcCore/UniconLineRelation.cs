@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using RENLATIA.XcGeometry.Operator;
-using RENLATIA.SydeTro.Exception;
 
 namespace RENLATIA.XcCore
 {

@@ -275,7 +275,7 @@ namespace RENLATIA.XcGeometry
         [Protect(ProtectMark.VMOpt)]
         public bool GetArcTangentDir(GePoint3d point, out GeDirection3d tangentDir, bool isAcw = true)
         {
-            tangentDir = null;
+            tangentDir = default(GeDirection3d);
             if (!IsOnArc(point)) return false;
             var cVector = new GeVector3d(Center, point);
             // Exact vector equality is used here, so the first branch is taken only when the cross

@@ -37,6 +37,18 @@ namespace RENLATIA.YJK
             }
         }
 
+        /// <summary>
+        /// The 19th int of the run that U1 and U2 start, the number of 4-byte entries that
+        /// follow the slab's fixed part.
+        /// </summary>
+        public int U19
+        {
+            get
+            {
+                return BinServer.ToInt(m_data, 18 + 18 * 4);
+            }
+        }
+
         public BlankWrapper(byte[] data, int nStartPos, int nIndex, int nCount) : base(data, nStartPos, nIndex, nCount)
         {
         }

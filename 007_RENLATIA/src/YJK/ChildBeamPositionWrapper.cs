@@ -1,4 +1,3 @@
-using RENLATIA.Utils;
 using System;
 
 namespace RENLATIA.YJK

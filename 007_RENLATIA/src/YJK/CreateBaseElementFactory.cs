@@ -24,6 +24,14 @@ namespace RENLATIA.YJK
             m_Sign = sign;
             m_Data = data;
         }
+        public CreateBaseElementFactory()
+        {
+        }
+        /// <summary>
+        /// The document whose main data the element is read from, and the element's start there.
+        /// </summary>
+        public YJKDocBase BaseDocument { get; set; }
+        public int Start { get; set; }
         /// <summary>
         /// 创建YJK构件，如果指定位置构件未能成功识别，返回null.
         /// </summary>

@@ -26,6 +26,17 @@ namespace RENLATIA.YJK
             m_Sign = sign;
             m_Data = data;
         }
+        public CreateElementFactory()
+        {
+        }
+        /// <summary>
+        /// The file's data, under the names the factories use.
+        /// </summary>
+        protected byte[] _Data => m_Data;
+        protected byte[] _data => m_Data;
+        protected byte[] _DataList => m_Data;
+        protected byte[] _buffer => m_Data;
+        protected byte[] data => m_Data;
         /// <summary>
         /// 创建YJK构件，如果指定位置构件未能成功识别，返回null.
         /// </summary>

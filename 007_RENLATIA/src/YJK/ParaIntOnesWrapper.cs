@@ -51,6 +51,19 @@ namespace RENLATIA.YJK
 
     #endregion
 
+    #region 构造函数
+
+    public ParaIntOnesWrapper(byte[] data, int nStartPos)
+      : base(data, nStartPos)
+    {
+    }
+
+    public ParaIntOnesWrapper(byte[] data, int nStartPos, int nIndex, int nCount)
+      : base(data, nStartPos, nIndex, nCount)
+    {
+    }
+    #endregion
+
     #region 覆写函数
 
     /// <summary>

@@ -46,6 +46,24 @@ namespace RENLATIA.YJK
 
     #endregion
 
+    #region 构造函数
+
+    public ParaIntThreesWrapper(byte[] data, int nStartPos)
+      : base(data, nStartPos)
+    {
+    }
+
+    public ParaIntThreesWrapper(byte[] data, int nStartPos, int nCount)
+      : base(data, nStartPos, nCount)
+    {
+    }
+
+    public ParaIntThreesWrapper(byte[] data, int nStartPos, int nIndex, int nCount)
+      : base(data, nStartPos, nIndex, nCount)
+    {
+    }
+    #endregion
+
     #region 覆写函数
 
     /// <summary>

@@ -46,6 +46,18 @@ namespace RENLATIA.YJK
 
     #endregion
 
+    #region 构造函数
+
+    public ParaIntTwosWrapper()
+    {
+    }
+
+    public ParaIntTwosWrapper(byte[] data, int nStartPos, int nIndex, int nCount)
+      : base(data, nStartPos, nIndex, nCount)
+    {
+    }
+    #endregion
+
     #region 覆写函数
 
     /// <summary>

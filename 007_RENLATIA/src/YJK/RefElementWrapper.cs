@@ -16,9 +16,27 @@ namespace RENLATIA.YJK
         /// 个数
         /// </summary>
         public int Count { get; set; }
+        protected int mCount => Count;
+        protected int _nEleIndex
+        {
+            get { return Index; }
+            set { Index = value; }
+        }
         public RefElementWrapper() : base()
         {
 
+        }
+        public RefElementWrapper(byte[] data, int nStartPos) : base(data, nStartPos)
+        {
+        }
+        /// <summary>
+        /// Entry nIndex of a list whose fields are read from offset 0: _Data holds the bytes from
+        /// the record's start on.
+        /// </summary>
+        public RefElementWrapper(byte[] data, int nStartPos, int nIndex) : base(data, nStartPos)
+        {
+            Index = nIndex;
+            _Data = data.Slice(nStartPos, data.Length - nStartPos);
         }
         /// <summary>
         /// Index and Count are stored as given, and the byte data is passed to the base.

@@ -8,8 +8,8 @@ namespace RENLATIA.YJK
         /// The size is two header bytes plus ten bytes per setting; for example, 3 settings give
         /// 32.
         /// </summary>
-        public override int Size => 2 + Settings.Count * 10;
-        public override int Count => Settings.Count;
+        public override int Size => 2 + m_Elements.Count * 10;
+        public override int Count => m_Elements.Count;
         protected override void CreateElements(int nPos, int nCount)
         {
             // This throws when the requested range runs past the end of the data. No elements are
@@ -20,7 +20,7 @@ namespace RENLATIA.YJK
         }
         protected override SettingWrapper Create(byte[] data, int nStartPos, int nIndex, int nCount)
         {
-            return new SettingWrapper(data, nStartPos);
+            return new SettingWrapper(data, nStartPos, nIndex, nCount);
         }
     }
 }

@@ -61,5 +61,8 @@ namespace Autodesk.Revit.DB
         internal IEnumerable<Element> Elements => elements.Values;
 
         public void Regenerate() { }
+
+        /// <summary>Opens the family's own document, the same one on every call.</summary>
+        public Document EditFamily(Family family) => family.FamilyDocument ?? (family.FamilyDocument = new Document(family.Name));
     }
 }

@@ -9,5 +9,8 @@ namespace Autodesk.Revit.DB
         }
 
         public double Elevation { get; set; }
+
+        /// <summary>Makes a level at the elevation (feet); it needs an open transaction.</summary>
+        public static Level Create(Document document, double elevation) => document.Add(new Level(document) { Elevation = elevation });
     }
 }

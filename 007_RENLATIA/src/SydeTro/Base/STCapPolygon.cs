@@ -3,6 +3,7 @@ using RENLATIA.SydeTro.Base.Rebar;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Specialized;
+using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.SydeTro.Base
 {

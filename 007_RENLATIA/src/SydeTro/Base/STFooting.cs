@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
-using RENLATIA.SydeTro.Project;
 using RENLATIA.SydeTro.Section;
 
 namespace RENLATIA.SydeTro.Base
@@ -55,6 +54,14 @@ namespace RENLATIA.SydeTro.Base
 		{
 			get { return this._Section; }
 			set { this._Section = value; }
+		}
+
+		/// <summary>
+		/// Keeps SectionName matching the current section, or empty when there is none.
+		/// </summary>
+		void ISectionElement.UpdateSectionName()
+		{
+			this.SectionName = this.Section == null ? string.Empty : this.Section.Name;
 		}
 	}
 }

@@ -3,7 +3,7 @@ namespace RENLATIA.SydeTro.Base
     using System.Diagnostics;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
-    using Rebar;
+    using RENLATIA.SydeTro.Rebar;
     using Section;
     using XcGeometry;
 

@@ -3,7 +3,7 @@ namespace RENLATIA.SydeTro.Base
     using Base.Rebar;
     using RENLATIA.SydeTro.Specialized;
     using Framework;
-    using Rebar;
+    using RENLATIA.SydeTro.Rebar;
     using Section;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;

@@ -1,13 +1,11 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Base.Forms;
 using RENLATIA.SydeTro.Base.Rebar;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Specialized;
-using RENLATIA.SydeTro.Specialized.Rebar;
 using ProtectedDeleteAttribute = PvLogiciels.dotNetProtector.Runtime.ProtectedDelete;
 
 

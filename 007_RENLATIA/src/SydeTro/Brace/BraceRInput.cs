@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Global;
 using RENLATIA.SydeTro.Rebar;
 
 namespace RENLATIA.SydeTro.Brace

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Material;
-using RENLATIA.SydeTro.Project;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Utils;
 
@@ -48,6 +47,14 @@ namespace RENLATIA.SydeTro.Building
 		{
 			get { return this._SectionBase; }
 			set { this._SectionBase = value; }
+		}
+
+		/// <summary>
+		/// Keeps SectionName matching the current section, or empty when there is none.
+		/// </summary>
+		void ISectionElement.UpdateSectionName()
+		{
+			this.SectionName = this.Section == null ? string.Empty : this.Section.Name;
 		}
 
 		public double BottomElevation { get; set; }

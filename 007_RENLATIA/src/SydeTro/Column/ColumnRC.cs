@@ -1,23 +1,14 @@
 using System.Xml.Serialization;
 
-using RENLATIA.SydeTro.Extension;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Advance;
 
 using RENLATIA.SydeTro.Column.Round;
 using RENLATIA.SydeTro.Column.Rect;
 using RENLATIA.SydeTro.Specialized;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Rebar.STSpace;
-using RENLATIA.XcCommonUtil;
 using System.ComponentModel;
-using RENLATIA.SydeTro.Framework.Utils;
-using RENLATIA.SydeTro.Note;
-using RENLATIA.SydeTro.Framework.STType;
-using RENLATIA.SydeTro.Print;
-using RENLATIA.SydeTro.Print.Units;
 
 namespace RENLATIA.SydeTro.Column
 {

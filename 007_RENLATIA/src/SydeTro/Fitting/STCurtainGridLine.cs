@@ -11,7 +11,7 @@ namespace RENLATIA.SydeTro.Fitting
     {
         public override Category Category
         {
-            get { return Category.幕墙竖梃; }
+            get { return Category.CurtainGridLine; }
         }
     }
 }

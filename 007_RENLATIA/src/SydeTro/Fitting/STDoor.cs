@@ -10,7 +10,7 @@ namespace RENLATIA.SydeTro.Fitting
     {
         public override Category Category
         {
-            get { return Category.FC门; }
+            get { return Category.Door; }
         }
     }
 }

@@ -5,7 +5,6 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Composite;
 
 namespace RENLATIA.SydeTro.Fitting
 {
@@ -96,7 +95,7 @@ namespace RENLATIA.SydeTro.Fitting
 
         public override Category Category
         {
-            get { return Category.构件预留; }
+            get { return Category.Embe; }
         }
     }
 }

@@ -3,7 +3,6 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Composite;
 
 namespace RENLATIA.SydeTro.Fitting
 {
@@ -42,7 +41,7 @@ namespace RENLATIA.SydeTro.Fitting
         }
         public override Category Category
         {
-            get { return Category.孔洞; }
+            get { return Category.Hole; }
         }
     }
 }

@@ -8,5 +8,10 @@ namespace RENLATIA.SydeTro.Fitting
         圆孔 = 0,        
         方孔 = 1,
         多边形孔 = 2,
+        CGK = 3,
+        TGD = 4,
+        JXD = 5,
+        YJLDGD = 6,
+        ZGK = 7,
     }
 }

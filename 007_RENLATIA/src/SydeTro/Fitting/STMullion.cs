@@ -18,7 +18,7 @@ namespace RENLATIA.SydeTro.Fitting
 
         public override Category Category
         {
-            get { return Category.幕墙嵌板; }
+            get { return Category.Mullion; }
         }
         public double CWidth
         {

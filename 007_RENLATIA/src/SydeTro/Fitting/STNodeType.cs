@@ -12,6 +12,11 @@ namespace RENLATIA.SydeTro.Fitting
         柱,
         板,
         墙,
-        未知
+        未知,
+        None,
+        PJD,
+        PJG,
+        PJJ,
+        STZD
     }
 }

@@ -3,7 +3,6 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Composite;
 
 namespace RENLATIA.SydeTro.Fitting
 {
@@ -14,7 +13,7 @@ namespace RENLATIA.SydeTro.Fitting
     {
         public override Category Category
         {
-            get { return Category.专用设备; }
+            get { return Category.SpecialityEquipment; }
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Topologic;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.SydeTro.Floor

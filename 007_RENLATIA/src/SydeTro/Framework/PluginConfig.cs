@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Utils;
-using RENLATIA.SydeTro.AnaTSA.Schemes;
 
 namespace RENLATIA.SydeTro.Framework
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Element;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.Jigsaw;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.XcAttributes;
-using RENLATIA.SydeTro.XcEnum;
-using RENLATIA.SydeTro.XcInterface;
 
 namespace RENLATIA.SydeTro.Load
 {

@@ -2,9 +2,7 @@ using System;
 using System.Drawing.Design;
 using System.Windows;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Element;
 using RENLATIA.SydeTro.XcAttributes;
-using RENLATIA.SydeTro.XcEnum;
 namespace RENLATIA.SydeTro.Load
 {
     /// <summary>

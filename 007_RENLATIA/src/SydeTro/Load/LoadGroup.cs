@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Element;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Utils;
-using RENLATIA.SydeTro.XcEnum;
 
 namespace RENLATIA.SydeTro.Load
 {

@@ -2,7 +2,7 @@ using RENLATIA.SydeTro.Utils;
 using System.Collections.Generic;
 using System.Linq;
 using RENLATIA.SydeTro.Longitudinal;
-using STFloor;
+using static RENLATIA.SydeTro.STFloor;
 
 namespace RENLATIA.SydeTro.Longitudinal
 {

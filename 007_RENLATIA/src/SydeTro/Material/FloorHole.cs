@@ -11,7 +11,7 @@ namespace RENLATIA.SydeTro.Material
     {
         public override MaterialType Type
         {
-            get { return MaterialType.FloorHole; }
+            get { return MaterialType.Hole_Floor; }
         }
 
         public override string Name

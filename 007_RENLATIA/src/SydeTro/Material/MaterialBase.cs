@@ -86,10 +86,10 @@ namespace RENLATIA.SydeTro.Material
                 case MaterialType.Brick:
                     return new Brick();
 
-                case MaterialType.WallHole:
+                case MaterialType.Hole_Wall:
                     return new WallHole();
 
-                case MaterialType.FloorHole:
+                case MaterialType.Hole_Floor:
                     return new FloorHole();
 
                 case MaterialType.Wood:

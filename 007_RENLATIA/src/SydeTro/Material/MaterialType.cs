@@ -27,5 +27,14 @@ namespace RENLATIA.SydeTro.Material
         Hole_Floor = 10,
         Brick = 8,
         Glass = 12,
+        SteelAndAlu = 13,
+        /// <summary>缺省材料</summary>
+        Default = 14,
+        /// <summary>主筋</summary>
+        MainRebar = 15,
+        /// <summary>箍筋</summary>
+        StirrupRebar = 16,
+        /// <summary>洞口边筋</summary>
+        OpeningSideRebar = 17,
     }
 }

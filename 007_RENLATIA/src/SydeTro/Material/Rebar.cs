@@ -31,7 +31,7 @@ namespace RENLATIA.SydeTro.Material
 
         public Rebar()
         {
-            this._level = RENLATIA.SydeTro.Rebar.Level.HPB335;
+            this._level = RENLATIA.SydeTro.Rebar.Level.HRB335;
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace RENLATIA.SydeTro.Material
         /// </summary>
         public Rebar(string name)
         {
-            this._level = RENLATIA.SydeTro.Rebar.Level.HPB335;
+            this._level = RENLATIA.SydeTro.Rebar.Level.HRB335;
             this.Name = name;
         }
     }

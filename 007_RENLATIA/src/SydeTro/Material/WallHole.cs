@@ -11,7 +11,7 @@ namespace RENLATIA.SydeTro.Material
     {
         public override MaterialType Type
         {
-            get { return MaterialType.WallHole; }
+            get { return MaterialType.Hole_Wall; }
         }
 
 

@@ -11,7 +11,6 @@ namespace RENLATIA.SydeTro.Rebar
     using RENLATIA.SydeTro.Column.Cross;
     using RENLATIA.SydeTro.Floor;
     using RENLATIA.SydeTro.Framework;
-    using RENLATIA.SydeTro.WallColumn;
     using RENLATIA.SydeTro.Wall;
     /// <summary>用于构件的基础钢筋计算用先验数据的抽象对象类
     /// <para/> {梁|柱 |墙}</summary>

@@ -8,5 +8,9 @@ namespace RENLATIA.SydeTro.Rebar
         Main = 0,
         G = 1,
         J = 2,
+        /// <summary>构造筋</summary>
+        GZ = 3,
+        /// <summary>暗梁筋</summary>
+        AL = 4,
     }
 }

@@ -76,7 +76,7 @@ namespace RENLATIA.SydeTro.Relationship
         public void Add(string sid,string rsid, RefType type)
         {
             // Null ids, an unknown type and self links are ignored without error.
-            if (sid == null || rsid == null || type == RefType.Unknown || string.Equals(sid, rsid))
+            if (sid == null || rsid == null || type == RefType.Unknow || string.Equals(sid, rsid))
                 return;
             var r = new Relation { SID = sid, Tag = rsid, Type = type };
             bool added = AddToRelation(_relations, r, 1);

@@ -69,7 +69,7 @@ namespace RENLATIA.SydeTro.Section
         {
             // By default both ends are the same object, so a change to one also changes the other
             // until either end is reassigned.
-            this.StartSection = new SectionAreaBeam();
+            this.StartSection = new SectionRectangle();
             this.EndSection = this.StartSection;
             this.VarLength = 1000.0;
             this.LengthType = 0;

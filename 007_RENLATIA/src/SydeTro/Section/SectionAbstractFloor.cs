@@ -1,6 +1,5 @@
 using RENLATIA.SydeTro.Material;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Rebar.SpecialComponent;
 
 namespace RENLATIA.SydeTro.Section
 {
@@ -13,6 +12,11 @@ namespace RENLATIA.SydeTro.Section
     })]
     public class SectionAbstractFloor : SectionArea
     {
+        /// <summary>
+        /// 是否按宽高计算
+        /// </summary>
+        public bool CalculateWH { get; set; }
+
         public SectionAbstractFloor()
         {
         }

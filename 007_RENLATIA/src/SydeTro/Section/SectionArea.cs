@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Shape;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.SydeTro.Section
@@ -71,6 +70,11 @@ namespace RENLATIA.SydeTro.Section
         /// 是否是洞
         /// </summary>
         /// <returns>判断结果</returns>
+        /// <summary>
+        /// 族名称
+        /// </summary>
+        public string Family { get; set; }
+
         public bool IsHole()
         {
             // Throws when Family is null; the test is a substring check for "洞".

@@ -1,7 +1,6 @@
 using System;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Rebar.SpecialComponent;
 
 namespace RENLATIA.SydeTro.Section
 {

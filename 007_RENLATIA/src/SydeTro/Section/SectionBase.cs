@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using RENLATIA.Language.Message.Models;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcGeometry.Curve;
 using RENLATIA.SydeTro.Extensions;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
@@ -20,18 +18,18 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionCapRegularHexagon))]
     [XmlInclude(typeof(SectionRegularPentagon))]
     [XmlInclude(typeof(SectionCapTRectangle))]
-    [XmlInclude(typeof(SectionCapPile))]
+    [XmlInclude(typeof(SectionPileCap))]
     [XmlInclude(typeof(SectionRectangle))]
     [XmlInclude(typeof(SectionPileTube))]
     [XmlInclude(typeof(SectionL))]
     [XmlInclude(typeof(SectionRegularPolygon))]
     [XmlInclude(typeof(SectionCircleHole))]
     [XmlInclude(typeof(SectionBasicFourByLength))]
-    [XmlInclude(typeof(SectionBasicTwoByLength))]
+    [XmlInclude(typeof(SectionTwoBasicLength))]
     [XmlInclude(typeof(SectionSPlineTrapezoid))]
     [XmlInclude(typeof(SectionFoundationBeamT))]
-    [XmlInclude(typeof(SectionBasicFourByWidth))]
-    [XmlInclude(typeof(SectionBasicTwoByWidth))]
+    [XmlInclude(typeof(SectionFourBasicWidth))]
+    [XmlInclude(typeof(SectionTwoBasicWidth))]
     [XmlInclude(typeof(SectionBasicCone))]
     [XmlInclude(typeof(SectionFoundationBeamRect))]
     [XmlInclude(typeof(SectionAreaFloor))]
@@ -61,7 +59,7 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionCirclePlate))]
     [XmlInclude(typeof(SectionPipeInCircleHollow))]
     [XmlInclude(typeof(SectionColumnPierTop))]
-    [XmlInclude(typeof(SectionBasicLadder))]
+    [XmlInclude(typeof(SectionLadderBasic))]
     [XmlInclude(typeof(SectionPipeInCircle))]
     [XmlInclude(typeof(SectionCapIsoscelesTriangle))]
     [XmlInclude(typeof(SectionColumnPierBottom))]
@@ -69,11 +67,11 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionRectHole))]
     [XmlInclude(typeof(SectionCassionSteelHash))]
     [XmlInclude(typeof(SectionCapTRegularPentagon))]
-    [XmlInclude(typeof(SectionBasicLadderTwo))]
+    [XmlInclude(typeof(SectionLadderTwoBasic))]
     [XmlInclude(typeof(SectionBasiCupLadderTwo))]
     [XmlInclude(typeof(SectionRectEmbe))]
     [XmlInclude(typeof(SectionCapTCircleCone))]
-    [XmlInclude(typeof(SectionBasicLadderThree))]
+    [XmlInclude(typeof(SectionLadderThreeBasic))]
     [XmlInclude(typeof(SectionCapTRegularHexagonCone))]
     [XmlInclude(typeof(SectionCapTRegularPentagonCone))]
     [XmlInclude(typeof(SectionBasiCupLadder))]
@@ -102,7 +100,7 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionRectPlate))]
     [XmlInclude(typeof(SectionCircleColumnCap))]
     [XmlInclude(typeof(SectionPolygonColumnCap))]
-    [XmlInclude(typeof(SectionDoubleSteelChannel))]
+    [XmlInclude(typeof(SectionDoubleChannel))]
     [XmlInclude(typeof(SectionSteelDoubleI))]
     [XmlInclude(typeof(SectionFrameInCircle))]
     [XmlInclude(typeof(SectionPolygonHole))]
@@ -123,7 +121,7 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionBoxAsymmetricWeld))]
     [XmlInclude(typeof(SectionLippedAngle))]
     [XmlInclude(typeof(SectionSteelDoubleAngle))]
-    [XmlInclude(typeof(SectionDoubleL))]
+    [XmlInclude(typeof(SectionSteelDoubleAngle))]
     [XmlInclude(typeof(SectionSteelAngleGroup))]
     [XmlInclude(typeof(SectionSteelH))]
     [XmlInclude(typeof(SectionSteelI))]
@@ -138,7 +136,7 @@ namespace RENLATIA.SydeTro.Section
     [XmlInclude(typeof(SectionSteelThinWallGroup7))]
     [XmlInclude(typeof(SectionSteelFrameConcrete))]
     [XmlInclude(typeof(SectionSteelPipeConcrete))]
-    [XmlInclude(typeof(SectionDoubleI))]
+    [XmlInclude(typeof(SectionSteelDoubleI))]
     [XmlInclude(typeof(SectionLippedZ))]
     [XmlInclude(typeof(SectionLippedU))]
     [XmlInclude(typeof(SectionZ))]
@@ -255,10 +253,14 @@ namespace RENLATIA.SydeTro.Section
 
         public virtual string ShortSpecification => Name;
 
+        private string _sectionTypeName;
+
         public virtual string SectionTypeName
         {
             get
             {
+                // A type name that was set takes precedence over the one read from Name.
+                if (_sectionTypeName != null) return _sectionTypeName;
                 // Null or empty names yield an empty type name rather than throwing.
                 if (string.IsNullOrEmpty(Name)) return "";
                 // Only a name with exactly one colon, as in "type:name", gives a prefix. "a:b:c"
@@ -266,6 +268,10 @@ namespace RENLATIA.SydeTro.Section
                 var vs = Name.Split(':');
                 if (vs.Length == 2) return vs[0];
                 return "";
+            }
+            set
+            {
+                _sectionTypeName = value;
             }
         }
 
@@ -348,6 +354,78 @@ namespace RENLATIA.SydeTro.Section
 
             // An empty array is returned when there is no border, never null.
             return lists.ToArray();
+        }
+
+        /// <summary>
+        /// 构件长度：按单位长度存放的量（如 ShareWeight）以它换算
+        /// </summary>
+        public double Length { get; set; }
+
+        /// <summary>
+        /// 材料：截面工厂在此存放截面实现类型的名称
+        /// </summary>
+        public string Material { get; set; }
+
+        /// <summary>
+        /// 截面面积（给定值）
+        /// </summary>
+        public double Area { get; set; }
+
+        /// <summary>
+        /// 用户直接建立的截面为 true；组合截面派生的组成部分为 false
+        /// </summary>
+        public bool IsOrigin { get; set; } = true;
+
+        /// <summary>
+        /// 截面转角
+        /// </summary>
+        public double SectionRotateAngle { get; set; }
+
+        /// <summary>
+        /// 截面所属类别：类上 CategoryAt 特性所列的第一项，没有时为 Unknow
+        /// </summary>
+        public Category CategoryAt
+        {
+            get
+            {
+                var at = (global::CategoryAt)Attribute.GetCustomAttribute(GetType(), typeof(global::CategoryAt), true);
+                return at == null || at.Categories.Length == 0 ? Category.Unknow : at.Categories[0];
+            }
+        }
+
+        /// <summary>
+        /// 宽和高都大于 0 的截面才有效
+        /// </summary>
+        public virtual bool IsValid => Width > 0 && Height > 0;
+
+        /// <summary>
+        /// 尺寸单位换算：截面尺寸已按毫米存放，基类无需换算
+        /// </summary>
+        public virtual void ModifySizeUnit()
+        {
+        }
+
+        /// <summary>
+        /// 截面尺寸改变后，规格文字随之改变
+        /// </summary>
+        protected void OnSectionUpdate()
+        {
+            OnPropertyChanged(nameof(Specification));
+        }
+
+        /// <summary>
+        /// 以 center 为中心的 width x height 矩形的四个角点，从左下角起逆时针
+        /// </summary>
+        protected static GePoint3d[] GetRectanglePoints(double width, double height, GePoint3d center = default(GePoint3d))
+        {
+            double x = width / 2.0, y = height / 2.0;
+            return new[]
+            {
+                new GePoint3d(center.X - x, center.Y - y, 0),
+                new GePoint3d(center.X + x, center.Y - y, 0),
+                new GePoint3d(center.X + x, center.Y + y, 0),
+                new GePoint3d(center.X - x, center.Y + y, 0),
+            };
         }
 
         #region IElement Members

@@ -1,4 +1,3 @@
-using RENLATIA.Common;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

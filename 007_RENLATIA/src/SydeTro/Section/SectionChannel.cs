@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.Common;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

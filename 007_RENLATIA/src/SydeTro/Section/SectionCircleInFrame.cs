@@ -90,19 +90,19 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         protected override SectionBase GetSteelSection()
         {
-            SectionBase section = new SectionRectanglePipe();
-            section.Height = Hheight;
-            section.Width = Fwidth;
+            var section = new SectionBoxRectangle();
+            section.RHeight = Hheight;
+            section.RWidth = Fwidth;
             return section;
         }
         /// <summary>
-        /// The ring's outer diameter goes into Height and its inner diameter into Width.
+        /// The ring's outer diameter is Bwidth and its wall is half the difference to Theight.
         /// </summary>
         protected override SectionBase GetConcreteSection()
         {
-            SectionBase section = new SectionCircleHollow();
-            section.Height = Bwidth;
-            section.Width = Theight;
+            var section = new SectionRing();
+            section.Bwidth = Bwidth;
+            section.Tf = (Bwidth - Theight) / 2;
             return section;
         }
     }

@@ -1,4 +1,3 @@
-using API;
 using System;
 using RENLATIA.XcGeometry;
 

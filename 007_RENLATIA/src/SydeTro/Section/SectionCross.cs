@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using API;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

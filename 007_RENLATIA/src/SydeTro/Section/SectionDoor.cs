@@ -1,5 +1,4 @@
 using System;
-using API;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

@@ -1,4 +1,3 @@
-using API;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

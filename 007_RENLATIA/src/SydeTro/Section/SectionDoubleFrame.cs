@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using API;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section
@@ -169,7 +168,7 @@ namespace RENLATIA.SydeTro.Section
             poly.Add(p1);
             // The steel part is built from both loops together with the material and laying mode
             // taken from this section.
-            return SectionHelper.CreateSteelSection(this, poly, Matial, LayingMode);
+            return SectionHelper.CreateSteelSection(this, poly, MaterialType, LayingMode);
         }
 
         /// <summary>
@@ -186,9 +185,8 @@ namespace RENLATIA.SydeTro.Section
                 // example, Twidth=400 gives 300×160. The border itself is only tested for null.
                 result = new SectionRectangle
                 {
-                    Height = (3 * Twidth / 4),
-                    Width = (2 * Twidth / 5),
-                    SectionType = XcSectionType.Rectangle
+                    RHeight = (3 * Twidth / 4),
+                    RWidth = (2 * Twidth / 5),
                 };
             }
             else

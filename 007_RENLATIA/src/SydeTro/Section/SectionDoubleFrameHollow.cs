@@ -1,4 +1,3 @@
-using API;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section
@@ -6,6 +5,11 @@ namespace RENLATIA.SydeTro.Section
     [SectionType("箱形劲空心")]
     public class SectionDoubleFrameHollow : SectionDoubleFrame
     {
+        /// <summary>
+        /// 规格前缀
+        /// </summary>
+        public string ProSize { get; set; }
+
         public override XcSectionType SectionType
         {
             get { return XcSectionType.DoubleFrameHollow; }

@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.XcExtension;
 
 namespace RENLATIA.SydeTro.Section
 {

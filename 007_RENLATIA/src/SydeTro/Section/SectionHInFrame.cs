@@ -1,8 +1,6 @@
 using Autodesk.Revit.DB;
-using Common;
 using System;
-using RENLATIA.Common.SydeTro;
-using RENLATIA.XcExtension;
+using RENLATIA.SydeTro;
 
 namespace RENLATIA.SydeTro.Section
 {

@@ -1,8 +1,5 @@
-using Common;
 using System;
-using RENLATIA.Common.SydeTro;
-using RENLATIA.XcExtension;
-using RENLATIA.XcGeometry.Utils;
+using RENLATIA.SydeTro;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section
@@ -15,5 +12,9 @@ namespace RENLATIA.SydeTro.Section
     [Serializable]
     public abstract class SectionHole : SectionBase
     {
+        /// <summary>
+        /// 是否弱洞
+        /// </summary>
+        public bool IsWeakHole { get; set; }
     }
 }

@@ -1,9 +1,7 @@
 using Autodesk.Revit.DB;
-using Common;
 using System;
 using System.Collections.Generic;
-using RENLATIA.Common.SydeTro;
-using RENLATIA.XcExtension;
+using RENLATIA.SydeTro;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Common;
 using System.Collections.Generic;
 using RENLATIA.XcGeometry;
 

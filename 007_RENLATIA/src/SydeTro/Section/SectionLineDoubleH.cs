@@ -1,6 +1,4 @@
 using System;
-using RENLATIA.XcExtension;
-using Common;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

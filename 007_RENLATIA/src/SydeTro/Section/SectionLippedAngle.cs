@@ -1,8 +1,6 @@
 using Autodesk.Revit.DB;
-using Common;
 using System;
-using RENLATIA.Common.SydeTro;
-using RENLATIA.XcExtension;
+using RENLATIA.SydeTro;
 using RENLATIA.XcGeometry;
 
 namespace RENLATIA.SydeTro.Section

@@ -1,7 +1,6 @@
 using System;
 using Autodesk.Revit.DB;
-using Xc.SydeTro.Section;
-using Xc.SydeTro.Utils.DataBase;
+using RENLATIA.SydeTro.Section;
 using Autodesk.Revit.UI;
 using RENLATIA;
 using RENLATIA.XcGeometry;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using Xc.SydeTro.Section;
+using RENLATIA.SydeTro.Section;
 using RENLATIA;
 using RENLATIA.SydeTro.Section.Factory;
 using RENLATIA.SydeTro.Utils;
@@ -105,7 +105,7 @@ namespace RENLATIA.SydeTro.Section
         /// <param name="p_obj"></param>
         private void Insert(SectionMapManager p_obj)
         {
-            p_obj.SectionDatas.Add(new SectionData(p_obj) { SectionType = typeof(SectionPolygonal) });
+            p_obj.SectionDatas.Add(new SectionData(p_obj) { SectionType = typeof(SectionOfPolygon) });
 
             //向映射管理器中添加设置截面类型映射项
             p_obj.SectionCategoryMaps.Add(new SectionCategoryMap(p_obj)
@@ -115,7 +115,7 @@ namespace RENLATIA.SydeTro.Section
                 SectionTypeName = "DYLTypeGJBPCB201",
                 CalculateParamName = "DYLCalParamCB301",
                 CalculateTypeName = "DYLTypeGJBJSCB301",
-                SectionType = typeof(SectionPolygonal),
+                SectionType = typeof(SectionOfPolygon),
             });
         }
         /// <summary>
@@ -140,7 +140,7 @@ namespace RENLATIA.SydeTro.Section
             map.SectionTypeName = "DYLTypeGJBPCB201";
             map.CalculateParamName = "DYLCalParamCB301";
             map.CalculateTypeName = "DYLTypeGJBJSCB301";
-            map.SetSectionType<SectionPolygonal>();
+            map.SetSectionType<SectionOfPolygon>();
 
 
             return lst;

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Autodesk.Revit.DB;
-using Autodesk.Revit.UI;
 using RENLATIA;
 using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Longitudinal;
 
 
 namespace RENLATIA.SydeTro.Section
@@ -43,9 +42,9 @@ namespace RENLATIA.SydeTro.Section
                 double t_max_y = 0;
                 foreach (Point p in _points)
                 {
-                    if (t_max_y<p.y)
+                    if (t_max_y<p.Y)
                     {
-                        t_max_y = p.y;
+                        t_max_y = p.Y;
                     }
                 }
                 return t_max_y;
@@ -61,9 +60,9 @@ namespace RENLATIA.SydeTro.Section
                 double t_max_x = 0;
                 foreach (Point p in _points)
                 {
-                    if (t_max_x < p.x)
+                    if (t_max_x < p.X)
                     {
-                        t_max_x = p.x;
+                        t_max_x = p.X;
                     }
                 }
                 return t_max_x;
@@ -98,7 +97,7 @@ namespace RENLATIA.SydeTro.Section
                 int num = _points.Count;
                 for (int i = 0; i < num; i++)
                 {
-                    specification += "(" + _points[i].x + "," + _points[i].y + ")";
+                    specification += "(" + _points[i].X + "," + _points[i].Y + ")";
                     if (i < num - 1)
                     {
                         specification += ";";

@@ -33,10 +33,10 @@ namespace RENLATIA.SydeTro.Section
         public override string Specification => "Φ" + Bwidth + "-" + Hwidth + "-" + Uwidth;
         protected override SectionBase GetSteelSection()
         {
-            var steel = new SectionPipe
+            var steel = new SectionRing
             {
-                Diameter = Hwidth,
-                Thinkness = (Hwidth - Uwidth) / 2
+                Bwidth = Hwidth,
+                Tf = (Hwidth - Uwidth) / 2
             };
             steel.ModifySizeUnit();
             // Both derived parts are marked IsOrigin = false, unlike sections built directly by
@@ -48,7 +48,7 @@ namespace RENLATIA.SydeTro.Section
         {
             var concrete = new SectionCircle
             {
-                Diameter = Bwidth
+                Diamter = Bwidth
             };
             concrete.ModifySizeUnit();
             concrete.IsOrigin = false;

@@ -8,6 +8,30 @@ namespace RENLATIA.SydeTro.Section
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
     public sealed class SectionPropertyAttribute : System.ComponentModel.DisplayNameAttribute
     {
+        public SectionPropertyAttribute(params string[] names)
+            : this(-1, true, names)
+        {
+        }
+
+        public SectionPropertyAttribute(int index, params string[] names)
+            : this(index, true, names)
+        {
+        }
+
+        public SectionPropertyAttribute(PropertyMode mode, bool isMatch, params string[] names)
+            : this(-1, isMatch, names)
+        {
+            Mode = mode;
+        }
+
+        public SectionPropertyAttribute(int index, bool isMatch, params string[] names)
+            : base(names.Length > 0 ? names[0] : "")
+        {
+            Index = index;
+            IsMatch = isMatch;
+            PropertyNames = names;
+        }
+
         public string PropertyName
         {
             get { return base.DisplayName; }
@@ -27,5 +51,10 @@ namespace RENLATIA.SydeTro.Section
         /// 获取或设置匹配标志
         /// </summary>
         public bool IsMatch { get; set; }
+
+        /// <summary>
+        /// 取值类型
+        /// </summary>
+        public PropertyMode Mode { get; private set; }
     }
 }

@@ -13,6 +13,28 @@ namespace RENLATIA.SydeTro.Section
     public class SectionRectangle : SectionBase
     {
         private double _width, _height;
+
+        public SectionRectangle()
+        {
+        }
+
+        /// <summary>
+        /// 由 "宽@高" 文字建立，例如 "300@600"
+        /// </summary>
+        public SectionRectangle(string size)
+        {
+            var vs = size.Split('@');
+            RWidth = double.Parse(vs[0], System.Globalization.CultureInfo.InvariantCulture);
+            RHeight = double.Parse(vs[1], System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 建立一个不登记到文档的矩形截面
+        /// </summary>
+        public static SectionRectangle CreateInstanceNs(double width, double height)
+        {
+            return new SectionRectangle { RWidth = width, RHeight = height };
+        }
         public override XcSectionType SectionType => XcSectionType.Rectangle;
         /// <summary>
         /// 参数化宽

@@ -13,7 +13,7 @@ namespace RENLATIA.SydeTro.Section
             get
             {
                 // Text starts with "[" and joins height and width by "#", then web and toe sizes.
-                return $"[{Hheight}#{Wwidth}x{MidWidth}x{ToeWidth}";
+                return $"[{Hheight}#{TopWidth}x{MidWidth}x{TopHeight}";
             }
         }
     }

@@ -206,7 +206,7 @@ namespace RENLATIA.SydeTro.Section
         /// The specification is H, then height, flange width and the two thicknesses, for example
         /// "H400x200x8x13". The fillet radii R and R2 are not included.
         /// </summary>
-        public override string Specification => $"H{H}x{B}x{T1}x{T2}";
+        public override string Specification => $"H{H}x{Bf}x{Tw}x{Tf}";
 
         public override XcSectionType SectionType => XcSectionType.热轧H型钢;
     }
@@ -233,7 +233,7 @@ namespace RENLATIA.SydeTro.Section
         /// This uses the same layout as the H section but with an "I" prefix. The type is marked
         /// obsolete in favour of SectionSteelH.
         /// </summary>
-        public override string Specification => $"I{H}x{B}x{T1}x{T2}";
+        public override string Specification => $"I{H}x{Bf}x{Tw}x{Tf}";
 
         public override XcSectionType SectionType => XcSectionType.热轧I型钢;
 
@@ -356,6 +356,33 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         public SectionBase SteelSection => GetSteelSection();
         public SectionBase ConcreteSection => GetConcreteSection();
+
+        /// <summary>
+        /// 钢部分外形的附加尺寸
+        /// </summary>
+        public XsecProp XsecProp { get; set; } = new XsecProp();
+
+        /// <summary>
+        /// 钢骨的放置方式
+        /// </summary>
+        public int LayingMode { get; set; }
+
+        /// <summary>
+        /// 按类型建一个组成部分截面：name 为名称，width/height 为尺寸，spec 为规格文字
+        /// </summary>
+        protected SectionBase GetXcSection(XcSectionType type, string name, double width, double height, string spec, double offsetX = 0, double offsetY = 0, XsecProp prop = null)
+        {
+            return new SectionFlex
+            {
+                FlexType = type,
+                Name = name,
+                FlexWidth = width,
+                FlexHeight = height,
+                FlexSpecification = spec,
+                MaterialType = MaterialType,
+                IsOrigin = false,
+            };
+        }
 
         /// <summary>
         /// The constructor is protected because only the concrete-filled subclasses, which supply

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.SectionPlacement;
 
 namespace RENLATIA.SydeTro.Section
 {

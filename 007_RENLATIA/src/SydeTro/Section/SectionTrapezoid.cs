@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.SydeTro.SectionPlacement;
 
 namespace RENLATIA.SydeTro.Section
 {

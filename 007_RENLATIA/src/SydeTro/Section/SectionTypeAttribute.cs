@@ -8,6 +8,24 @@ namespace RENLATIA.SydeTro.Section
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
     public sealed class SectionTypeAttribute : System.ComponentModel.DisplayNameAttribute
     {
+        public SectionTypeAttribute(string typeName)
+            : this(-1, typeName)
+        {
+        }
+
+        public SectionTypeAttribute(string typeName, int index)
+            : this(index, typeName)
+        {
+        }
+
+        public SectionTypeAttribute(int index, string typeName, params string[] alias)
+            : base(typeName)
+        {
+            Index = index;
+            TypeName = typeName;
+            Alias = alias;
+        }
+
         /// <summary>
         /// 类型名称
         /// </summary>

@@ -1,9 +1,6 @@
 using System;
-using System.Data.SQLite;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
-using RENLATIA.SydeTro.Help;
 using RENLATIA.SydeTro.Section;
 
 namespace RENLATIA.SydeTro.Section

@@ -1,9 +1,6 @@
 using System;
-using System.Data.SQLite;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section
 {
@@ -58,6 +55,26 @@ namespace RENLATIA.SydeTro.Section
             get { return _height; }
             set { _height = value; }
         }
+
+        /// <summary>
+        /// 数据库标识
+        /// </summary>
+        public string DbId { get; set; }
+
+        /// <summary>
+        /// 类型编号
+        /// </summary>
+        public int Typeno { get; set; }
+
+        /// <summary>
+        /// 分摊名称
+        /// </summary>
+        public string PiShare { get; set; }
+
+        /// <summary>
+        /// 分摊面积
+        /// </summary>
+        public double PiArea { get; set; }
 
         public override XcSectionType SectionType
         {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Linq;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
-using RENLATIA.SydeTro.Help;
 using RENLATIA.SydeTro.Section;
 
 namespace RENLATIA.SydeTro.Section

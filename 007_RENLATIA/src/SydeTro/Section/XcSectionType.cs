@@ -1045,5 +1045,162 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         [Description("P形")]
         SectionP = 2501,
+
+        /*以下名称与上面的值相同*/
+        /// <summary>
+        /// Names the section classes use for the kinds above; each has the value of the name it
+        /// follows.
+        /// </summary>
+        热轧I型钢 = I,
+        热轧H型钢 = H,
+        角钢 = L,
+        LippedAngle = 卷边角钢,
+        SectionLippedAngleGroup = 卷边角钢组合,
+        圆形钢管 = 圆管,
+        CorssInCircle = CrossInCircle,
+        CircleGangGen = PipeInCircle,
+        CircleGangGenHollow = PipeInCircleHollow,
+        槽钢 = U,
+        Channel = 槽形,
+        槽钢背对背组合 = 槽钢背向组合,
+        槽钢面对面组合 = 槽钢面向组合,
+        DoubleChannelBase = DoubleChannels,
+        SectionWeldU = WeldU,
+        SectionLippedU = 卷边槽钢,
+        SectionLippedZ = 卷边Z型钢,
+        SectionLippedOutZ = 卷边外Z型钢,
+        SectionLippedChannelBackGroup = 卷边槽钢背向组合,
+        SectionLippedChannelFaceGroup = 卷边槽钢面向组合,
+        矩形钢管 = SectionBoxSquare,
+        BoxSquare = SectionBoxSquare,
+        BoxRectangle = SectionBoxRect,
+        箱形管砼 = SectionSteelFrameConcrete,
+        DoubleH = LineDoubleH,
+        CassionSteelHash = 井字型,
+        CassionStampingSteelHash = 双工加盖型钢,
+        SectionZ = Z,
+        SectionWeldZ = 焊接Z形,
+        正多边形 = RegularPolygon,
+        SectionOfPolygon = BarPolygon,
+        NonprismaticSection = VariableSection,
+        SectionArea = Area,
+        悬挑 = Slab,
+        Hole = CircleHole,
+        SectionAreaCanpyFloor = CanpyFloor,
+        Door = DoorWindow,
+        SectionWindow = DoorWindow,
+        ColumnCapTRectangle = RectCap,
+        ColumnCapTCircleOrder = CircleTwoCap,
+        SectionTRectangleCap = RectOrderCap,
+        SectionTRectangleConeCap = RectConeCap,
+        Type020 = RegularPolygonCap,
+        SectionTRegularPolygonCap = RegularTPolygonCap,
+        SectionTRegularPolygonConeCap = RegularTPolygonConeCap,
+        ColumnCapTRegularPolygonCone = RegularTPolygonConeCap,
+        Type019 = RectPile,
+        Type017 = SteelCirclPile,
+        SectionTubePile = TubePile,
+        Type018 = SteelTubePile,
+        SectionBasicCone = ConeSingleBasic,
+        SectionBasicConeTwo = ConeTwoSingleBasic,
+        SectionBasicConeThree = ConeThreeSingleBasic,
+        SectionTwoBasicLength = TwoSingleBasicLength,
+        SectionTwoBasicWidth = TwoSingleBasicWidth,
+        SectionBasicFourByLength = FourSingleBasicLength,
+        FoundationTap = RaftFloor,
+        FoundationBeamRectT = TFoundationBeam,
+        FoundationBeamRect = RectFoundationBeam,
+        SectionTopColumnPier = TPier,
+        WallFoundationStripCone = ConeStripFoundation,
+        SectionTStripFoundation = TStripFoundation,
+        WallFoundationStripT = TStripFoundation,
+        WallFoundationStripAt = LieBeamStripFoundation,
+        SectionTrapezoidStripFoundation = TrapezoidStripFoundation,
+        WallFoundationStripTrapezoid = TrapezoidStripFoundation,
+        WallFoundationStripBlend = BlendStripFoundation,
+        Parameterize = SectionParam,
+        ColumnCap = ConeColumnCap,
+        方形托板 = RectPlate,
+        PolygonColumnCap = PolygonPlateCap,
+        P = SectionP,
+
+        /*通用类型*/
+        /// <summary>
+        /// 基础
+        /// </summary>
+        [Description("基础")]
+        Foundation = 3000,
+
+        /// <summary>
+        /// 桩
+        /// </summary>
+        [Description("桩")]
+        Pile = 3001,
+
+        /// <summary>
+        /// 钢桩
+        /// </summary>
+        [Description("钢桩")]
+        PileSteel = 3002,
+
+        /// <summary>
+        /// 地基梁
+        /// </summary>
+        [Description("地基梁")]
+        BeamFoundation = 3003,
+
+        /// <summary>
+        /// 二级阶形多边形承台
+        /// </summary>
+        [Description("二级阶形多边形承台")]
+        SectionTPileCap = 3004,
+
+        /// <summary>
+        /// 混凝土截面
+        /// </summary>
+        [Description("混凝土截面")]
+        Concrete = 3005,
+
+        /// <summary>
+        /// 圆形砼
+        /// </summary>
+        [Description("圆形砼")]
+        圆形砼 = 3006,
+
+        /// <summary>
+        /// 矩形砼
+        /// </summary>
+        [Description("矩形砼")]
+        矩形砼 = 3007,
+
+        /// <summary>
+        /// 钢型材
+        /// </summary>
+        [Description("钢型材")]
+        SteelProfile = 3008,
+
+        /// <summary>
+        /// 方形埋件
+        /// </summary>
+        [Description("方形埋件")]
+        RectEmbe = 3011,
+
+        /// <summary>
+        /// 双槽钢加二卷边C形钢
+        /// </summary>
+        [Description("双槽钢加二卷边C形钢")]
+        双槽钢加二卷边C形钢 = 3012,
+
+        /// <summary>
+        /// 双槽钢加异形C形钢
+        /// </summary>
+        [Description("双槽钢加异形C形钢")]
+        双槽钢加异形C形钢 = 3013,
+
+        /// <summary>
+        /// 二级锥形多边形承台
+        /// </summary>
+        [Description("二级锥形多边形承台")]
+        SectionTPileConeCap = 3014,
     }
 }

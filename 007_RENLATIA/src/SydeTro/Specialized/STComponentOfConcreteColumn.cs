@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.Common.Annotations;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.SydeTro.Specialized

@@ -60,14 +60,22 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool NotContains(IList<T> p_lst, T p_obj, int a)
         {
-            throw new System.ApplicationException();
+            for (int i = 0; i < p_lst.Count; i++)
+            {
+                if (i != a && Equals(p_lst[i], p_obj))
+                    return false;
+            }
+            return true;
         }
         /// <summary>确保新集合的项都不相等</summary>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ControledObservableCollection<T> CreateIdentityCollection()
         {
-            throw new System.ApplicationException();
+            return new ControledObservableCollection<T>(
+                (lst, item, index) => !lst.Contains(item),
+                (lst, item, replaceAt) => NotContains(lst, item, replaceAt),
+                null, null);
         }
         /// <summary>
         /// Builds a collection with no pre-operation hooks set.
@@ -75,7 +83,7 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ControledObservableCollection()
         {
-            throw new System.ApplicationException();
+            _collection = new ObservableCollection<T>();
         }
         /// <summary>
         /// Any hook passed here may be null; each one covers one kind of change: add, replace,
@@ -84,7 +92,11 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ControledObservableCollection(dAdding adding,dReplaceing replaceing,dRemoveing removeing,dClearing cleanning)
         {
-            throw new System.ApplicationException();
+            _adding = adding;
+            _replaceing = replaceing;
+            _removeing = removeing;
+            _clearing = cleanning;
+            _collection = new ObservableCollection<T>();
         }
         /// <summary>获取指定项的目录索引</summary>
         /// <param name="item">项</param>
@@ -92,7 +104,7 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int IndexOf(T item)
         {
-            throw new System.ApplicationException();
+            return _collection.IndexOf(item);
         }
         /// <summary>插入新项到指定索引</summary>
         /// <param name="index">新索引</param>
@@ -100,27 +112,53 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Insert(int index, T item)
         {
-            throw new System.ApplicationException();
+            if (_adding != null && !_adding(this, item, index))
+                return;
+            _collection.Insert(index, item);
+            InvokePropertyChanged(nameof(Count));
         }
         /// <summary>移出列表中某一项</summary>
         /// <param name="index">索引</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveAt(int index)
         {
-            throw new System.ApplicationException();
+            if (_removeing != null && !_removeing(this, _collection[index]))
+                return;
+            _collection.RemoveAt(index);
+            InvokePropertyChanged(nameof(Count));
         }
         /// <summary>添加一项</summary>
         /// <param name="item">项</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(T item)
         {
-            throw new System.ApplicationException();
+            Insert(_collection.Count, item);
+        }
+        /// <summary>添加一项; notify 为 false 时不派发 Count 改变事件</summary>
+        /// <param name="item">项</param>
+        /// <param name="notify">是否派发属性改变事件</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Add(T item, bool notify)
+        {
+            bool suspended = _propertyChangedInvoke_Suspended;
+            _propertyChangedInvoke_Suspended = suspended || !notify;
+            try
+            {
+                Add(item);
+            }
+            finally
+            {
+                _propertyChangedInvoke_Suspended = suspended;
+            }
         }
         /// <summary>清理列表 </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Clear()
         {
-            throw new System.ApplicationException();
+            if (_clearing != null && !_clearing(this))
+                return;
+            _collection.Clear();
+            InvokePropertyChanged(nameof(Count));
         }
         /// <summary>查找一下确定项是否存于列表中</summary>
         /// <param name="item">项</param>
@@ -128,7 +166,7 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Contains(T item)
         {
-            throw new System.ApplicationException();
+            return _collection.Contains(item);
         }
         /// <summary>复制列表项到指定数组</summary>
         /// <param name="array">复制目标数组</param>
@@ -136,7 +174,7 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CopyTo(T[] array, int arrayIndex)
         {
-            throw new System.ApplicationException();
+            _collection.CopyTo(array, arrayIndex);
         }
         /// <summary>移除列表中的确定项</summary>
         /// <param name="item"></param>
@@ -144,7 +182,14 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Remove(T item)
         {
-            throw new System.ApplicationException();
+            int index = _collection.IndexOf(item);
+            if (index < 0)
+                return false;
+            if (_removeing != null && !_removeing(this, item))
+                return false;
+            _collection.RemoveAt(index);
+            InvokePropertyChanged(nameof(Count));
+            return true;
         }
         /// <summary>
         /// Enumerates the items in list order.
@@ -152,19 +197,21 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IEnumerator<T> GetEnumerator()
         {
-            throw new System.ApplicationException();
+            return _collection.GetEnumerator();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            throw new System.ApplicationException();
+            return _collection.GetEnumerator();
         }
         /// <summary>派发带属性名的属性改变事件</summary>
         /// <param name="propertyName">属性名</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void InvokePropertyChanged(string propertyName)
         {
-            throw new System.ApplicationException();
+            if (_propertyChangedInvoke_Suspended)
+                return;
+            base.InvokePropertyChanged(propertyName);
         }
         /// <summary>
         /// Synchronisation entry from SynchronizeObject; the mode decides how another collection's
@@ -184,9 +231,9 @@ namespace RENLATIA.SydeTro.Utils
         public event NotifyCollectionChangedEventHandler CollectionChanged
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { throw new System.ApplicationException(); }
+            add { _collection.CollectionChanged += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { throw new System.ApplicationException(); }
+            remove { _collection.CollectionChanged -= value; }
         }
         /// <summary>
         /// Setting by index is a replace, so the replace hook applies here rather than the add
@@ -195,28 +242,31 @@ namespace RENLATIA.SydeTro.Utils
         public T this[int index]
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); }
+            get { return _collection[index]; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { throw new System.ApplicationException(); }
+            set { if (_replaceing != null && !_replaceing(this, value, index))
+                    return;
+                _collection[index] = value;
+                InvokePropertyChanged("Item[]"); }
         }
         /// <summary>拿取当前列表的项数</summary>
         public int Count
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); }
+            get { return _collection.Count; }
         }
         /// <summary>当前列表是否只读</summary>
         bool ICollection<T>.IsReadOnly
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); }
+            get { return false; }
         }
         /// <summary>拿取当前列表的最后一项</summary>
         [Browsable(false)]
         public T ItemLast
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get {  throw new System.ApplicationException();}
+            get {  return _collection.Count > 0 ? _collection[_collection.Count - 1] : default(T);}
         }
         /// <summary>拿取内部的ObservableCollection集合</summary>
         [XmlIgnore]
@@ -224,7 +274,7 @@ namespace RENLATIA.SydeTro.Utils
         public ObservableCollection<T> DataGridView
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get {  throw new System.ApplicationException();}
+            get {  return _collection;}
         }
         /// <summary>项添加时的前置委托</summary>
         public delegate bool dAdding(IList<T> thisCollection, T item, int index);
@@ -247,7 +297,8 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T ItemBefore(T item)
         {
-            throw new System.ApplicationException();
+            int index = _collection.IndexOf(item);
+            return index > 0 ? _collection[index - 1] : default(T);
         }
 
         /// <summary>拿取指定项的后项</summary>
@@ -256,7 +307,8 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T ItemAfter(T item)
         {
-            throw new System.ApplicationException();
+            int index = _collection.IndexOf(item);
+            return index >= 0 && index < _collection.Count - 1 ? _collection[index + 1] : default(T);
         }
         /// <summary>将列表中相应的项以另外项全都替换</summary>
         /// <param name="oldItem">旧项</param>
@@ -265,41 +317,81 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int ReplaceAll(T oldItem, T newItem)
         {
-            throw new System.ApplicationException();
+            int count = 0;
+            for (int i = 0; i < _collection.Count; i++)
+            {
+                if (Equals(_collection[i], oldItem))
+                {
+                    this[i] = newItem;
+                    count++;
+                }
+            }
+            return count;
         }
         /// <summary>将指定项添加到列表头部</summary>
         /// <param name="item">项</param> 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddHead(T item)
         {
-            throw new System.ApplicationException();
+            Insert(0, item);
         }
         /// <summary>倒排列表</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReverseCollection()
         {
-            throw new System.ApplicationException();
+            for (int i = 0; i < _collection.Count - 1; i++)
+                _collection.Move(_collection.Count - 1, i);
         }
         /// <summary>清空并添加目标项列表里全部到本列表</summary>
         /// <param name="items"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Set(IEnumerable<T> items)
         {
-            throw new System.ApplicationException();
+            _propertyChangedInvoke_Suspended = true;
+            try
+            {
+                Clear();
+                foreach (var item in items)
+                    Add(item);
+            }
+            finally
+            {
+                _propertyChangedInvoke_Suspended = false;
+            }
+            InvokePropertyChanged(nameof(Count));
         }
         /// <summary>添加目标项列表里全部到本列表</summary>
         /// <param name="items"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddRange(IEnumerable<T> items)
         {
-            throw new System.ApplicationException();
+            _propertyChangedInvoke_Suspended = true;
+            try
+            {
+                foreach (var item in items)
+                    Add(item);
+            }
+            finally
+            {
+                _propertyChangedInvoke_Suspended = false;
+            }
+            InvokePropertyChanged(nameof(Count));
         }
         /// <summary>排序</summary>
         /// <param name="comparison"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Sort(Comparison<T> comparison)
         {
-            throw new System.ApplicationException();
+            var sorted = new List<T>(_collection);
+            sorted.Sort(comparison);
+            for (int i = 0; i < sorted.Count; i++)
+            {
+                int from = i;
+                while (!ReferenceEquals(_collection[from], sorted[i]) && !Equals(_collection[from], sorted[i]))
+                    from++;
+                if (from != i)
+                    _collection.Move(from, i);
+            }
         }
         /// <summary>查找满足条件的子项的索引</summary>
         /// <param name="match"></param>
@@ -307,7 +399,12 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int FindIndex(Func<T, bool> match)
         {
-            throw new System.ApplicationException();
+            for (int i = 0; i < _collection.Count; i++)
+            {
+                if (match(_collection[i]))
+                    return i;
+            }
+            return -1;
         }
         #endregion 仿古列表函数
 
@@ -320,18 +417,78 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         XmlSchema IXmlSerializable.GetSchema()
         {
-            throw new System.ApplicationException();
+            return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void IXmlSerializable.ReadXml(XmlReader reader)
         {
-            throw new System.ApplicationException();
+            bool isEmpty = reader.IsEmptyElement;
+            reader.ReadStartElement();
+            if (isEmpty)
+                return;
+            while (reader.MoveToContent() == XmlNodeType.Element)
+            {
+                var type = XmlItemType(reader.LocalName);
+                if (type == null)
+                {
+                    reader.Skip();
+                    continue;
+                }
+                Add((T)new XmlSerializer(type).Deserialize(reader));
+            }
+            reader.ReadEndElement();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void IXmlSerializable.WriteXml(XmlWriter writer)
         {
-            throw new System.ApplicationException();
+            var namespaces = new XmlSerializerNamespaces();
+            namespaces.Add(string.Empty, string.Empty);
+            foreach (var item in _collection)
+            {
+                if (item == null)
+                    continue;
+                new XmlSerializer(item.GetType()).Serialize(writer, item, namespaces);
+            }
         } 
+
+        /// <summary>
+        /// The type an item element names: T itself or a type the XmlInclude lists of T and its
+        /// bases reach, matched by its XML root name.
+        /// </summary>
+        private static Type XmlItemType(string elementName)
+        {
+            var seen = new HashSet<Type>();
+            var pending = new Stack<Type>();
+            pending.Push(typeof(T));
+            while (pending.Count > 0)
+            {
+                var type = pending.Pop();
+                if (type == null || !seen.Add(type))
+                    continue;
+                var root = (XmlRootAttribute)Attribute.GetCustomAttribute(type, typeof(XmlRootAttribute));
+                var name = root != null && !string.IsNullOrEmpty(root.ElementName) ? root.ElementName : XmlTypeName(type);
+                if (name == elementName && !type.IsAbstract && typeof(T).IsAssignableFrom(type))
+                    return type;
+                foreach (XmlIncludeAttribute include in type.GetCustomAttributes(typeof(XmlIncludeAttribute), true))
+                    pending.Push(include.Type);
+                for (var b = type.BaseType; b != null; b = b.BaseType)
+                    foreach (XmlIncludeAttribute include in b.GetCustomAttributes(typeof(XmlIncludeAttribute), false))
+                        pending.Push(include.Type);
+            }
+            return null;
+        }
+
+        /// <summary>The root element name XmlSerializer gives a type without an XmlRoot.</summary>
+        private static string XmlTypeName(Type type)
+        {
+            if (type == typeof(string)) return "string";
+            if (type == typeof(int)) return "int";
+            if (type == typeof(double)) return "double";
+            if (type == typeof(bool)) return "boolean";
+            if (type == typeof(long)) return "long";
+            var xmlType = (XmlTypeAttribute)Attribute.GetCustomAttribute(type, typeof(XmlTypeAttribute));
+            return xmlType != null && !string.IsNullOrEmpty(xmlType.TypeName) ? xmlType.TypeName : type.Name;
+        }
         #endregion IXmlSerializable Members
 
         /// <summary>拿取当前集合的类型名</summary>
@@ -339,7 +496,7 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override String ToString()
         {
-            throw new System.ApplicationException();
+            return GetType().Name + "<" + typeof(T).Name + ">";
         }
     }
     #endregion 类定义

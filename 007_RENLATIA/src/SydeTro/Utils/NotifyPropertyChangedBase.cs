@@ -3,6 +3,7 @@ namespace RENLATIA.SydeTro.Utils
     using System.Runtime.Remoting.Messaging;
     using System;
     using System.ComponentModel;
+    using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
 
     [Serializable]
@@ -20,23 +21,28 @@ namespace RENLATIA.SydeTro.Utils
         public event PropertyChangedEventHandler PropertyChanged
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { throw new System.ApplicationException(); }
+            add { propertyChanged += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { throw new System.ApplicationException(); }
+            remove { propertyChanged -= value; }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void InvokePropertyChanged(string propertyName)
         {
-            throw new System.ApplicationException();
+            OnPropertyChanged(propertyName);
+            propertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
         /// <summary>
         /// Meant to assign the field and raise the change only when the value differs; the bool
         /// reports whether a change happened.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected bool SetValue<T>(ref T feild, T value, string propertyName)
+        protected bool SetValue<T>(ref T feild, T value, [CallerMemberName] string propertyName = null)
         {
-            throw new System.ApplicationException();
+            if (Equals(feild, value) || !OnPropertyChanging(propertyName))
+                return false;
+            feild = value;
+            InvokePropertyChanged(propertyName);
+            return true;
         }
 
         /// <summary>
@@ -45,13 +51,12 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual bool OnPropertyChanging(string propertyName)
         {
-            throw new System.ApplicationException();
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void OnPropertyChanged(string propertyName)
         {
-            throw new System.ApplicationException();
         }
         /// <summary>
         /// Compares doubles rounded to digits places (3 by default), so 1.2341 and 1.2344 count as
@@ -60,12 +65,38 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected bool SetDoubleValue(ref double feild, double value,  string propertyName,int digits=3)
         {
-            throw new System.ApplicationException();
+            if (Math.Round(feild, digits) == Math.Round(value, digits))
+                return false;
+            return SetValue(ref feild, value, propertyName);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected NotifyPropertyChangedBase() 
         {
-            throw new System.ApplicationException();
+        }
+
+        protected bool Set<T>(ref T feild, T value, [CallerMemberName] string propertyName = null)
+        {
+            return SetValue(ref feild, value, propertyName);
+        }
+
+        protected bool SetProperty<T>(ref T feild, T value, [CallerMemberName] string propertyName = null)
+        {
+            return SetValue(ref feild, value, propertyName);
+        }
+
+        protected bool SetProperty<T>(T value, ref T feild, [CallerMemberName] string propertyName = null)
+        {
+            return SetValue(ref feild, value, propertyName);
+        }
+
+        protected bool SetProperty<T>(ref T feild, T value, Expression<Func<T>> property)
+        {
+            return SetValue(ref feild, value, ((MemberExpression)property.Body).Member.Name);
+        }
+
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            InvokePropertyChanged(propertyName);
         }
 
 

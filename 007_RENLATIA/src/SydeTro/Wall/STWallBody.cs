@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using RENLATIA.Extension.System;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Base;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.Graph.Extensions.Draw;
-using RENLATIA.SydeTro.Helper;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Section;

@@ -1,11 +1,9 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using RENLATIA.Extension.System;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Base;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.Helper;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Section;

@@ -9,11 +9,7 @@ using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Framework;
 using System.Linq;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.Utils;
-using RENLATIA.SydeTro.DataS;
 using RENLATIA.SydeTro.Utils;
-using RENLATIA.SydeTro.Wall.Range;
-using RENLATIA.SydeTro.Geometry;
 
 namespace RENLATIA.SydeTro.Wall
 {

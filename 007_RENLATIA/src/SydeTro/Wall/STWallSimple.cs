@@ -6,7 +6,6 @@ using RENLATIA.SydeTro.Floor;
 using RENLATIA.SydeTro.Fitting;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Specialized;
-using RENLATIA.SydeTro.Topologic;
 using RENLATIA.SydeTro.Beam.Rect;
 using RENLATIA.SydeTro.Utils;
 

@@ -2,7 +2,6 @@ using System;
 using RENLATIA.XcFramework.Application;
 using RENLATIA.XcFramework.Utils;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Database.Collections;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.XcFramework.Application

@@ -31,6 +31,13 @@ namespace RENLATIA.XcFramework.Progress
         bool _hide;
 
         /// <summary>
+        /// A progress of one step with no title.
+        /// </summary>
+        protected XProgressBase() : this(1, string.Empty)
+        {
+        }
+
+        /// <summary>
         /// 初始化进度
         /// </summary>
         /// <param name="radio">最大数，每+1就会更新一次进度</param>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using RENLATIA.SydeTro.Rebar.Line;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.XcFramework.STConfig

@@ -1,6 +1,5 @@
 using RENLATIA.SydeTro;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Sect;
 using RENLATIA.SydeTro.Utils;
 using System;
 using System.Collections.ObjectModel;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.XcFramework.Utils;
-using RENLATIA.SydeTro.Extenders.Document;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Utils;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using RENLATIA.Models;
 using RENLATIA.SydeTro;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Utils;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Extenders.Document;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.XcFramework.STConfig

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using RENLATIA.XcKnowledgeBase.Utils;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.Section;
 using System.Xml.Serialization;
-using RENLATIA.XcKnowledgeBase.Model.Section;
 
 namespace RENLATIA.XcFramework.SectionName
 {
@@ -131,8 +129,8 @@ namespace RENLATIA.XcFramework.SectionName
         {
             get
             {
-                // Reads through the static helper, which must be assigned before first use or this
-                // throws.
+                // Reads through the static helper, made from strPath on first use.
+                if (_ConfigHelper == null) _ConfigHelper = new XcFramework.Utils.ConfigHelper<SectionNameConfig>(strPath);
                 return _ConfigHelper.Config;
             }
         }

@@ -1,6 +1,5 @@
 using System.Linq;
 
-using RENLATIA.Common;
 using System.IO.Compression;
 
 namespace RENLATIA.XcGeometry.ClipperLib

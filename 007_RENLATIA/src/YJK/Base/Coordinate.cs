@@ -5,6 +5,20 @@ namespace RENLATIA.YJK.Base
     {
         public override int Size { get; }
 
+        public CoordinatesWrapper()
+        {
+        }
+
+        /// <summary>
+        /// nCount points that start at nStartPos, with no count field in front of them.
+        /// </summary>
+        public CoordinatesWrapper(int nCount, byte[] data, int nStartPos)
+        {
+            m_data = data;
+            m_nStartPos = nStartPos;
+            m_nCount = nCount;
+            CreateElements(nStartPos, nCount);
+        }
 
         /// <summary>
         /// Records are variable-length, so each element is created at the running position and nPos
@@ -41,7 +55,17 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class CoordinateWrapper : RefElementWrapper
     {
-        public override int Size { get; }
+        /// <summary>
+        /// Two doubles, X and Y.
+        /// </summary>
+        public const int SizeOf = 2 * sizeof(double);
+
+        public override int Size => SizeOf;
+
+        public static CoordinateWrapper Create(byte[] data, int nStartPos, int nIndex, int nCount)
+        {
+            return new CoordinateWrapper(data, nStartPos, nIndex, nCount);
+        }
 
         public double X { get; }
         public double Y { get; }
@@ -96,6 +120,11 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class CushionCapCoordinateWrapper : RefElementWrapper
     {
+        public static CushionCapCoordinateWrapper Create(byte[] data, int nStartPos, int nIndex)
+        {
+            return new CushionCapCoordinateWrapper(data, nStartPos, nIndex);
+        }
+
         public override int Size { get; }
 
         public double X { get; }

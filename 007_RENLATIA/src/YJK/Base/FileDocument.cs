@@ -1,5 +1,4 @@
 using System.IO;
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Base
 {

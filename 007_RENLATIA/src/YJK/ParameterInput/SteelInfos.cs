@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENLATIA.Common.Extension;
 
 namespace RENLATIA.YJK.ParameterInput
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using RENLATIA.Common.Extension;
-using RENLATIA.SydeTro.Framework.ProjectConfig;
+using static RENLATIA.SydeTro.Framework.ProjectConfig;
 
 namespace RENLATIA.YJK.ParameterInput
 {

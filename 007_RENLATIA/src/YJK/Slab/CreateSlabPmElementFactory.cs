@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Slab
 {

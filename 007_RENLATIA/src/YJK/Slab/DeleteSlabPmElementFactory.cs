@@ -1,4 +1,3 @@
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Slab
 {
@@ -8,6 +7,10 @@ namespace RENLATIA.YJK.Slab
     /// </summary>
     class DeleteSlabPmElementFactory :CreateSlabPmElementFactory
     {
+        public DeleteSlabPmElementFactory(byte[] sign, byte[] data, YJKSlabPmVersion version) : base(sign, data, version)
+        {
+        }
+
         protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion version)
         {
             return new DeleteElementWrapper(m_Data, nPos, this.Sign.Length, version);  //删除命令类型统一处理

@@ -25,6 +25,21 @@ namespace RENLATIA.YJK.Slab
             return binary;
         }
 
+        /// <summary>
+        /// The file the document was read from; null for a document given as bytes.
+        /// </summary>
+        public string FilePath { get; protected set; }
+
+        /// <summary>
+        /// The document that holds the bytes when there is no file to read.
+        /// </summary>
+        public FileDocument CustomDocument { get; set; }
+
+        public byte[] Data
+        {
+            get { return m_data; }
+        }
+
         public FileDocument()
         {
         }
@@ -32,11 +47,13 @@ namespace RENLATIA.YJK.Slab
         public FileDocument(string strFile)
         {
             m_data = ReadFile(strFile);
+            FilePath = strFile;
         }
 
         public FileDocument(byte[] data)
         {
             this.m_data = data;
+            CustomDocument = this;
         }
 
         public virtual void Load()

@@ -1,4 +1,3 @@
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Slab
 {
@@ -8,6 +7,10 @@ namespace RENLATIA.YJK.Slab
     /// </summary>
     class Sign1Factory : CreateSlabPmElementFactory
     {
+        public Sign1Factory(byte[] sign, byte[] data, YJKSlabPmVersion version) : base(sign, data, version)
+        {
+        }
+
         protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion version)
         {
             return new Sign1Wrapper(m_Data, nPos, YJKVersion.YJK3try);

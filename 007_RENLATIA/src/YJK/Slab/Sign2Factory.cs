@@ -1,4 +1,3 @@
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Slab
 {
@@ -7,6 +6,10 @@ namespace RENLATIA.YJK.Slab
     /// </summary>
     class Sign2Factory : CreateSlabPmElementFactory
     {
+        public Sign2Factory(byte[] sign, byte[] data, YJKSlabPmVersion version) : base(sign, data, version)
+        {
+        }
+
         protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion version)
         {
             return new Sign2Wrapper(m_Data, nPos, YJKVersion.YJK3try);

@@ -1,4 +1,5 @@
 using System;
+using RENLATIA.YJK.Base;
 
 namespace RENLATIA.YJK.Slab
 {

@@ -1,4 +1,3 @@
-using RENLATIA.Common;
 
 namespace RENLATIA.YJK.Slab
 {
@@ -7,6 +6,10 @@ namespace RENLATIA.YJK.Slab
     /// </summary>
     class SlabDrawing2DeleteFactory : CreateSlabPmElementFactory
     {
+        public SlabDrawing2DeleteFactory(byte[] sign, byte[] data, YJKSlabPmVersion version) : base(sign, data, version)
+        {
+        }
+
         protected override ElementWrapper CreateSlabPmElement(int nPos, YJKSlabPmVersion version)
         {
             return new DeleteElementWrapper(m_Data, nPos, this.Sign.Length, version);

@@ -33,18 +33,19 @@ namespace RENLATIA.YJK.Slab
                 {
                     try
                     {
-                        // The stream is positioned at the version's start offset before parsing
-                        // begins.
-                        _mPmDoc.Seek(m_YJKSlabPmVersion.StartPos, System.IO.SeekOrigin.Begin);
+                        // Reading starts at the version's start offset.
+                        byte[] data = Data;
+                        int nPos = StartPos;
                         m_Elements = new List<ElementWrapper>();
                         while (true)
                         {
                             // A null result from Parse ends the list. Reaching it is the only way
-                            // out of the loop other than an exception.
-                            ElementWrapper item = ElementWrapper.Parse(m_YJKSlabPmVersion.Data, m_YJKSlabPmVersion.StartPos);
+                            // out of the loop other than an exception. The factory that knows the
+                            // record adds it through AddElement; the next record follows it.
+                            ElementWrapper item = Parse(data, nPos);
                             if (item != null)
                             {
-                                m_Elements.Add(item);
+                                nPos += item.Size;
                             }
                             else
                                 break;
@@ -58,6 +59,62 @@ namespace RENLATIA.YJK.Slab
                 DNA.Security.VMProtect.End();
                 return m_Elements;
             }
+        }
+
+        List<CreateSlabPmElementFactory> m_Factories;
+
+        /// <summary>
+        /// Tries the record factories of the file's version at nPos in turn; the first whose
+        /// marker matches builds the record and adds it to the document. Null when none matches
+        /// or the data has ended.
+        /// </summary>
+        ElementWrapper Parse(byte[] data, int nPos)
+        {
+            if (nPos >= data.Length)
+                return null;
+            if (m_Factories == null)
+                m_Factories = CreateFactories(data, m_YJKSlabPmVersion);
+            foreach (CreateSlabPmElementFactory factory in m_Factories)
+            {
+                ElementWrapper ele = factory.CreateSlabPmElement(nPos, this, m_YJKSlabPmVersion);
+                if (ele != null)
+                    return ele;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// One factory a record marker of the version; a version without a marker gets no factory
+        /// for it. Where two markers begin alike, the one listed first wins.
+        /// </summary>
+        static List<CreateSlabPmElementFactory> CreateFactories(byte[] data, YJKSlabPmVersion v)
+        {
+            var res = new List<CreateSlabPmElementFactory>();
+            Action<byte[], Func<byte[], CreateSlabPmElementFactory>> add = (sign, create) =>
+            {
+                if (sign != null)
+                    res.Add(create(sign));
+            };
+            add(v.SlabColumnSign, o => new SlabColumnFactory(o, data, v));
+            add(v.SlabColumnDeleteSign, o => new SlabColumnDeleteFactory(o, data, v));
+            add(v.SlabDrawingSign, o => new SlabDrawingFactory(o, data, v));
+            add(v.SlabDrawingDeleteSign, o => new SlabDrawingDeleteFactory(o, data, v));
+            add(v.SlabDrawing2Sign, o => new SlabDrawing2Factory(o, data, v));
+            add(v.SlabDrawing2DeleteSign, o => new SlabDrawing2DeleteFactory(o, data, v));
+            add(v.SlabInfoDeleteSign, o => new DeleteSlabPmElementFactory(o, data, v));
+            add(v.Sign3, o => new Sign3Factory(o, data, v));
+            add(v.SlabLineDeleteSign, o => new DeleteSlabPmElementFactory(o, data, v));
+            add(v.Sign1, o => new Sign1Factory(o, data, v));
+            add(v.Sign2, o => new Sign2Factory(o, data, v));
+            return res;
+        }
+
+        /// <summary>
+        /// Takes a record that a factory has read.
+        /// </summary>
+        internal void AddElement(ElementWrapper ele)
+        {
+            m_Elements.Add(ele);
         }
 
         List<SlabLineWrapper> m_SlabLines;

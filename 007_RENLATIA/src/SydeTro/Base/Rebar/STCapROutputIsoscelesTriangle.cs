@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Rebar.Utils;
 using ProtectedDeleteAttribute = PvLogiciels.dotNetProtector.Runtime.ProtectedDelete;
 
 

@@ -1,7 +1,5 @@
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Collection;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Rebar.Utils;
 using ProtectedDeleteAttribute = PvLogiciels.dotNetProtector.Runtime.ProtectedDelete;
 
 

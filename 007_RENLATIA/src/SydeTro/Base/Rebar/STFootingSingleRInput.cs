@@ -1,13 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using STCommonData.Rebar.Utils;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Collection;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Rebar.Utils;
 using RENLATIA.SydeTro.Specialized;
-using RENLATIA.SydeTro.Specialized.Rebar;
-using RENLATIA.SydeTro.Specialized.Utils;
 using ProtectedDeleteAttribute = PvLogiciels.dotNetProtector.Runtime.ProtectedDelete;
 
 

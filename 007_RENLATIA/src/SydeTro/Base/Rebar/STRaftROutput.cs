@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Element;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Analysis.Hoop;
 using RENLATIA.SydeTro.Rebar.Outline;
 
 namespace RENLATIA.SydeTro.Base.Rebar

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using RENLATIA.Interface.Rebar;
 
 namespace RENLATIA.SydeTro.Beam.Cross
 {

@@ -6,7 +6,6 @@ namespace RENLATIA.SydeTro.Brace.Cross
 	using RENLATIA.SydeTro.Rebar;
 	using RENLATIA.SydeTro.Section;
 	using RENLATIA.SydeTro.Specialized;
-	using Ixranix;
 
     /// <summary>
     /// 交叉型内部支撑数据对象及逻辑

@@ -11,7 +11,6 @@ namespace RENLATIA.SydeTro.Brace.Rect
 	using RENLATIA.SydeTro.Rebar.Outline;
 	using RENLATIA.SydeTro.Section;
 	using RENLATIA.SydeTro.Specialized;
-	using Ixranix;
 
 	/// <summary>
 	/// 内支撑 - 矩型对撑配筋

@@ -1,12 +1,9 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.Framework.Geometry;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Section.Entities;
 using RENLATIA.SydeTro.Specialized;
-using RENLATIA.SydeTro.Workheet;
 
 namespace RENLATIA.SydeTro.Column.Cross
 {

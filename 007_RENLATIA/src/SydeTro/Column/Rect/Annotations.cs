@@ -1,16 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using RENLATIA.XcCommonUtil;
 using RENLATIA.SydeTro.Framework;
-using RENLATIA.SydeTro.Framework.STType;
-using RENLATIA.SydeTro.Framework.Utils;
-using RENLATIA.SydeTro.Note;
 using RENLATIA.SydeTro.Rebar;
-using RENLATIA.SydeTro.Rebar.Advance;
 using RENLATIA.SydeTro.Rebar.Outline;
-using RENLATIA.SydeTro.Rebar.STSpace;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Extension;
 using RENLATIA.SydeTro.Specialized;
 
 namespace RENLATIA.SydeTro.Column.Rect

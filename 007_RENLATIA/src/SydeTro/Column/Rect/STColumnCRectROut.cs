@@ -2,8 +2,6 @@ using System;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
-using BaseMethod.Popup;
-using RENLATIA.SydeTro.Workheet;
 
 namespace RENLATIA.SydeTro.Column.Rect
 {

@@ -3,7 +3,6 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Composite;
 
 namespace RENLATIA.SydeTro.Fitting.Tizi
 {
@@ -34,7 +33,7 @@ namespace RENLATIA.SydeTro.Fitting.Tizi
 
         public override Category Category
         {
-            get { return Category.构件预留; }
+            get { return Category.Embe; }
         }
     }
 }

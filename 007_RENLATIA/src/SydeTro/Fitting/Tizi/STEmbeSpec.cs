@@ -4,7 +4,6 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Composite;
 
 namespace RENLATIA.SydeTro.Fitting.Tizi
 {

@@ -13,7 +13,7 @@ namespace RENLATIA.SydeTro.Fitting.Tizi
     {
         public override Category Category
         {
-            get { return Category.窗; }
+            get { return Category.Window; }
         }
     }
 }

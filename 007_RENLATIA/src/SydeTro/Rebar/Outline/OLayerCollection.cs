@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.Framework;
 using System.Text.RegularExpressions;
-using RENLATIA.Common;
 namespace RENLATIA.SydeTro.Rebar.Outline
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using RENLATIA.SydeTro.Framework;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
-using RENLATIA.Common;
 namespace RENLATIA.SydeTro.Rebar.Outline
 {
     /// <summary>
@@ -111,7 +110,7 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public OLongitudinal() 
         {
             UnhookCount = 0;
-            RebarType = RebarType.Default;
+            RebarType = RebarType.Main;
         }
 
         private int _unhookCount;

@@ -1,5 +1,4 @@
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Help;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Concurrent;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Basics
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Basics
 {
@@ -10,7 +9,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     /// </summary>
     [Serializable]
     [SectionType("一阶锥形独基")]
-    public class SectionBasicCone : SectionBasicLadder
+    public class SectionBasicCone : SectionLadderBasic
     {
         /// <summary>
         /// 类型

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Basics
 {
@@ -10,7 +9,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     /// </summary>
     [Serializable]
     [SectionType("三阶锥形独基")]
-    public class SectionBasicConeThree : SectionBasicLadderThree
+    public class SectionBasicConeThree : SectionLadderThreeBasic
     {
         /// <summary>
         /// 类型

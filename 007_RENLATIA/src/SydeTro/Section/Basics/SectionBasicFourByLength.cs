@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Basics
 {
@@ -10,7 +9,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     /// </summary>
     [Serializable]
     [SectionType("四柱独基_长方向")]
-    public class SectionBasicFourByLength : SectionBasicTwoByLength
+    public class SectionBasicFourByLength : SectionTwoBasicLength
     {
 
         private double _secondBeamWidth;// 第二梁的宽度

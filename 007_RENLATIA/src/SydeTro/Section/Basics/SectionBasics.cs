@@ -10,7 +10,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     /// </summary>
     [Serializable]
     [SectionType("一级矩形承台")]
-    public class SectionCapRectangle : SectionCapBase
+    public class SectionCapRectangle : CapSectionShape
     {
         private double _capWidth;      // 承台宽度
         private double _capLength;     // 承台长度
@@ -30,6 +30,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("一级正六边形承台")]
     public class SectionCapRegularHexagon : SectionCapRegularPolygon
     {
+        protected override int GetNumber() => 6;
     }
     /// <summary>
     /// 一阶正八边形承台
@@ -38,6 +39,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("一级正八边形承台")]
     public class SectionCapRegularOctagon : SectionCapRegularPolygon
     {
+        protected override int GetNumber() => 8;
     }
     /// <summary>
     /// 一阶正五边形承台
@@ -46,11 +48,12 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("一级正五边形承台")]
     public class SectionCapRegularPentagon : SectionCapRegularPolygon
     {
+        protected override int GetNumber() => 5;
     }
     /// <summary>
     /// 一阶正多边形截面
     /// </summary>
-    public class SectionCapRegularPolygon : SectionCapBase
+    public class SectionCapRegularPolygon : CapSectionShape
     {
         private double _DLength;        // 正多边形边长
 
@@ -64,6 +67,11 @@ namespace RENLATIA.SydeTro.Section.Basics
         {
             return GeUtils.Polygon(DLength, GetNumber());
         }
+
+        /// <summary>
+        /// 边数；未指定边数的多边形为 0，没有轮廓
+        /// </summary>
+        protected virtual int GetNumber() => 0;
 
     }
     /// <summary>
@@ -111,7 +119,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     /// </summary>
     [Serializable]
     [SectionType("二级阶形多边形承台")]
-    public class SectionCapTPile : SectionCapPile
+    public class SectionCapTPile : SectionPileCap
     {
         private double _dThinkness2;   // 实壁墩上段底部壁厚
         private List<LongBase> _longList2;
@@ -197,6 +205,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("二级阶形正六边形承台")]
     public class SectionCapTRegularHexagon : SectionCapTRegularPolygon
     {
+        protected override int GetNumber() => 6;
     }
     /// <summary>
     /// 二阶锥形正六边形承台
@@ -213,6 +222,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("二级阶形正八边形承台")]
     public class SectionCapTRegularOctagon : SectionCapTRegularPolygon
     {
+        protected override int GetNumber() => 8;
     }
     /// <summary>
     /// 二阶锥形正八边形承台
@@ -229,6 +239,7 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("二级阶形正五边形承台")]
     public class SectionCapTRegularPentagon : SectionCapTRegularPolygon
     {
+        protected override int GetNumber() => 5;
     }
     /// <summary>
     /// 二阶上锥形下正五边形截面承台

@@ -22,7 +22,7 @@ namespace RENLATIA.SydeTro.Section.Basics
             }
         }
 
-        private List<LongBase> _longList;
+        protected List<LongBase> _longList;
         /// <summary>
         /// 钢筋集合
         /// </summary>

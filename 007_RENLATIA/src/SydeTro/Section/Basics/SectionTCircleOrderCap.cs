@@ -4,7 +4,7 @@ namespace RENLATIA.SydeTro.Section.Basics
 {
     [SectionType("", 99999)]
     [Serializable]
-    public class SectionTCircleOrderCap : RENLATIA.Domain.Model.Section.Basics.SectionCircleCap
+    public class SectionTCircleOrderCap : SectionCapCircle
     {
         private double _dDiameter2;
         [SectionProperty(3, "直径2")]

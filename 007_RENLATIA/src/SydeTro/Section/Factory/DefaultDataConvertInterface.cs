@@ -1,8 +1,6 @@
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Factory
 {

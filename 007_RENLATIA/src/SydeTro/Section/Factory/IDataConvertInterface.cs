@@ -12,12 +12,14 @@ namespace RENLATIA.SydeTro.Section.Factory
     }
 
     /// <summary>
-    /// Unknow is 0 and is the default. Legnth and Angle select length or angle conversion.
+    /// Unknow is 0 and is the default. Legnth and Angle select length or angle conversion; Meter
+    /// values are scaled by 100.
     /// </summary>
     public enum PropertyUnit
     {
         Unknow = 0,
         Legnth = 1,
         Angle = 2,
+        Meter = 3,
     }
 }

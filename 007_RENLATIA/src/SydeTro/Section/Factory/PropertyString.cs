@@ -2,8 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Factory
 {

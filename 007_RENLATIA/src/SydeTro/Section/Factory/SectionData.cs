@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Factory
 {

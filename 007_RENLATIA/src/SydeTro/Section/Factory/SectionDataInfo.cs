@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Help;
 using RENLATIA.SydeTro.Section;
 
 namespace RENLATIA.SydeTro.Section.Factory

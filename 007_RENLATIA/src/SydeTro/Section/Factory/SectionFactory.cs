@@ -5,9 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using RENLATIA.XcGeometry;
-using RENLATIA.XcTable;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Help;
 using System.Collections;
 
 namespace RENLATIA.SydeTro.Section.Factory
@@ -194,7 +192,7 @@ namespace RENLATIA.SydeTro.Section.Factory
             var dic = new SectionDataInfo
             {
                 Category = section.CategoryAt,
-                Name = section.SectionName,
+                Name = section.Name,
                 Type = section.Material,
                 SType = PropertyString.SType
             };

@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Xml.Serialization;
-using RENLATIA.SydeTro.Help;
 
 namespace RENLATIA.SydeTro.Section.Factory
 {

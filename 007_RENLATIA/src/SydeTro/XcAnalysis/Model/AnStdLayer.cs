@@ -10,7 +10,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
     /// Standard storey holding the points, lines, grouped lines and model objects of one storey
     /// layout.
     /// </summary>
-    public class AnStdLayer : AnObject, RENLATIA.Service.IRelation
+    public class AnStdLayer : AnObject, IRelation
     {
         /// <summary>
         /// Matches sections by HashKey, not by reference.
@@ -119,17 +119,17 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
         {
             const double tol = GeTol.DTOL;
 
-            if ((p_obj1.z - p_obj2.z) > tol || (p_obj1.z - p_obj2.z) < -tol)
+            if ((p_obj1.Z - p_obj2.Z) > tol || (p_obj1.Z - p_obj2.Z) < -tol)
             {
-                return p_obj1.z < p_obj2.z ? -1 : 1;
+                return p_obj1.Z < p_obj2.Z ? -1 : 1;
             }
-            if ((p_obj1.y - p_obj2.y) > tol || (p_obj1.y - p_obj2.y) < -tol)
+            if ((p_obj1.Y - p_obj2.Y) > tol || (p_obj1.Y - p_obj2.Y) < -tol)
             {
-                return p_obj1.y < p_obj2.y ? -1 : 1;
+                return p_obj1.Y < p_obj2.Y ? -1 : 1;
             }
-            if ((p_obj1.x - p_obj2.x) > tol || (p_obj1.x - p_obj2.x) < -tol)
+            if ((p_obj1.X - p_obj2.X) > tol || (p_obj1.X - p_obj2.X) < -tol)
             {
-                return p_obj1.x < p_obj2.x ? -1 : 1;
+                return p_obj1.X < p_obj2.X ? -1 : 1;
             }
             return 0;
         }

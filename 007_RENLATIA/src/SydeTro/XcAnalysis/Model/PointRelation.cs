@@ -1,5 +1,6 @@
 using System;
 using RENLATIA.XcGeometry;
+using RENLATIA.SydeTro.Longitudinal;
 
 namespace RENLATIA.SydeTro.XcAnalysis.Model
 {
@@ -27,7 +28,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
 
         public override string ToString()
         {
-            return String.Format("({0}, {1}, {2})", Point.x, Point.y, Point.z);
+            return String.Format("({0}, {1}, {2})", Point.X, Point.Y, Point.Z);
         }
     }
 }

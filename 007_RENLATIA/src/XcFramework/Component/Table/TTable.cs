@@ -77,11 +77,11 @@ namespace RENLATIA.XcFramework.Component.Table
                 foreach (TCell itCell in itRow.Cells)
                 {
                     
-                    // A null callback makes the result null, and the next line then throws; a
-                    // callback is required.
-                    var cellsMeasureResult = callback?.Invoke(itCell);
+                    // A null callback throws; a callback is required.
+                    double width = 0, height = 0;
+                    callback(itCell, ref width, ref height);
                     //以最大的行高为该行高度
-                    rowHeight = Math.Max(rowHeight,cellsMeasureResult.FactHeight);
+                    rowHeight = Math.Max(rowHeight,height);
                 }
 
                 // A row with no cells gets height 0, which Split then treats as a row to skip.

@@ -1,0 +1,10 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB
+{
+    public class BoundingBoxIntersectsFilter
+    {
+        public BoundingBoxIntersectsFilter(Outline outline) { Outline = outline; }
+
+        public Outline Outline { get; }
+    }
+}

@@ -1,0 +1,71 @@
+using System.IO;
+using System.Text;
+using System.Xml.Serialization;
+using RENLATIA.XcCore;
+using Xunit;
+
+namespace RENLATIA.SydeTro.Tests
+{
+    public class DocumentTests
+    {
+        /// <summary>The part of the document's layout these tests look at.</summary>
+        [XmlRoot("Document")]
+        public class DocumentHead
+        {
+            public double Version { get; set; }
+            public string Description { get; set; }
+            public SectionHead CSection { get; set; }
+        }
+
+        public class SectionHead
+        {
+            [XmlAttribute]
+            public string Name { get; set; }
+            public string Value { get; set; }
+            public string ReferPoint { get; set; }
+            public string OffsetLocation { get; set; }
+        }
+
+        private static DocumentHead Read(string xml, out SerializationResult result)
+        {
+            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(xml)))
+            {
+                return (DocumentHead)new XmlContractSerializer(typeof(DocumentHead)).Deserialize(stream, null, out result);
+            }
+        }
+
+        [Fact]
+        public void DocumentOfLayout20IsReadAsItIs()
+        {
+            DocumentHead doc = Read("<Document><Version>2</Version><Description>model</Description></Document>", out SerializationResult result);
+
+            Assert.Equal(2.0, doc.Version);
+            Assert.Equal("model", doc.Description);
+            Assert.True(result.IsCompleted);
+            Assert.Empty(result.IgnoredMembers);
+        }
+
+        [Fact]
+        public void DocumentOfLayout10IsUpgradedTo20BeforeItIsRead()
+        {
+            string xml =
+                "<Document><Version>1</Version><Description>old</Description>" +
+                "<Designer><Name>a</Name></Designer>" +
+                "<Component><CNodePosition Section=\"true\" Name=\"n\">" +
+                "<CPoint><Points>0,0,0</Points></CPoint><CReferPoint><Origin>1,2,3</Origin></CReferPoint>" +
+                "</CNodePosition></Component></Document>";
+
+            DocumentHead doc = Read(xml, out SerializationResult result);
+
+            // Every old top-level element goes; the designer, the node and the node's new section
+            // (its point, reference point and a zero offset) take their place.
+            Assert.Equal(0.0, doc.Version);
+            Assert.Null(doc.Description);
+            Assert.Equal(new[] { "CDesigner", "CNodePosition" }, result.IgnoredMembers);
+            Assert.Equal("CSection", doc.CSection.Name);
+            Assert.Equal("0,0,0", doc.CSection.Value);
+            Assert.Equal("1,2,3", doc.CSection.ReferPoint);
+            Assert.Equal("0", doc.CSection.OffsetLocation);
+        }
+    }
+}

@@ -1,0 +1,172 @@
+using System;
+using RENLATIA.XcGeometry;
+using Xunit;
+
+namespace RENLATIA.SydeTro.Tests
+{
+    /// <summary>
+    /// The geometry rules the model's placement, offsets, outlines and intersections rest on.
+    /// </summary>
+    public class GeometryTests
+    {
+        private const double Tol = 1e-9;
+
+        private static void Near(double expected, double actual)
+        {
+            Assert.True(Math.Abs(expected - actual) < Tol, "expected " + expected + " but got " + actual);
+        }
+
+        private static void Near(GePoint3d expected, GePoint3d actual)
+        {
+            Assert.True(expected.DistanceTo(actual) < Tol, "expected " + expected + " but got " + actual);
+        }
+
+        private static void Near(GeVector3d expected, GeVector3d actual)
+        {
+            Assert.True((expected - actual).Length() < Tol, "expected " + expected + " but got " + actual);
+        }
+
+        [Fact]
+        public void PointAndVectorArithmetic()
+        {
+            var p = new GePoint3d(1, 2, 3);
+            var q = new GePoint3d(4, 6, 3);
+
+            Near(5, p.DistanceTo(q));
+            Near(5, (q - p).Length);
+            Near(new GeVector3d(3, 4, 0), p.GetVectorTo(q));
+            Near(q, p + p.GetVectorTo(q));
+            // Right hand: X cross Y is Z.
+            Near(GeVector3d.ZAxis, GeVector3d.XAxis.CrossProduct(GeVector3d.YAxis));
+            // Normalize works on the variable itself.
+            GeVector3d v = new GeVector3d(0, 3, 4);
+            v.Normalize();
+            Near(new GeVector3d(0, 0.6, 0.8), v);
+        }
+
+        [Fact]
+        public void RotationTurnsAboutTheAxisThroughTheCentre()
+        {
+            var p = new GePoint3d(2, 1, 5);
+            p.RotateBy(Math.PI / 2, GeVector3d.ZAxis, new GePoint3d(1, 1, 0));
+            Near(new GePoint3d(1, 2, 5), p);
+
+            var axis = new GeAxis3d(new GePoint3d(0, 0, 0), GeVector3d.ZAxis);
+            var x = new GeCoordinateSystem3d(new GePoint3d(3, 0, 0), GeDirection3d.AxisZ, GeDirection3d.AxisX).Rotated(axis, Math.PI / 2);
+            Near(new GePoint3d(0, 3, 0), x.Location);
+            Near(GeVector3d.YAxis, x.XDirection.GetAsVector3d());
+        }
+
+        [Fact]
+        public void CoordinateSystemFromANormalIsRightHanded()
+        {
+            foreach (var n in new[] { new GeDirection3d(1, 1, 1), new GeDirection3d(1, 0, 0) })
+            {
+                var cs = new GeCoordinateSystem3d(new GePoint3d(1, 2, 3), n);
+                GeVector3d x = cs.XDirection.GetAsVector3d();
+                GeVector3d y = cs.YDirection.GetAsVector3d();
+                Near(1, x.Length());
+                Near(1, y.Length());
+                Near(0, x.DotProduct(y));
+                Near(n.GetAsVector3d(), x.CrossProduct(y));
+            }
+        }
+
+        [Fact]
+        public void TransformationCarriesOneSystemOntoAnother()
+        {
+            var from = new GeCoordinateSystem3d(new GePoint3d(1, 0, 0), GeDirection3d.AxisZ, GeDirection3d.AxisX);
+            var to = new GeCoordinateSystem3d(new GePoint3d(0, 0, 10), GeDirection3d.AxisZ, GeDirection3d.AxisY);
+            var t = new GeTransformation3d();
+            t.FromCS(from);
+            t.ToCS(to);
+
+            // (2,0,0) is one unit along the first system's X, so it lands one unit along the
+            // second's X, which is world Y.
+            Near(new GePoint3d(0, 1, 10), new GePoint3d(2, 0, 0).TransformBy(t));
+            Near(new GeVector3d(0, 1, 0), t.TransformVector(GeVector3d.XAxis));
+            Near(1, t.Scaling);
+        }
+
+        [Fact]
+        public void PlaneCoordinatesRoundTrip()
+        {
+            var plane = new GePlane(new GePoint3d(0, 0, 0), new GePoint3d(3, 4, 0), new GePoint3d(0, 0, 2));
+            var p = new GePoint3d(6, 8, 1.5);
+
+            GePoint3d local = p.Convert2d(plane);
+            Near(new GePoint3d(10, 1.5, 0), local);
+            Near(p, local.Convert3d(plane));
+            Assert.True(plane.IsOn(p));
+            Assert.False(plane.IsOn(new GePoint3d(0, 1, 0)));
+        }
+
+        [Fact]
+        public void CirclesOfOnePlaneIntersect()
+        {
+            var a = new GeCircle3d(new GePoint3d(0, 0, 0), GeVector3d.ZAxis, 5);
+
+            var crossing = new GePoint3dCollection();
+            a.IntersectWith(new GeCircle3d(new GePoint3d(8, 0, 0), GeVector3d.ZAxis, 5), crossing, 0.001, 0.0);
+            Assert.Equal(2, crossing.Count);
+            Near(new GePoint3d(4, 3, 0), crossing[0]);
+            Near(new GePoint3d(4, -3, 0), crossing[1]);
+
+            var touching = new GePoint3dCollection();
+            a.IntersectWith(new GeCircle3d(new GePoint3d(10, 0, 0), GeVector3d.ZAxis, 5), touching, 0.001, 0.0);
+            Assert.Single(touching);
+            Near(new GePoint3d(5, 0, 0), touching[0]);
+
+            var apart = new GePoint3dCollection();
+            a.IntersectWith(new GeCircle3d(new GePoint3d(11, 0, 0), GeVector3d.ZAxis, 5), apart, 0.001, 0.0);
+            a.IntersectWith(new GeCircle3d(new GePoint3d(8, 0, 1), GeVector3d.ZAxis, 5), apart, 0.001, 0.0);
+            Assert.Empty(apart);
+        }
+
+        [Fact]
+        public void ModelMatricesAndTheHorizontalNormal()
+        {
+            // The analysis model turns a horizontal direction to its normal with the transposed
+            // quarter turn.
+            Matrix3d m = Matrix3d.kIdentity;
+            m.MatrixMultiply(new Matrix3d(ref Quaternion.kXToZInvert));
+            m.Transpose();
+            GeDirection3d d = GeDirection3d.AxisX;
+            d.TransformBy(m);
+            Near(GeVector3d.YAxis, d.GetAsVector3d());
+            Near(GeVector3d.XAxis, GeDirection3d.AxisX.GetAsVector3d());
+
+            var v = new Vector3d(1, 2, 3);
+            v.PreMultiplyByInverseOf(m);
+            v.PostMultiplyBy(m);
+            Near(new GeVector3d(1, 2, 3), v);
+        }
+
+        [Fact]
+        public void AxisMovesAlongItsDirectionAndKeepsCoaxiality()
+        {
+            var axis = new GeAxis3d(new GePoint3d(1, 1, 1), new GeDirection3d(0, 0, 2));
+            GeAxis3d moved = axis.Translated(5);
+
+            Near(new GePoint3d(1, 1, 6), moved.Location);
+            Near(new GePoint3d(1, 1, 1), axis.Location);
+            Assert.True(axis.IsCoaxialTo(moved));
+            Assert.False(axis.IsCoaxialTo(moved.Translated(new GeVector3d(0.5, 0, 0))));
+        }
+
+        [Fact]
+        public void RegularPolygonHasTheGivenSide()
+        {
+            var rings = GeUtils.Polygon(300, 6);
+
+            Assert.Single(rings);
+            GePoint3d[] ring = rings[0];
+            Assert.Equal(6, ring.Length);
+            for (int i = 0; i < ring.Length; i++)
+            {
+                Near(300, ring[i].DistanceTo(ring[(i + 1) % ring.Length]));
+            }
+            Near(ring[0].Y, ring[ring.Length - 1].Y);
+        }
+    }
+}
