@@ -73,5 +73,8 @@ namespace Autodesk.Revit.DB
         private Autodesk.Revit.Creation.Document create;
         /// <summary>The factory of the document's elements.</summary>
         public Autodesk.Revit.Creation.Document Create => create ?? (create = new Autodesk.Revit.Creation.Document(this));
+
+        /// <summary>Opens the family's own document, the same one on every call.</summary>
+        public Document EditFamily(Family family) => family.FamilyDocument ?? (family.FamilyDocument = new Document(family.Name));
     }
 }
