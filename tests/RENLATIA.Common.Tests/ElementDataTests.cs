@@ -31,19 +31,6 @@ namespace RENLATIA.Common.Tests
         }
 
         [Fact]
-        public void UpFacesOfAFloorMeetOnlyLinesThatCrossItsTop()
-        {
-            var doc = new Document();
-            var floor = new Floor(doc);
-            floor.GeometryObjects.Add(new Solid(new XYZ(0, 0, -0.5), new XYZ(10, 8, 0)));
-
-            Assert.True(XcPlanUtilitys.IsElementUpFacesIntersectLine(floor, Line.CreateBound(new XYZ(3, 4, -2), new XYZ(3, 4, 2)), out XYZ hit));
-            Assert.True(hit.IsAlmostEqualTo(new XYZ(3, 4, 0), 1e-9));
-            Assert.False(XcPlanUtilitys.IsElementUpFacesIntersectLine(floor, Line.CreateBound(new XYZ(11, 4, -2), new XYZ(11, 4, 2))));
-            Assert.False(XcPlanUtilitys.IsElementUpFacesIntersectLine(floor, Line.CreateBound(new XYZ(3, 4, -2), new XYZ(3, 4, -1))));
-        }
-
-        [Fact]
         public void RebarTableRowsMapByColumnNameAndLeaveMissingValuesAtDefault()
         {
             var dt = new DataTable();

@@ -18,12 +18,24 @@ namespace RENLATIA.Common.Revit
             Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Config", "ParameterSetting.json");
 
         /// <summary>
-        /// 新的实例绑定，类别集合为空
+        /// 新的实例绑定，类别为文档中项目参数当前绑定的全部类别
         /// </summary>
         public static ElementBinding GetInstanceBindings(Document doc)
         {
             var create = doc.Application.Create;
-            return create.NewInstanceBinding(create.NewCategorySet());
+            var categories = create.NewCategorySet();
+            var iterator = doc.ParameterBindings.ForwardIterator();
+            while (iterator.MoveNext())
+            {
+                if (iterator.Current is ElementBinding binding)
+                {
+                    foreach (Category category in binding.Categories)
+                    {
+                        categories.Insert(category);
+                    }
+                }
+            }
+            return create.NewInstanceBinding(categories);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
         /// <summary>Gives the element a built-in parameter (the host gives each kind of element its own).</summary>
         public Parameter AddParameter(BuiltInParameter parameterId)
         {
-            if (!builtInParameters.TryGetValue(parameterId, out var parameter)) builtInParameters[parameterId] = parameter = new Parameter(this, parameterId.ToString());
+            if (!builtInParameters.TryGetValue(parameterId, out var parameter)) builtInParameters[parameterId] = parameter = new Parameter(this, parameterId.ToString(), parameterId);
             return parameter;
         }
 

@@ -9,10 +9,16 @@ namespace Autodesk.Revit.DB
         private string text;
         private ElementId id = ElementId.InvalidElementId;
 
-        public Parameter(Element element, string name) { Element = element; Definition = name; }
+        public Parameter(Element element, string name) : this(element, name, BuiltInParameter.INVALID) { }
+
+        internal Parameter(Element element, string name, BuiltInParameter builtInParameter)
+        {
+            Element = element;
+            Definition = new InternalDefinition(name, builtInParameter);
+        }
 
         public Element Element { get; }
-        public string Definition { get; }
+        public Definition Definition { get; }
         public bool HasValue { get; private set; }
         public StorageType StorageType { get; private set; } = StorageType.None;
 

@@ -38,7 +38,6 @@ namespace RENLATIA.Common.Revit.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallAttachInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

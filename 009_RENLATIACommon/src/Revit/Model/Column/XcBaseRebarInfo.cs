@@ -28,7 +28,6 @@ namespace RENLATIA.Common.Revit.Model.Column
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcBaseRebarInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

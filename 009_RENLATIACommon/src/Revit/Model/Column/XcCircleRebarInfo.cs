@@ -16,7 +16,6 @@ namespace RENLATIA.Common.Revit.Model.Column
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcCircleRebarInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

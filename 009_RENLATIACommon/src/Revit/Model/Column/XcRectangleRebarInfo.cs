@@ -27,7 +27,6 @@ namespace RENLATIA.Common.Revit.Model.Column
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcRectangleRebarInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

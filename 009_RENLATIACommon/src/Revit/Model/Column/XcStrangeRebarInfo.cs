@@ -17,7 +17,6 @@ namespace RENLATIA.Common.Revit.Model.Column
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcStrangeRebarInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcOSTWallColunmnInfo()
         {
-            throw new ApplicationException();
+            lstOutLine = new List<Line>();
         }
     }
 }

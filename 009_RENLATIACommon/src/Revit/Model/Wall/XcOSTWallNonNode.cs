@@ -43,7 +43,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcOSTWallNonNode()
         {
-            throw new ApplicationException();
         }
     }
     /// <summary>
@@ -60,7 +59,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AngleInfo()
         {
-            throw new ApplicationException();
         }
     }
 }

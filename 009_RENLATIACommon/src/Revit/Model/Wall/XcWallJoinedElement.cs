@@ -24,7 +24,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallJoinedElement()
         {
-            throw new ApplicationException();
         }
     }
 }

@@ -115,7 +115,8 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallPjInfoTotal()
         {
-            throw new ApplicationException();
+            WallHorizontalBars = new List<XcWallPjItem>();
+            WallLongitudinalBar = new List<XcWallPjItem>();
         }
     }
     /// <summary>
@@ -134,7 +135,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallPjItem()
         {
-            throw new ApplicationException();
         }
     }
     /// <summary>
@@ -151,7 +151,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallLj()
         {
-            throw new ApplicationException();
         }
     }
     /// <summary>
@@ -167,7 +166,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcWallLjEncryption()
         {
-            throw new ApplicationException();
         }
     }
     /// <summary>
@@ -190,7 +188,6 @@ namespace RENLATIA.Common.Revit.Model.Wall
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcBaseWallPj()
         {
-            throw new ApplicationException();
         }
     }
 }
