@@ -5,6 +5,8 @@ using System.Linq;
 using System.Text;
 using RENLATIA.YJK;
 using RENLATIA.YJK.Slab;
+using NameWrapper = RENLATIA.YJK.Slab.NameWrapper;
+using NamesWrapper = RENLATIA.YJK.Slab.NamesWrapper;
 using Xunit;
 
 namespace RENLATIA.SydeTro.Tests

@@ -45,6 +45,14 @@ namespace RENLATIA.SydeTro
         [RegAttibute(4, "墙"),MaterialAttribute(Material.MaterialType.Concrete, "砼"),MaterialAttribute( Material.MaterialType.Brick, "基本"),MaterialAttribute(Material.MaterialType.Curtain, "幕")]
         Wall=40,
         /// <summary>
+        /// 墙(剪力墙)
+        /// </summary>
+        IWall=41,
+        /// <summary>
+        /// 墙身(组合到暗柱的墙段)
+        /// </summary>
+        WallBody=42,
+        /// <summary>
         /// 板类型
         /// </summary>
         [RegAttibute(5, "板", "楼板", "FLOOR"), MaterialAttribute(Material.MaterialType.Concrete, "砼"), MaterialAttribute(Material.MaterialType.Other, "基本")]
@@ -163,6 +171,10 @@ namespace RENLATIA.SydeTro
         /// 柱帽
         /// </summary>
         [RegAttibute(true, "柱帽")]
-        ColumnCap=160
+        ColumnCap=160,
+        /// <summary>
+        /// 钢筋
+        /// </summary>
+        Rebar=170
     }
 }

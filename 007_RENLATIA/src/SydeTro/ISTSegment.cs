@@ -24,6 +24,10 @@ namespace RENLATIA.SydeTro
         /// </summary>
         double Angle { get; }
         /// <summary>
+        /// 构件段的配筋输入
+        /// </summary>
+        RENLATIA.SydeTro.Rebar.BaseInput RebarInput { get; }
+        /// <summary>
         /// 该构件段所属构件
         /// </summary>
         STComponent Owner { get; }

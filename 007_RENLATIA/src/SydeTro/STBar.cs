@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 
 namespace RENLATIA.SydeTro
 {
@@ -15,6 +16,33 @@ namespace RENLATIA.SydeTro
         public virtual bool IsEquals(object obj)
         {
             return ReferenceEquals(this, obj);
+        }
+
+        /// <summary>
+        /// The axis as a straight segment from its start to its end point.
+        /// </summary>
+        [XmlIgnore]
+        public STLineSegment ReferencedLine
+        {
+            get { return new STLineSegment(Longitudinal.Start, Longitudinal.End); }
+        }
+
+        /// <summary>
+        /// The axis the member is laid along; the same segment as ReferencedLine.
+        /// </summary>
+        [XmlIgnore]
+        public STLineSegment Centerline
+        {
+            get { return ReferencedLine; }
+        }
+
+        /// <summary>
+        /// Length of the axis.
+        /// </summary>
+        [XmlIgnore]
+        public double Length
+        {
+            get { return ReferencedLine.Length; }
         }
 
         /// <summary>Elevation of the bar's top at end p.</summary>

@@ -22,7 +22,7 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 梁的标高类别
         /// </summary>
-        public override Category Category => throw new ApplicationException();
+        public override Category Category => Category.Beam;
         /// <summary>
         /// 距离梁顶立杆距离
         /// </summary>
@@ -46,7 +46,7 @@ namespace RENLATIA.SydeTro
         /// 精确坐标点0
         /// </summary>
         [System.Xml.Serialization.XmlElement(ElementName = "CoordP0")]
-        public GePoint3d CoordinatePure0 { get => throw new ApplicationException(); set => throw new ApplicationException(); }
+        public GePoint3d CoordinatePure0 { get => _CoordinatePure0; set => _CoordinatePure0 = value; }
 
         /// <summary>
         /// Backing field for CoordinatePure1, the exact point of the second end. It is written to
@@ -57,7 +57,7 @@ namespace RENLATIA.SydeTro
         /// 精确坐标点1
         /// </summary>
         [System.Xml.Serialization.XmlElement(ElementName = "CoordP1")]
-        public GePoint3d CoordinatePure1 { get => throw new ApplicationException(); set => throw new ApplicationException(); }
+        public GePoint3d CoordinatePure1 { get => _CoordinatePure1; set => _CoordinatePure1 = value; }
         /// <summary>
         /// 根据OffsetZ的特殊性质(比较繁杂)
         /// 0:梁顶=    OffsetZ=0

@@ -27,7 +27,7 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 柱子标高类别
         /// </summary>
-        public override Category Category => throw new ApplicationException();
+        public override Category Category => Category.Column;
 
         /// <summary>
         /// 柱顶相对于所在层框架梁顶距离

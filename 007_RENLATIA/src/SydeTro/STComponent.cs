@@ -21,15 +21,15 @@ namespace RENLATIA.SydeTro
     [System.Xml.Serialization.XmlInclude(typeof(STWallComponent))]
     [System.Xml.Serialization.XmlInclude(typeof(STComponentOfConcreteBeam))]
     [System.Xml.Serialization.XmlInclude(typeof(STComponentOfConcreteColumn))]
-    public class STComponent : STObject
+    public class STComponent : STObject, IComponent
     {
         /// <summary>
         /// 构件号
         /// </summary>
         public int Number
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _number;
+            set => _number = value;
         }
         /// <summary>
         /// The six name segments are stored separately and shown through the Name0 to Name5
@@ -54,8 +54,8 @@ namespace RENLATIA.SydeTro
         /// </summary>
         public STType STType
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _type;
+            set => _type = value;
         }
 
         /// <summary>
@@ -89,54 +89,78 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 显示名称
         /// </summary>
-        public virtual string Name => throw new ApplicationException();
+        public virtual string Name => string.Concat(_name0, _name1, _name2, _name3, _name4, _name5);
         /// <summary>
         /// 构件名称段0
         /// </summary>
         public string Name0
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name0;
+            set
+            {
+                if (SetProperty(ref _name0, value))
+                    m_mthPropertyChanged(value);
+            }
         }
         /// <summary>
         /// 构件名称段1
         /// </summary>
         public string Name1
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name1;
+            set
+            {
+                if (SetProperty(ref _name1, value))
+                    m_mthPropertyChanged(value);
+            }
         }
         /// <summary>
         /// 构件名称段2
         /// </summary>
         public string Name2
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name2;
+            set
+            {
+                if (SetProperty(ref _name2, value))
+                    m_mthPropertyChanged(value);
+            }
         }
         /// <summary>
         /// 构件名称段3
         /// </summary>
         public string Name3
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name3;
+            set
+            {
+                if (SetProperty(ref _name3, value))
+                    m_mthPropertyChanged(value);
+            }
         }
         /// <summary>
         /// 构件名称段4
         /// </summary>
         public string Name4
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name4;
+            set
+            {
+                if (SetProperty(ref _name4, value))
+                    m_mthPropertyChanged(value);
+            }
         }
         /// <summary>
         /// 构件名称段5
         /// </summary>
         public string Name5
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _name5;
+            set
+            {
+                if (SetProperty(ref _name5, value))
+                    m_mthPropertyChanged(value);
+            }
         }
 
         /// <summary>
@@ -148,8 +172,8 @@ namespace RENLATIA.SydeTro
         /// </summary>
         public ControledObservableCollection<string> Children
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _children;
+            set => _children = value;
         }
         // 段集合
         /// <summary>
@@ -157,7 +181,7 @@ namespace RENLATIA.SydeTro
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
         [System.Xml.Serialization.SoapIgnore]
-        public ControledObservableCollection<STSegment> Segments => throw new ApplicationException();
+        public ControledObservableCollection<STSegment> Segments => _Segments ?? (_Segments = new ControledObservableCollection<STSegment>());
         /// <summary>
         /// 初始化构件中可用变化的数据
         /// </summary>
@@ -171,9 +195,17 @@ namespace RENLATIA.SydeTro
         /// Parameterless constructor, which XmlSerializer requires to create instances of this type
         /// and the included subclasses.
         /// </summary>
+        /// <summary>
+        /// 构件
+        /// </summary>
+        public override STType StType
+        {
+            get { return STType.Component; }
+        }
+
         public STComponent()
         {
-            throw new ApplicationException();
+            _children = new ControledObservableCollection<string>();
         }
 
         //是否更变过

@@ -34,6 +34,28 @@ namespace RENLATIA.SydeTro
 
 		#endregion
 
+		/// <summary>
+		/// The component the slab belongs to; null while the slab stands alone.
+		/// </summary>
+		[XmlIgnore]
+		public STComponent OwnerSystem
+		{
+			get { return Owner; }
+		}
+
+		/// <summary>
+		/// Rebuilds the outline from the curves of the edges at the current thickness.
+		/// </summary>
+		private void UpdatePolygon()
+		{
+			var curves = new List<LongBase>();
+			foreach (var edge in Edges)
+			{
+				curves.Add(edge.Curve);
+			}
+			SetPolygonByEdges(curves, H);
+		}
+
 		public bool IsHole
 		{
 			get { throw new ApplicationException(); }
@@ -49,7 +71,7 @@ namespace RENLATIA.SydeTro
 		/// </summary>
 		public bool IsRoomHole
 		{
-			get { throw new ApplicationException(); }
+			get { return _isRoomHole; }
 			// Without an owning system the flag is only stored. The outline is rebuilt only when
 			// the slab belongs to a system, so objects being loaded or built standalone skip the
 			// polygon update.
@@ -77,7 +99,7 @@ namespace RENLATIA.SydeTro
 
 		public override Category Category
 		{
-			get { throw new ApplicationException(); }
+			get { return Category.Floor; }
 		}
 
 		/// <summary>
@@ -87,7 +109,7 @@ namespace RENLATIA.SydeTro
 		[XmlIgnore]
 		public override STType STType
 		{
-			get { throw new ApplicationException(); }
+			get { return base.STType; }
 			set
 			{
 				// Assigning the current type is a no-op, so it never reaches the check below.
@@ -113,7 +135,7 @@ namespace RENLATIA.SydeTro
 		/// </summary>
 		public double H
 		{
-			get { throw new ApplicationException(); }
+			get { return _h; }
 			set
 			{
 				// The field is stored before the box is touched because the Z values below are
@@ -145,7 +167,7 @@ namespace RENLATIA.SydeTro
 		/// </summary>
 		public double OffsetZ
 		{
-			get { throw new ApplicationException(); }
+			get { return _OffsetZ; }
 			set
 			{
 				// Must be assigned before the box update, which reads OffsetZ back through the
@@ -170,8 +192,8 @@ namespace RENLATIA.SydeTro
 
 		public ControledObservableCollection<STFloorEdge> Edges
 		{
-			get { throw new ApplicationException(); }
-			set { throw new ApplicationException(); }
+			get { return _edges; }
+			set { _edges = value; }
 		}
 
 		/// <summary>
@@ -212,7 +234,7 @@ namespace RENLATIA.SydeTro
 
 		public STFloor()
 		{
-			throw new ApplicationException();
+			_edges = new ControledObservableCollection<STFloorEdge>();
 		}
 
 		#endregion
@@ -515,27 +537,27 @@ namespace RENLATIA.SydeTro
 
 			public string ID
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _uid; }
+				set { _uid = value; }
 			}
 
 			public LongBase Curve
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _along; }
+				set { _along = value; }
 			}
 
 			[XmlIgnore]
 			public STFloor Owner
 			{
-				get { throw new ApplicationException(); }
-				internal set { throw new ApplicationException(); }
+				get { return _Owner; }
+				internal set { _Owner = value; }
 			}
 
 			public ControledObservableCollection<STFloorEdgeUnit> Units
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _units; }
+				set { _units = value; }
 			}
 
 			#endregion
@@ -549,12 +571,13 @@ namespace RENLATIA.SydeTro
 
 			public STFloorEdge()
 			{
-				throw new ApplicationException();
+				_units = new ControledObservableCollection<STFloorEdgeUnit>();
 			}
 
 			public STFloorEdge(LongBase curve)
 			{
-				throw new ApplicationException();
+				_units = new ControledObservableCollection<STFloorEdgeUnit>();
+				_along = curve;
 			}
 
 
@@ -628,8 +651,8 @@ namespace RENLATIA.SydeTro
 
 			public string ID
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _uid; }
+				set { _uid = value; }
 			}
 
 			/// <summary>
@@ -639,26 +662,26 @@ namespace RENLATIA.SydeTro
 			[XmlAttribute("RTop")]
 			public double RebarTop
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _rebarTop; }
+				set { _rebarTop = value; }
 			}
 
 			public string LinkedModelId
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _linkedModelID; }
+				set { _linkedModelID = value; }
 			}
 
 			public string LinkedFloorId
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _linkedFloorID; }
+				set { _linkedFloorID = value; }
 			}
 
 			public string LinkedEdgeUnitId
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _linkedUnitID; }
+				set { _linkedUnitID = value; }
 			}
 
 			/// <summary>
@@ -670,13 +693,13 @@ namespace RENLATIA.SydeTro
 			[XmlIgnore]
 			public STFloorEdge Owner
 			{
-				get { throw new ApplicationException(); }
-				internal set { throw new ApplicationException(); }
+				get { return _Owner; }
+				internal set { _Owner = value; }
 			}
 
 			public STFloor OwnerFloor
 			{
-				get { throw new ApplicationException(); }
+				get { return _Owner == null ? null : _Owner.Owner; }
 			}
 
 			/// <summary>
@@ -687,8 +710,8 @@ namespace RENLATIA.SydeTro
 			[SoapIgnore]
 			public STModelObject LinkedModel
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _LinkedModel; }
+				set { _LinkedModel = value; }
 			}
 
 			#region LinkedEdgeUnit
@@ -701,8 +724,8 @@ namespace RENLATIA.SydeTro
 			[SoapIgnore]
 			public STFloorEdgeUnit LinkedEdgeUnit
 			{
-				get { throw new ApplicationException(); }
-				set { throw new ApplicationException(); }
+				get { return _LinkedEdgeUnit; }
+				set { _LinkedEdgeUnit = value; }
 			}
 
 
@@ -719,7 +742,6 @@ namespace RENLATIA.SydeTro
 
 			public STFloorEdgeUnit()
 			{
-				throw new ApplicationException();
 			}
 
 			#endregion

@@ -31,7 +31,7 @@ namespace RENLATIA.SydeTro
 
 		public override Category Category
 		{
-			get { throw new ApplicationException(); }
+			get { return Category.Grid; }
 		}
 
 		/// <summary>
@@ -39,7 +39,7 @@ namespace RENLATIA.SydeTro
 		/// </summary>
 		public STGridHeadLocation HeadLocation
 		{
-			get { throw new ApplicationException(); }
+			get { return _location; }
 			// The setter stores the value with no validation or notification.
 			set { _location = value; }
 		}

@@ -113,6 +113,33 @@ namespace RENLATIA.SydeTro
             }
         }
 
+        /// <summary>
+        /// The first object of the owning document that matches; null when the group belongs to
+        /// no document.
+        /// </summary>
+        protected STObject GetSTObject(Func<STObject, bool> match)
+        {
+            var doc = Document;
+            if (doc == null)
+                return null;
+            foreach (var obj in doc.ModelObjects)
+                if (match(obj))
+                    return obj;
+            foreach (var obj in doc.Components)
+                if (match(obj))
+                    return obj;
+            foreach (var obj in doc.Groups)
+                if (match(obj))
+                    return obj;
+            foreach (var obj in doc.Storeys)
+                if (match(obj))
+                    return obj;
+            foreach (var obj in doc.Levels)
+                if (match(obj))
+                    return obj;
+            return null;
+        }
+
         protected virtual bool onItemAdding(IList<STObject> collection, STObject obj, int index)
         {
             return true;

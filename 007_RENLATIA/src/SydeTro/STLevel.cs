@@ -30,14 +30,14 @@ namespace RENLATIA.SydeTro
 
     public STLevel()
     {
-      this.UUID = Guid.NewGuid().ToString();
+      this.UniqueId = Guid.NewGuid().ToString();
     }
     public STLevel(string name, double elevation)
     {
       this.Name = name;
       this.Elevation = elevation;
 
-      this.UUID = Guid.NewGuid().ToString();
+      this.UniqueId = Guid.NewGuid().ToString();
     }
 
     [XmlIgnore]
@@ -45,7 +45,7 @@ namespace RENLATIA.SydeTro
 
     /// <summary>
     /// MemberwiseClone is shallow but every field is a string or value type, so the clone shares no
-    /// mutable state; the UUID is copied too, so the clone keeps the same identity.
+    /// mutable state; the UniqueId is copied too, so the clone keeps the same identity.
     /// </summary>
     public override object Clone()
     {

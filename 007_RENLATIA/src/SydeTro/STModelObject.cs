@@ -56,8 +56,17 @@ namespace RENLATIA.SydeTro
   [XmlInclude(typeof(RENLATIA.SydeTro.Base.STCap))]
   [XmlInclude(typeof(RENLATIA.SydeTro.Base.STFoundationColumn))]
   [XmlInclude(typeof(RENLATIA.SydeTro.Base.STFoundationSPline))]
-  public abstract class STModelObject : STObject
+  public abstract class STModelObject : STObject, IModel
   {
+    /// <summary>
+    /// 加入文档的模型集合并绑定到该文档
+    /// </summary>
+    public void SetOwner(IDocument doc)
+    {
+      doc.ModelObjects.Add(this);
+      ((IElement)this).OnDeserialized(doc);
+    }
+
     /// <summary>
     /// 是同一个点吗
     /// </summary>
@@ -69,6 +78,11 @@ namespace RENLATIA.SydeTro
     private int _LayerIndex = 0;
 
     private string _Name = "";
+
+    /// <summary>
+    /// 空纵线：没有纵轴线的构件使用
+    /// </summary>
+    protected static readonly LongNull NullLongitudinal = LongNull.Instance;
 
     /// <summary>
     /// 纵线编号
@@ -226,7 +240,7 @@ namespace RENLATIA.SydeTro
       bool syncArg1 = base.OnSynchronizing(obj, mode);
       // The cast assumes obj is an STModelObject; any other type throws NullReferenceException
       // here.
-      bool syncArg2 = SyncResult(Synchronize.SetValue(this, nameof(Name), (obj as STModelObject).Name, mode), syncArg1);
+      bool syncArg2 = SyncResult(Framework.Synchronize.SetValue(this, nameof(Name), (obj as STModelObject).Name, mode), syncArg1);
 
       return syncArg2;
     }

@@ -66,6 +66,12 @@ namespace RENLATIA.SydeTro
         /// </summary>
         [NonSerialized]
         object _Tag;
+        /// <summary>
+        /// 钢筋计算结果(裂缝、挠度)；钢筋改变后置空，待重新计算
+        /// </summary>
+        [XmlIgnore]
+        public object RebarResult { get; set; }
+
         [XmlIgnore]
         [SoapIgnore]
         /// <summary>
@@ -123,6 +129,37 @@ namespace RENLATIA.SydeTro
                     lstGroup = new List<STGroup>();
                 return lstGroup;
             }
+        }
+
+        /// <summary>
+        /// Prepares a child added under this object: a child without SID gets a new unique one,
+        /// and created tells whether it did.
+        /// </summary>
+        protected void Initialize(STObject child, NodeIDEnum kind, bool notify, out bool created)
+        {
+            created = false;
+            if (child == null || !string.IsNullOrEmpty(child.SID))
+                return;
+            child.SID = Guid.NewGuid().ToString("N");
+            created = true;
+        }
+
+        /// <summary>
+        /// Takes the values of another object of the same kind; true when something changed. The
+        /// base object keeps its identity, so it takes nothing.
+        /// </summary>
+        public virtual bool Update(STObject obj)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// 对象种类: the kind of object in its document; Others unless a subclass says more.
+        /// </summary>
+        [XmlIgnore]
+        public virtual STType StType
+        {
+            get { return STType.Others; }
         }
 
         #region IElement

@@ -119,13 +119,9 @@ namespace RENLATIA.SydeTro
         public string Name
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _name; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _name = value; }
         }
 
         /// <summary>
@@ -134,13 +130,9 @@ namespace RENLATIA.SydeTro
         public string Config
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _config; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _config = value; }
         }
 
         /// <summary>
@@ -149,13 +141,9 @@ namespace RENLATIA.SydeTro
         public string ViewID
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _viewId; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _viewId = value; }
         }
 
         /// <summary>
@@ -164,13 +152,9 @@ namespace RENLATIA.SydeTro
         public PlotType Type
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _type; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _type = value; }
         }
 
         /// <summary>
@@ -179,13 +163,9 @@ namespace RENLATIA.SydeTro
         public bool IsLocked
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _isLocked; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _isLocked = value; }
         }
 
         /// <summary>
@@ -194,13 +174,9 @@ namespace RENLATIA.SydeTro
         public ControledObservableCollection<STTag> Tags
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _tags; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _tags = value; }
         }
 
         /// <summary>
@@ -209,9 +185,7 @@ namespace RENLATIA.SydeTro
         public List<int> HideElements
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _hideElements ?? (_hideElements = new List<int>()); }
         }
 
         /// <summary>
@@ -220,13 +194,9 @@ namespace RENLATIA.SydeTro
         public STViewRange ViewRange
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _viewRange; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _viewRange = value; }
         }
 
         /// <summary>
@@ -235,13 +205,9 @@ namespace RENLATIA.SydeTro
         public int NumberStart
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _numberStart; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _numberStart = value; }
         }
 
         /// <summary>
@@ -250,13 +216,9 @@ namespace RENLATIA.SydeTro
         public string Prex
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _prex; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _prex = value; }
         }
 
         /// <summary>
@@ -267,13 +229,9 @@ namespace RENLATIA.SydeTro
         public bool IsNew
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _isNew; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _isNew = value; }
         }
 
         /// <summary>
@@ -284,13 +242,9 @@ namespace RENLATIA.SydeTro
         public object Tag
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _tag; }
             set
-            {
-                throw new ApplicationException();
-            }
+            { _tag = value; }
         }
 
         /// <summary>
@@ -305,14 +259,24 @@ namespace RENLATIA.SydeTro
         }
 
         /// <summary>
+        /// A plot is known by its name, and by the view it is drawn on.
+        /// </summary>
+        string IElement.SID => _name;
+
+        string IElement.UniqueId => _viewId;
+
+        /// <summary>
+        /// 图纸所属模型的 UniqueId
+        /// </summary>
+        public string ParentUnqiueID { get; set; }
+
+        /// <summary>
         /// 获取当前图纸所属的文档
         /// </summary>
         public IDocument Document
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _document; }
         }
 
         /// <summary>
@@ -328,12 +292,12 @@ namespace RENLATIA.SydeTro
 
         void IElement.OnDeserialized(IDocument doc)
         {
-            throw new ApplicationException();
+            _document = doc;
         }
 
         void IElement.OnRemoving()
         {
-            throw new ApplicationException();
+            _document = null;
         }
 
         protected override bool OnSynchronizing(SynchronizeObject obj, SynchronizeObject.SyncMode mode)
@@ -360,12 +324,11 @@ namespace RENLATIA.SydeTro
 
         public STPlot()
         {
-            throw new ApplicationException();
+            _tags = new ControledObservableCollection<STTag>();
         }
 
         static STPlot()
         {
-            throw new ApplicationException();
         }
     }
 

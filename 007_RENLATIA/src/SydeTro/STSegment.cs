@@ -388,7 +388,7 @@ namespace RENLATIA.SydeTro
         /// </summary>
         protected STSegment()
         {
-            throw new ApplicationException();
+            _Parts = new ControledObservableCollection<STSegment>();
         }
 
         #endregion
@@ -490,7 +490,25 @@ namespace RENLATIA.SydeTro
         /// <param name="doc"></param>
         protected override void OnDeserialize(IDocument doc)
         {
-            throw new ApplicationException();
+            // The section is found again by the key kept in SectionName, and the parts are bound
+            // to the same document.
+            base.OnDeserialize(doc);
+            if (doc != null && doc.Sections != null && _section == null)
+            {
+                foreach (var section in doc.Sections)
+                {
+                    if (CheckSectName(section))
+                    {
+                        _section = section;
+                        break;
+                    }
+                }
+            }
+            if (_Parts != null)
+            {
+                foreach (IElement part in _Parts)
+                    part.OnDeserialized(doc);
+            }
         }
 
         /// <summary>
@@ -515,9 +533,74 @@ namespace RENLATIA.SydeTro
             throw new ApplicationException();
         }
 
+        /// <summary>
+        ///     对象种类: the member kind its category gives; Others for any other category.
+        /// </summary>
+        public override STType StType
+        {
+            get
+            {
+                switch (Category)
+                {
+                    case Category.Beam: return STType.Beam;
+                    case Category.Column: return STType.Column;
+                    case Category.Floor: return STType.Plate;
+                    case Category.Brace: return STType.Brace;
+                    case Category.Wall:
+                    case Category.IWall:
+                    case Category.WallBody: return STType.Wall;
+                    default: return STType.Others;
+                }
+            }
+        }
+
+        /// <summary>
+        ///     配筋输入: the segment's current rebar input; null when it carries no rebar.
+        /// </summary>
+        RENLATIA.SydeTro.Rebar.BaseInput ISTSegment.RebarInput
+        {
+            get { return (this as RENLATIA.SydeTro.Rebar.INeedRebar)?.RInput; }
+        }
+
+        /// <summary>
+        ///     派发约束或同步相关的改变通知。
+        /// </summary>
+        public void InvokePropertyChanged(PropertyNotification notification)
+        {
+            InvokePropertyChanged(notification.ToString());
+        }
+
+        /// <summary>
+        ///     为本段新建指定类型的配筋上下文。
+        /// </summary>
+        /// <typeparam name="T"> 上下文类型, made from the segment it works on </typeparam>
+        protected T CreateRebarContext<T>() where T : RENLATIA.SydeTro.Rebar.BaseContext
+        {
+            return (T)Activator.CreateInstance(typeof(T), this);
+        }
+
+        /// <summary>
+        ///     本段的配筋上下文。
+        /// </summary>
+        /// <typeparam name="T"> 上下文类型 </typeparam>
+        /// <returns> A new context of that kind made by the segment; null when it makes none. </returns>
+        public T GetContext<T>() where T : RENLATIA.SydeTro.Rebar.BaseContext
+        {
+            return (this as RENLATIA.SydeTro.Rebar.INeedRebar)?.CreateRebarContext() as T;
+        }
+
+        /// <summary>
+        ///     为一组钢筋数据派发改变通知。
+        /// </summary>
+        /// <param name="property"> 改变的钢筋数据 </param>
+        public void InvokePropertyChanged(RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty property)
+        {
+            InvokePropertyChanged(property.ToString());
+        }
+
         void ISectionElement.UpdateSectionName()
         {
-            throw new ApplicationException();
+            _SectionName = _section == null ? null : _section.HashKey;
         }
 
         /// <summary>
@@ -585,14 +668,10 @@ namespace RENLATIA.SydeTro
         public AlignHorizontal AlignHorizontal
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _AlignHorizontal; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _AlignHorizontal = value; }
         }
 
         /// <summary>
@@ -601,14 +680,10 @@ namespace RENLATIA.SydeTro
         public AlignVertical AlignVertical
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _AlignVertical; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _AlignVertical = value; }
         }
 
         /// <summary>
@@ -617,14 +692,10 @@ namespace RENLATIA.SydeTro
         public double Angle
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _Angle; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _Angle = value; }
         }
 
         /// <summary>
@@ -633,14 +704,10 @@ namespace RENLATIA.SydeTro
         public int Index
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _Index; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _Index = value; }
         }
 
         /// <summary>
@@ -660,14 +727,10 @@ namespace RENLATIA.SydeTro
         public MaterialBase Material
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _Material; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _Material = value; }
         }
 
         /// <summary>
@@ -677,21 +740,17 @@ namespace RENLATIA.SydeTro
         public ControledObservableCollection<STSegment> Parts
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _Parts; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _Parts = value; }
         }
 
         IEnumerable<IElement> IElementContainer.SubElements
         {
             get
             {
-                throw new ApplicationException();
+                return _Parts ?? (IEnumerable<IElement>)new IElement[0];
             }
         }
 
@@ -703,14 +762,10 @@ namespace RENLATIA.SydeTro
         public virtual SectionBase Section
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _section; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _section = value; }
         }
 
         /// <summary>
@@ -730,14 +785,10 @@ namespace RENLATIA.SydeTro
         public string SectionName
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _SectionName; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _SectionName = value; }
         }
 
         /// <summary>
@@ -746,14 +797,10 @@ namespace RENLATIA.SydeTro
         public virtual STType STType
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _STType; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _STType = value; }
         }
 
         /// <summary>
@@ -784,14 +831,10 @@ namespace RENLATIA.SydeTro
         public STComponent Owner
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _Owner; }
 
             internal set
-            {
-                throw new ApplicationException();
-            }
+            { _Owner = value; }
         }
 
         /// <summary>
@@ -802,14 +845,10 @@ namespace RENLATIA.SydeTro
         public bool VMExplanded
         {
             get
-            {
-                throw new ApplicationException();
-            }
+            { return _VMExplandedj; }
 
             set
-            {
-                throw new ApplicationException();
-            }
+            { _VMExplandedj = value; }
         }
 
         public string VMName

@@ -57,5 +57,23 @@ namespace RENLATIA.SydeTro
         /// </summary>
         Z_ZZ=500,
         Grid = 1000,
+        /// <summary>
+        /// The kinds of object a document holds, as STObject.StType gives them: members (Beam,
+        /// Column, Plate, Brace, Wall), components and their fittings, and other models.
+        /// </summary>
+        Beam = 2000,
+        Column = 2001,
+        Plate = 2002,
+        Brace = 2003,
+        Wall = 2004,
+        Component = 2005,
+        Anchor = 2006,
+        Connector = 2007,
+        Hole = 2008,
+        StairBoard = 2009,
+        Template = 2010,
+        Stair = 2011,
+        Slab = 2012,
+        Others = 2013,
     }
 }

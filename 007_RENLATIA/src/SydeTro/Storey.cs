@@ -21,6 +21,15 @@ namespace RENLATIA.SydeTro
   [Serializable]
   public sealed class Storey : STObject
   {
+    /// <summary>
+    /// 加入文档的楼层集合并绑定到该文档
+    /// </summary>
+    public void SetOwner(IDocument doc)
+    {
+      doc.Storeys.Add(this);
+      ((IElement)this).OnDeserialized(doc);
+    }
+
     private int _index = 0;
     private string _name = "";
     /// <summary>
@@ -315,19 +324,19 @@ namespace RENLATIA.SydeTro
       {
         // LastOne is set before Config is synchronised, so the sync strategy can see which storey
         // is being updated.
-        Synchronize.LastOne = this;
+        Framework.Synchronize.LastOne = this;
         // Config is synchronised before the scalar values, and its result is ORed in so that a
         // change there alone still makes the method return true.
-        bRet = Synchronize.SyncStrategy(it.Config, Config, mode).Or(bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(Name), it.Name, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(Index), it.Index, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(Elevation), it.Elevation, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(Height), it.Height, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(SkinThikness), it.SkinThikness, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(StdNumber), it.StdNumber, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(StdRebarNumber), it.StdRebarNumber, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(StdRebarNumberForBeam), it.StdRebarNumberForBeam, mode), bRet);
-        bRet = SyncResult(Synchronize.SetValue(this, nameof(StdRebarNumberForFloor), it.StdRebarNumberForFloor, mode), bRet);
+        bRet = Framework.Synchronize.SyncStrategy(it.Config, Config, mode).Or(bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(Name), it.Name, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(Index), it.Index, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(Elevation), it.Elevation, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(Height), it.Height, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(SkinThikness), it.SkinThikness, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(StdNumber), it.StdNumber, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(StdRebarNumber), it.StdRebarNumber, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(StdRebarNumberForBeam), it.StdRebarNumberForBeam, mode), bRet);
+        bRet = SyncResult(Framework.Synchronize.SetValue(this, nameof(StdRebarNumberForFloor), it.StdRebarNumberForFloor, mode), bRet);
       }
       return bRet;
     }

@@ -88,67 +88,67 @@ namespace RENLATIA.SydeTro
 
         #region =====<成员变量 - 模型参数 - 钢筋参数>======================================================================================================
 
-        private Level _rLevelMainBeam;
-        private Level _rLevelHoopBeam;
-        private Level _rLevelHoopColumn;
-        private Level _rLevelMainColumn;
-        private Level _rLevelMainFloor;
-        private Level _rLevelMainWallColumn;
-        private Level _rLevelHoopWallColumn;
-        private Level _rLevelWallV;
-        private Level _rLevelWallH;
+        private Rebar.Level _rLevelMainBeam;
+        private Rebar.Level _rLevelHoopBeam;
+        private Rebar.Level _rLevelHoopColumn;
+        private Rebar.Level _rLevelMainColumn;
+        private Rebar.Level _rLevelMainFloor;
+        private Rebar.Level _rLevelMainWallColumn;
+        private Rebar.Level _rLevelHoopWallColumn;
+        private Rebar.Level _rLevelWallV;
+        private Rebar.Level _rLevelWallH;
         private int _JLQColumnType;
 
         /// <summary>梁 - 抗震等级</summary>
-        public Level RLevelMainBeam
+        public Rebar.Level RLevelMainBeam
         {
             get { return _rLevelMainBeam; }
             set { _rLevelMainBeam = value; }
         }
         /// <summary>梁 - 箍筋抗震等级</summary>
-        public Level RLevelHoopBeam
+        public Rebar.Level RLevelHoopBeam
         {
             get { return _rLevelHoopBeam; }
             set { _rLevelHoopBeam = value; }
         }
         /// <summary>柱 - 箍筋抗震等级 </summary>
-        public Level RLevelHoopColumn
+        public Rebar.Level RLevelHoopColumn
         {
             get { return _rLevelHoopColumn; }
             set { _rLevelHoopColumn = value; }
         }
         /// <summary>柱 - 抗震等级</summary>
-        public Level RLevelMainColumn
+        public Rebar.Level RLevelMainColumn
         {
             get { return _rLevelMainColumn; }
             set { _rLevelMainColumn = value; }
         }
         /// <summary>板 - 抗震等级</summary>
-        public Level RLevelMainFloor
+        public Rebar.Level RLevelMainFloor
         {
             get { return _rLevelMainFloor; }
             set { _rLevelMainFloor = value; }
         }
         /// <summary>构造柱 - 主筋抗震等级</summary>
-        public Level RLevelMainWallColumn
+        public Rebar.Level RLevelMainWallColumn
         {
             get { return _rLevelMainWallColumn; }
             set { _rLevelMainWallColumn = value; }
         }
         /// <summary>构造柱 - 箍筋抗震等级</summary>
-        public Level RLevelHoopWallColumn
+        public Rebar.Level RLevelHoopWallColumn
         {
             get { return _rLevelHoopWallColumn; }
             set { _rLevelHoopWallColumn = value; }
         }
         /// <summary>墙身 - 竖筋强度等级</summary>
-        public Level RLevelWallV
+        public Rebar.Level RLevelWallV
         {
             get { return _rLevelWallV; }
             set { _rLevelWallV = value; }
         }
         /// <summary>墙身 - 横筋强度等级</summary>
-        public Level RLevelWallH
+        public Rebar.Level RLevelWallH
         {
             get { return _rLevelWallH; }
             set { _rLevelWallH = value; }
@@ -166,13 +166,13 @@ namespace RENLATIA.SydeTro
         private double _loadLive;
         private int _floorThickess;
         private bool _floorDoubleWay;
-        private Level _floorDWBotLevel;
-        private Level _floorDWTopLevel;
+        private Rebar.Level _floorDWBotLevel;
+        private Rebar.Level _floorDWTopLevel;
         private double _floorDWBotDiameter;
         private double _floorDWBotSpace;
         private double _floorDWTopDiameter;
         private double _floorDWTopSpace;
-        private Level _floorTopCommonLevel;
+        private Rebar.Level _floorTopCommonLevel;
         private double _floorTopCommonDiameter;
         private double _floorTopCommonSpace;
         
@@ -193,7 +193,7 @@ namespace RENLATIA.SydeTro
         public bool FloorDoubleWay { get { return _floorDoubleWay; } set { _floorDoubleWay = value; } }
 
         /// <summary>板底筋强度等级</summary>
-        public Level FloorDWBotLevel
+        public Rebar.Level FloorDWBotLevel
         {
             get { return _floorDWBotLevel; }
             set { _floorDWBotLevel = value; }
@@ -205,7 +205,7 @@ namespace RENLATIA.SydeTro
 
 
         /// <summary>板顶部筋强度等级</summary>
-        public Level FloorDWTopLevel
+        public Rebar.Level FloorDWTopLevel
         {
             get { return _floorDWTopLevel; }
             set { _floorDWTopLevel = value; }
@@ -221,7 +221,7 @@ namespace RENLATIA.SydeTro
         /// <summary>板顶部通长筋间距</summary>
         public double FloorTopCommonSpace { get { return _floorTopCommonSpace; } set { _floorTopCommonSpace = value; } }
         /// <summary>板顶部通长筋强度等级</summary>
-        public Level FloorTopCommonLevel
+        public Rebar.Level FloorTopCommonLevel
         {
             get { return _floorTopCommonLevel; }
             set { _floorTopCommonLevel = value; }
@@ -294,6 +294,39 @@ namespace RENLATIA.SydeTro
         private FpyAp _fpyAp;
         /// <summary>节点参数</summary>
         public FpyAp FpyAp { get { return _fpyAp; } set { _fpyAp = value; } }
+        #endregion
+
+        #region =====<标准层>===============================================================================================
+
+        private Level _meta;
+        private Level _beam;
+        private Level _floor;
+        private Level _wall;
+        /// <summary>构造标准层</summary>
+        public Level Meta { get { return _meta; } set { _meta = value; } }
+        /// <summary>梁配筋标准层</summary>
+        public Level Beam { get { return _beam; } set { _beam = value; } }
+        /// <summary>楼板配筋标准层</summary>
+        public Level Floor { get { return _floor; } set { _floor = value; } }
+        /// <summary>墙配筋标准层</summary>
+        public Level Wall { get { return _wall; } set { _wall = value; } }
+
+        /// <summary>
+        /// 标准层:序号、名称、底标高与层高. Written as "StoreyLevel", since the rebar grade
+        /// Rebar.Level already takes the XML name "Level".
+        /// </summary>
+        [Serializable]
+        [TypeConverter(typeof(ExpandableObjectConverter))]
+        [System.Xml.Serialization.XmlType("StoreyLevel")]
+        public sealed class Level
+        {
+            public int Index { get; set; }
+            public string Name { get; set; }
+            public double Elevation { get; set; }
+            public double Height { get; set; }
+            /// <summary>顶标高</summary>
+            public double ElevationTop { get { return Elevation + Height; } }
+        }
         #endregion
     }
 }

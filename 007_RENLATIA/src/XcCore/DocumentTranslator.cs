@@ -226,8 +226,8 @@ IgnoreMembers: {string.Join("\r\n", result.IgnoredMembers)}");
         /// is then offered to every group, and AddAnyway is relied on to skip the entries that do
         /// not belong.
         /// </summary>
-        static void OnDocumentLoaded(IDocument doc) {
-            doc.Status = DocumentStatus.StatusOfEditting;
+        static void OnDocumentLoaded(Document doc) {
+            doc.Status = DocumentStatus.Common;
             //读取后重新关联
             if (doc.Components == null || doc.Components.Count == 0) {
                 return;

@@ -79,7 +79,16 @@ namespace RENLATIA.YJK
         /// Implementations receive the raw start position and must work out where the record ends
         /// themselves.
         /// </summary>
-        protected abstract ElementWrapper CreateBaseElement(int nPos, YJKBaseVersion version);
-        protected abstract void AddToDocument(YJKDocBase doc, ElementWrapper ele);
+        protected virtual ElementWrapper CreateBaseElement(int nPos, YJKBaseVersion version)
+        {
+            // A factory that reads no record of its own recognises nothing.
+            return null;
+        }
+        /// <summary>
+        /// A factory whose records the document does not keep adds nothing.
+        /// </summary>
+        protected virtual void AddToDocument(YJKDocBase doc, ElementWrapper ele)
+        {
+        }
     }
 }

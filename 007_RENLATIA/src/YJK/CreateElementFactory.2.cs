@@ -81,6 +81,11 @@ namespace RENLATIA.YJK
             return bResult;
         }
         protected abstract ElementWrapper CreateElement(int nPos, YJKVersion version);
-        protected abstract void AddToDocument(YJKDoc doc, ElementWrapper ele);
+        /// <summary>
+        /// A factory whose records the document does not keep adds nothing.
+        /// </summary>
+        protected virtual void AddToDocument(YJKDoc doc, ElementWrapper ele)
+        {
+        }
     }
 }

@@ -47,6 +47,7 @@ namespace RENLATIA.YJK
         /// Offset of the record's first byte in the data.
         /// </summary>
         public int DataPos => m_nStartPos;
+        public int _StartPos => m_nStartPos;
         protected int _Start
         {
             get { return m_nStartPos; }
@@ -60,11 +61,34 @@ namespace RENLATIA.YJK
         public int End => m_nStartPos + Size;
 
         /// <summary>
+        /// The data the record is read from, and the offset where the next record starts.
+        /// </summary>
+        public byte[] GetBuffer()
+        {
+            return m_data;
+        }
+
+        public int GetCurPos()
+        {
+            return End;
+        }
+
+        /// <summary>
         /// The record or layer this record was read as a part of.
         /// </summary>
         public object Parent { get; set; }
 
         public YJKVersion Version { get; set; }
+
+        /// <summary>
+        /// Reads and writes of the data's fields at absolute offsets.
+        /// </summary>
+        public BinarySerializer Serializer => new BinarySerializer(m_data);
+
+        /// <summary>
+        /// Offset of the record in the data, which the Serializer's offsets count from.
+        /// </summary>
+        protected int _Offset => m_nStartPos;
 
         public ElementWrapper()
         {
@@ -99,11 +123,6 @@ namespace RENLATIA.YJK
         /// </summary>
         public ElementWrapper(StartPosWrapper start, YJKVersion version) : this(start._DataList, start._StartPos, version)
         {
-        }
-
-        public ElementWrapper(YJKVersion version)
-        {
-            Version = version;
         }
 
         /// <summary>
@@ -197,29 +216,19 @@ namespace RENLATIA.YJK
         }
 
         /// <summary>
-        /// Copies nLength bytes of the data from nPos on.
-        /// </summary>
-        protected byte[] ReadValue(int nPos, int nLength)
-        {
-            return m_data.Slice(nPos, nLength);
-        }
-
-        protected static int ToInt32(byte[] value)
-        {
-            return BitConverter.ToInt32(value, 0);
-        }
-
-        protected static double ToDouble(byte[] value)
-        {
-            return BitConverter.ToDouble(value, 0);
-        }
-
-        /// <summary>
         /// The bytes as hex pairs, the form in which the result records are written out.
         /// </summary>
         protected string ToString(byte[] bytes)
         {
             return BitConverter.ToString(bytes);
+        }
+
+        /// <summary>
+        /// The values, blank separated.
+        /// </summary>
+        protected string ToString(params object[] values)
+        {
+            return string.Join(" ", values);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Text;
-using RENLATIA.PM.Rich;
 
 namespace RENLATIA.YJK
 {

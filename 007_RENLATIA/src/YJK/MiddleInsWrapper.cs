@@ -1,4 +1,3 @@
-using RENLATIA.PM.Rich;
 using System.Linq;
 
 namespace RENLATIA.YJK
@@ -13,13 +12,13 @@ namespace RENLATIA.YJK
         {
             get
             {
-                return this.Middles.Select(fe => fe.Size).Sum();
+                return this.m_Elements.Select(fe => fe.Size).Sum();
             }
         }
 
         public override int Count
         {
-            get { return this.Middles.Count; }
+            get { return this.m_Elements.Count; }
         }
         protected override void CreateElements(int nPos, int nCount)
         {

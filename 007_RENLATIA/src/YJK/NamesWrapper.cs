@@ -1,4 +1,3 @@
-using RENLATIA.PM.Rich;
 using System.Linq;
 using System.Text;
 
@@ -12,13 +11,13 @@ namespace RENLATIA.YJK
             {
                 // The 4-byte count that CreateElements skips is not included here, so callers must
                 // add it themselves.
-                return this.Names.Select(fe => fe.Size).Sum();
+                return this.m_Elements.Select(fe => fe.Size).Sum();
             }
         }
 
         public override int Count
         {
-            get { return this.Names.Count; }
+            get { return this.m_Elements.Count; }
         }
 
         protected override void CreateElements(int nPos, int nCount)

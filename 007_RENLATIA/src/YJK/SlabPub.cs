@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.Floor;
 
 namespace RENLATIA.YJK
 {

@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         public int LayerCount => _Start.Integer3;
         public int Id => _Start.Integer4;
         public int StdLayerNum => _Start.Integer5;
-        public int 参数 => _Parameter.Integer6;
+        public int 参数 => _Start.Integer6;
         /// <summary>
         /// Coordinates are doubles at byte offsets 28 and 36, so they overlap the slots Integer8 to
         /// Integer11 of the start block.

@@ -1,14 +1,9 @@
-using System;
-using System.Collections.Generic;
-using RENLATIA.XcGeometry;
-
 namespace RENLATIA.YJK
 {
     /// <summary>
     /// The start block of a record: the int32 slots from the record's first byte on. Integer1 is
-    /// the slot at offset 0 (the record number), Index0 the same slot counted from 0, and Float1
-    /// the float32 in the slot after Integer1. The block itself is the record number, 4 bytes;
-    /// the wrappers read what follows at their own offsets.
+    /// the slot at offset 0 (the record number), Index0 the same slot counted from 0. The block
+    /// itself is the record number, 4 bytes; the wrappers read what follows at their own offsets.
     /// </summary>
     class StartPosWrapper : ElementWrapper
     {
@@ -20,7 +15,6 @@ namespace RENLATIA.YJK
         public int Count { get; set; }
 
         public byte[] _DataList => m_data;
-        public int _StartPos => m_nStartPos;
         public int Postion => m_nStartPos;
 
         /// <summary>
@@ -38,24 +32,10 @@ namespace RENLATIA.YJK
         }
 
         /// <summary>
-        /// Values of a record built from its parts rather than read.
-        /// </summary>
-        public int Id { get; set; }
-        public int StdLayerNum { get; set; }
-        public int SlabSectionNum { get; set; }
-
-        /// <summary>
         /// The texts of the block (names and kinds) as the wrappers set them.
         /// </summary>
         public string Item0 { get; set; }
-        public string Item1 { get; set; }
         public string Item2 { get; set; }
-
-        /// <summary>
-        /// Outline points and axes of the record, in metres.
-        /// </summary>
-        public List<GePoint3d> Position { get; set; }
-        public List<GeVector3d> Axes { get; set; }
 
         public int Integer1 => GetInt32(0);
         public int Integer2 => GetInt32(4);
@@ -171,14 +151,6 @@ namespace RENLATIA.YJK
             get { return GetInt32(40); }
             set { SetValue(m_data, m_nStartPos + 40, value); }
         }
-
-        public double Float1 => BitConverter.ToSingle(m_data, m_nStartPos + 4);
-        public double Float2 => BitConverter.ToSingle(m_data, m_nStartPos + 8);
-        public double Float3 => BitConverter.ToSingle(m_data, m_nStartPos + 12);
-        public double Float4 => BitConverter.ToSingle(m_data, m_nStartPos + 16);
-        public double Float5 => BitConverter.ToSingle(m_data, m_nStartPos + 20);
-        public double Float6 => BitConverter.ToSingle(m_data, m_nStartPos + 24);
-        public double Float7 => BitConverter.ToSingle(m_data, m_nStartPos + 28);
 
         public StartPosWrapper()
         {

@@ -43,6 +43,11 @@ namespace RENLATIA.SydeTro.Base
 			get { return this._PileList; }
 		}
 
+		/// <summary>
+		/// The model standing for the whole cap with its piles, when there is one.
+		/// </summary>
+		public STModelObject Family { get; set; }
+
 		public override Category Category { get; }
 
 		/// <summary>

@@ -18,6 +18,8 @@ namespace RENLATIA.SydeTro.Base
 
 		private bool _IsLocked;
 
+		RENLATIA.SydeTro.Rebar.BaseInput ISTSegment.RebarInput { get { return RebarInput; } }
+
 		STComponent ISTSegment.Owner { get; }
 
 		public ControledObservableCollection<STSegment> Parts { get; }

@@ -36,7 +36,7 @@ namespace RENLATIA.SydeTro.Base
 		/// <summary>
 		/// Getter-only with no initializer, so it keeps its default; OwnerSID is the settable link.
 		/// </summary>
-		public STModelObject Owner { get; }
+		public RENLATIA.SydeTro.Specialized.ISegmentNeedRebar Owner { get; }
 
 		public string SectionName
 		{

@@ -193,6 +193,8 @@ namespace RENLATIA.SydeTro.Base
             }
         }
 
+        RENLATIA.SydeTro.Rebar.BaseInput ISTSegment.RebarInput { get { return RebarInput; } }
+
         STComponent ISTSegment.Owner
         {
             [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -41,7 +41,7 @@ namespace RENLATIA.SydeTro.Base
                 _IsLocked = value;
             }
         }
-        STComponent ISTSegment.Owner { get { return this; } }
+        STComponent ISTSegment.Owner { get { return Owner; } }
 
         Utils.ControledObservableCollection<STSegment> ISTSegment.Parts { get { return Parts; } }
 

@@ -31,6 +31,20 @@ namespace RENLATIA.SydeTro.Brace
 			}
 		}
 
+		/// <summary>
+		/// 截面宽度、高度
+		/// </summary>
+		public double SectionB { get; set; }
+		public double SectionH { get; set; }
+
+		/// <summary>
+		/// Reports a change of the named input value.
+		/// </summary>
+		protected void InvokeValueChanged(string name, double value)
+		{
+			InvokePropertyChanged(name);
+		}
+
 		public Double AsvX
 		{
 			set=>_asvx=value;

@@ -32,11 +32,11 @@ namespace RENLATIA.SydeTro.Fitting
         { get; set; }
 
         /// <summary>
-        /// Looked up on every read through the document tree, so Document must be set.
+        /// Looked up on every read among the document's models, so Document must be set.
         /// </summary>
         public STModelObject Owner
         {
-            get { return this.Document.ModelTree.GetItemBySID(this.OwnerSID); }
+            get { return this.Document.GetObject<STModelObject>(this.OwnerSID); }
         }
 
         /// <summary>

@@ -106,6 +106,53 @@ namespace RENLATIA.SydeTro.Floor
             InvokePropertyChanged(property);
         }
 
+        /// <summary>
+        /// The slab's own section.
+        /// </summary>
+        private Section.SectionBase CreateSection()
+        {
+            return Section;
+        }
+
+        /// <summary>
+        /// The edges of the outline, each from one outline point to the next, the last closing
+        /// back to the first.
+        /// </summary>
+        [XmlIgnore]
+        public System.Collections.Generic.IList<STLineSegment> EdgeLines
+        {
+            get
+            {
+                var points = GetPolygon();
+                var lines = new System.Collections.Generic.List<STLineSegment>();
+                for (int i = 0; i < points.Count; i++)
+                {
+                    lines.Add(new STLineSegment(points[i].Coordinate, points[(i + 1) % points.Count].Coordinate));
+                }
+                return lines;
+            }
+        }
+
+        /// <summary>
+        /// The mean of the outline points.
+        /// </summary>
+        [XmlIgnore]
+        public GePoint3d CenterPoint
+        {
+            get
+            {
+                var points = GetPolygon();
+                double x = 0, y = 0, z = 0;
+                foreach (var point in points)
+                {
+                    x += point.X;
+                    y += point.Y;
+                    z += point.Z;
+                }
+                return new GePoint3d(x / points.Count, y / points.Count, z / points.Count);
+            }
+        }
+
         public override string ToString()
         {
             var data = "";

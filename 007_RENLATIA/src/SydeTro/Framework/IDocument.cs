@@ -5,7 +5,6 @@ using RENLATIA.SydeTro.Load;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Relationship;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.XcAnalysis.Model;
 using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.SydeTro.Framework
@@ -17,7 +16,11 @@ namespace RENLATIA.SydeTro.Framework
     {
         Common,
         Loading,
-        Saving
+        Saving,
+        /// <summary>
+        /// 编辑中: loaded and open for editing
+        /// </summary>
+        StatusOfEditting
     }
 
     /// <summary>

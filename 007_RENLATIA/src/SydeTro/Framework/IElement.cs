@@ -10,6 +10,16 @@ namespace RENLATIA.SydeTro.Framework
         /// </summary>
         string HashKey { get; }
 
+        /// <summary>
+        /// Identifier of the element in its document.
+        /// </summary>
+        string SID { get; }
+
+        /// <summary>
+        /// Identifier the document's lookup cache keys the element by.
+        /// </summary>
+        string UniqueId { get; }
+
         IDocument Document { get; }
 
         /// <summary>

@@ -17,6 +17,19 @@ namespace RENLATIA.SydeTro.Framework
         {
         }
 
+        /// <summary>
+        /// Puts every settable property back to the value a new PluginConfig starts with.
+        /// </summary>
+        public void Clear()
+        {
+            var defaults = new PluginConfig();
+            foreach (var property in GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(this, property.GetValue(defaults, null), null);
+            }
+        }
+
         bool _StoreyAbsolute;
         bool _NeedCombinBar;
         public bool NeedCombinBar

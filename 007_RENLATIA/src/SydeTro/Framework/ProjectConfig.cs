@@ -52,6 +52,19 @@ namespace RENLATIA.SydeTro.Framework
             CreatedTime = DateTime.Now;
         }
 
+        /// <summary>
+        /// Puts every settable property back to the value a new ProjectConfig starts with.
+        /// </summary>
+        public void Clear()
+        {
+            var defaults = new ProjectConfig();
+            foreach (var property in GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(this, property.GetValue(defaults, null), null);
+            }
+        }
+
         private DateTime _createTime;
         /// <summary>
         /// 创建时间

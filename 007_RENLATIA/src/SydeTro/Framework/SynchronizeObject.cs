@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Utils;
@@ -21,6 +22,9 @@ namespace RENLATIA.SydeTro.Framework
         public enum SyncMode
         {
             Increment = 0,
+            Pull = 1,
+            Up = 2,
+            Down = 3,
             Copy = 10,
         }
 
@@ -30,6 +34,7 @@ namespace RENLATIA.SydeTro.Framework
         public string DebugString { get; set; }
 
         bool _isSynchronizing;
+        SyncMode _synchronizeMode;
         long _timeStamp;
 
         [XmlAttribute(AttributeName = "TMS")]
@@ -43,6 +48,14 @@ namespace RENLATIA.SydeTro.Framework
         public bool IsSynchronizing
         {
             get { return _isSynchronizing; }
+        }
+
+        /// <summary>
+        /// The mode of the synchronisation this object is taking part in, or of its last one.
+        /// </summary>
+        protected SyncMode SynchronizeMode
+        {
+            get { return _synchronizeMode; }
         }
 
         /// <summary>
@@ -61,6 +74,7 @@ namespace RENLATIA.SydeTro.Framework
                 // The flag is cleared in finally, so it drops back to false even when the override
                 // throws.
                 _isSynchronizing = true;
+                _synchronizeMode = mode;
                 if (OnSynchronizing(obj, mode) == false)
                     return false;
                 // The stamp is taken from the source only after a successful sync, so both sides
@@ -74,6 +88,46 @@ namespace RENLATIA.SydeTro.Framework
             }
         }
 
+        /// <summary>
+        /// Joins the result of one synchronised value with the result so far.
+        /// </summary>
+        protected static bool SyncResult(bool changed, bool result)
+        {
+            return changed || result;
+        }
+
+        /// <summary>
+        /// The source item as the item type of this object's list, taken over as it is.
+        /// </summary>
+        protected static T MagicConvert<T>(object obj) where T : class
+        {
+            return obj as T;
+        }
+
+        /// <summary>
+        /// A copy of this object as a T: made by the type's own public Clone() when it has one,
+        /// otherwise a new object of the same type that takes every property in Copy mode.
+        /// </summary>
+        public T Clone<T>() where T : class
+        {
+            var method = GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .FirstOrDefault(m => m.Name == "Clone" && !m.IsGenericMethodDefinition && m.GetParameters().Length == 0);
+            if (method != null)
+                return method.Invoke(this, null) as T;
+
+            var copy = (SynchronizeObject)Activator.CreateInstance(GetType(), true);
+            copy.SynchronizeByReflection(this, SyncMode.Copy);
+            return copy as T;
+        }
+
+        /// <summary>
+        /// Synchronises target from this object.
+        /// </summary>
+        public bool SynchronizeTo(SynchronizeObject target, SyncMode mode = SyncMode.Increment)
+        {
+            return target.Synchronize(this, mode);
+        }
+
         protected virtual bool OnSynchronizing(SynchronizeObject obj, SyncMode mode)
         {
             // Synchronize throws unless a subclass overrides this.
@@ -83,6 +137,16 @@ namespace RENLATIA.SydeTro.Framework
         protected virtual string SynchronizeObjectKey()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The key by which a synchronisation matches this object with its counterpart.
+        /// </summary>
+        [XmlIgnore]
+        [Browsable(false)]
+        public string SynchronizationKey
+        {
+            get { return SynchronizeObjectKey(); }
         }
 
         protected override void InvokePropertyChanged(string propertyName)

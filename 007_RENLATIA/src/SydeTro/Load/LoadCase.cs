@@ -35,6 +35,14 @@ namespace RENLATIA.SydeTro.Load
         [XmlIgnore]
         [SoapIgnore]
         public LoadGroup Owner { get; set; }
+
+        /// <summary>
+        /// Binds the case to the group that holds it.
+        /// </summary>
+        public void Initialize(LoadGroup owner)
+        {
+            Owner = owner;
+        }
     }
 
     /// <summary>

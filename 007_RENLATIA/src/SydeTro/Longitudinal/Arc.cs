@@ -25,7 +25,7 @@ namespace RENLATIA.SydeTro.Longitudinal
         /// change with it.
         /// </summary>
         public Point Center { get { return this._Center; } set { 
-            if (!_Center.Equals(value))
+            if (!Equals(_Center, value))
             {
                 _Center = value;
                 this.OnPropertyChanged("Start");
@@ -48,6 +48,52 @@ namespace RENLATIA.SydeTro.Longitudinal
                     OnPropertyChanged("Normal");
                 }
             }
+        }
+        /// <summary>
+        /// Sweep from the start angle to the end angle about the normal, as a fraction of a full
+        /// turn.
+        /// </summary>
+        public double Angle
+        {
+            get
+            {
+                double dStartAngle, dEndAngle;
+                this.GetAngle(out dStartAngle, out dEndAngle);
+                double sweep = dEndAngle - dStartAngle;
+                NormalizeAngle(ref sweep);
+                return sweep / (2 * Math.PI);
+            }
+        }
+        /// <summary>
+        /// The offsets held by the start and end points.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public GeVector3d Offset1 { get { return this.Start.Offset1; } set { this.Start.Offset1 = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public GeVector3d Offset2 { get { return this.End.Offset2; } set { this.End.Offset2 = value; } }
+        public Point GetCenter()
+        {
+            return this.Center;
+        }
+        /// <summary>
+        /// Brings an angle into 0..2π.
+        /// </summary>
+        private static void NormalizeAngle(ref double angle)
+        {
+            angle %= 2 * Math.PI;
+            if (angle < 0)
+                angle += 2 * Math.PI;
+        }
+        /// <summary>
+        /// Box of the start, end and the point on the arc, in the axes the directions give.
+        /// </summary>
+        private LongBoundingBox GetExporterBox(params GeDirection3d[] directArr)
+        {
+            Func<GePoint3d, GePoint3d> inAxes = (p) => new GePoint3d(
+                directArr.Length > 0 ? directArr[0].DotProduct(p) : p.X,
+                directArr.Length > 1 ? directArr[1].DotProduct(p) : p.Y,
+                directArr.Length > 2 ? directArr[2].DotProduct(p) : p.Z);
+            return new LongBoundingBox(inAxes(this.Start.ToPoint3d()), inAxes(this.End.ToPoint3d()), inAxes(this.GetPointOnArc()));
         }
         public override double Length
         {
@@ -289,8 +335,8 @@ namespace RENLATIA.SydeTro.Longitudinal
                 p_dif = Math.PI * 2 - p_dif;
                 GeUtils.Swap(ref p_start, ref p_end);
             }
-            var ps = this._Center.ToPoint3d() + this._Start.ToPoint3d().GetVectorTo(this._Center.ToPoint3d()) * start;
-            var pe = this._Center.ToPoint3d() + this._Start.ToPoint3d().GetVectorTo(this._Center.ToPoint3d()) * end;
+            var ps = this._Center.ToPoint3d() + this._start.ToPoint3d().GetVectorTo(this._Center.ToPoint3d()) * start;
+            var pe = this._Center.ToPoint3d() + this._start.ToPoint3d().GetVectorTo(this._Center.ToPoint3d()) * end;
             ps.RotateBy(p_start, normal, this._Center.ToPoint3d());
             pe.RotateBy(p_dif * end, normal, this._Center.ToPoint3d());
             return new Arc(new Point(ps), new Point(pe), new Point(this._Center), this.Normal);

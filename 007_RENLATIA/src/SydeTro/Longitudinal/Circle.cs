@@ -15,6 +15,14 @@ namespace RENLATIA.SydeTro.Longitudinal
             get { return this._dRadius; }
             set { this._dRadius = value; }
         }
+        /// <summary>
+        /// The center, held by Start.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public Point Center
+        {
+            get { return this.Start; }
+        }
         public RENLATIA.XcGeometry.GeDirection3d Normal
         {
             get { return this._normal; }

@@ -15,6 +15,9 @@ namespace RENLATIA.SydeTro.Longitudinal
     [System.Xml.Serialization.XmlInclude(typeof(Line))]
     [System.Xml.Serialization.XmlInclude(typeof(Arc))]
     [System.Xml.Serialization.XmlInclude(typeof(LongMuti))]
+    [System.Xml.Serialization.XmlInclude(typeof(LongCurve))]
+    [System.Xml.Serialization.XmlInclude(typeof(LongGrid))]
+    [System.Xml.Serialization.XmlInclude(typeof(LongNull))]
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public abstract class LongBase : SynchronizeObject
     {
@@ -34,6 +37,24 @@ namespace RENLATIA.SydeTro.Longitudinal
         {
             get { return _end; }
             set { _end = value; }
+        }
+
+        private GeDirection3d _normal = GeDirection3d.ZAxis;
+        /// <summary>
+        /// Normal of the plane the curve lies in; plan curves keep the Z axis.
+        /// </summary>
+        public GeDirection3d Normal
+        {
+            get { return _normal; }
+            set { _normal = value; }
+        }
+
+        /// <summary>
+        /// Box of the two endpoints, in world axes.
+        /// </summary>
+        public virtual LongBoundingBox GetBoundingBox()
+        {
+            return new LongBoundingBox(this.Start, this.End);
         }
 
         /// <summary>
@@ -71,6 +92,66 @@ namespace RENLATIA.SydeTro.Longitudinal
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Value equality of two axes: the same kind, with endpoints that match within TOL.
+        /// </summary>
+        public virtual bool EqualsEx(LongBase other)
+        {
+            if (ReferenceEquals(this, other))
+                return true;
+            if (other == null || other.GetType() != this.GetType())
+                return false;
+            return SamePoint(this.Start, other.Start) && SamePoint(this.End, other.End);
+        }
+
+        private static bool SamePoint(Point a, Point b)
+        {
+            if (a == null || b == null)
+                return a == null && b == null;
+            return a.DistanceTo(b) < TOL;
+        }
+
+        /// <summary>
+        /// Unit direction of the wire, from Start to End.
+        /// </summary>
+        public virtual Vector3d DirWire()
+        {
+            GeVector3d v = this.End - this.Start;
+            v.Normalize();
+            return new Vector3d(v);
+        }
+
+        /// <summary>
+        /// Default X direction: from Start to End.
+        /// </summary>
+        public virtual GeDirection3d GetDefaultXDir()
+        {
+            GeVector3d v = this.End - this.Start;
+            v.Normalize();
+            return v;
+        }
+
+        /// <summary>
+        /// Default Y direction: in the curve's plane, at right angles to the default X direction
+        /// (Normal cross X).
+        /// </summary>
+        public virtual GeDirection3d GetDefaultYDir()
+        {
+            GeVector3d v = this.Normal.CrossProduct(this.GetDefaultXDir().GetValue());
+            v.Normalize();
+            return v;
+        }
+
+        /// <summary>
+        /// Turns the curve round: Start and End change places.
+        /// </summary>
+        public virtual void ReverseCurve()
+        {
+            Point point = _start;
+            _start = _end;
+            _end = point;
         }
 
         public virtual bool IsSouldSwap()
@@ -203,6 +284,14 @@ namespace RENLATIA.SydeTro.Longitudinal
         public virtual double GetOffsetY(LongBase curve)
         {
             return 0;
+        }
+        /// <summary>
+        /// Offset of this axis from the given curve; bNear and dDist pick the side and direction
+        /// where a kind of axis needs them, the plain curves take the offset as it is.
+        /// </summary>
+        public virtual double GetOffsetY(LongBase curve, bool? bNear, double dDist)
+        {
+            return GetOffsetY(curve);
         }
         public virtual void SetOffsetY(double dy)
         {

@@ -64,6 +64,14 @@ namespace RENLATIA.SydeTro.Longitudinal
             return _y;
         }
 
+        /// <summary>
+        /// Distance in plan, Z left out.
+        /// </summary>
+        public double Distance2D(Point point)
+        {
+            return Math.Sqrt((_x - point._x) * (_x - point._x) + (_y - point._y) * (_y - point._y));
+        }
+
         public GePoint3d ToPoint3d()
         {
             return new GePoint3d(_x, _y, _z);

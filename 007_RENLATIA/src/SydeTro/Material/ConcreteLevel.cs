@@ -7,6 +7,10 @@ namespace RENLATIA.SydeTro.Material
     public enum ConcreteLevel
     {
         Unknow = 0,
+        /// <summary>
+        /// 自定义混凝土
+        /// </summary>
+        CustomizeConcrete = 1,
         C15 = 15,
         C20=20,
         C25=25,

@@ -128,6 +128,10 @@ namespace RENLATIA.SydeTro.Material
             throw new NotSupportedException(this.GetType().Name + "不支持该功能");
         }
 
+        // A material is known by its key, which the document's lookup cache also uses.
+        string IElement.SID => HashKey;
+        string IElement.UniqueId => HashKey;
+
         void IElement.OnDeserialized(IDocument doc)
         {
             this._Document = doc;

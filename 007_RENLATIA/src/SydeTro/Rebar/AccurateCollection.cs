@@ -109,6 +109,16 @@ namespace RENLATIA.SydeTro.Rebar
         }
         #endregion Method 
         #region Properties
+        /// <summary>
+        /// 体积配箍率，由配筋计算给出
+        /// </summary>
+        public double VolumRatio { get; set; }
+
+        /// <summary>
+        /// 纵筋配筋率，由配筋计算给出
+        /// </summary>
+        public double LRatio { get; set; }
+
         /// <summary>当前的配筋项集合</summary>
         public ControledObservableCollection<AccurateBase> Items
         {

@@ -41,17 +41,17 @@ namespace RENLATIA.SydeTro.Rebar
         public FpyAp Fpy
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get {  throw new System.ApplicationException();}
+            get { return _fpy; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set {  throw new System.ApplicationException();}
+            set { _fpy = value; }
         }
         /// <summary>拿取 或者设置  构件的锚固文本强度</summary>
         public FpyAp GZFpy
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); } 
+            get { return _gzfpy; } 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { throw new System.ApplicationException(); }
+            set { _gzfpy = value; }
         }
         /// <summary>
         /// true runs only the validity check of the member; false runs the rebar calculation for
@@ -60,17 +60,17 @@ namespace RENLATIA.SydeTro.Rebar
         public bool IsCheckOnly
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); }
+            get { return _checkOnly; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { throw new System.ApplicationException(); }
+            set { _checkOnly = value; }
         }
         [XmlIgnore, SoapIgnore]
         public INeedRebar Owner
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { throw new System.ApplicationException(); }
+            get { return _Owner; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { throw new System.ApplicationException(); }
+            set { _Owner = value; }
         }
         /// <summary>返回是否为空, 用于确定该构件(输入数据容器)到底可以干些什么</summary>
         public virtual bool IsEmpty
@@ -105,7 +105,54 @@ namespace RENLATIA.SydeTro.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void Swap(ref double v1, ref double v2)
         {
-            throw new System.ApplicationException();
+            double v = v1;
+            v1 = v2;
+            v2 = v;
+        }
+
+        /// <summary>
+        /// The outcome of one input check: Retval is true when the value failed it, and Message
+        /// tells why.
+        /// </summary>
+        public sealed class CheckResult
+        {
+            public bool Retval { get; set; }
+            public string Message { get; set; }
+        }
+
+        /// <summary>
+        /// Fails when the named value is not a number.
+        /// </summary>
+        protected CheckResult CheckName(double value, string name)
+        {
+            bool failed = double.IsNaN(value) || double.IsInfinity(value);
+            return new CheckResult { Retval = failed, Message = failed ? name + "不是有效数值" : null };
+        }
+
+        /// <summary>
+        /// Fails when the named value lies below the lower limit.
+        /// </summary>
+        protected CheckResult CheckLim(double value, string name, double lim)
+        {
+            bool failed = value < lim;
+            return new CheckResult { Retval = failed, Message = failed ? name + "不能小于" + lim : null };
+        }
+
+        /// <summary>
+        /// Fails when value and lim do not stand in the relation op (">=", "<=", ">", "<", "=").
+        /// </summary>
+        protected CheckResult CheckLimEqual(double value, string name, double lim, string op)
+        {
+            bool holds;
+            switch (op)
+            {
+                case ">=": holds = value >= lim; break;
+                case "<=": holds = value <= lim; break;
+                case ">": holds = value > lim; break;
+                case "<": holds = value < lim; break;
+                default: holds = value == lim; break;
+            }
+            return new CheckResult { Retval = !holds, Message = holds ? null : name + "应" + op + lim };
         }
 
         /// <summary>
@@ -119,7 +166,6 @@ namespace RENLATIA.SydeTro.Rebar
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BaseInput()
         {
-            throw new System.ApplicationException();
         } 
     }
 }

@@ -30,6 +30,11 @@ namespace RENLATIA.SydeTro.Rebar
         /// </summary>
         bool IsLocked { get; set; }
         /// <summary>
+        /// The crack and deflection results worked out from the rebar; null until worked out
+        /// again after a change.
+        /// </summary>
+        object RebarResult { get; set; }
+        /// <summary>
         /// Builds the context a rebar calculation runs against.
         /// </summary>
         BaseContext CreateRebarContext();

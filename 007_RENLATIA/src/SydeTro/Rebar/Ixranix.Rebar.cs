@@ -26,6 +26,7 @@ namespace RENLATIA.SydeTro.Rebar
 	[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 	[XmlInclude(typeof(RENLATIA.SydeTro.Beam.Rect.STBeamCRectROut))]
 	[XmlInclude(typeof(RENLATIA.SydeTro.Floor.STFloorCROut))]
+	[XmlInclude(typeof(STCombin_ROut_FB))]
 	public abstract class BaseOutput : SynchronizeObject
 	{
 		/// <summary>
@@ -124,6 +125,43 @@ namespace RENLATIA.SydeTro.Rebar
 		{
 			get { return _Owner; }
 			internal set { _Owner = value; }
+		}
+		#endregion
+
+		#region 通长筋
+		/// <summary>
+		/// The bars that run through all three positions: for each diameter, the smallest count
+		/// found at the end, the center and the start; a diameter missing at one of them gives
+		/// none. E.g. 4d20 / 2d20 / 3d20 give 2d20.
+		/// </summary>
+		public static Outline.OLongitudinalCollection GetOlong(Outline.OLayerCollection end, Outline.OLayerCollection center, Outline.OLayerCollection start)
+		{
+			var result = new Outline.OLongitudinalCollection();
+			Func<Outline.OLayerCollection, Dictionary<int, int>> countByDiameter = layers => layers.Longitudinals
+				.GroupBy(p => p.Diameter).ToDictionary(g => g.Key, g => g.Sum(p => p.Count));
+			var atEnd = countByDiameter(end);
+			var atCenter = countByDiameter(center);
+			foreach (var group in start.Longitudinals.GroupBy(p => p.Diameter))
+			{
+				int countEnd, countCenter;
+				if (!atEnd.TryGetValue(group.Key, out countEnd) || !atCenter.TryGetValue(group.Key, out countCenter))
+					continue;
+				var olong = group.First().Clone();
+				olong.Count = Math.Min(group.Sum(p => p.Count), Math.Min(countEnd, countCenter));
+				result.Add(olong);
+			}
+			return result;
+		}
+		#endregion
+
+		#region 所属构件
+		/// <summary>
+		/// 拥有此结果的构件，即Owner
+		/// </summary>
+		[XmlIgnore, SoapIgnore]
+		public INeedRebar ParentElement
+		{
+			get { return Owner; }
 		}
 		#endregion
 
@@ -251,6 +289,14 @@ namespace RENLATIA.SydeTro.Rebar
 				default:
 					return bs[0];
 			}
+		}
+
+		/// <summary>
+		/// 等级的枚举名称
+		/// </summary>
+		public static string ToEnumString(this Level level)
+		{
+			return level.ToString();
 		}
 
 		/// <summary>
@@ -428,6 +474,18 @@ namespace RENLATIA.SydeTro.Rebar
 		/// raises a single notification at the end.
 		/// </summary>
 		bool _isSetting = false;//正在设置选中项(辅助提升效率)
+
+		/// <summary>
+		/// 初始化锁：构造时设置范围和选中项期间，本对象不发出属性改变通知
+		/// </summary>
+		protected bool HoldInitLock { get; set; }
+
+		protected override void InvokePropertyChanged(string propertyName)
+		{
+			if (HoldInitLock)
+				return;
+			base.InvokePropertyChanged(propertyName);
+		}
 
 		private bool _singleSelection = false;
 
@@ -1188,6 +1246,57 @@ namespace RENLATIA.SydeTro.Rebar
 			}
 		}
 		#endregion
+	}
+	#endregion
+
+	#region 合通钢筋的配筋上下文
+	/// <summary>
+	/// 合通钢筋的配筋上下文: it works on the combined group it was made for, and is empty once
+	/// cleared.
+	/// </summary>
+	public class STNeedRebar_R_COCC : BaseContext
+	{
+		public STNeedRebar_R_COCC(STCombin_ROut combin)
+		{
+			Combin = combin;
+		}
+
+		public STCombin_ROut Combin { get; private set; }
+
+		public override bool IsEmpby
+		{
+			get { return Combin == null; }
+		}
+
+		public override void Clear()
+		{
+			Combin = null;
+		}
+	}
+	#endregion
+
+	#region 合通钢筋输出对象的默认结果
+	/// <summary>
+	/// 合通钢筋输出对象的默认结果：合通组刚建立、还没有计算结果时使用，不含任何钢筋
+	/// </summary>
+	[Serializable]
+	public class STCombin_ROut_FB : BaseOutput
+	{
+		public override void GetHoopSpace(out int spaceCompact, out int space)
+		{
+			spaceCompact = 0;
+			space = 0;
+		}
+
+		public override void CopyFrom(BaseOutput obj)
+		{
+			BPT = obj.BPT;
+		}
+
+		public override bool IsEmpty
+		{
+			get { return true; }
+		}
 	}
 	#endregion
 }

@@ -30,6 +30,16 @@ namespace RENLATIA.SydeTro.Rebar
 
         HRBF400 = 15,
 
-        HRBF500 = 16
+        HRBF500 = 16,
+
+        /// <summary>
+        /// 余热处理钢筋(符号4，普通)
+        /// </summary>
+        R4 = 17,
+
+        /// <summary>
+        /// 余热处理钢筋(符号4，可焊)
+        /// </summary>
+        RR4 = 18
     }
 }

@@ -8,6 +8,10 @@ namespace RENLATIA.SydeTro.Rebar
     {
         Unknow = 0,
         /// <summary>
+        /// 常规方向“沿构件长度方向布置”
+        /// </summary>
+        Normal = 1,
+        /// <summary>
         /// 高
         /// </summary>
         H = 100,

@@ -120,6 +120,34 @@ namespace RENLATIA.SydeTro.Relationship
         }
         #endregion
 
+        /// <summary>
+        /// The SID at the other end of the link.
+        /// </summary>
+        [XmlIgnore()]
+        [SoapIgnore()]
+        public string RSID
+        {
+            get { return _tag; }
+        }
+
+        /// <summary>
+        /// The same link seen from its other end.
+        /// </summary>
+        public Relation Reverse()
+        {
+            return new Relation { SID = _tag, Tag = _sid, Type = _type };
+        }
+
+        private void SIDChanged(string sid)
+        {
+            OnPropertyChanged(nameof(SID));
+        }
+
+        private void DataChanged()
+        {
+            OnPropertyChanged(nameof(Refences));
+        }
+
         #region 构造方法
 
         public void Add(IEnumerable<string> sids)
@@ -133,9 +161,22 @@ namespace RENLATIA.SydeTro.Relationship
             {
                 if (_Refences.Add(sid))
                 {
-                    DirtyTag.CollectionChangedSet(_sid);
+                    DataChanged();
                 }
             }
+        }
+
+        public void Add(string sid)
+        {
+            Add(new[] { sid });
+        }
+
+        public bool Remove(string sid)
+        {
+            if (!_Refences.Remove(sid))
+                return false;
+            DataChanged();
+            return true;
         }
 
         public Relation()

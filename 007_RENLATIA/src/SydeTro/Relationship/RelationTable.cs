@@ -21,6 +21,20 @@ namespace RENLATIA.SydeTro.Relationship
 
         readonly Dictionary<string, Relation> _dicKeyToRelation = new Dictionary<string, Relation>();
 
+        /// <summary>
+        /// The document the table belongs to; the document's ToString gives its XML.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public IDocument Document { get; set; }
+
+        /// <summary>
+        /// A document holds one relation table, so every table synchronises under the same key.
+        /// </summary>
+        internal string KeyForSynchronize
+        {
+            get { return nameof(RelationTable); }
+        }
+
         public ControledObservableCollection<Relation> Relations
         {
             get { return _relations; }
@@ -56,7 +70,7 @@ namespace RENLATIA.SydeTro.Relationship
             // document.
             if (b && _saveAdding && this.Document != null)
             {
-                var str = this.Document.Serialize();
+                var str = this.Document.ToString();
             }
             
             return b;
@@ -112,10 +126,10 @@ namespace RENLATIA.SydeTro.Relationship
                 // The loop runs backward so removing a reference does not skip the one after it.
                 for (int j=rel.Refences.Count - 1; j>=0; --j)
                 {
-                    var r= rel.Refences[j];
+                    var r= rel.Refences.ElementAt(j);
                     if(r == relation.SID)
                     {
-                        rel.Refences.RemoveAt(j);
+                        rel.Refences.Remove(r);
                     }
                 }
                 ++i;

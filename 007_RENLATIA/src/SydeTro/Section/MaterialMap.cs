@@ -15,6 +15,16 @@ namespace RENLATIA.SydeTro.Section
             set { this._MaterialType = value; }
         }
 
+        /// <summary>
+        /// 该材料类型实际采用的材料名称
+        /// </summary>
+        public string ActualMaterial { get; set; }
+
+        /// <summary>
+        /// 描述：即字符串展示的文字
+        /// </summary>
+        public string Desc => ToString();
+
         public MaterialMap()
         {
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Utils;
 

@@ -447,6 +447,10 @@ namespace RENLATIA.SydeTro.Section
 
         #endregion
 
+        // A section is known by its key, which the document's lookup cache also uses.
+        string IElement.SID => HashKey;
+        string IElement.UniqueId => HashKey;
+
         // Called after loading so the section knows its owning document.
         void IElement.OnDeserialized(IDocument doc)
         {

@@ -9,5 +9,9 @@ namespace RENLATIA.SydeTro.Specialized
         ROutput = 2,
         RCombin = 3,
         RAccurate = 4,
+        RSign = 5,
+        Count = 6,
+        ExternalRebarData = 7,
+        ExternalSignData = 8,
     }
 }

@@ -49,6 +49,22 @@ namespace RENLATIA.SydeTro.Specialized
         }
 
         /// <summary>
+        /// 构件内的配筋实体
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public AccurateCollection InnerRebar { get; set; } = new AccurateCollection();
+
+        /// <summary>
+        /// Raised when the drawing of the component has to be redone.
+        /// </summary>
+        public event System.Action<STComponent> ChartChanged;
+
+        protected void ChartChangedEvent(STComponent component)
+        {
+            ChartChanged?.Invoke(component);
+        }
+
+        /// <summary>
         /// True only when the other object is a concrete component whose rebar-storey merge target
         /// is this SID.
         /// </summary>

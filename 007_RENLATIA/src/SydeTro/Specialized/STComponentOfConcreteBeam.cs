@@ -20,6 +20,12 @@ namespace RENLATIA.SydeTro.Specialized
 
         private bool _isSimpleTag;
 
+        /// <summary>
+        /// 梁的走向与支座连接
+        /// </summary>
+        [XmlIgnore]
+        public STDirection Direction { get; set; } = new STDirection();
+
         public bool IsXTAtStart
         {
             get

@@ -86,6 +86,19 @@ namespace RENLATIA.SydeTro.Utils
             _collection = new ObservableCollection<T>();
         }
         /// <summary>
+        /// Builds a collection holding the given items, with no hooks set.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ControledObservableCollection(IEnumerable<T> items)
+        {
+            _collection = new ObservableCollection<T>(items);
+        }
+        /// <summary>
+        /// When false, null items are not added.
+        /// </summary>
+        [XmlIgnore]
+        public bool AllowNull { get; set; } = true;
+        /// <summary>
         /// Any hook passed here may be null; each one covers one kind of change: add, replace,
         /// remove or clear.
         /// </summary>
@@ -113,6 +126,8 @@ namespace RENLATIA.SydeTro.Utils
         public void Insert(int index, T item)
         {
             if (_adding != null && !_adding(this, item, index))
+                return;
+            if (!AllowNull && item == null)
                 return;
             _collection.Insert(index, item);
             InvokePropertyChanged(nameof(Count));
@@ -222,6 +237,47 @@ namespace RENLATIA.SydeTro.Utils
         {
             throw new System.ApplicationException();
         }
+        /// <summary>
+        /// The held items that are TResult, in list order.
+        /// </summary>
+        public IList<TResult> Filter<TResult>()
+        {
+            return Filter<TResult>(null);
+        }
+
+        /// <summary>
+        /// The held items that are TResult and match, in list order; a null match takes them all.
+        /// </summary>
+        public IList<TResult> Filter<TResult>(Func<TResult, bool> match)
+        {
+            var result = new List<TResult>();
+            foreach (var item in _collection)
+            {
+                if (item is TResult found && (match == null || match(found)))
+                    result.Add(found);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Applies item to the first held item whose synchronisation key equals item's; returns
+        /// false when no held item has that key.
+        /// </summary>
+        public bool TryApplyTo(T item, Func<T, T, bool> apply)
+        {
+            var key = KeyOf(item);
+            foreach (var held in _collection)
+            {
+                if (Equals(KeyOf(held), key))
+                    return apply(held, item);
+            }
+            return false;
+        }
+        private static object KeyOf(T item)
+        {
+            var syncObject = item as SynchronizeObject;
+            return syncObject != null ? syncObject.SynchronizationKey : (object)item;
+        }
         #endregion Method
         #region Property
         /// <summary>
@@ -248,6 +304,14 @@ namespace RENLATIA.SydeTro.Utils
                     return;
                 _collection[index] = value;
                 InvokePropertyChanged("Item[]"); }
+        }
+        /// <summary>
+        /// The held collection itself: items added or removed through it skip the hooks.
+        /// </summary>
+        [XmlIgnore]
+        public ObservableCollection<T> UnControlled
+        {
+            get { return _collection; }
         }
         /// <summary>拿取当前列表的项数</summary>
         public int Count

@@ -12,7 +12,6 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NoCopyAttribute()
         {
-            throw new System.ApplicationException();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace RENLATIA.SydeTro.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnPropertyChanged(string propertyName)
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
         }
         /// <summary>
@@ -92,6 +92,46 @@ namespace RENLATIA.SydeTro.Utils
         protected bool SetProperty<T>(ref T feild, T value, Expression<Func<T>> property)
         {
             return SetValue(ref feild, value, ((MemberExpression)property.Body).Member.Name);
+        }
+
+        /// <summary>
+        /// Raises the change of the named property.
+        /// </summary>
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            InvokePropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Raises the change of the named property.
+        /// </summary>
+        protected void NotifyOfPropertyChange(string propertyName)
+        {
+            InvokePropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Raises the change named by the event data.
+        /// </summary>
+        protected void InvokePropertyChanged(PropertyChangedEventArgs e)
+        {
+            InvokePropertyChanged(e.PropertyName);
+        }
+
+        /// <summary>
+        /// Reports a value the caller has already stored under the given property name.
+        /// </summary>
+        protected void SetProperty<T>(string propertyName, T value)
+        {
+            InvokePropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Assigns the field and raises the change when the value differs; true when it did.
+        /// </summary>
+        protected bool ChangeAndNotify<T>(ref T feild, T value, [CallerMemberName] string propertyName = null)
+        {
+            return SetValue(ref feild, value, propertyName);
         }
 
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)

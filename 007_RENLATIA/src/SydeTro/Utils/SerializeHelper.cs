@@ -12,12 +12,17 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ToXml(object obj)
         {
-            throw new System.ApplicationException();
+            var serializer = new XmlSerializer(obj.GetType());
+            using (var writer = new System.IO.StringWriter())
+            {
+                serializer.Serialize(writer, obj);
+                return writer.ToString();
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T FromXml<T>(String xml) where T : class
         {
-            throw new System.ApplicationException();
+            return (T)FromXml(typeof(T), xml);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object FromXml(String xml)
@@ -31,7 +36,16 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T CloneFromXMLSerialize<T>(this T obj) where T:class
         {
-            throw new System.ApplicationException();
+            return (T)FromXml(obj.GetType(), ToXml(obj));
+        }
+
+        private static object FromXml(Type type, String xml)
+        {
+            var serializer = new XmlSerializer(type);
+            using (var reader = new System.IO.StringReader(xml))
+            {
+                return serializer.Deserialize(reader);
+            }
         }
     }
     /// <summary>
@@ -43,7 +57,6 @@ namespace RENLATIA.SydeTro.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ShouldCloneAttribute()
         {
-            throw new System.ApplicationException();
         }
     }
 }

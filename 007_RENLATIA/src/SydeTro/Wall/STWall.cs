@@ -40,8 +40,46 @@ namespace RENLATIA.SydeTro.Wall
             set
             {
                 _isBearing = value;
-                InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.IsBearing));
+                InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.IsBearing));
             }
+        }
+
+        private List<GePoint3d> _polygon = new List<GePoint3d>();
+        /// <summary>
+        /// 墙面轮廓点,由 SetPolygon 排序后存入
+        /// </summary>
+        public List<GePoint3d> Polygon { get { return _polygon; } set { _polygon = value; } }
+
+        /// <summary>
+        /// 墙在所在标准层中的标识
+        /// </summary>
+        public string SIDInStorey { get; set; }
+
+        /// <summary>
+        /// 墙的平面面积: axis length times thickness, worked out again when the thickness changes.
+        /// </summary>
+        [XmlIgnore]
+        public double Area { get; private set; }
+
+        private void CalcArea()
+        {
+            Area = Start.Position.DistanceTo(End.Position) * _thickness;
+        }
+
+        /// <summary>
+        /// 轴线始端、末端
+        /// </summary>
+        [XmlIgnore]
+        public STWallEnd Start { get { return new STWallEnd(Longitudinal.Start); } }
+        [XmlIgnore]
+        public STWallEnd End { get { return new STWallEnd(Longitudinal.End); } }
+
+        /// <summary>
+        /// The point on the top of the wall straight above point.
+        /// </summary>
+        public GePoint3d GetTopPoint(GePoint3d point)
+        {
+            return point + GeVector3d.ZAxis * Height;
         }
 
         public double OffsetZ1 { get { return _offset1; } set { _offset1 = value; } }
@@ -65,7 +103,7 @@ namespace RENLATIA.SydeTro.Wall
                 {
                     _thickness = value;
                     CalcArea();
-                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Thickness));
+                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Thickness));
                 }
             }
         }
@@ -83,7 +121,7 @@ namespace RENLATIA.SydeTro.Wall
                 if (_height != value)
                 {
                     _height = value;
-                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.ISegmentNeedRebarProperty.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Height));
+                    InvokePropertyChanged(new RENLATIA.SydeTro.Specialized.BaseStNeedRebarPropertyArgs(RENLATIA.SydeTro.Specialized.BaseStNeedRebarProperty.Height));
                 }
             }
         }
@@ -132,7 +170,7 @@ namespace RENLATIA.SydeTro.Wall
 
         public override string ToString()
         {
-            return string.Format("{0}_{1}:{2}_{3}_h{4}_c{5}", STType, Id, _thickness, _height, _offset1, _offset2);
+            return string.Format("{0}_{1}:{2}_{3}_h{4}_c{5}", STType, SID, _thickness, _height, _offset1, _offset2);
         }
         public override bool Update(STModelObject obj)
         {
@@ -185,8 +223,8 @@ namespace RENLATIA.SydeTro.Wall
             mat = mat.Inverse();
             GeVector3d real = GeVector3d.ZAxis * RealTopOffset;
             real = real.TransformBy(mat);
-            Offset1 += real.Z;
-            Offset2 -= real.Z;
+            OffsetZ1 += real.Z;
+            OffsetZ2 -= real.Z;
 
             ///将框选的点前移一段距离
             var v1 = GePoint3d.CalcVector(Start.Position, End.Position);

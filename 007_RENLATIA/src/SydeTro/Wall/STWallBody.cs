@@ -21,7 +21,7 @@ namespace RENLATIA.SydeTro.Wall
         #region
         public override Category Category
         {
-            get { return Specialized.Category.WallBody; }
+            get { return RENLATIA.SydeTro.Category.WallBody; }
         }
         public override bool IsVirtualModel
         {
@@ -223,6 +223,33 @@ namespace RENLATIA.SydeTro.Wall
             this.Wallc.InvokePropertyChanged(property);
         }
         #endregion
+        /// <summary>
+        /// The hidden column the segment is combined into, keyed by its SID; empty until
+        /// UpdateParent finds it in the document.
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, STSegment>> Combiner { get; } = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, STSegment>>();
+
+        /// <summary>
+        /// Looks the owning column up again by WallSID in the document.
+        /// </summary>
+        private void UpdateParent()
+        {
+            Combiner.Clear();
+            if (Document == null)
+                return;
+            foreach (var obj in Document.ModelObjects)
+            {
+                var segment = obj as STSegment;
+                if (segment != null && IsOwningWall(segment))
+                {
+                    Combiner.Add(new System.Collections.Generic.KeyValuePair<string, STSegment>(segment.SID, segment));
+                    return;
+                }
+            }
+        }
+
         private bool IsOwningWall(STSegment p_obj)
         {
             return p_obj.SID == _wallSID;

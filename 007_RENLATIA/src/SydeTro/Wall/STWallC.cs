@@ -138,6 +138,39 @@ namespace RENLATIA.SydeTro.Wall
             }
         }
 
+        /// <summary>
+        /// 钢筋输出
+        /// </summary>
+        public STWallBodyROut RebarOutput { get; set; }
+
+        private string _drawingName;
+        /// <summary>
+        /// 图纸上的名称
+        /// </summary>
+        public string DrawingName
+        {
+            get { return _drawingName; }
+            set { this.SetProperty(value, ref _drawingName); }
+        }
+
+        /// <summary>
+        /// 投影面
+        /// </summary>
+        public Enum_XYViewMode PXYViewMode { get; set; } = Enum_XYViewMode.Z;
+
+        /// <summary>
+        /// 暗柱类型
+        /// </summary>
+        public STWallColumnType WallType { get; set; }
+
+        /// <summary>
+        /// The section the column's rebar is worked out on: its own section.
+        /// </summary>
+        public SectionBase GetSection()
+        {
+            return this.Section;
+        }
+
         public ControledObservableCollection<string> Refs
         {
             get { return _refs; }

@@ -706,19 +706,19 @@ namespace RENLATIA.SydeTro.Wall
 		public int Diameter
 		{
 			get { return _diameter; }
-			set { this._diameter = value; this.NotifyPropertyChanged(VMPropertysName.Diameter.ToString()); }
+			set { this._diameter = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.Diameter.ToString()); }
 		}
 
 		public int Space
 		{
 			get { return _space; }
-			set { this._space = value; this.NotifyPropertyChanged(VMPropertysName.Space.ToString()); }
+			set { this._space = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.Space.ToString()); }
 		}
 
 		public int SpaceCompact
 		{
 			get { return _spaceCompact; }
-			set { this._spaceCompact = value; this.NotifyPropertyChanged(VMPropertysName.SpaceCompact.ToString()); }
+			set { this._spaceCompact = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.SpaceCompact.ToString()); }
 		}
 
 		public int Count
@@ -730,19 +730,19 @@ namespace RENLATIA.SydeTro.Wall
 		public double LengthMain
 		{
 			get { return _lengthMain; }
-			set { this._lengthMain = value; this.NotifyPropertyChanged(VMPropertysName.LengthMain.ToString()); }
+			set { this._lengthMain = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.LengthMain.ToString()); }
 		}
 
 		public double LengthOther
 		{
 			get { return _lengthOther; }
-			set { this._lengthOther = value; this.NotifyPropertyChanged(VMPropertysName.LengthOther.ToString()); }
+			set { this._lengthOther = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.LengthOther.ToString()); }
 		}
 
 		public Level Level
 		{
 			get { return _rlevel; }
-			set { this._rlevel = value; this.NotifyPropertyChanged(VMPropertysName.Level.ToString()); }
+			set { this._rlevel = value; this.NotifyPropertyChanged(STColumnC.VMPropertysName.Level.ToString()); }
 		}
 
 		public int GraphEdgeId

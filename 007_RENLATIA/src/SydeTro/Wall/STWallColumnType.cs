@@ -10,5 +10,8 @@ namespace RENLATIA.SydeTro.Wall
         GBZ = 2,
         AZ = 4,
         FBZ = 5,
+        常规 = 6,
+        端柱 = 7,
+        构造柱 = 8,
     }
 }

@@ -60,7 +60,7 @@ namespace RENLATIA.XcFramework.STConfig
         {
             get
             {
-                return _betomProtectionThickness > 0 ? _betomProtectionThickness : GetDefaultBPT(Category.Slab, BetomLevel);
+                return _betomProtectionThickness > 0 ? _betomProtectionThickness : GetDefaultBPT(Category.Floor, BetomLevel);
             }
         }
 
@@ -85,7 +85,7 @@ namespace RENLATIA.XcFramework.STConfig
         public int GetDefaultBPT(Category category,ConcreteLevel level)
         {
             int bpt = 0;
-            if (category == Category.Slab)
+            if (category == Category.Floor)
             {
                 if (level >= ConcreteLevel.C25)
                 {

@@ -1,10 +1,13 @@
 using System;
 using System.Linq;
 using System.Text;
+using RENLATIA.XcKnowledgeBase.Utils;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.Section;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro;
+using RENLATIA.XcConfigFrameWork;
+using RENLATIA.XcKnowledgeBase.Model.Section;
 
 namespace RENLATIA.XcFramework.SectionName
 {

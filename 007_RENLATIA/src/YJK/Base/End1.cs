@@ -54,7 +54,7 @@ namespace RENLATIA.YJK.Base
     {
         public override int Size { get; }
 
-        public override int Count { get; }
+        public override int Count => base.Count;
 
 
 
@@ -122,6 +122,14 @@ namespace RENLATIA.YJK.Base
           : base(data, nStartPos)
         {
            
+        }
+
+        /// <summary>
+        /// Reads the support at nStartPos of a list of nCount supports.
+        /// </summary>
+        public static EndInWrapper Create(byte[] data, int nStartPos, int nCount)
+        {
+            return new EndInWrapper(data, nStartPos, 0, nCount);
         }
 
         /// <summary>

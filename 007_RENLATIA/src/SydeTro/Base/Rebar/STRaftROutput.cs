@@ -132,6 +132,22 @@ namespace RENLATIA.SydeTro.Base.Rebar
         }
 
         /// <summary>
+        /// The XML text of a layer, or null for no layer.
+        /// </summary>
+        private static string ToXmlString(object value)
+        {
+            return value == null ? null : RENLATIA.SydeTro.Utils.SerializeHelper.ToXml(value);
+        }
+
+        /// <summary>
+        /// The layer read back from its XML text; null or empty text gives no layer.
+        /// </summary>
+        private static T ToPropertyObject<T>(string xml) where T : class
+        {
+            return string.IsNullOrEmpty(xml) ? null : RENLATIA.SydeTro.Utils.SerializeHelper.FromXml<T>(xml);
+        }
+
+        /// <summary>
         /// 构件输出实体获取间距-不允许为空
         /// </summary>
         public override void GetHoopSpace(out int spaceCompact, out int space)

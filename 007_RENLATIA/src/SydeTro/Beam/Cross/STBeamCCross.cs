@@ -20,6 +20,13 @@ namespace RENLATIA.SydeTro.Beam.Cross
         private STOutputData<
             STBeamCCrossRIn, STBeamCCrossROut> _combiner;
 
+        /// <summary>
+        /// 计算返回信息
+        /// </summary>
+        [SoapIgnore]
+        [XmlIgnore]
+        public string CodeReturn { get; set; }
+
         [SoapIgnore]
         [XmlIgnore]
         public bool IsLocked { get => _isLocked; set => _isLocked = value; }
@@ -132,5 +139,9 @@ namespace RENLATIA.SydeTro.Beam.Cross
     [Serializable]
     public class STBeamCCrossRIn : BeamRInput
     {
+        /// <summary>
+        /// 已交换始末端,由读取方完成交换
+        /// </summary>
+        public bool Isswap { get; set; }
     }
 }

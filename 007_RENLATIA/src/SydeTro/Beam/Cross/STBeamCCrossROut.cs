@@ -60,6 +60,37 @@ namespace RENLATIA.SydeTro.Beam.Cross
         private double _wBotEnd;
 
         /// <summary>
+        /// 梁截面宽度、高度与混凝土保护层厚度(mm)
+        /// </summary>
+        public int Bwidth { get; set; }
+        public int H { get; set; }
+        public int ConcreteCover { get; set; }
+
+        /// <summary>
+        /// 支座长度、跨中长度与支座柱直径(mm)
+        /// </summary>
+        public int BaseLength { get; set; }
+        public int CenterLength { get; set; }
+        public int ColumnDiameter { get; set; }
+
+        /// <summary>
+        /// 支座为方柱
+        /// </summary>
+        public bool FangZhu { get; set; }
+
+        /// <summary>
+        /// 梁类型
+        /// </summary>
+        public int BeamType { get; set; }
+
+        /// <summary>
+        /// 竖向梁、型钢梁、竖向型钢梁
+        /// </summary>
+        public bool IsBeamVertical { get; set; }
+        public bool IsHSGB { get; set; }
+        public bool IsHSGBVertical { get; set; }
+
+        /// <summary>
         /// 不是有效数据
         /// </summary>
         public override bool IsEmpty

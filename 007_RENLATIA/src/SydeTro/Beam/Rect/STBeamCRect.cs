@@ -1,5 +1,6 @@
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
+using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Specialized;
 using RENLATIA.SydeTro.Utils;
@@ -101,6 +102,25 @@ namespace RENLATIA.SydeTro.Beam.Rect
             get { return RebarInputOriginally; }
             set { RebarInputOriginally = (STBeamCRectRIn)value; }
         }
+        /// <summary>
+        /// The working input; the same object as RebarInput.
+        /// </summary>
+        [XmlIgnore, SoapIgnore]
+        public STBeamCRectRIn RInput
+        {
+            get { return RebarInput; }
+            set { RebarInput = value; }
+        }
+        /// <summary>
+        /// Largest crack width found for the span; null until it is worked out again.
+        /// </summary>
+        [XmlIgnore, SoapIgnore]
+        public double? Safe_WidthMax { get; set; }
+        /// <summary>
+        /// Whether the bars have been ranked since the last change.
+        /// </summary>
+        [XmlIgnore, SoapIgnore]
+        public bool ProcessedRank { get; set; }
         public STBeamCRectROut RebarOutput
         {
             get { return _combiner == null ? null : _combiner.RebarOutput; }

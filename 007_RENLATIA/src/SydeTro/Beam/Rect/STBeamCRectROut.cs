@@ -34,8 +34,23 @@ namespace RENLATIA.SydeTro.Beam.Rect
         /// before this is read; only waist and hoop may be null.
         /// </summary>
         public override bool IsEmpty => _topStart.IsEmpty && _topCenter.IsEmpty && _topEnd.IsEmpty && _bot.IsEmpty && _oWaist == null && Hoop == null;
-        public STBeamCRect OwnerBeam => (_owner as STRebarOutputData)?.Owner as STBeamCRect;
+        public STBeamCRect OwnerBeam => Owner as STBeamCRect;
         #region 顶筋
+        /// <summary>
+        /// 选筋所用的钢筋等级
+        /// </summary>
+        public Level UseRebarGrade { get; set; }
+
+        /// <summary>
+        /// 复合箍的内箍个数: 0 for a single hoop
+        /// </summary>
+        public int Count { get; set; }
+
+        private STBeamCRectMaxSection _maxSection = new STBeamCRectMaxSection();
+        /// <summary>
+        /// 控制截面钢筋
+        /// </summary>
+        public STBeamCRectMaxSection MaxSection { get => _maxSection; set => _maxSection = value; }
         public OLayerCollection TopStart { get => _topStart; set => _topStart = value; }
         [XmlIgnore]
         [SoapIgnore]
@@ -72,9 +87,11 @@ namespace RENLATIA.SydeTro.Beam.Rect
 
         /// <summary>
         /// Rebuilt on every read, so each access regroups and cancels the three top positions
-        /// again.
+        /// again; the through bars follow from those positions, so an assigned value is dropped.
         /// </summary>
-        public OLayerCollection TopOLong => BuildTopOLong();
+        [XmlIgnore]
+        [SoapIgnore]
+        public OLayerCollection TopOLong { get => BuildTopOLong(); set { } }
         public string TopOlongString => ORebarFormat.ToString(TopOLong);
         public double TopOLongArea => TopOLong.Area;
         #endregion

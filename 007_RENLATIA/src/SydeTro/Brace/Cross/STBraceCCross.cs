@@ -31,6 +31,13 @@ namespace RENLATIA.SydeTro.Brace.Cross
 		#region Public Properties
 
 		/// <summary>
+		/// 截面总宽、总高与肢厚
+		/// </summary>
+		public double SectionW { get; set; }
+		public double SectionH { get; set; }
+		public double SectionB { get; set; }
+
+		/// <summary>
 		/// 属性：断面x中央高度
 		/// </summary>
 		public double WH { get { return (this.SectionW - this.SectionB) / 2D; } }
@@ -214,7 +221,7 @@ namespace RENLATIA.SydeTro.Brace.Cross
 			// cross shape.
 			var dx = (int)this.Width;
 			var dy = (int)this.Height;
-			return SectionRect.CreateInstanceNs(dx, dy);
+			return SectionRectangle.CreateInstanceNs(dx, dy);
 		}
 
 		/// <summary>

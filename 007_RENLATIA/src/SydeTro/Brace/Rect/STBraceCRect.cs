@@ -165,7 +165,7 @@ namespace RENLATIA.SydeTro.Brace.Rect
 			// The dimensions are truncated to whole numbers before the section is built.
 			var dx = (int)this.Width;
 			var dy = (int)this.Height;
-			return SectionRect.CreateInstanceNs(dx, dy);
+			return SectionRectangle.CreateInstanceNs(dx, dy);
 		}
 
 		/// <summary>
@@ -341,6 +341,19 @@ namespace RENLATIA.SydeTro.Brace.Rect
 	[Serializable]
 	public class STBraceCRectROut : BaseOutput
 	{
+		/// <summary>
+		/// 所属支撑
+		/// </summary>
+		[XmlIgnore, SoapIgnore]
+		public STBraceCRect Parent { get { return Owner as STBraceCRect; } }
+
+		/// <summary>
+		/// 结果标识、是否已修正及修正说明
+		/// </summary>
+		public string Guid { get; set; }
+		public bool IsFix { get; set; }
+		public string FixMessage { get; set; }
+
 		#region Private Fields
 
 
@@ -362,10 +375,9 @@ namespace RENLATIA.SydeTro.Brace.Rect
 		{
 			get
 			{
-				// This counts as empty only when the base is empty and every longitudinal set is
-				// absent or zero; hoops are not checked.
-				return base.IsEmpty
-					   && (this._olongConer == null || this._olongConer.Zero)
+				// This counts as empty only when every longitudinal set is absent or zero; hoops are
+				// not checked.
+				return (this._olongConer == null || this._olongConer.Zero)
 					   && (this._olongH == null || this._olongH.Zero)
 					   && (this._olongB == null || this._olongB.Zero);
 			}

@@ -281,6 +281,12 @@ namespace RENLATIA.SydeTro.Column.Cross
         }
         #endregion
 
+        /// <summary>
+        /// 截面尺寸,键为 CrossShapeSectionArgNames
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public System.Collections.Generic.Dictionary<string, double> Args { get; } = new System.Collections.Generic.Dictionary<string, double>();
+
         #region 方法
         /// <summary>
         /// 更新截面属性

@@ -48,6 +48,14 @@ namespace RENLATIA.SydeTro.Column.Rect
         }
         #endregion
 
+        /// <summary>
+        /// The output as the column's rebar output with its entities.
+        /// </summary>
+        private ISTRebarOut STBaseOutput()
+        {
+            return RebarOutput;
+        }
+
         #region 输入
         [XmlIgnore]
         public STColumnCRectRIn RebarInput { get { return (STColumnCRectRIn)_combiner.Current.Input; } set { _combiner.Current.Input = value; } }

@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
@@ -9,8 +10,38 @@ namespace RENLATIA.SydeTro.Column.Rect
     /// 结构-构件-柱-配筋结果类
     /// </summary>
     [Serializable]
-    public class STColumnCRectROut:BaseOutput
+    public class STColumnCRectROut:BaseOutput, ISTRebarOut
     {
+        #region ISTRebarOut
+        /// <summary>
+        /// 钢筋实体的取得方式
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public EntityMode EntityMode { get; set; }
+        /// <summary>
+        /// 钢筋实体
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public System.Collections.Generic.IList<object> EntityCollection { get; } = new System.Collections.Generic.List<object>();
+        /// <summary>
+        /// 锁定后作为基准的输出
+        /// </summary>
+        public bool IsBaseline { get; set; }
+        /// <summary>
+        /// 箍筋间距分段
+        /// </summary>
+        public System.Collections.Generic.List<int> Spaces { get; set; }
+        #endregion
+
+        /// <summary>
+        /// The member the output belongs to.
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public object ParentElement { get { return Owner; } }
+
 
         #region 字段
         /// <summary>
@@ -340,6 +371,14 @@ namespace RENLATIA.SydeTro.Column.Rect
                 else
                     return 0.0;
             }
+        }
+
+        /// <summary>
+        /// 两向箍筋面积之和
+        /// </summary>
+        public double HoopAreaWV
+        {
+            get { return HoopHArea + HoopBArea; }
         }
 
         /// <summary>

@@ -50,6 +50,14 @@ namespace RENLATIA.SydeTro.Column.Round
         }
         #endregion
 
+        /// <summary>
+        /// The output as the column's rebar output with its entities.
+        /// </summary>
+        private ISTRebarOut STBaseOutput()
+        {
+            return RebarOutput;
+        }
+
         #region 输入
         [XmlIgnore]
         public STColumnCRoundRIn RebarInput { get { return (STColumnCRoundRIn)_combiner.Current.Input; } set { _combiner.Current.Input = value; } }
@@ -148,8 +156,31 @@ namespace RENLATIA.SydeTro.Column.Round
     }
 
     [Serializable]
-    public class STColumnCRoundROut : BaseOutput
+    public class STColumnCRoundROut : BaseOutput, ISTRebarOut
     {
+        #region ISTRebarOut
+        /// <summary>
+        /// 钢筋实体的取得方式
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public EntityMode EntityMode { get; set; }
+        /// <summary>
+        /// 钢筋实体
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public System.Collections.Generic.IList<object> EntityCollection { get; } = new System.Collections.Generic.List<object>();
+        /// <summary>
+        /// 锁定后作为基准的输出
+        /// </summary>
+        public bool IsBaseline { get; set; }
+        /// <summary>
+        /// 箍筋间距分段
+        /// </summary>
+        public System.Collections.Generic.List<int> Spaces { get; set; }
+        #endregion
+
         private OHoop _hoop = new OHoop();
         private OLongitudinal _olong = new OLongitudinal();
 
@@ -182,7 +213,11 @@ namespace RENLATIA.SydeTro.Column.Round
         public double HoopRCompact { get { return _hoop.RCompact; } }
 
 
-        public override bool IsEmpty { get { return base.IsEmpty; } }
+        public override bool IsEmpty { get { return _olong == null && _hoop == null; } }
+        /// <summary>
+        /// 加密区箍筋间距
+        /// </summary>
+        public double HoopSpaceCompact { get { return _hoop.SpaceCompact; } }
         /// <summary>
         /// Both spacings are truncated to whole numbers, so a spacing of 100.7 is returned as 100.
         /// </summary>

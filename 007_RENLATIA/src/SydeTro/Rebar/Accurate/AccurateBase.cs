@@ -57,6 +57,16 @@ namespace RENLATIA.SydeTro.Rebar.Accurate
         public virtual Level Level { get; set; }
 
         /// <summary>
+        /// 钢筋强度等级，即钢筋级别
+        /// </summary>
+        [XmlIgnore]
+        public Level Grade
+        {
+            get { return Level; }
+            set { Level = value; }
+        }
+
+        /// <summary>
         /// 钢筋直径，单位：mm
         /// </summary>
         public virtual int Diameter { get; set; }

@@ -8,6 +8,158 @@ namespace RENLATIA.SydeTro.Rebar.Outline
     [Serializable]
     public class OHoop : OutlineBase, IStringConvertable
     {
+        /// <summary>
+        /// Grade, diameter(s) and spacing of a hoop text, e.g. "C8@100"; several diameters are
+        /// split by '/' or '_'.
+        /// </summary>
+        public static readonly Regex REG_LEVEL_DIAMETER_SAPCE = new Regex(@"(?<Level>[^\d\s@]*)(?<Diameter>\d+(?:[/_]\d+)*)@(?<Space>\d+)");
+
+        /// <summary>
+        /// Area of one bar per squared diameter.
+        /// </summary>
+        public static class Radius
+        {
+            public const double _peri = PI4;
+        }
+
+        private RCSType _sType;
+        /// <summary>
+        /// 钢筋类别
+        /// </summary>
+        public RCSType SType { get => _sType; set => SetProperty(ref _sType, value); }
+
+        /// <summary>
+        /// 面积，单位：mm2
+        /// </summary>
+        public double Area => _area;
+
+        private double _area => GetArea();
+
+        public OHoop() { }
+
+        /// <summary>
+        /// 普通箍筋直径，即Diameter
+        /// </summary>
+        public int RCommon => Diameter;
+
+        /// <summary>
+        /// 附加箍筋直径：一个OHoop只有一种直径，没有附加箍筋
+        /// </summary>
+        public int RAdditional => 0;
+
+        /// <summary>
+        /// 字符串值，即SValue
+        /// </summary>
+        [XmlIgnore]
+        public string Hoop { get => SValue; set => SValue = value; }
+
+        /// <summary>
+        /// 加密区间距，即SpaceCompact
+        /// </summary>
+        public int Space1 => SpaceCompact;
+
+        /// <summary>
+        /// 非加密区间距，即Space
+        /// </summary>
+        public int Space2 => Space;
+
+        /// <summary>
+        /// 加密区肢数，即CountCompact
+        /// </summary>
+        public int Number1 => CountCompact;
+
+        /// <summary>
+        /// 非加密区肢数，即Count
+        /// </summary>
+        public int Number2 => Count;
+
+        /// <summary>
+        /// 箍筋肢数：文字中括号内的数，如 "C8@100（4）" 为4肢箍
+        /// </summary>
+        public int NumberOfLegs => Count;
+
+        /// <summary>
+        /// 箍筋抗拉强度设计值，单位：MPa(GB 50010)
+        /// </summary>
+        public double StrengthMPa
+        {
+            get
+            {
+                switch (Level)
+                {
+                    case Level.HPB235:
+                        return 210;
+                    case Level.HPB300:
+                        return 270;
+                    case Level.HRB335:
+                    case Level.HRBF335:
+                        return 300;
+                    case Level.CRB550:
+                        return 400;
+                    case Level.HRB400:
+                    case Level.HRBF400:
+                    case Level.RRB400:
+                    case Level.R4:
+                    case Level.RR4:
+                        return 360;
+                    case Level.HRB500:
+                    case Level.HRBF500:
+                        return 435;
+                    default:
+                        return 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public OHoop(string value)
+        {
+            SValue = value;
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static OHoop Parse(string value)
+        {
+            return new OHoop(value);
+        }
+
+        /// <summary>
+        /// 复制另一箍筋的值
+        /// </summary>
+        public void CopyFrom(OHoop hoop)
+        {
+            Level = hoop.Level;
+            Diameter = hoop.Diameter;
+            Count = hoop.Count;
+            Length = hoop.Length;
+            Space = hoop.Space;
+            SpaceCompact = hoop.SpaceCompact;
+            CountCompact = hoop.CountCompact;
+            TargetArea = hoop.TargetArea;
+            TargetAreaCompact = hoop.TargetAreaCompact;
+            SType = hoop.SType;
+        }
+
+        /// <summary>
+        /// 把本箍筋的值复制给另一箍筋
+        /// </summary>
+        public void CopyTo(OHoop hoop)
+        {
+            hoop.CopyFrom(this);
+        }
+
+        /// <summary>
+        /// A deep copy made by an XML round trip.
+        /// </summary>
+        public OHoop Clone()
+        {
+            return MySerializer.CloneFromXMLSerialize<OHoop>(this);
+        }
+
 
 
         private int _spaceCompact;

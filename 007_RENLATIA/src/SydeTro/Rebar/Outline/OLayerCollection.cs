@@ -27,6 +27,101 @@ namespace RENLATIA.SydeTro.Rebar.Outline
 
         public OLayerCollection() { }
 
+        /// <summary>
+        /// 钢筋面积，单位：mm2
+        /// </summary>
+        public double Area => GetArea();
+
+        /// <summary>
+        /// 是否是空配筋
+        /// </summary>
+        public bool IsEmpty => GetCount() == 0;
+
+        /// <summary>
+        /// 复制另一纵筋层集合的值
+        /// </summary>
+        public void CopyFrom(OLayerCollection layers)
+        {
+            Synchronize(layers, SyncMode.Copy);
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static OLayerCollection Parse(string value)
+        {
+            return new OLayerCollection(value);
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static OLayerCollection Create(string value)
+        {
+            return new OLayerCollection(value);
+        }
+
+        /// <summary>
+        /// 钢筋根数
+        /// </summary>
+        public int Count => GetCount();
+
+        /// <summary>
+        /// 是否没有钢筋
+        /// </summary>
+        public bool Zero => GetCount() == 0;
+
+        /// <summary>
+        /// 全部纵筋：各层的各组钢筋，从外向内
+        /// </summary>
+        [XmlIgnore]
+        public IEnumerable<OLongitudinal> Longitudinals => Layers.SelectMany(p => p.OLongs);
+
+        /// <summary>
+        /// 各层，即Layers
+        /// </summary>
+        [XmlIgnore]
+        public ControledObservableCollection<OLongitudinalCollection> Collection => Layers;
+
+        /// <summary>
+        /// 每米重量，单位：kg/m；每根 0.00617·d² (d 以 mm 计)
+        /// </summary>
+        public double UnitWeight
+        {
+            get
+            {
+                double weight = 0;
+                foreach (OLongitudinal olong in this)
+                    weight += 0.00617 * olong.Diameter * olong.Diameter * olong.Count;
+                return weight;
+            }
+        }
+
+        /// <summary>
+        /// 第index层，从外向内
+        /// </summary>
+        public OLongitudinalCollection this[int index]
+        {
+            get { return Layers[index]; }
+        }
+
+        /// <summary>
+        /// All bar groups of all layers, from the outer layer inwards. (Only the enumerator, so
+        /// that XML still stores the collection through Layers.)
+        /// </summary>
+        public IEnumerator<OLongitudinal> GetEnumerator()
+        {
+            return Layers.SelectMany(p => p.OLongs).GetEnumerator();
+        }
+
+        /// <summary>
+        /// A deep copy made by an XML round trip.
+        /// </summary>
+        public OLayerCollection Clone()
+        {
+            return MySerializer.CloneFromXMLSerialize<OLayerCollection>(this);
+        }
+
         public OLayerCollection(string value, bool reverse = false)
         {
             SetStringValue(value, reverse);
@@ -144,14 +239,14 @@ namespace RENLATIA.SydeTro.Rebar.Outline
                     // the stored order is left unchanged.
                     for (int i = Layers.Count - 1; i >= 0; i--)
                     {
-                        result.AppendFormat("{0}{1}", Layers[i].SValue, RENLATIA.Common.Constants.DIGIT_SPLITER2);
+                        result.AppendFormat("{0}{1}", Layers[i].SValue, Constants.DIGIT_SPLITER2);
                     }
                 }
                 else
                 {
                     foreach (OLongitudinalCollection olongs in this.Layers)
                     {
-                        result.AppendFormat("{0}{1}",olongs.SValue,RENLATIA.Common.Constants.DIGIT_SPLITER2);
+                        result.AppendFormat("{0}{1}",olongs.SValue,Constants.DIGIT_SPLITER2);
                     }
                 }
                 // Every layer is followed by one separator character. This removes the last one,
@@ -164,8 +259,8 @@ namespace RENLATIA.SydeTro.Rebar.Outline
 
         /// <summary>
         /// 设置字符串值 
-        /// 每层由　RENLATIA.Common.Constants.CHAR_SPLITER2　分开
-        /// 每层钢筋由 RENLATIA.Common.Constants.CHAR_SPLITER　分开
+        /// 每层由　Constants.CHAR_SPLITER2　分开
+        /// 每层钢筋由 Constants.CHAR_SPLITER　分开
         /// </summary>
         /// <param name="value">值</param>
         /// <param name="reverse">值是否反转</param>
@@ -194,7 +289,7 @@ namespace RENLATIA.SydeTro.Rebar.Outline
                     olongs.OLongs.Add(olong);
                     // Every parsed bar gets the default steel level, because the text notation
                     // does not carry one.
-                    olong.Level = RENLATIA.SydeTro.Utils.Constants.DEFAULT_LEVEL;
+                    olong.Level = Constants.DEFAULT_LEVEL;
                 }
                 // A layer whose tokens were all filtered out is still added, as an empty layer.
                 this.AddLayer(olongs);
@@ -250,8 +345,8 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         private static bool IsLayerMatch(string s) { return SetStringValue_REG.IsMatch(s); }
         private static OLongitudinalCollection CloneLayer(OLongitudinalCollection p_obj) { return MySerializer.CloneFromXMLSerialize<OLongitudinalCollection>(p_obj); }
 
-        private static readonly char[] SPLITER_KG = { Common.Constants.CHAR_SPLITER2 };
-        private static readonly char[] SPLITER_XX = { Common.Constants.CHAR_SPLITER };
+        private static readonly char[] SPLITER_KG = { Constants.CHAR_SPLITER2 };
+        private static readonly char[] SPLITER_XX = { Constants.CHAR_SPLITER };
         /// <summary>
         /// The match is anchored at the start, so the count and the diameter must both begin the
         /// token.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Utils;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 namespace RENLATIA.SydeTro.Rebar.Outline
@@ -41,14 +42,14 @@ namespace RENLATIA.SydeTro.Rebar.Outline
             {
                 // The prefix depends on the bar type: GZ and AL bars use their own marker text in
                 // place of the count text.
-                string name = Base.Constants.TXT_COUNT;
+                string name = Constants.TXT_COUNT;
                 if (this.RebarType == RebarType.GZ)
                 {
-                    name=Base.Constants.TXT_GZ;
+                    name=Constants.TXT_GZ;
                 }
                 else if (this.RebarType == RebarType.AL)
                 {
-                    name = Base.Constants.TXT_AL;
+                    name = Constants.TXT_AL;
                 }
 
                 // The unhook marker is added whenever UnhookCount is above 0, so values 1 and 2
@@ -111,6 +112,108 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         {
             UnhookCount = 0;
             RebarType = RebarType.Main;
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public OLongitudinal(string value)
+            : this()
+        {
+            SValue = value;
+        }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static OLongitudinal Parse(string value)
+        {
+            return new OLongitudinal(value);
+        }
+
+        /// <summary>
+        /// 钢筋面积，单位：mm2
+        /// </summary>
+        public double Area => GetArea();
+
+        /// <summary>
+        /// 根数
+        /// </summary>
+        public double Number => Count;
+
+        /// <summary>
+        /// 是否没有钢筋
+        /// </summary>
+        public bool Zero => Count == 0 || Diameter == 0;
+
+        /// <summary>
+        /// 字符串值，即SValue
+        /// </summary>
+        [XmlIgnore]
+        public string _Long { get => SValue; set => SValue = value; }
+
+        /// <summary>
+        /// 全部钢筋面积，单位：mm2
+        /// </summary>
+        public double AllArea => GetArea();
+
+        /// <summary>
+        /// 单根钢筋的截面面积，单位：mm2
+        /// </summary>
+        public double SectionArea => PI4 * Diameter * Diameter;
+
+        /// <summary>
+        /// 每米重量，单位：kg/m；每根 0.00617·d² (d 以 mm 计)
+        /// </summary>
+        public double UnitWeight => 0.00617 * Diameter * Diameter * Count;
+
+        /// <summary>
+        /// 把本纵筋的值复制给另一纵筋
+        /// </summary>
+        public void CopyTo(OLongitudinal olong)
+        {
+            olong.CopyFrom(this);
+        }
+
+        /// <summary>
+        /// 复制另一纵筋的值
+        /// </summary>
+        public void CopyFrom(OLongitudinal olong)
+        {
+            Level = olong.Level;
+            Diameter = olong.Diameter;
+            Count = olong.Count;
+            UnhookCount = olong.UnhookCount;
+            RebarType = olong.RebarType;
+        }
+
+        /// <summary>
+        /// Two groups of one bar joined: a copy of a whose count is the sum, e.g. 2 and 3 bars of
+        /// d20 give 5 bars of d20.
+        /// </summary>
+        public static OLongitudinal operator +(OLongitudinal a, OLongitudinal b)
+        {
+            var result = a.Clone();
+            result.Count = a.Count + b.Count;
+            return result;
+        }
+
+        /// <summary>
+        /// The bars of b taken from a: a copy of a whose count is the difference.
+        /// </summary>
+        public static OLongitudinal operator -(OLongitudinal a, OLongitudinal b)
+        {
+            var result = a.Clone();
+            result.Count = a.Count - b.Count;
+            return result;
+        }
+
+        /// <summary>
+        /// A deep copy made by an XML round trip.
+        /// </summary>
+        public OLongitudinal Clone()
+        {
+            return MySerializer.CloneFromXMLSerialize<OLongitudinal>(this);
         }
 
         private int _unhookCount;

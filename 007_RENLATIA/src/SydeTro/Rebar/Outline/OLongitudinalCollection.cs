@@ -132,6 +132,44 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         {
         }
 
+        /// <summary>
+        /// 本排的各组钢筋，即OLongs
+        /// </summary>
+        [XmlIgnore]
+        public ControledObservableCollection<OLongitudinal> RebarSpecs => OLongs;
+
+        /// <summary>
+        /// 钢筋面积，单位：mm2
+        /// </summary>
+        public double Area => GetArea();
+
+        /// <summary>
+        /// 本排的各组钢筋，即OLongs
+        /// </summary>
+        [XmlIgnore]
+        public ControledObservableCollection<OLongitudinal> Collection => OLongs;
+
+        /// <summary>
+        /// 添加一组纵筋
+        /// </summary>
+        public void Add(OLongitudinal olong)
+        {
+            this.OLongs.Add(olong);
+        }
+
+        /// <summary>
+        /// A deep copy made by an XML round trip.
+        /// </summary>
+        public OLongitudinalCollection Clone()
+        {
+            return MySerializer.CloneFromXMLSerialize<OLongitudinalCollection>(this);
+        }
+
+        private bool IsEmpty(string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
         private static int Count(OLongitudinal p_obj){return p_obj.Count;}
         private static int Diameter(OLongitudinal p_obj) { return p_obj.Diameter; }
         private static string GetSValue(OLongitudinal p_obj) { return p_obj.SValue; }

@@ -2,6 +2,7 @@ using System;
 using RENLATIA.SydeTro.Utils;
 using System.Xml.Serialization;
 using System.ComponentModel;
+using RENLATIA.SydeTro.Framework;
 namespace RENLATIA.SydeTro.Rebar.Outline
 {
     /// <summary>
@@ -14,6 +15,21 @@ namespace RENLATIA.SydeTro.Rebar.Outline
     public abstract class OutlineBase : NotifyPropertyChangedBase
     {
         protected OutlineBase() { }
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static T FromString<T>(string value) where T : OutlineBase, IStringConvertable, new()
+        {
+            var result = new T();
+            result.SValue = value;
+            return result;
+        }
+
+        /// <summary>
+        /// 是否是空配筋：没有钢筋面积
+        /// </summary>
+        public bool IsEmpty => GetArea() == 0;
 
         /// <summary>
         /// 钢筋级别
@@ -55,7 +71,7 @@ namespace RENLATIA.SydeTro.Rebar.Outline
 
         private Level _level;
         private int _diameter;
-        private int _count;
+        protected int _count;
         /// <summary>
         /// PI4 is π/4 rounded. Every area computed in this model carries that rounding.
         /// </summary>

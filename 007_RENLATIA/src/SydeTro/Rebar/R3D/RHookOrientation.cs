@@ -8,5 +8,10 @@ namespace RENLATIA.SydeTro.Rebar.R3D
         Right = -1,
 
         Left = 1,
+
+        /// <summary>
+        /// 朝上：弯钩不偏向任何一侧
+        /// </summary>
+        On = 0,
     }
 }

@@ -1,0 +1,42 @@
+using System;
+
+namespace RENLATIA.SydeTro
+{
+    /// <summary>
+    /// Sign tests and rounding of values already scaled to units of the tolerance.
+    /// </summary>
+    public static class DoubleExtensions
+    {
+        /// <summary>
+        /// True when the scaled value is not below zero by a whole tolerance unit.
+        /// </summary>
+        public static bool IsNonNegative(this double value)
+        {
+            return value > -1.0;
+        }
+
+        /// <summary>
+        /// True when the scaled value is not above zero by a whole tolerance unit.
+        /// </summary>
+        public static bool IsNonPositive(this double value)
+        {
+            return value < 1.0;
+        }
+
+        /// <summary>
+        /// Rounds to the nearest whole number, halves away from zero.
+        /// </summary>
+        public static int RoundAwayFromZero(this double value)
+        {
+            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// The value divided by 10⁶, e.g. an area in mm² given in m².
+        /// </summary>
+        public static double DivideBy10Pow6(this double value)
+        {
+            return value / 1000000.0;
+        }
+    }
+}

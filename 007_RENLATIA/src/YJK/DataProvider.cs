@@ -1,0 +1,13 @@
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// The fields of the record read last, which the wrappers that read through it show, and
+    /// the text that heads a list's description.
+    /// </summary>
+    static class DataProvider
+    {
+        public static string StringInfo { get; set; } = string.Empty;
+
+        public static HaunchInfo HaunchInfo { get; } = new HaunchInfo();
+    }
+}

@@ -1,0 +1,9 @@
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// A storey of the result database.
+    /// </summary>
+    public class Floor
+    {
+    }
+}
