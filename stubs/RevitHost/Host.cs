@@ -54,7 +54,16 @@ namespace RevitHost
                 ?? throw new TypeLoadException(className + " is not built yet.");
             var command = (IExternalCommand)Activator.CreateInstance(type);
             var application = new UIApplication(new Application()) { ActiveUIDocument = new UIDocument(document) };
-            return command.Execute(new ExternalCommandData(application), ref message, new ElementSet());
+            try
+            {
+                return command.Execute(new ExternalCommandData(application), ref message, new ElementSet());
+            }
+            catch (Exception exception)
+            {
+                // As Revit does, an exception out of a command fails the command.
+                message = exception.GetType().Name + ": " + exception.Message;
+                return Result.Failed;
+            }
         }
     }
 }
