@@ -12,7 +12,7 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 支撑所在层的框架梁顶标高
         /// </summary>
-        public override Category Category => throw new ApplicationException();
+        public override Category Category => Category.Brace;
 
     }
 }

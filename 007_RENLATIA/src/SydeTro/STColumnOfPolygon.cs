@@ -12,7 +12,7 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 柱标高
         /// </summary>
-        public override Category Category => throw new ApplicationException();
+        public override Category Category => Category.Column;
 
     }
 }

@@ -16,16 +16,16 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 预埋件标高
         /// </summary>
-        public override Category Category => throw new ApplicationException();
+        public override Category Category => Category.Embe;
 
         /// <summary>
-        /// Backing value for H. No other member shown here uses it.
+        /// Backing value for H.
         /// </summary>
         private double _h;
         public double H
         {
-            get => throw new ApplicationException();
-            set => throw new ApplicationException();
+            get => _h;
+            set => _h = value;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 预埋筋
         /// </summary>
-        public List<LongBase> LongList => throw new ApplicationException();
+        public List<LongBase> LongList => _longs ?? (_longs = new List<LongBase>());
 
         /// <summary>
         /// Moves the fitting by the given offset. The embedded bars in _longs are positioned

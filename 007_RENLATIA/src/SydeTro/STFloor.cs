@@ -690,6 +690,18 @@ namespace RENLATIA.SydeTro
 			/// </summary>
 			public LongBase Curve { get; set; }
 
+			/// <summary>
+			/// The edge's curve, which the outline search reads its directions from.
+			/// </summary>
+			[XmlIgnore]
+			public LongBase EdgeUnit => Curve;
+
+			/// <summary>
+			/// Running direction cached by the outline search.
+			/// </summary>
+			[XmlIgnore]
+			public Longitudinal.EdgeUnit.EdgeDirection CacheDirection { get; set; }
+
 			[XmlIgnore]
 			public STFloorEdge Owner
 			{

@@ -210,6 +210,22 @@ namespace RENLATIA.SydeTro
         
         #region SynchronizeObject
 
+        /// <summary>
+        /// Takes the identifiers and the description of another object; true when any of them
+        /// changed. Any other kind of source takes nothing.
+        /// </summary>
+        protected override bool OnSynchronizing(SynchronizeObject obj, SyncMode mode)
+        {
+            if (!(obj is STObject it))
+                return false;
+            bool result = false;
+            result = SyncResult(Framework.Synchronize.SetValue(this, nameof(SID), it.SID, mode), result);
+            result = SyncResult(Framework.Synchronize.SetValue(this, nameof(SourceId), it.SourceId, mode), result);
+            result = SyncResult(Framework.Synchronize.SetValue(this, nameof(UniqueId), it.UniqueId, mode), result);
+            result = SyncResult(Framework.Synchronize.SetValue(this, nameof(Description), it.Description, mode), result);
+            return result;
+        }
+
         protected sealed override string SynchronizeObjectKey()
         {
             return SID;

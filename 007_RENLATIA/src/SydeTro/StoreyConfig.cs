@@ -296,6 +296,14 @@ namespace RENLATIA.SydeTro
         public FpyAp FpyAp { get { return _fpyAp; } set { _fpyAp = value; } }
         #endregion
 
+        /// <summary>
+        /// Takes every setting of another storey configuration.
+        /// </summary>
+        protected override bool OnSynchronizing(SynchronizeObject obj, SyncMode mode)
+        {
+            return SynchronizeByReflection(obj, mode);
+        }
+
         #region =====<标准层>===============================================================================================
 
         private Level _meta;

@@ -75,6 +75,9 @@ namespace RENLATIA.YJK
             m_nIndex = nIndex;
         }
 
+        /// <summary>
+        /// The first entry of the table that this list holds.
+        /// </summary>
         protected int m_nIndex;
 
         public T GetElement(int nIndex)
@@ -86,7 +89,6 @@ namespace RENLATIA.YJK
         {
             _elements.Add(ele);
         }
-
 
         /// <summary>
         /// Reads the count and then the entries of the list that starts at nPos.

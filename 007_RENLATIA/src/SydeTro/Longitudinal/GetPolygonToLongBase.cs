@@ -103,4 +103,48 @@ namespace RENLATIA.SydeTro.Longitudinal
             return edges;
         }
     }
+
+    /// <summary>
+    /// The running direction of a floor edge's curve within an outline, and its cache.
+    /// </summary>
+    public static class EdgeUnit
+    {
+        public enum EdgeDirection
+        {
+            /// <summary>
+            /// 未缓存：方向由曲线本身判断
+            /// </summary>
+            UnCache = 0,
+            /// <summary>
+            /// 缓存为正向
+            /// </summary>
+            PositiveCache = 1,
+            /// <summary>
+            /// 缓存为反向
+            /// </summary>
+            NegativeCache = 2,
+        }
+
+        /// <summary>
+        /// A cached direction wins; without one the edge runs forward when its curve needs no swap
+        /// (it starts at the lower left end).
+        /// </summary>
+        public static bool IsForward(this STFloorEdgeUnit unit)
+        {
+            switch (unit.CacheDirection)
+            {
+                case EdgeDirection.PositiveCache:
+                    return true;
+                case EdgeDirection.NegativeCache:
+                    return false;
+                default:
+                    return !unit.EdgeUnit.IsSouldSwap();
+            }
+        }
+
+        public static void SetDirection(this STFloorEdgeUnit unit, EdgeDirection direction)
+        {
+            unit.CacheDirection = direction;
+        }
+    }
 }

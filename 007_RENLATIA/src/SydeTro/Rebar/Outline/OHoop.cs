@@ -38,6 +38,11 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public OHoop() { }
 
         /// <summary>
+        /// 肢数，即Count
+        /// </summary>
+        public int Number => Count;
+
+        /// <summary>
         /// 普通箍筋直径，即Diameter
         /// </summary>
         public int RCommon => Diameter;
@@ -109,6 +114,16 @@ namespace RENLATIA.SydeTro.Rebar.Outline
                         return 0;
                 }
             }
+        }
+
+        /// <summary>
+        /// 由直径、间距和肢数创建，如 (8, 200, 2) 为直径8间距200的2肢箍
+        /// </summary>
+        public OHoop(int diameter, int space, int count)
+        {
+            Diameter = diameter;
+            Space = space;
+            Count = count;
         }
 
         /// <summary>

@@ -153,6 +153,11 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public string _Long { get => SValue; set => SValue = value; }
 
         /// <summary>
+        /// 钢筋半径，单位：mm(配筋率计算所用的圆半径)
+        /// </summary>
+        public double R => Diameter / 2.0;
+
+        /// <summary>
         /// 全部钢筋面积，单位：mm2
         /// </summary>
         public double AllArea => GetArea();

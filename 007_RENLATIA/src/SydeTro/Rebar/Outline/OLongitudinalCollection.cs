@@ -158,6 +158,15 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         }
 
         /// <summary>
+        /// 添加各层的全部纵筋
+        /// </summary>
+        public void AddRange(OLayerCollection layers)
+        {
+            foreach (OLongitudinal olong in layers)
+                this.OLongs.Add(olong);
+        }
+
+        /// <summary>
         /// A deep copy made by an XML round trip.
         /// </summary>
         public OLongitudinalCollection Clone()
