@@ -32,6 +32,22 @@ namespace RENLATIA.SydeTro
         }
 
         /// <summary>
+        /// Rounds to the nearest multiple of step, halves away from zero: 132 with step 5 gives 130.
+        /// </summary>
+        public static int RoundAsInt(this double value, int step)
+        {
+            return (value / step).RoundAwayFromZero() * step;
+        }
+
+        /// <summary>
+        /// The stirrup text of horizontal by vertical legs: 4 and 3 give "4x3".
+        /// </summary>
+        public static string ToStirrup(this double horizontal, int vertical)
+        {
+            return horizontal.RoundAwayFromZero() + "x" + vertical;
+        }
+
+        /// <summary>
         /// The value divided by 10⁶, e.g. an area in mm² given in m².
         /// </summary>
         public static double DivideBy10Pow6(this double value)

@@ -6,6 +6,7 @@ using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Floor;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Utils;
+using RENLATIA.SydeTro.XcAnalysis.Model;
 
 namespace RENLATIA.SydeTro
 {
@@ -194,6 +195,15 @@ namespace RENLATIA.SydeTro
 		{
 			get { return _edges; }
 			set { _edges = value; }
+		}
+
+		/// <summary>
+		/// 边界：各边的复本列表，增删不改动板块
+		/// </summary>
+		[XmlIgnore]
+		public List<STFloorEdge> Boundary
+		{
+			get { return new List<STFloorEdge>(_edges); }
 		}
 
 		/// <summary>
@@ -558,6 +568,32 @@ namespace RENLATIA.SydeTro
 			{
 				get { return _units; }
 				set { _units = value; }
+			}
+
+			/// <summary>
+			/// 本边轴线的分析线
+			/// </summary>
+			[XmlIgnore]
+			public LineRelation Line
+			{
+				get { return new LineRelation(_along, null); }
+			}
+
+			/// <summary>
+			/// 1：本边有板跨连到另一板块（两板之间的边）；0：外边
+			/// </summary>
+			[XmlIgnore]
+			public int STFloorTag
+			{
+				get
+				{
+					foreach (var unit in _units)
+					{
+						if (!string.IsNullOrEmpty(unit.LinkedFloorId))
+							return 1;
+					}
+					return 0;
+				}
 			}
 
 			#endregion

@@ -141,6 +141,23 @@ namespace RENLATIA.SydeTro
       }
     }
     /// <summary>
+    /// 构件长度：纵轴线的长度
+    /// </summary>
+    [XmlIgnore]
+    public double ElementLength => Longitudinal.Length;
+    /// <summary>
+    /// 构件在分析楼层上的层带：构件属于该层（LayerIndex 为该层序号）时为该层的底标高与层高，否则为 null
+    /// </summary>
+    public XcAnalysis.Model.LayerRelation this[XcAnalysis.Model.AnLayer layer]
+    {
+      get
+      {
+        if (layer == null || layer.Index != LayerIndex)
+          return null;
+        return new XcAnalysis.Model.LayerRelation { Elevation = layer.Elevation, Height = layer.Height };
+      }
+    }
+    /// <summary>
     /// 纵轴线上的偏移距离、是否需要调整
     /// </summary>
     public virtual bool SouldSwap => (Longitudinal as LongCurve)?.DistOfOffy < 0;

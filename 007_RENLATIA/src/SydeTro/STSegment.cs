@@ -769,6 +769,12 @@ namespace RENLATIA.SydeTro
         }
 
         /// <summary>
+        /// 截面高度(取自截面); 0 without a section.
+        /// </summary>
+        [XmlIgnore]
+        public double Height => Section == null ? 0 : Section.Height;
+
+        /// <summary>
         /// 截面是否是公用的。
         /// </summary>
         public virtual bool SectionIsShared

@@ -75,5 +75,16 @@ namespace RENLATIA.SydeTro
         Stair = 2011,
         Slab = 2012,
         Others = 2013,
+        /// <summary>
+        /// The beam kinds the drawing identifiers tell apart (Plot.STypeToIdentifier).
+        /// </summary>
+        OverhangingBeam = 2014,
+        ConstructionBeam = 2015,
+        OutcopingJoint = 2016,
+        CornerBeam = 2017,
+        Beam2 = 2018,
+        ConvertBeamUnderWall = 2019,
+        ConvertBeamBesideWall = 2020,
+        ConvertBeamIntheWall = 2021,
     }
 }

@@ -94,6 +94,10 @@ namespace RENLATIA.SydeTro
       }
     }
     /// <summary>
+    /// 自然层号: the storey's number, its Index, as text.
+    /// </summary>
+    public string ZNum => Index.ToString();
+    /// <summary>
     /// 用来标识是否为结构标准层构件。
     /// </summary>
     public string StdNumber {

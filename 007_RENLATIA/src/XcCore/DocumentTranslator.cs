@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
+using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Utils;
@@ -222,23 +223,41 @@ IgnoreMembers: {string.Join("\r\n", result.IgnoredMembers)}");
             return doc;
         }
         /// <summary>
-        /// Sets the status to editing even when there are no components. Every non-null component
-        /// is then offered to every group, and AddAnyway is relied on to skip the entries that do
-        /// not belong.
+        /// Sets the status to editing even when there are no components. Every element is then
+        /// bound to the document, and every group takes the members its ids name.
         /// </summary>
         static void OnDocumentLoaded(Document doc) {
-            doc.Status = DocumentStatus.Common;
+            doc.Status = DocumentStatus.StatusOfEditting;
             //读取后重新关联
-            if (doc.Components == null || doc.Components.Count == 0) {
-                return;
-            }
-            var groupFilter = from elem in doc.Components where elem is STGroup select elem as STGroup;
-            foreach (STComponent seg in doc.Components) {
-                if (seg == null) continue;
-                foreach (var stGroup in groupFilter) {
-                    //创建的时候已经判断了是否存在我就不判断了
-                    stGroup.Components.AddAnyway(seg);
-                }
+            DocumentDerivation.Resolve(doc);
+        }
+
+        /// <summary>
+        /// Adds the content of other to doc. The content is taken from a copy of other (written and
+        /// read back), so the merged objects share no reference with other, which stays as it is.
+        /// </summary>
+        internal static void Merger(Document doc, Document other) {
+            Document copy = (Document)Import(Export(other));
+            foreach (var item in copy.Materials.ToList()) doc.Materials.Add(item);
+            foreach (var item in copy.Sections.ToList()) doc.Sections.Add(item);
+            foreach (var item in copy.Levels.ToList()) doc.Levels.Add(item);
+            foreach (var item in copy.Loads.ToList()) doc.Loads.Add(item);
+            foreach (var item in copy.Storeys.ToList()) doc.Storeys.Add(item);
+            foreach (var item in copy.ModelObjects.ToList()) doc.ModelObjects.Add(item);
+            foreach (var item in copy.Components.ToList()) doc.Components.Add(item);
+            foreach (var item in copy.Groups.ToList()) doc.Groups.Add(item);
+            foreach (var item in copy.Plots.ToList()) doc.Plots.Add(item);
+            foreach (var item in copy.ExtensionData.ToList()) doc.ExtensionData.Add(item);
+            doc.Relationship.Merger(copy.Relationship);
+            DocumentDerivation.Resolve(doc);
+        }
+
+        /// <summary>
+        /// Moves every model object of the document by offset, as STModelObject.Transform does.
+        /// </summary>
+        internal static void Offset(Document doc, GeVector3d offset) {
+            foreach (var model in doc.ModelObjects) {
+                model?.Transform(offset);
             }
         }
         #endregion

@@ -10,19 +10,15 @@ namespace RENLATIA.XcCore
     public static class Utils
     {
         /// <summary>
-        /// Returns -1 when the first intersection points of the two end nodes lie within 0.001 of
-        /// each other, else 1; missing nodes or points also give 1.
+        /// Returns -1 when the two end points of the segment lie within 0.001 of each other, else
+        /// 1.
         /// </summary>
         [Protect(ProtectMark.VMOpt)]
         public static int XDir(this STSegment seg)
         {
-            var node1 = seg.GetNode(0) as ISTNode;
-            var node2 = seg.GetNode(1) as ISTNode;
-            if (node1 == null || node2 == null) return 1;
-            var pts1 = node1.GetIntersectionPts();
-            var pts2 = node2.GetIntersectionPts();
-            if (pts1.Count == 0 || pts2.Count == 0) return 1;
-            if (pts1[0].DistanceTo(pts2[0]) < 0.001) return -1;
+            var pt1 = seg.GetEndPoint(0);
+            var pt2 = seg.GetEndPoint(1);
+            if (pt1.DistanceTo(pt2) < 0.001) return -1;
             else return 1;
         }
 
@@ -47,41 +43,40 @@ namespace RENLATIA.XcCore
         [Protect(ProtectMark.VMOpt)]
         public static bool GetBounding(this IDocument doc, out GePoint3d min, out GePoint3d max)
         {
-            return doc.GetModelSpace().GetAllComponents().GetBounding(out min,out max);
+            return doc.ModelObjects.GetBounding(out min,out max);
         }
         /// <summary>
-        /// Bounds take only node positions and segment base points, not the full extent of
-        /// segments; other component kinds are ignored.
+        /// Bounds take only the base points of point models and the start points of segments, not
+        /// the full extent of segments; other model kinds are ignored.
         /// </summary>
         [Protect(ProtectMark.VMOpt)]
-        public static bool GetBounding(this IEnumerable<STComponent> coms,out GePoint3d min,out GePoint3d max)
+        public static bool GetBounding(this IEnumerable<STModelObject> coms,out GePoint3d min,out GePoint3d max)
         {
-            // Both stay null until the first node or segment, so an empty or unmatched set returns
-            // false with null bounds.
-            min = max = null;
+            // Both stay at the origin until the first point model or segment, so an empty or
+            // unmatched set returns false.
+            min = max = default(GePoint3d);
+            bool found = false;
             foreach (var com in coms)
             {
+                GePoint3d p;
                 switch (com)
                 {
-                    case STNode node:
-                        var p = node.His;
-                        // The first point is copied so later GetMax/GetMin calls do not work on
-                        // the component's own point.
-                        if (max == null) max = new GePoint3d(p);
-                        else max = max.GetMax(p);
-                        if (min == null) min = new GePoint3d(p);
-                        else min = min.GetMin(p);
+                    case STModelWithPoint node:
+                        p = node.Location;
                         break;
                     case STSegment seg:
-                        p = seg.BasePoint;
-                        if (max == null) max = new GePoint3d(p);
-                        else max = max.GetMax(p);
-                        if (min == null) min = new GePoint3d(p);
-                        else min = min.GetMin(p);
+                        p = seg.GetEndPoint(0);
                         break;
+                    default:
+                        continue;
                 }
+                if (!found) max = new GePoint3d(p);
+                else max = max.GetMax(p);
+                if (!found) min = new GePoint3d(p);
+                else min = min.GetMin(p);
+                found = true;
             }
-            return max != null;
+            return found;
         }
         /// <summary>
         /// With toUpper the result is the absolute remainder, e.g. -7 mod 3 gives 1; otherwise a

@@ -161,6 +161,11 @@ namespace RENLATIA.XcGeometry
             return GetAsVector3d().IsParallelTo(v);
         }
 
+        public bool IsParallelTo(Vector3d v)
+        {
+            return IsParallelTo((GeVector3d)v);
+        }
+
         public bool IsCodirectionalTo(GeDirection3d d)
         {
             return IsCodirectionalTo(d, GeTol.ATOL);

@@ -21,6 +21,9 @@ namespace RENLATIA.XcGeometry
         public double X { get { return _x; } set { _x = value; } }
         public double Y { get { return _y; } set { _y = value; } }
         public double Z { get { return _z; } set { _z = value; } }
+        /// <summary>Y and Z read under the lower-case names the analysis model uses.</summary>
+        public double y { get { return _y; } }
+        public double z { get { return _z; } }
 
         public GePoint3d(double x, double y, double z)
         {

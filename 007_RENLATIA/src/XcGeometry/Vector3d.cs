@@ -52,6 +52,11 @@ namespace RENLATIA.XcGeometry
             }
         }
 
+        /// <summary>The components read under upper-case names as well.</summary>
+        public double X { get { return x; } }
+        public double Y { get { return y; } }
+        public double Z { get { return z; } }
+
         public double Length { get { return Math.Sqrt(x * x + y * y + z * z); } }
 
         /// <summary>
@@ -81,6 +86,11 @@ namespace RENLATIA.XcGeometry
         public double Dot(Vector3d v)
         {
             return x * v.x + y * v.y + z * v.z;
+        }
+
+        public bool IsParallelTo(Vector3d v)
+        {
+            return ((GeVector3d)this).IsParallelTo((GeVector3d)v);
         }
 
         public Vector3d Cross(Vector3d v)

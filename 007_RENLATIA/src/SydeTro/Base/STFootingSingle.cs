@@ -200,7 +200,8 @@ namespace RENLATIA.SydeTro.Base
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                return this;
+                // The component of the member the footing stands under.
+                return Owner?.Owner;
             }
         }
 

@@ -36,6 +36,13 @@ namespace RENLATIA.SydeTro.Base
         /// </summary>
         private STFootingProperty _FPS;
 
+        /// <summary>
+        /// The steps of the footing, from the bottom up.
+        /// </summary>
+        private Utils.ControledObservableCollection<STSegment> _Parts = new Utils.ControledObservableCollection<STSegment>();
+
+        private int _LastSegmentThick;
+
         #region 成员
 
         /// <summary>
@@ -123,6 +130,61 @@ namespace RENLATIA.SydeTro.Base
             }
         }
 
+
+        /// <summary>
+        /// 阶: the steps of the footing, from the bottom up.
+        /// </summary>
+        public Utils.ControledObservableCollection<STSegment> Parts
+        {
+            get { return _Parts; }
+            set { _Parts = value; }
+        }
+
+        /// <summary>
+        /// 末阶厚度: the thickness of the last step (mm).
+        /// </summary>
+        public int LastSegmentThick
+        {
+            get { return _LastSegmentThick; }
+            set { _LastSegmentThick = value; }
+        }
+
+        /// <summary>
+        /// 截面高度(取自截面); 0 without a section.
+        /// </summary>
+        [XmlIgnore]
+        public double Height => Section == null ? 0 : Section.Height;
+
+        /// <summary>
+        /// The axis of the footing as a straight segment from its start to its end point.
+        /// </summary>
+        [XmlIgnore]
+        public STLineSegment ReferencedLine
+        {
+            get { return new STLineSegment(Longitudinal.Start, Longitudinal.End); }
+        }
+
+        /// <summary>
+        /// Length of the axis.
+        /// </summary>
+        [XmlIgnore]
+        public double Length
+        {
+            get { return ReferencedLine.Length; }
+        }
+
+        /// <summary>
+        /// The angle of the axis from the X axis, in radians.
+        /// </summary>
+        [XmlIgnore]
+        public double AngleReferenced
+        {
+            get
+            {
+                var line = ReferencedLine;
+                return System.Math.Atan2(line.EndPoint.Y - line.StartPoint.Y, line.EndPoint.X - line.StartPoint.X);
+            }
+        }
 
         #endregion 成员/属性/索引
 

@@ -62,8 +62,15 @@ namespace RENLATIA.SydeTro.Floor
             // Reads give null until some rebar property has been set; setters create the combiner
             // first.
             get { return _combiner == null ? null : _combiner.Input; }
-            set { if (_combiner == null) _combiner = new STOutputData<STFloorCRIn, STFloorCROut>(); _combiner.Input = value; }
+            set { if (_combiner == null) _combiner = new STOutputData<STFloorCRIn, STFloorCROut>(); _combiner.Input = value; RebarChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(Rebar.RebarNotifyProperty.RebarInput)); }
         }
+
+        /// <summary>
+        /// Raised when the slab's rebar input is replaced; the shared bottom bars (BottomBar) take
+        /// their values from it.
+        /// </summary>
+        [field: NonSerialized]
+        public event System.ComponentModel.PropertyChangedEventHandler RebarChanged;
         public STFloorCRIn RebarInputOriginally
         {
             get { return _combiner == null ? null : _combiner.InputOriginally; }

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using RENLATIA.XcGeometry;
+using System.Xml.Serialization;
 using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Utils;
+using RENLATIA.SydeTro.XcAnalysis.Model;
 namespace RENLATIA.SydeTro.Longitudinal
 {
     /// <summary>
@@ -38,6 +41,53 @@ namespace RENLATIA.SydeTro.Longitudinal
             get { return _end; }
             set { _end = value; }
         }
+
+        /// <summary>
+        /// The analysis points at the start and at the end, the first of each being the end point
+        /// itself.
+        /// </summary>
+        [XmlIgnore]
+        public PointRelationCollection StPoint
+        {
+            get { return new PointRelationCollection(this.Start); }
+        }
+
+        [XmlIgnore]
+        public PointRelationCollection EdPoint
+        {
+            get { return new PointRelationCollection(this.End); }
+        }
+
+        /// <summary>
+        /// Sum of the distances of the two end points from the origin.
+        /// </summary>
+        [XmlIgnore]
+        public double SumNorm
+        {
+            get { return this.Start.ToPoint3d().Length + this.End.ToPoint3d().Length; }
+        }
+
+        [NonSerialized]
+        private ControledObservableCollection<LongBase> _equalCountCollection;
+        /// <summary>
+        /// The curves that run on with this one along the same line; an analysis line group takes
+        /// in those it lacks when the set changes.
+        /// </summary>
+        [XmlIgnore]
+        public ControledObservableCollection<LongBase> EqualCountCollection
+        {
+            get
+            {
+                if (_equalCountCollection == null)
+                    _equalCountCollection = new ControledObservableCollection<LongBase>();
+                return _equalCountCollection;
+            }
+        }
+
+        /// <summary>
+        /// 标识: the SID of the member the curve was taken from, when it was taken from one.
+        /// </summary>
+        public string Id { get; set; }
 
         private GeDirection3d _normal = GeDirection3d.ZAxis;
         /// <summary>

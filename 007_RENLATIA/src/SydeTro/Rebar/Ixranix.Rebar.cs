@@ -649,6 +649,35 @@ namespace RENLATIA.SydeTro.Rebar
 		}
 		#endregion
 
+		#region 按规则构造对象
+		/// <summary>
+		/// 按规则构造对象: the smallest and largest D values bound the diameters; every value is
+		/// kept in Dims for the rule's other readers.
+		/// </summary>
+		/// <param name="dims">规则值</param>
+		public RebarCollection(params RebarDim[] dims)
+			: this()
+		{
+			HoldInitLock = true;
+
+			Dims.AddRange(dims);
+
+			var ds = dims.Where(d => d.Type == DimType.D).Select(d => d.Value).ToList();
+			if (ds.Count > 0)
+			{
+				MinD = ds.Min();
+				MaxD = ds.Max();
+			}
+
+			HoldInitLock = false;
+		}
+		#endregion
+
+		/// <summary>
+		/// 规则值
+		/// </summary>
+		public List<RebarDim> Dims { get; set; } = new List<RebarDim>();
+
 		private List<RebarDiamter> _rebarList = new List<RebarDiamter>();//钢筋直径允许值类(辅助提升效率)
 
 		#region 钢筋直径允许值类(辅助提升效率)

@@ -406,6 +406,33 @@ namespace RENLATIA.SydeTro.Section
         }
 
         /// <summary>
+        /// 组合截面的组成部分，键为组成部分的编号；本截面自身是根部分，编号为 RootCompositeSegmentID
+        /// </summary>
+        [XmlIgnore]
+        public IDictionary<int, SectionBase> CompositeSegments
+        {
+            get { return new Dictionary<int, SectionBase> { { RootCompositeSegmentID, this } }; }
+        }
+
+        /// <summary>
+        /// 根组成部分的编号
+        /// </summary>
+        public int RootCompositeSegmentID => 0;
+
+        /// <summary>
+        /// 十字形的截面信息：水平翼缘宽 wh、竖向翼缘宽 wv，底、左、顶、右各翼缘伸出的长度，总高 h 与总宽 b。
+        /// 一般截面看作无伸出翼缘的矩形：水平翼缘宽为高，竖向翼缘宽为宽
+        /// </summary>
+        public virtual void GetSectionInfo(ref double wh, out double wv, out double hbot, out double hlet, out double htop, out double hrit, out double h, out double b)
+        {
+            wh = Height;
+            wv = Width;
+            hbot = hlet = htop = hrit = 0;
+            h = Height;
+            b = Width;
+        }
+
+        /// <summary>
         /// 截面尺寸改变后，规格文字随之改变
         /// </summary>
         protected void OnSectionUpdate()

@@ -235,6 +235,22 @@ namespace RENLATIA.SydeTro.Section
         }
 
         /// <summary>
+        /// 竖向翼缘宽为上部宽，水平翼缘宽为中间高；左、右翼缘伸出左侧宽、右侧宽，顶部伸出上部高，
+        /// 底部伸出其余的高；总宽为左侧宽+上部宽+右侧宽
+        /// </summary>
+        public override void GetSectionInfo(ref double wh, out double wv, out double hbot, out double hlet, out double htop, out double hrit, out double h, out double b)
+        {
+            wh = Theight;
+            wv = Bwidth;
+            hlet = Dwidth;
+            hrit = Fwidth;
+            htop = Uheight;
+            hbot = Hheight - Uheight - Theight;
+            h = Hheight;
+            b = Dwidth + Bwidth + Fwidth;
+        }
+
+        /// <summary>
         /// 获取截面顶点集合
         /// </summary>
         /// <param name="p_obj"></param>

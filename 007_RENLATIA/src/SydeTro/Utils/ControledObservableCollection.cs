@@ -129,8 +129,11 @@ namespace RENLATIA.SydeTro.Utils
                 return;
             if (!AllowNull && item == null)
                 return;
+            if (Constraint != null && !Constraint(this, item))
+                return;
             _collection.Insert(index, item);
             InvokePropertyChanged(nameof(Count));
+            OnItemChanged(true);
         }
         /// <summary>移出列表中某一项</summary>
         /// <param name="index">索引</param>
@@ -141,6 +144,7 @@ namespace RENLATIA.SydeTro.Utils
                 return;
             _collection.RemoveAt(index);
             InvokePropertyChanged(nameof(Count));
+            OnItemChanged(false);
         }
         /// <summary>添加一项</summary>
         /// <param name="item">项</param>
@@ -174,6 +178,7 @@ namespace RENLATIA.SydeTro.Utils
                 return;
             _collection.Clear();
             InvokePropertyChanged(nameof(Count));
+            OnItemChanged(false);
         }
         /// <summary>查找一下确定项是否存于列表中</summary>
         /// <param name="item">项</param>
@@ -204,6 +209,7 @@ namespace RENLATIA.SydeTro.Utils
                 return false;
             _collection.RemoveAt(index);
             InvokePropertyChanged(nameof(Count));
+            OnItemChanged(false);
             return true;
         }
         /// <summary>
@@ -302,8 +308,11 @@ namespace RENLATIA.SydeTro.Utils
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { if (_replaceing != null && !_replaceing(this, value, index))
                     return;
+                if (Constraint != null && !Constraint(this, value))
+                    return;
                 _collection[index] = value;
-                InvokePropertyChanged("Item[]"); }
+                InvokePropertyChanged("Item[]");
+                OnItemChanged(true); }
         }
         /// <summary>
         /// The held collection itself: items added or removed through it skip the hooks.
@@ -351,6 +360,49 @@ namespace RENLATIA.SydeTro.Utils
 
         /// <summary>替换索引处项的前置委托</summary>
         public delegate bool dReplaceing(IList<T> thisCollection, T newItem, int replaceAt);
+
+        /// <summary>约束委托：项进入列表（添加或替换）之前调用，返回 false 时该项不进入</summary>
+        public delegate bool ControledCollectionEventHandler(IList<T> thisCollection, T item);
+
+        /// <summary>项改变后的委托：items 为全部项的列表 List&lt;T&gt;，added 为是否有项进入</summary>
+        public delegate void dItemChanged(object items, bool added);
+
+        /// <summary>项进入列表之前的约束：返回 false 时该项不进入</summary>
+        public event ControledCollectionEventHandler Constraint;
+
+        /// <summary>
+        /// 项添加、替换、移除或清空之后调用。处理者拿到全部项的 List&lt;T&gt;，可排序、增删，
+        /// 本集合随后取该列表的项与次序
+        /// </summary>
+        public event dItemChanged ItemChanged;
+
+        /// <summary>项添加时的前置委托，同构造时给的 adding：返回 false 时该项不添加</summary>
+        public event dAdding ItemAdded
+        {
+            add { _adding += value; }
+            remove { _adding -= value; }
+        }
+
+        /// <summary>
+        /// 派发 ItemChanged，再按处理者改过的列表更新本集合（不经前置委托，也不再派发）
+        /// </summary>
+        private void OnItemChanged(bool added)
+        {
+            var handler = ItemChanged;
+            if (handler == null)
+                return;
+            var items = new List<T>(_collection);
+            handler(items, added);
+            bool same = items.Count == _collection.Count;
+            for (int i = 0; same && i < items.Count; i++)
+                same = Equals(items[i], _collection[i]);
+            if (same)
+                return;
+            _collection.Clear();
+            foreach (var item in items)
+                _collection.Add(item);
+            InvokePropertyChanged(nameof(Count));
+        }
 
         #endregion Property
         
@@ -456,6 +508,21 @@ namespace RENLATIA.SydeTro.Utils
                 if (from != i)
                     _collection.Move(from, i);
             }
+        }
+        /// <summary>查找第一个满足条件的子项，没有时为默认值</summary>
+        /// <param name="match"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public T Find(Func<T, bool> match)
+        {
+            int index = FindIndex(match);
+            return index < 0 ? default(T) : _collection[index];
+        }
+        /// <summary>从 index 起 count 项的复本列表</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<T> GetRange(int index, int count)
+        {
+            return new List<T>(_collection).GetRange(index, count);
         }
         /// <summary>查找满足条件的子项的索引</summary>
         /// <param name="match"></param>

@@ -42,5 +42,18 @@ namespace RENLATIA.SydeTro.Utils
             }
             return value;
         }
+
+        /// <summary>
+        /// The index of the first entry that compare (entry, item) gives 0 for, or -1.
+        /// </summary>
+        public static int IndexOf<T>(this IList<T> items, T item, Func<T, T, int> compare)
+        {
+            for (int i = 0; i < items.Count; i++)
+            {
+                if (compare(items[i], item) == 0)
+                    return i;
+            }
+            return -1;
+        }
     }
 }

@@ -139,6 +139,15 @@ namespace RENLATIA.SydeTro.Utils
             InvokePropertyChanged(propertyName);
         }
 
+        /// <summary>
+        /// Raises the change named by the event data; an empty name tells that every property
+        /// changed.
+        /// </summary>
+        protected void OnPropertyChanged(PropertyChangedEventArgs e)
+        {
+            InvokePropertyChanged(e.PropertyName);
+        }
+
 
     }
 }

@@ -33,6 +33,7 @@ namespace RENLATIA.SydeTro.Wall
         private double _offset1;
         private double _offset2;
         private double _offsetD;
+        private double _realTopOffset;
 
         public bool IsBearing
         {
@@ -75,6 +76,25 @@ namespace RENLATIA.SydeTro.Wall
         public STWallEnd End { get { return new STWallEnd(Longitudinal.End); } }
 
         /// <summary>
+        /// The level of the document the wall stands on (see STQueryHelper.LevelAt); null outside a
+        /// document.
+        /// </summary>
+        [XmlIgnore]
+        public STLevel Level
+        {
+            get { return DataS.STQueryHelper.LevelAt(Document, Start.Position.Z); }
+        }
+
+        /// <summary>
+        /// The concrete of the wall; null when its material is not concrete.
+        /// </summary>
+        [XmlIgnore]
+        public RENLATIA.SydeTro.Rebar.ConcretePro Fc
+        {
+            get { return Material is RENLATIA.SydeTro.Material.Concrete concrete ? new RENLATIA.SydeTro.Rebar.ConcretePro(concrete.Level) : null; }
+        }
+
+        /// <summary>
         /// The point on the top of the wall straight above point.
         /// </summary>
         public GePoint3d GetTopPoint(GePoint3d point)
@@ -87,6 +107,37 @@ namespace RENLATIA.SydeTro.Wall
         public double OffsetZ2 { get { return _offset2; } set { _offset2 = value; } }
 
         public double OffsetD { get { return _offsetD; } set { _offsetD = value; } }
+
+        /// <summary>
+        /// 墙顶相对于相邻构件的偏移, measured square to the top of the wall.
+        /// </summary>
+        public double RealTopOffset { get { return _realTopOffset; } set { _realTopOffset = value; } }
+
+        /// <summary>
+        /// The top edge of the wall, from the top of its start to the top of its end: the axis with
+        /// the rise OffsetZ2 - OffsetZ1.
+        /// </summary>
+        public GeVector3d GetOffsetV()
+        {
+            return GePoint3d.CalcVector(Start.Position, End.Position) + GeVector3d.ZAxis * (OffsetZ2 - OffsetZ1);
+        }
+
+        /// <summary>
+        /// The rotation that tilts the horizontal direction of v up to v (about the horizontal
+        /// normal of v); a vertical or zero v gives the identity.
+        /// </summary>
+        public static Matrix3d GetMatrix(GeVector3d v)
+        {
+            double h = Math.Sqrt(v.X * v.X + v.Y * v.Y);
+            if (h < Utils.Global.DoubleEqlTorlenrace)
+                return Matrix3d.kIdentity;
+            double angle = Math.Atan2(v.Z, h);
+            // axis = horizontal direction x Z = (y, -x, 0) / h
+            double ax = v.Y / h, ay = -v.X / h;
+            double s = Math.Sin(angle / 2);
+            var q = new Quaternion(Math.Cos(angle / 2), ax * s, ay * s, 0);
+            return new Matrix3d(ref q);
+        }
 
         /// <summary>
         /// 获取或设置墙厚度
@@ -188,6 +239,7 @@ namespace RENLATIA.SydeTro.Wall
                     _offset1 = wall._offset1;
                     _offset2 = wall._offset2;
                     _offsetD = wall._offsetD;
+                    _realTopOffset = wall._realTopOffset;
 
                     return true;
                 }
@@ -201,10 +253,10 @@ namespace RENLATIA.SydeTro.Wall
                 if (obj is STWall)
                 {
                     STWall wall = obj as STWall;
-                    // Only thickness is compared with a tolerance; height and the three offsets
+                    // Only thickness is compared with a tolerance; height and the four offsets
                     // must match exactly.
                     return (_height == wall._height) && (Math.Abs(_thickness - wall.Thickness) < Utils.Global.DoubleEqlTorlenrace) && (_isBearing == wall.IsBearing)
-                        && _offset1 == wall._offset1 && _offset2 == wall._offset2 && _offsetD == wall._offsetD;
+                        && _offset1 == wall._offset1 && _offset2 == wall._offset2 && _offsetD == wall._offsetD && _realTopOffset == wall._realTopOffset;
                 }
             }
             return false;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Xml.Serialization;
 using RENLATIA.XcGeometry;
 using RENLATIA.SydeTro.Base;
@@ -115,6 +116,28 @@ namespace RENLATIA.SydeTro.Wall
         /// 被成功的组合到暗柱上
         /// </summary>
         public bool IsValid { set { _isValid = value; } get { return _isValid; } }
+        /// <summary>
+        /// 序号: the segment's number within its storey, the last part of FullName.
+        /// </summary>
+        public int DgtOrder
+        {
+            get { return _dgtOrder; }
+            set
+            {
+                this.SetProperty(value, ref _dgtOrder);
+            }
+        }
+        private int _dgtOrder;
+        /// <summary>
+        /// The storey of the document the segment stands in, found by its LayerIndex; null when
+        /// the segment is in no document or the document has no such storey.
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public Storey StoreyView
+        {
+            get { return this.Document?.Storeys.FirstOrDefault(s => s.Index == this.LayerIndex); }
+        }
         #endregion
 
         #region 计算结果

@@ -10,6 +10,7 @@ using RENLATIA.SydeTro.Framework;
 using System.Linq;
 using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Utils;
+using RENLATIA.SydeTro.DataS;
 
 namespace RENLATIA.SydeTro.Wall
 {
@@ -103,7 +104,7 @@ namespace RENLATIA.SydeTro.Wall
 				_combiner.POriginally.Level = this.Level;
 				// The working input gets a cloned Level so edits to it do not reach the original
 				// input or this column.
-				this._combiner.Properties.Level = this.Level.Clone() as Level;
+				this._combiner.Properties.Level = this.Level.Clone() as STLevel;
 				this.RebarInput.SetData(_combiner.POriginally);
 				return _combiner.POriginally as STWallColumnRIn;
 			}
@@ -203,7 +204,7 @@ namespace RENLATIA.SydeTro.Wall
 		BaseInput INeedRebar.RInputOriginallyOld
 		{
 			get { return this._combiner.OriginallyOld; }
-			set { this._combiner.OriginallyOld = value; }
+			set { this._combiner.OriginallyOld = value as STWallColumnRIn; }
 		}
 
 		BaseInput INeedRebar.RInputOriginally
@@ -250,6 +251,65 @@ namespace RENLATIA.SydeTro.Wall
 		public STWallColumn()
 		{
 
+		}
+		/// <summary>
+		/// The level of the document the column stands on (see STQueryHelper.LevelAt); null outside
+		/// a document.
+		/// </summary>
+		[XmlIgnore]
+		[SoapIgnore]
+		public STLevel Level
+		{
+			get { return STQueryHelper.LevelAt(this.Document, this.ReferencedLine.StartPoint.Z); }
+		}
+		/// <summary>
+		/// The first edge whose GraphEdgeId is graphEdgeId; null when there is none.
+		/// </summary>
+		public STWallColumnEdge FirstEdgeByGraphEdgeId(int graphEdgeId)
+		{
+			return this.SectionEdges?.FirstOrDefault(e => e.GraphEdgeId == graphEdgeId);
+		}
+		/// <summary>
+		/// The edges that meet the edge of graphEdgeId at its two graph vertices: the one before it
+		/// and the one after it in the edge order (the first and the last edge have one neighbour).
+		/// </summary>
+		public IEnumerable<STWallColumnEdge> FindGAssertAsPrevNext(int graphEdgeId)
+		{
+			var edge = this.FirstEdgeByGraphEdgeId(graphEdgeId);
+			if (edge == null)
+				yield break;
+			int i = this.SectionEdges.IndexOf(edge);
+			if (i > 0)
+				yield return this.SectionEdges[i - 1];
+			if (i < this.SectionEdges.Count - 1)
+				yield return this.SectionEdges[i + 1];
+		}
+		[NonSerialized]
+		List<GePoint3d[]> _contourOutlines;
+		/// <summary>
+		/// The outline of each edge in plan, a rectangle from its graph vertex along GraphDir, Length
+		/// long and Thickness wide; built when first read after it was dropped (set to null).
+		/// </summary>
+		[XmlIgnore]
+		[SoapIgnore]
+		public List<GePoint3d[]> ContourOutlines
+		{
+			get
+			{
+				if (this._contourOutlines == null && this.SectionEdges != null)
+				{
+					this._contourOutlines = new List<GePoint3d[]>();
+					foreach (var edge in this.SectionEdges)
+					{
+						var along = edge.GraphDir.GetAsVector3d() * edge.Length;
+						var side = new GeVector3d(-edge.GraphDir.Y, edge.GraphDir.X, 0) * (edge.Thickness / 2);
+						var p0 = edge.GraphVertexPos;
+						this._contourOutlines.Add(new[] { p0 - side, p0 + along - side, p0 + along + side, p0 + side });
+					}
+				}
+				return this._contourOutlines;
+			}
+			set { this._contourOutlines = value; }
 		}
 		/// <summary>
 		/// 判断 各STWallColumnEdge.GraphEdgeId是否属于参数　graphEdgeId
@@ -672,6 +732,14 @@ namespace RENLATIA.SydeTro.Wall
 		{
 			get { return this._hoop; }
 			set { this._hoop = value; }
+		}
+		/// <summary>
+		/// The edge is fixed (asserted): both its length and its Lc are read-only, as on a wall
+		/// edge or a locked column.
+		/// </summary>
+		public bool IsAssert()
+		{
+			return this.IsLengthReadOnly && this.IsLcReadOnly;
 		}
 		private void SetState()
 		{

@@ -69,15 +69,17 @@ namespace RENLATIA.SydeTro.Wall
         }
 
         /// <summary>
-        /// A new list is built on each read: this wall first, then fill wall, left and right
-        /// columns and beam, leaving out nulls. Adding to it does not change the wall.
+        /// A new list is built on each read: this wall first (when it carries rebar itself, as a
+        /// subclass that is an ISegmentNeedRebar does), then fill wall, left and right columns and
+        /// beam, leaving out nulls. Adding to it does not change the wall.
         /// </summary>
         public IList<ISegmentNeedRebar> Segments
         {
             get
             {
                 List<ISegmentNeedRebar> segs = new List<ISegmentNeedRebar>();
-                segs.Add(this);
+                if (this is ISegmentNeedRebar wall)
+                    segs.Add(wall);
                 if (null != FillWall)
                     segs.Add(FillWall);
                 if (null != LeftColumn)

@@ -307,7 +307,7 @@ namespace RENLATIA.XcFramework.STConfig
             // Project hoops are read in pairs. The first value of each pair goes through the
             // identity delegate, and the second is read after an extra MoveNext. Each value is
             // then looked up at spacing 0 and at SpaceMax.
-            using (var item = Config.STypeConfig.Project.Hoops.GetEnumerator())
+            using (var item = Root.Instance.ST.Project.Hoops.GetEnumerator())
                 while (item.MoveNext())
                 {
                     // The delegate returns its argument unchanged, so A_2 is the raw project
@@ -630,7 +630,7 @@ namespace RENLATIA.XcFramework.STConfig
                 case "WCL": return STType.ConvertBeamBesideWall;
                 case "WCZ": return STType.ConvertBeamIntheWall;                
                 case "M": return STType.Template;
-                default: return STType.Unknown;
+                default: return STType.Unknow;
             }
         }
     }

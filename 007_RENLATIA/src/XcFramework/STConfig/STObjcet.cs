@@ -37,5 +37,10 @@ namespace RENLATIA.XcFramework.STConfig
              get;
              set;
          }
+         public STProjectConf Project
+         {
+             get;
+             set;
+         }
     }
 }

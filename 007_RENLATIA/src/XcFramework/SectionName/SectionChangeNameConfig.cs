@@ -91,9 +91,9 @@ namespace RENLATIA.XcFramework.SectionName
             set
             {
                 _ControledObservableCollection = value;
-                // Assigning a collection also makes this child its owner, so a null value throws
-                // here instead of being stored.
-                _ControledObservableCollection.Owner = this;
+                // Assigning a collection also makes this child the owner of its entries, so a null
+                // value throws here instead of being stored.
+                for (int i = 0; i < value.Count; i++) SetOwner(value, value[i], i);
             }
         }
 
@@ -289,7 +289,7 @@ namespace RENLATIA.XcFramework.SectionName
             set
             {
                 _SectionChildTypes = value;
-                _SectionChildTypes.Owner = this;
+                for (int i = 0; i < value.Count; i++) SetOwner(value, value[i], i);
             }
         }
 
@@ -316,7 +316,7 @@ namespace RENLATIA.XcFramework.SectionName
                 {
                     // If no child type has this property value, FirstOrDefault yields null and the
                     // chained call throws.
-                    return SectionChildTypes.Where(p_temp => p_temp.Types == item.GetValue(sect, null) + "").FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.Section).FirstOrDefault();
+                    return SectionChildTypes.Where(p_temp => p_temp.Types == item.GetValue(sect, null) + "").FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
                 }
             }
             if (MustExistPropertyName != null && MustExistPropertyName != "")
@@ -338,7 +338,7 @@ namespace RENLATIA.XcFramework.SectionName
                             {
                                 // Needs a child type flagged IsTypeForNotExist, otherwise this
                                 // throws once a rule matches.
-                                return SectionChildTypes.Where(p_temp => p_temp.IsTypeForNotExist == true).FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.Section).FirstOrDefault();
+                                return SectionChildTypes.Where(p_temp => p_temp.IsTypeForNotExist == true).FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
 
                             }
 

@@ -159,6 +159,19 @@ namespace RENLATIA.SydeTro.Base.Rebar
         }
 
         /// <summary>
+        /// The size taken up to the next whole modulus of 50 mm: 1210 gives 1250, 1200 stays.
+        /// </summary>
+        private static double StCheck(double size)
+        {
+            return System.Math.Ceiling(size / SizeModulus) * SizeModulus;
+        }
+
+        /// <summary>
+        /// 尺寸取整模数(mm)
+        /// </summary>
+        private const double SizeModulus = 50;
+
+        /// <summary>
         /// Produces one "label:value" line per field, each ending in CRLF, in the same order as the
         /// checks.
         /// </summary>

@@ -1,5 +1,6 @@
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Rebar;
+using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Specialized;
 using RENLATIA.SydeTro.Section;
 using System;
@@ -61,6 +62,15 @@ namespace RENLATIA.SydeTro.Beam.Cross
             get => _combiner.RebarOutput;
             set => _combiner.RebarOutput = value;
         }
+        /// <summary>
+        /// 跨首、跨尾相邻的一跨，没有时为null
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public STBeamCCross PreStart { get; set; }
+        [XmlIgnore]
+        [SoapIgnore]
+        public STBeamCCross PreEnd { get; set; }
         [XmlIgnore]
         [SoapIgnore]
         public AccurateCollection RAccurate { get => STRebarAssist.CalculateAccurate(PreStart, PreEnd, RebarInput.Longitudinal.Found); set => _ = value; }
@@ -143,5 +153,10 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// 已交换始末端,由读取方完成交换
         /// </summary>
         public bool Isswap { get; set; }
+
+        /// <summary>
+        /// 给定的纵筋
+        /// </summary>
+        public OLayerCollection Longitudinal { get; set; } = new OLayerCollection();
     }
 }

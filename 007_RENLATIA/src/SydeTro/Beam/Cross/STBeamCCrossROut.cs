@@ -1062,6 +1062,86 @@ namespace RENLATIA.SydeTro.Beam.Cross
         }
 
         /// <summary>
+        /// 无箍筋时的箍筋一肢体积率
+        /// </summary>
+        public double R1 { get; set; }
+
+        /// <summary>
+        /// 求跨首、跨中、跨尾面筋在第一组之外多出的纵筋组数(按标准键计)；返回跨首面筋是否为双排
+        /// </summary>
+        private bool IsDoubleTopFirst(ref int start, ref int center, ref int end)
+        {
+            start = this.ExtraGroups(this.TopStart);
+            center = this.ExtraGroups(this.TopCenter);
+            end = this.ExtraGroups(this.TopEnd);
+            return start > 0;
+        }
+
+        /// <summary>
+        /// 一处面筋在第一组之外多出的纵筋组数(按标准键计)
+        /// </summary>
+        private int ExtraGroups(OLayerCollection layers)
+        {
+            return (layers == null) ? 0 : Math.Max(layers.Longitudinals.Select((OLongitudinal t) => t.StdKey).Distinct<string>().Count<string>() - 1, 0);
+        }
+
+        /// <summary>
+        /// 由按键合并后的跨首、跨中、跨尾面筋求各处在第一组之外多出的纵筋组数
+        /// </summary>
+        private void a(Dictionary<string, OLongitudinal> startBars, Dictionary<string, OLongitudinal> centerBars, Dictionary<string, OLongitudinal> endBars, ref int start, ref int center, ref int end)
+        {
+            start = Math.Max(startBars.Count - 1, 0);
+            center = Math.Max(centerBars.Count - 1, 0);
+            end = Math.Max(endBars.Count - 1, 0);
+        }
+
+        /// <summary>
+        /// 按标准键合并一列纵筋的副本，根数相加
+        /// </summary>
+        private Dictionary<string, OLongitudinal> a(List<OLongitudinal> bars)
+        {
+            Dictionary<string, OLongitudinal> dictionary = new Dictionary<string, OLongitudinal>();
+            foreach (OLongitudinal oLongitudinal in bars)
+            {
+                if (dictionary.ContainsKey(oLongitudinal.StdKey))
+                {
+                    dictionary[oLongitudinal.StdKey].Count += oLongitudinal.Count;
+                }
+                else
+                {
+                    dictionary.Add(oLongitudinal.StdKey, oLongitudinal.Clone());
+                }
+            }
+            return dictionary;
+        }
+
+        /// <summary>
+        /// 面筋配筋率不足时，把跨首、跨中、跨尾的面筋按标准键合并为一层集合
+        /// </summary>
+        private OLayerCollection a(OLayerCollection start, OLayerCollection center, OLayerCollection end)
+        {
+            Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(start);
+            this.MergeInto(dictionary, this.MergeByKey(center));
+            this.MergeInto(dictionary, this.MergeByKey(end));
+            OLayerCollection oLayerCollection = new OLayerCollection();
+            oLayerCollection.Cover = (start != null) ? start.Cover : 25;
+            oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
+            oLayerCollection.BarType = BarType.Normal;
+            oLayerCollection.Direction = Direction.Left;
+            return oLayerCollection;
+        }
+
+        /// <summary>
+        /// 面筋的最终次序：直径大的在前，直径相同时根数多的在前
+        /// </summary>
+        private int a(OLongitudinal left, OLongitudinal right)
+        {
+            int result = STBeamCCrossROut.GetDiameter(right).CompareTo(STBeamCCrossROut.GetDiameter(left));
+            return (result != 0) ? result : right.Count.CompareTo(left.Count);
+        }
+
+        /// <summary>
         /// Selector for a bar's diameter.
         /// </summary>
         private static int GetDiameter(OLongitudinal bar)

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using RENLATIA.SydeTro.Utils;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Rebar.Outline;
+using Outline = RENLATIA.SydeTro.Rebar.Outline;
 namespace RENLATIA.SydeTro.Beam.Round
 {
     /// <summary>
@@ -390,23 +391,23 @@ namespace RENLATIA.SydeTro.Beam.Round
             OLayerCollection l = new OLayerCollection();
             if (TopStart != null)
             {
-                foreach (OLayer item in TopStart.Layers)
+                foreach (OLongitudinalCollection item in TopStart.Layers)
                 {
-                    l.Layers.Add(item.Clone<OLayer>());
+                    l.Layers.Add(item.Clone<OLongitudinalCollection>());
                 }
             }
             if (TopCenter != null)
             {
-                foreach (OLayer item in TopCenter.Layers)
+                foreach (OLongitudinalCollection item in TopCenter.Layers)
                 {
-                    l.Layers.Add(item.Clone<OLayer>());
+                    l.Layers.Add(item.Clone<OLongitudinalCollection>());
                 }
             }
             if (TopEnd != null)
             {
-                foreach (OLayer item in TopEnd.Layers)
+                foreach (OLongitudinalCollection item in TopEnd.Layers)
                 {
-                    l.Layers.Add(item.Clone<OLayer>());
+                    l.Layers.Add(item.Clone<OLongitudinalCollection>());
                 }
             }
             return l;
@@ -426,7 +427,7 @@ namespace RENLATIA.SydeTro.Beam.Round
             // A null collection or null layer list yields an empty dictionary rather than an
             // exception.
             if (null == p_obj || p_obj.Layers == null) return dicTemp;
-            foreach (OLayer item in p_obj.Layers)
+            foreach (OLongitudinalCollection item in p_obj.Layers)
             {
                 foreach (OLongitudinal olong in item.RebarSpecs)
                 {
@@ -481,7 +482,7 @@ namespace RENLATIA.SydeTro.Beam.Round
             STBeamCRoundR stbeamcr = BaseInput as STBeamCRoundR;
             STBeamCRoundRIn input = stbeamcr.RebarInput as STBeamCRoundRIn;
             STBeamCRoundROut output = this;
-            RebarHoopHelpper.GetHoopSpacesBeam(stbeamcr.MyParent as RENLATIA.SydeTro.Framework.Beam, input.HoopIn, output.BotLap, output.TopStartLap, out spaceCompact, out space, false);
+            RebarHoopHelpper.GetHoopSpacesBeam(stbeamcr.MyParent, input.HoopIn, output.BotLap, output.TopStartLap, out spaceCompact, out space, false);
         }
         /// <summary>
         /// Deep-copies another round-beam output. A null source field leaves this instance's
@@ -544,7 +545,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query = from p in this.TopStart.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query.Max());
                     var query1 = from p in this.TopStart.Layers select Floor(p.RebarSpecs[0].Diameter);
-                    var query2 = from p in this.TopStart.Layers select Floor(p.Count);
+                    var query2 = from p in this.TopStart.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
                     str2 = str2 + String.Format("{0}-{1}-{2}", n,query1str, query2str);
@@ -576,7 +577,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query = from p in this.TopCenter.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query.Max());
                     var query1 = from p in this.TopCenter.Layers select Floor(p.RebarSpecs[0].Diameter);
-                    var query2 = from p in this.TopCenter.Layers select Floor(p.Count);
+                    var query2 = from p in this.TopCenter.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
                     str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
@@ -603,7 +604,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query = from p in this.TopEnd.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query.Max());
                     var query1 = from p in this.TopEnd.Layers select Floor(p.RebarSpecs[0].Diameter);
-                    var query2 = from p in this.TopEnd.Layers select Floor(p.Count);
+                    var query2 = from p in this.TopEnd.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
                     str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
@@ -628,7 +629,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query = from p in this.Bot.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query.Max());
                     var query1 = from p in this.Bot.Layers select Floor(p.RebarSpecs[0].Diameter);
-                    var query2 = from p in this.Bot.Layers select Floor(p.Count);
+                    var query2 = from p in this.Bot.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
                     str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
@@ -669,6 +670,51 @@ namespace RENLATIA.SydeTro.Beam.Round
                  Floor(this.HoopR1), Floor(this.HoopR2), Floor(this.Hoop.CompactRange), Floor(this.Hoop.NormalDiameter), Floor(this.Hoop.NormalRange), Floor(this.Hoop.NormalCount), Floor(this.Hoop.RangeRange), Floor(this.Hoop.RangeCount), "", "","", str5);
             return _key = str + str2 + str3 + str4;
         }
+        /// <summary>
+        /// CreateKey的结果，首次求出后保留
+        /// </summary>
+        [NonSerialized]
+        private string _key;
+
+        /// <summary>
+        /// 配筋的构件，即Owner
+        /// </summary>
+        [XmlIgnore, SoapIgnore]
+        public INeedRebar BaseInput => Owner;
+
+        /// <summary>
+        /// 配筋出错的状态码，0为无错
+        /// </summary>
+        public int ErrorStatus { get; set; }
+
+        /// <summary>
+        /// 是否已算出结果
+        /// </summary>
+        public bool HasProcessed { get; set; }
+
+        /// <summary>
+        /// 已算出的配筋方案
+        /// </summary>
+        public RebarPlan_OL CachedRebarPlans { get; set; } = new RebarPlan_OL();
+
+        /// <summary>
+        /// 跨首面筋的搭接纵筋直径(mm)，0为无搭接
+        /// </summary>
+        public int TopStartLap { get; set; }
+
+        /// <summary>
+        /// 底筋的搭接纵筋直径(mm)，0为无搭接
+        /// </summary>
+        public int BotLap { get; set; }
+
+        /// <summary>
+        /// 向下取整，用于键值中的各数
+        /// </summary>
+        private static int Floor(double value)
+        {
+            return (int)Math.Floor(value);
+        }
+
         private static int GetDiameter(OLongitudinal p_obj)
         {
             return p_obj.Diameter;

@@ -23,11 +23,45 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         /// </summary>
         public static OCHoop NullHoop => new OCHoop();
 
+        /// <summary>
+        /// Names of the changes raised when the number of bar values or the diameters change.
+        /// </summary>
+        public const string Count = nameof(Count);
+        public const string DiameterIndex = nameof(DiameterIndex);
+
+        public OCHoop()
+        {
+        }
+
+        /// <param name="name">The name the bar set is known by, e.g. "BotX".</param>
+        public OCHoop(string name)
+        {
+            Name = name;
+        }
+
+        /// <summary>
+        /// The name the bar set is known by.
+        /// </summary>
+        public string Name { get; set; }
+
         #region 钢筋属性
         /// <summary>
         /// 钢筋直径
         /// </summary>
-        public int[] Diameters { get => _diameters; set => this.SetProperty(ref _diameters, value); }
+        public int[] Diameters
+        {
+            get => _diameters;
+            set
+            {
+                var count = GetValueCount();
+                if (this.SetProperty(ref _diameters, value))
+                {
+                    if (count != GetValueCount())
+                        this.RaisePropertyChanged(Count);
+                    this.RaisePropertyChanged(DiameterIndex);
+                }
+            }
+        }
         /// <summary>
         /// 钢筋间距
         /// </summary>
@@ -99,6 +133,43 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         }
 
         #endregion
+
+        /// <summary>
+        /// Takes the grade, diameters and spacing of another bar set.
+        /// </summary>
+        public void SetValue(OCHoop hoop)
+        {
+            this.Level = hoop.Level;
+            this.Diameters = hoop.Diameters?.ToArray();
+            this.Space = hoop.Space;
+        }
+
+        /// <summary>
+        /// Number of bar values, one a diameter: "8/10" gives 2.
+        /// </summary>
+        public int GetValueCount()
+        {
+            return this.Diameters?.Length ?? 0;
+        }
+
+        /// <summary>
+        /// The bar values one by one, each a bar set of one diameter with this grade and spacing.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<OCHoop> _Gets()
+        {
+            if (this.Diameters == null)
+                yield break;
+            foreach (var d in this.Diameters)
+                yield return new OCHoop(this.Name) { Level = this.Level, Diameters = new[] { d }, Space = this.Space };
+        }
+
+        /// <summary>
+        /// Cross-section area of the bar set (mm²): of one bar when it holds one diameter.
+        /// </summary>
+        public double ToSectionArea()
+        {
+            return this.GetArea();
+        }
 
         /// <summary>
         /// 面积*1000

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Framework;
@@ -51,6 +52,32 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         /// 附加箍筋直径：一个OHoop只有一种直径，没有附加箍筋
         /// </summary>
         public int RAdditional => 0;
+
+        /// <summary>
+        /// 加密区箍筋直径：一个OHoop只有一种直径，即Diameter
+        /// </summary>
+        public int RCompact => Diameter;
+
+        /// <summary>
+        /// 判定两箍筋相同的组成：级别、直径、加密区/非加密区间距与肢数，如 "HRB400-8-100/200-4/4"
+        /// </summary>
+        public string EqualComponent => $"{Level}-{Diameter}-{SpaceCompact}/{Space}-{CountCompact}/{Count}";
+
+        /// <summary>
+        /// 箍筋内部半径(mm): the inner radius of the bend, half of the bend diameter 2.5d.
+        /// </summary>
+        public double R => 1.25 * Diameter;
+
+        /// <summary>
+        /// Spacing in the compact zone: SpaceCompact when given, else half the spacing.
+        /// </summary>
+        public double SpaceCompacted => SpaceCompact > 0 ? SpaceCompact : Space / 2.0;
+
+        private bool _fillingCategory74;
+        /// <summary>
+        /// The hoop is filled in by category 74; a result key marks it with '*' instead of '#'.
+        /// </summary>
+        public bool FillingCategory74 { get => _fillingCategory74; set => SetProperty(ref _fillingCategory74, value); }
 
         /// <summary>
         /// 字符串值，即SValue
@@ -176,6 +203,138 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         }
 
 
+
+        /// <summary>
+        /// 由字符串值创建
+        /// </summary>
+        public static OHoop Create(string value)
+        {
+            return new OHoop(value);
+        }
+
+        /// <summary>
+        /// 计算所用间距：有加密区时为加密区间距，否则为非加密区间距
+        /// </summary>
+        private int RatioSpace => SpaceCompact > 0 ? SpaceCompact : Space;
+
+        /// <summary>
+        /// 一肢的配箍量 Asv1/s：一肢面积与间距之比(mm²/mm)；没有间距时为0
+        /// </summary>
+        public double R1 => RatioSpace == 0 ? 0 : PI4 * Diameter * Diameter / RatioSpace;
+
+        /// <summary>
+        /// 两肢的配箍量 2·Asv1/s
+        /// </summary>
+        public double R2 => R1 * 2;
+
+        /// <summary>
+        /// 一肢配箍量的百分数文字，如 "0.50%"
+        /// </summary>
+        public string RS => R1.ToString("0.00%");
+
+        /// <summary>
+        /// 加密区直径：一个OHoop只有一种直径，即Diameter
+        /// </summary>
+        public int CompactDiameter => Diameter;
+
+        /// <summary>
+        /// 非加密区直径，即Diameter
+        /// </summary>
+        public int NormalDiameter => Diameter;
+
+        /// <summary>
+        /// 加密区范围(长度)，单位：mm
+        /// </summary>
+        public int CompactRange { get => _compactRange; set => SetProperty(ref _compactRange, value); }
+
+        /// <summary>
+        /// 非加密区范围(长度)，单位：mm
+        /// </summary>
+        public int NormalRange { get => _normalRange; set => SetProperty(ref _normalRange, value); }
+
+        /// <summary>
+        /// 非加密区的箍筋道数：范围按间距分段，两端各一道
+        /// </summary>
+        public int NormalCount => Space > 0 ? NormalRange / Space + 1 : 0;
+
+        /// <summary>
+        /// 第一加密区全长，即CompactRange
+        /// </summary>
+        public int WholeCompact1 => CompactRange;
+
+        /// <summary>
+        /// 非加密区全长，即NormalRange
+        /// </summary>
+        public int WholeNormal => NormalRange;
+
+        /// <summary>
+        /// 附加箍筋区的范围(长度)，单位：mm
+        /// </summary>
+        public int RangeRange { get => _rangeRange; set => SetProperty(ref _rangeRange, value); }
+
+        /// <summary>
+        /// 附加箍筋区的箍筋道数
+        /// </summary>
+        public int RangeCount { get => _rangeCount; set => SetProperty(ref _rangeCount, value); }
+
+        /// <summary>
+        /// 拉筋根数
+        /// </summary>
+        public int StickCount { get => _stickCount; set => SetProperty(ref _stickCount, value); }
+
+        /// <summary>
+        /// 拉筋是否加密
+        /// </summary>
+        public bool IsStickCompacted { get => _isStickCompacted; set => SetProperty(ref _isStickCompacted, value); }
+
+        /// <summary>
+        /// 两端加密区是否等长
+        /// </summary>
+        public bool IsFarBEq { get => _isFarBEq; set => SetProperty(ref _isFarBEq, value); }
+
+        /// <summary>
+        /// 箍筋类型编号
+        /// </summary>
+        public string TypeIndex { get => _typeIndex; set => SetProperty(ref _typeIndex, value); }
+
+        /// <summary>
+        /// 箍筋各直线段的长度，单位：mm
+        /// </summary>
+        public List<int> LinearList { get => _linearList; set => _linearList = value; }
+
+        /// <summary>
+        /// 加密区每米重量，单位：kg/m：每道 0.00617·d²·Length/1000，每米 1000/间距 道
+        /// </summary>
+        public double UnitWeightPerMeter1 => SpaceCompact == 0 ? 0 : 0.00617 * Diameter * Diameter * Length / SpaceCompact;
+
+        /// <summary>
+        /// 非加密区每米重量，单位：kg/m
+        /// </summary>
+        public double UnitWeightPerMeter2 => Space == 0 ? 0 : 0.00617 * Diameter * Diameter * Length / Space;
+
+        /// <summary>
+        /// 复合箍的第1~4个箍，没有时为null
+        /// </summary>
+        public OHoop Hoop1 { get; set; }
+        public OHoop Hoop2 { get; set; }
+        public OHoop Hoop3 { get; set; }
+        public OHoop Hoop4 { get; set; }
+
+        /// <summary>
+        /// 各间距段：每段的间距与道数
+        /// </summary>
+        public List<OHoopSpace> Spaces { get => _spaces; set => _spaces = value; }
+
+        private int _compactRange;
+        private int _normalRange;
+        private int _rangeRange;
+        private int _rangeCount;
+        private int _stickCount;
+        private bool _isStickCompacted;
+        private bool _isFarBEq;
+        private string _typeIndex;
+        private List<int> _linearList = new List<int>();
+        private List<OHoopSpace> _spaces = new List<OHoopSpace>();
 
         private int _spaceCompact;
         private int _space;

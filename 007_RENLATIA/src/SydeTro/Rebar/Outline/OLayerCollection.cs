@@ -28,6 +28,34 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public OLayerCollection() { }
 
         /// <summary>
+        /// layerCount layers, each holding the bar group that value starts with, count first
+        /// ("2-L16_4": 2 bars of 16).
+        /// </summary>
+        public OLayerCollection(int layerCount, string value)
+        {
+            Group grp = NumberParser.ParseDiameterCountGroup(value, false);
+            for (int i = 0; i < layerCount; i++)
+            {
+                this.AddLayer(new OLongitudinal { Count = grp.Count, Diameter = grp.Diameter, Level = Constants.DEFAULT_LEVEL });
+            }
+        }
+
+        /// <summary>
+        /// Placement direction of the bars: 1 for corner bars, 0 for side bars. Setting it sets
+        /// every bar of every layer; reading gives that of the first bar (0 when there is none).
+        /// </summary>
+        [XmlIgnore]
+        public int PPTDirection
+        {
+            get { return Longitudinals.Select(p => p.PPTDirection).FirstOrDefault(); }
+            set
+            {
+                foreach (var olong in Longitudinals)
+                    olong.PPTDirection = value;
+            }
+        }
+
+        /// <summary>
         /// 钢筋面积，单位：mm2
         /// </summary>
         public double Area => GetArea();
@@ -72,10 +100,66 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public bool Zero => GetCount() == 0;
 
         /// <summary>
-        /// 全部纵筋：各层的各组钢筋，从外向内
+        /// 全部纵筋：各层的各组钢筋，从外向内；增删与排序作用在各层上
         /// </summary>
         [XmlIgnore]
-        public IEnumerable<OLongitudinal> Longitudinals => Layers.SelectMany(p => p.OLongs);
+        public OLayerLongitudinals Longitudinals => new OLayerLongitudinals(this);
+
+        /// <summary>
+        /// 是否有纵筋(已给定或已求得)
+        /// </summary>
+        [XmlIgnore]
+        public bool Found => !IsEmpty;
+
+        /// <summary>
+        /// 保护层厚度，单位：mm(默认25)
+        /// </summary>
+        public int Cover { get; set; } = 25;
+
+        /// <summary>
+        /// 最大层数：未设置时为层数
+        /// </summary>
+        public int MaxLayer { get => _maxLayer > 0 ? _maxLayer : Layers.Count; set => _maxLayer = value; }
+
+        /// <summary>
+        /// XML keeps only a set value, so an unset MaxLayer still follows the layers after loading.
+        /// </summary>
+        public bool ShouldSerializeMaxLayer() { return _maxLayer > 0; }
+
+        /// <summary>
+        /// 水平方向的钢筋净距，单位：mm
+        /// </summary>
+        public int SpacingX { get; set; }
+
+        /// <summary>
+        /// 纵筋用途
+        /// </summary>
+        public BarType BarType { get; set; }
+
+        /// <summary>
+        /// 排布的起始方向
+        /// </summary>
+        public Direction Direction { get; set; }
+
+        /// <summary>
+        /// 每米重量，即UnitWeight
+        /// </summary>
+        public double R => UnitWeight;
+
+        /// <summary>
+        /// 每米重量，即UnitWeight
+        /// </summary>
+        public double ToR()
+        {
+            return UnitWeight;
+        }
+
+        /// <summary>
+        /// 等效钢筋：根数与总面积都与各层钢筋相同的单一直径(mm)；没有钢筋时直径为0
+        /// </summary>
+        public SelectedRebar LowerThanSteelRebar => OLongitudinalCollection.GetEquivalentRebar(Longitudinals);
+
+        private int _maxLayer;
 
         /// <summary>
         /// 各层，即Layers

@@ -136,6 +136,16 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         /// </summary>
         public double Area => GetArea();
 
+        private int _pptDirection;
+        /// <summary>
+        /// Placement direction: 1 for corner bars, 0 for side bars.
+        /// </summary>
+        public int PPTDirection
+        {
+            get { return _pptDirection; }
+            set { SetProperty(ref _pptDirection, value, () => PPTDirection); }
+        }
+
         /// <summary>
         /// 根数
         /// </summary>
@@ -221,8 +231,80 @@ namespace RENLATIA.SydeTro.Rebar.Outline
             return MySerializer.CloneFromXMLSerialize<OLongitudinal>(this);
         }
 
+        /// <summary>
+        /// 由字符串值创建，并按钢筋用途定钢筋类型(腰筋为 G)
+        /// </summary>
+        public static OLongitudinal Create(string value, OSteelType steelType)
+        {
+            var olong = new OLongitudinal(value);
+            if (steelType == OSteelType.WaistBar) olong.RebarType = RebarType.G;
+            return olong;
+        }
+
+        /// <summary>
+        /// 纵筋用途(默认Normal)
+        /// </summary>
+        public BarType BarType { get => _barType; set => SetProperty(ref _barType, value); }
+
+        /// <summary>
+        /// 排布的起始方向
+        /// </summary>
+        public Direction Direction { get => _direction; set => SetProperty(ref _direction, value); }
+
+        /// <summary>
+        /// 所在层，从外向内自1起
+        /// </summary>
+        public int Layer { get => _layer; set => SetProperty(ref _layer, value); }
+
+        /// <summary>
+        /// 肢数(并筋数，默认1)：每根位置上的钢筋根数
+        /// </summary>
+        public int Legs { get => _legs; set => SetProperty(ref _legs, value); }
+
+        /// <summary>
+        /// 左端伸出长度，单位：mm
+        /// </summary>
+        public double LeftLength { get => _leftLength; set => SetProperty(ref _leftLength, value); }
+
+        /// <summary>
+        /// 布置范围(长度)，单位：mm
+        /// </summary>
+        public double Range { get => _range; set => SetProperty(ref _range, value); }
+
+        /// <summary>
+        /// 标准键：级别、直径与用途相同的纵筋可以合并(与根数无关)
+        /// </summary>
+        public string StdKey => string.Format("{0}-{1}-{2}", Level, Diameter, BarType);
+
+        /// <summary>
+        /// 带根数的实际文字，如 "4Φ20"
+        /// </summary>
+        public string TextReal => Count + SValue;
+
+        /// <summary>
+        /// 每米重量，即UnitWeight
+        /// </summary>
+        public double ToR()
+        {
+            return UnitWeight;
+        }
+
+        /// <summary>
+        /// 是否比另一纵筋"大"：直径大，或直径相同而级别高
+        /// </summary>
+        public bool Greater(OLongitudinal other)
+        {
+            return Diameter > other.Diameter || (Diameter == other.Diameter && Level > other.Level);
+        }
+
         private int _unhookCount;
         private RebarType _type;
+        private BarType _barType;
+        private Direction _direction;
+        private int _layer;
+        private int _legs = 1;
+        private double _leftLength;
+        private double _range;
 
         private static readonly Regex REG_COUNT_LEVEL_DIAMETER = new Regex(@"^也１５");
         private static readonly Regex REG_COUNT_LEVEL_DIAMETER_JL = new Regex(@"^");

@@ -34,7 +34,7 @@ namespace RENLATIA.SydeTro.Rebar.Outline
             {
                 // A non-empty cached or assigned text wins over the computed value. Changes to
                 // OLongs after the first read are not reflected until the cache is cleared.
-                if (!this.IsEmpty(_SValue)) return _SValue;
+                if (!this.IsEmptyText(_SValue)) return _SValue;
                 // Joins the bar texts with the link character. An empty OLongs yields an empty
                 // string through DefaultIfEmpty, so Aggregate never runs on an empty sequence.
                 _SValue = this.OLongs.Select(GetSValue).DefaultIfEmpty(string.Empty).Aggregate((p, q) => string.Format("{0}{1}{2}",p,Constants.TXT_COUNT_LINK_CHAR,q));
@@ -174,7 +174,27 @@ namespace RENLATIA.SydeTro.Rebar.Outline
             return MySerializer.CloneFromXMLSerialize<OLongitudinalCollection>(this);
         }
 
-        private bool IsEmpty(string value)
+        /// <summary>
+        /// 是否没有钢筋
+        /// </summary>
+        public bool IsEmpty => GetCount() == 0;
+
+        /// <summary>
+        /// 等效钢筋：根数与总面积都与本排钢筋相同的单一直径(mm)；没有钢筋时直径为0
+        /// </summary>
+        public SelectedRebar LowerThanSteelRebar => GetEquivalentRebar(OLongs);
+
+        /// <summary>
+        /// The equivalent bar of a set of bar groups: sqrt(Σ n·d² / Σ n), e.g. 4d25 and 2d20 give
+        /// about 23.5.
+        /// </summary>
+        internal static SelectedRebar GetEquivalentRebar(System.Collections.Generic.IEnumerable<OLongitudinal> olongs)
+        {
+            double count = olongs.Sum(p => (double)p.Count);
+            return new SelectedRebar(count == 0 ? 0 : Math.Sqrt(olongs.Sum(p => (double)p.Count * p.Diameter * p.Diameter) / count));
+        }
+
+        private bool IsEmptyText(string value)
         {
             return string.IsNullOrEmpty(value);
         }

@@ -69,6 +69,14 @@ namespace RENLATIA.SydeTro.Rebar.Outline
             return PI4 * Diameter * Diameter * Count;
         }
 
+        /// <summary>
+        /// A deep copy as a T, made by an XML round trip.
+        /// </summary>
+        public T Clone<T>() where T : OutlineBase
+        {
+            return MySerializer.CloneFromXMLSerialize((T)this);
+        }
+
         private Level _level;
         private int _diameter;
         protected int _count;

@@ -163,6 +163,78 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
             return result;
         }
 
-        protected abstract bool AddModel(IList<AnModelObject> models, AnModelObject model, int nIndex);
+        /// <summary>
+        /// Inserts the model at nIndex; an equal model already in the list is not added again.
+        /// </summary>
+        protected virtual bool AddModel(IList<AnModelObject> models, AnModelObject model, int nIndex)
+        {
+            if (models.Contains(model))
+            {
+                return false;
+            }
+            models.Insert(nIndex, model);
+            return true;
+        }
+
+        /// <summary>
+        /// The storey the lines are trimmed to; null takes in no storey.
+        /// </summary>
+        public AnLayer CurrentLayer { get; set; }
+
+        /// <summary>
+        /// Base elevation of the current storey, 0 without one.
+        /// </summary>
+        public double CurrentLayerElev
+        {
+            get
+            {
+                return CurrentLayer == null ? 0 : CurrentLayer.Elevation;
+            }
+        }
+
+        /// <summary>
+        /// Recomputes the ranges of all lines and trims every group of lines to them, after the
+        /// lines or the current storey have changed.
+        /// </summary>
+        public void NewArea()
+        {
+            foreach (var line in Lines)
+            {
+                line.HandleFloorEdge();
+            }
+            foreach (var uline in Ulines)
+            {
+                uline.ObtainBound();
+            }
+        }
+
+        /// <summary>
+        /// A point enters the document only once: no null and no second relation at an equal point.
+        /// </summary>
+        private bool Backbone_ConsPoints(IList<PointRelation> points, PointRelation point)
+        {
+            return point != null && !points.Any(p_obj => Compare3d(p_obj.Point, point.Point) == 0);
+        }
+
+        /// <summary>
+        /// A line enters once: no null and no second line on the same curve.
+        /// </summary>
+        private bool Backbone_ConsLineRelation(IList<LineRelation> lines, LineRelation line)
+        {
+            return line != null && !lines.Any(p_obj => p_obj.curve == line.curve);
+        }
+
+        private bool Backbone_ConsULineRelation(IList<ULineRelation> ulines, ULineRelation uline)
+        {
+            return uline != null && !ulines.Contains(uline);
+        }
+
+        /// <summary>
+        /// A model enters once: no null and no second model equal to one already there.
+        /// </summary>
+        private bool Backbone_ConsModel(IList<AnModelObject> models, AnModelObject model)
+        {
+            return model != null && !models.Contains(model);
+        }
     }
 }

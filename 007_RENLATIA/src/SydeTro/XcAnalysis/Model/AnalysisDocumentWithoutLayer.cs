@@ -11,6 +11,19 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
     public class AnalysisDocumentWithoutLayer:AnalysisDocument
     {
         private ControledObservableCollection<AnSection> _Sections;
+        private ControledObservableCollection<AnStdLayer> _StdLayers;
+
+        public ControledObservableCollection<AnStdLayer> StdLayers
+        {
+            get
+            {
+                if (_StdLayers == null)
+                {
+                    _StdLayers = new ControledObservableCollection<AnStdLayer>();
+                }
+                return _StdLayers;
+            }
+        }
 
         /// <summary>
         /// Seeded with a single blank section with Id 0, so a lookup by index 0 always finds an

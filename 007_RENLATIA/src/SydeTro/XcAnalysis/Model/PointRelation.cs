@@ -13,6 +13,10 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
 
         public int Id { get; set; }
 
+        public PointRelation()
+        {
+        }
+
         /// <summary>
         /// Copies the coordinates into a new GePoint3d.
         /// </summary>
