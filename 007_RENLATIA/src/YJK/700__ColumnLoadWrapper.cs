@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.common;
 
 namespace RENLATIA.YJK
 {

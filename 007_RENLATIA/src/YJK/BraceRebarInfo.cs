@@ -6,7 +6,6 @@ using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Rebar;
 using RENLATIA.SydeTro.Round;
 using RENLATIA.SydeTro.XcAnalysis.Force;
-using XcMath;
 
 namespace RENLATIA.YJK
 {

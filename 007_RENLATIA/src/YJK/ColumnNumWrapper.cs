@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.YJK.Import;
 
 namespace RENLATIA.YJK
 {
@@ -28,11 +27,21 @@ namespace RENLATIA.YJK
     class ColumnNumWrapper : RefElementWrapper
     {
         /// <summary>
-        /// Both child wrappers are built at the same offset, ColumnSize, so they read overlapping
+        /// Both child wrappers are built at the same offset, ElementSize, so they read overlapping
         /// bytes.
         /// </summary>
         private ParaIntThreesWrapper _columnChild1s;
         private ParaIntOnesWrapper _columnChild2s;
+
+        /// <summary>
+        /// 固定字段长度: the fields end with the two shorts at 148 and 150.
+        /// </summary>
+        public const int ElementSize = 152;
+
+        /// <summary>
+        /// 字符串形式中各字段的分隔符
+        /// </summary>
+        private const string ps = "\r\n";
 
         /// <summary>
         /// 构件布置信息大小
@@ -344,8 +353,8 @@ namespace RENLATIA.YJK
         /// </summary>
         public ColumnNumWrapper(byte[] data, int nStartPos, int nIndex) : base(data, nStartPos, nIndex) 
         {
-            // Child data starts after ColumnSize bytes of fixed fields.
-            Int32 nPos = nStartPos + ColumnSize;
+            // Child data starts after ElementSize bytes of fixed fields.
+            Int32 nPos = nStartPos + ElementSize;
             _columnChild1s = new ParaIntThreesWrapper(data, nPos);
             _columnChild2s = new ParaIntOnesWrapper(data, nPos);
         }

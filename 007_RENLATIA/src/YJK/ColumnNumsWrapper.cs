@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.YJK.Import;
 
 namespace RENLATIA.YJK
 {

@@ -37,6 +37,15 @@ namespace RENLATIA.YJK
         protected byte[] _DataList => m_Data;
         protected byte[] _buffer => m_Data;
         protected byte[] data => m_Data;
+        protected byte[] m_data => m_Data;
+        protected byte[] m_elementData => m_Data;
+        protected byte[] buffer => m_Data;
+        protected byte[] dataBytes => m_Data;
+        /// <summary>
+        /// The index of the element being created: how many this factory has made before it.
+        /// </summary>
+        protected int m_Index;
+        protected int m_nIndex => m_Index;
         /// <summary>
         /// 创建YJK构件，如果指定位置构件未能成功识别，返回null.
         /// </summary>
@@ -53,6 +62,7 @@ namespace RENLATIA.YJK
             {
                 ElementWrapper ele = CreateElement(nPos, doc.m_Version);
                 AddToDocument(doc, ele);
+                m_Index++;
                 return ele;
             }
             return null;

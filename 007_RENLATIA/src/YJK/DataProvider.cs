@@ -9,5 +9,13 @@ namespace RENLATIA.YJK
         public static string StringInfo { get; set; } = string.Empty;
 
         public static HaunchInfo HaunchInfo { get; } = new HaunchInfo();
+
+        public static HoistInfo HoistInfo { get; } = new HoistInfo();
+
+        public static HoistPositionInfo HoistPositionInfo { get; } = new HoistPositionInfo();
+
+        public static FloorSlabInfo FloorSlabInfo { get; } = new FloorSlabInfo();
+
+        public static VertexPointInfo VertexPointInfo { get; } = new VertexPointInfo();
     }
 }

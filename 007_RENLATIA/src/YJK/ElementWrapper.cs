@@ -74,6 +74,20 @@ namespace RENLATIA.YJK
         }
 
         /// <summary>
+        /// The byte blocks of the record, in the order they are written: its own data.
+        /// </summary>
+        public List<byte[]> ItemArray => new List<byte[]> { m_data };
+
+        /// <summary>
+        /// Places the record at nStartPos of data, where it is to be written; returns the offset
+        /// at which its bytes go.
+        /// </summary>
+        public virtual int Arrange(byte[] data, int nStartPos)
+        {
+            return nStartPos;
+        }
+
+        /// <summary>
         /// The record or layer this record was read as a part of.
         /// </summary>
         public object Parent { get; set; }

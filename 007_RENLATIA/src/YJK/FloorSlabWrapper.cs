@@ -143,12 +143,12 @@ namespace RENLATIA.YJK
         {
             StringBuilder sb = new StringBuilder();
 
-            sb.Append("对象:itemtype 1(4 bytes)" + DataUtility.ByteArrayToString(Start.ClassId.Data, 0, 4));
-            sb.AppendLine(",model 2(4 bytes)" + DataUtility.ByteArrayToString(Start.Model.Data, 0, 4));
-            sb.AppendLine("分析模型b:" + DataUtility.ByteArrayToString(Start.AnalysisModelBuffer.Data, 0, 16));
-            sb.AppendLine("EleClassId" + DataUtility.ByteArrayToString(Start.EleClassId.Data, 0, 4));
-            sb.AppendLine("待定段修订b" + DataUtility.ByteArrayToString(Start.SectionReviseBuffer.Data, 0, 84));
-            sb.AppendLine("对象实际长度" + DataUtility.ByteArrayToString(Start.ActLength.Data, 0, 4));
+            sb.Append("对象:itemtype 1(4 bytes)" + DataUtility.ByteArrayToString(_Start.ClassId.Data, 0, 4));
+            sb.AppendLine(",model 2(4 bytes)" + DataUtility.ByteArrayToString(_Start.Model.Data, 0, 4));
+            sb.AppendLine("分析模型b:" + DataUtility.ByteArrayToString(_Start.AnalysisModelBuffer.Data, 0, 16));
+            sb.AppendLine("EleClassId" + DataUtility.ByteArrayToString(_Start.EleClassId.Data, 0, 4));
+            sb.AppendLine("待定段修订b" + DataUtility.ByteArrayToString(_Start.SectionReviseBuffer.Data, 0, 84));
+            sb.AppendLine("对象实际长度" + DataUtility.ByteArrayToString(_Start.ActLength.Data, 0, 4));
 
 
             sb.AppendLine(string.Format("楼板数HP={0}", Num));

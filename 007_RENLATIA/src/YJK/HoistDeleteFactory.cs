@@ -7,7 +7,7 @@ namespace RENLATIA.YJK
 	{
 		protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
 		{
-			ElementWrapper ele = new HoistPositionDeleteWrapper(DataProvider.Datas, nPos, version);
+			ElementWrapper ele = new HoistPositionDeleteWrapper(m_Data, nPos, version);
 			return ele;
 		}
 

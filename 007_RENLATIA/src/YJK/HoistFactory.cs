@@ -22,7 +22,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            ElementWrapper ele = new HoistPositionWrapper(DataProvider.Datas, nPos, version);
+            ElementWrapper ele = new HoistPositionWrapper(m_Data, nPos, version);
             return ele;
         }
 

@@ -39,12 +39,12 @@ namespace RENLATIA.YJK
 		{
 			StringBuilder sb = new StringBuilder();
 
-			sb.Append("对象:itemtype 1(4 bytes)" + DataUtility.ByteArrayToString(this.Start.ClassId.Data, 0, 4));
-			sb.AppendLine(",model 2(4 bytes)" + DataUtility.ByteArrayToString(this.Start.Model.Data, 0, 4));
-			sb.AppendLine("分析模型b:" + DataUtility.ByteArrayToString(this.Start.AnalysisModelBuffer.Data, 0, 16));
-			sb.AppendLine("EleClassId" + DataUtility.ByteArrayToString(this.Start.EleClassId.Data, 0, 4));
-			sb.AppendLine("待定段修订b" + DataUtility.ByteArrayToString(this.Start.SectionReviseBuffer.Data, 0, 84));
-			sb.AppendLine("对象实际长度" + DataUtility.ByteArrayToString(this.Start.ActLength.Data, 0, 4));
+			sb.Append("对象:itemtype 1(4 bytes)" + DataUtility.ByteArrayToString(this._Start.ClassId.Data, 0, 4));
+			sb.AppendLine(",model 2(4 bytes)" + DataUtility.ByteArrayToString(this._Start.Model.Data, 0, 4));
+			sb.AppendLine("分析模型b:" + DataUtility.ByteArrayToString(this._Start.AnalysisModelBuffer.Data, 0, 16));
+			sb.AppendLine("EleClassId" + DataUtility.ByteArrayToString(this._Start.EleClassId.Data, 0, 4));
+			sb.AppendLine("待定段修订b" + DataUtility.ByteArrayToString(this._Start.SectionReviseBuffer.Data, 0, 84));
+			sb.AppendLine("对象实际长度" + DataUtility.ByteArrayToString(this._Start.ActLength.Data, 0, 4));
 
 
 			sb.AppendLine(string.Format("模块顺序号={0}", Num));

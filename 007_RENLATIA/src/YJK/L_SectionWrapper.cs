@@ -1,4 +1,3 @@
-using RENLATIA.PM.Rich;
 using System;
 using System.Text;
 using RENLATIA.SydeTro.Section;

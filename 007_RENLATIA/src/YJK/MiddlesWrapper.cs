@@ -1,4 +1,3 @@
-using RENLATIA.PM.Rich;
 using System.Linq;
 
 namespace RENLATIA.YJK
@@ -10,13 +9,13 @@ namespace RENLATIA.YJK
             get
             {
                 // The 4 bytes are the count field. The inner blocks are not included.
-                return 4 + this.Middles.Select(fe => fe.Size).Sum();
+                return 4 + this._elements.Select(fe => fe.Size).Sum();
             }
         }
 
         public override int Count
         {
-            get { return this.Middles.Count; }
+            get { return this._elements.Count; }
         }
         protected override void CreateElements(int nPos, int nCount)
         {
@@ -30,7 +29,7 @@ namespace RENLATIA.YJK
             int nPos = nStartPos + 4;
             for (int i = 0; i < nIndex; i++)
             {
-                MiddleWrapper middle = MiddlesStart.Middles[i];
+                MiddleWrapper middle = _elements[i];
                 nPos += middle.Size + middle._middle.Size;
             }
             return new MiddleWrapper(this.Serializer.Data, nPos, nIndex, nCount);

@@ -1,5 +1,3 @@
-using RENLATIA.PM.Rich;
-using RENLATIA.SydeTro.LoadInfor;
 using RENLATIA.SydeTro.Framework;
 
 namespace RENLATIA.YJK

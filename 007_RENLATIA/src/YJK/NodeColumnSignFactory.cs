@@ -1,4 +1,3 @@
-using RENLATIA.PM.Rich;
 using System.Linq;
 
 namespace RENLATIA.YJK

@@ -152,6 +152,17 @@ namespace RENLATIA.YJK
             set { SetValue(m_data, m_nStartPos + 40, value); }
         }
 
+        /// <summary>
+        /// The object header a record starts with: item type, model, the analysis model bytes,
+        /// the element class, the section revision bytes and the object's actual length.
+        /// </summary>
+        public ByteBlock ClassId => new ByteBlock(m_data, m_nStartPos, 4);
+        public ByteBlock Model => new ByteBlock(m_data, m_nStartPos + 4, 4);
+        public ByteBlock AnalysisModelBuffer => new ByteBlock(m_data, m_nStartPos + 8, 16);
+        public ByteBlock EleClassId => new ByteBlock(m_data, m_nStartPos + 24, 4);
+        public ByteBlock SectionReviseBuffer => new ByteBlock(m_data, m_nStartPos + 28, 84);
+        public ByteBlock ActLength => new ByteBlock(m_data, m_nStartPos + 112, 4);
+
         public StartPosWrapper()
         {
         }

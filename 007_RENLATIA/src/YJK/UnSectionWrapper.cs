@@ -192,7 +192,7 @@ namespace RENLATIA.YJK
                     case SectionTypeEnum.Rc:
                     case SectionTypeEnum.Wk:
                     case SectionTypeEnum.Wall:
-                        return new SectionRect(this.Width + "@" + this.Length);
+                        return new SectionRectangle(this.Width + "@" + this.Length);
                     case SectionTypeEnum.Cb:
                     case SectionTypeEnum.Bz:
                     case SectionTypeEnum.CbBy:

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using RENLATIA.XcSql;
 using System.Data.SQLite;
 using RENLATIA.YJK;
 using System.Xml.Serialization;

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using RENLATIA.XcSql;
 using System.Data;
 using System.Data.SQLite;
 using RENLATIA.YJK;
 using RENLATIA.XcCore;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro;
-using RENLATIA.公用Macro;
-using RENLATIA.SydeTro.WallGroup;
 using RENLATIA.SydeTro.Beam.Rect;
 
 namespace RENLATIA.YJK

@@ -2,14 +2,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using RENLATIA.XcSql;
 using System.Data.SQLite;
 using RENLATIA.YJK;
 using System.Xml.Serialization;
 using System.Drawing;
 using RENLATIA.XcCore;
-using RENLATIA.Model_Export;
-using RENLATIA.公用Macro;
 using RENLATIA.SydeTro;
 namespace RENLATIA.YJK
 {
@@ -25,7 +22,7 @@ namespace RENLATIA.YJK
 
                 // Total size is the sum of every child record's own Size, so each child must
                 // report its full byte length for the next one to be placed.
-                return items.Sum(p => p.Size);
+                return _elements.Sum(p => p.Size);
             }
         }
 

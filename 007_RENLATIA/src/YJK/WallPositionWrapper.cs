@@ -3,16 +3,12 @@ using System.Text;
 using System.Windows.Forms;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using RENLATIA.XcSql;
 using System.Data.SQLite;
 using RENLATIA.YJK;
 using System.Xml.Serialization;
 using System.Drawing;
 using RENLATIA.XcCore;
-using RENLATIA.Model_Export;
-using RENLATIA.公用Macro;
 using RENLATIA.SydeTro;
-using RENLATIA.SydeTro.WallGroup;
 
 namespace RENLATIA.YJK
 {

@@ -3,8 +3,8 @@ using RENLATIA.Common;
 namespace RENLATIA.YJK
 {
     /// <summary>
-    /// A wrapper that builds a record to be written back into the project file. Its Size has a
-    /// setter, so the data length can be adjusted before the record is arranged.
+    /// A wrapper that builds a record to be written back into the project file. Its Size is the
+    /// data length it was made with, until the record is arranged.
     /// </summary>
     class WriteElementWrapper : ElementWrapper
     {
@@ -15,17 +15,13 @@ namespace RENLATIA.YJK
             {
                 return _mnSize;
             }
-            set
-            {
-                _mnSize = value;
-            }
         }
         /// <summary>
         /// L5D，即已知的KK，暂不知道该属性包含了什么
         /// </summary>
         public WriteElementWrapper(byte[] data, int startPos, int nSize) : base(data, startPos)
         {
-            this.Size = nSize;
+            _mnSize = nSize;
         }
 
         /// <summary>
@@ -37,7 +33,7 @@ namespace RENLATIA.YJK
         {
             // The buffer holds nSize bytes of data plus 16 bytes of framing. For example, nSize
             // 100 gives a 116-byte array.
-            this.Size = nSize;
+            _mnSize = nSize;
         }
 
         public override int Arrange(byte[] data, int nStartPos)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENLATIA.Common;
+using RENLATIA.YJK.Base;
 
 namespace RENLATIA.YJK
 {
@@ -372,14 +373,14 @@ namespace RENLATIA.YJK
         /// </summary>
         public override void Load()
         {
-            m_Data = Expender.GetBytesFromFile(m_strFile);
+            m_data = Expender.GetBytesFromFile(m_strFile);
             GetStart();
             m_YJKVersion = FindVersion();
             GetEnd();
             // Index 20 means the trailing list must hold at least 21 elements, or an
             // ArgumentOutOfRangeException is thrown. If the list is null, a NullReferenceException
             // is thrown instead.
-            XmlElementWrapper dqm = new XmlElementWrapper(m_Data, m_EndElements[20].DataPos, m_YJKVersion);
+            XmlElementWrapper dqm = new XmlElementWrapper(m_data, m_EndElements[20].DataPos, m_YJKVersion);
         }
 
         /// <summary>

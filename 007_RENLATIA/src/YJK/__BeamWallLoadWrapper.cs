@@ -1,5 +1,4 @@
 using System.Text;
-using RENLATIA.Common.模型转换;
 
 namespace RENLATIA.YJK
 {

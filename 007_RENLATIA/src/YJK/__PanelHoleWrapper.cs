@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using RENLATIA.Common.模型转换;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Section.NormalSection;
 
 namespace RENLATIA.YJK
 {

@@ -1,4 +1,3 @@
-using RENLATIA.common;
 using RENLATIA.SydeTro.Section;
 
 namespace RENLATIA.YJK

@@ -1,8 +1,5 @@
 using System.Text;
-using RENLATIA.Common.模型转换;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.SydeTro.Section.NormalSection;
-using RENLATIA.Common.报错.Command模块;
 using System.Windows.Forms;
 
 namespace RENLATIA.YJK

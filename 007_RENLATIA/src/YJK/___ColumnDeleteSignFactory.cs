@@ -1,14 +1,5 @@
 using Autodesk.Revit.DB;
 
-using XC4DB = RENLATIA.Common.模型转换.XC4Database;
-using RENLATIA.DataBaseCommon.数据库操作;
-using RENLATIA.Common.报错.Command模块;
-using RENLATIA.Common.模型转换;
-using RENLATIA.DataBaseCommon.所有构件;
-using RENLATIA.DataBaseCommon.模型辅助.模型对象类;
-using RENLATIA.XCM.Models.Columns;
-using RENLATIA.DataBaseCommon.模型辅助.位置点;
-using RENLATIA.SydeTro.Section.NormalSection;
 using RENLATIA.SydeTro.Material;
 namespace RENLATIA.YJK
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 
-using RENLATIA.Common.模型转换;
 
 namespace RENLATIA.YJK
 {

@@ -1,5 +1,4 @@
 using System;
-using RENLATIA.LoadModels;
 
 namespace RENLATIA.YJK
 {

@@ -1,6 +1,4 @@
 using System.Text;
-using RENLATIA.Common.模型转换;
-using RENLATIA.Common.报错.Command模块;
 
 namespace RENLATIA.YJK
 {

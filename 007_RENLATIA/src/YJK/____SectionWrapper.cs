@@ -1,4 +1,3 @@
-using RENLATIA.common;
 
 namespace RENLATIA.YJK
 {

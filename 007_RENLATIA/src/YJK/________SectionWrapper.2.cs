@@ -1,19 +1,11 @@
 using System.Collections.Generic;
 using System.Text;
 
-using RENLATIA.Common.报错.Command模块;
 using XC4IO = RENLATIA.Common.模型转换.XC4IO;
 using XC4DB = RENLATIA.Common.模型转换.XC4Database;
 using XC4String = RENLATIA.Common.模型转换.XC4String;
-using RENLATIA.DataBaseCommon.数据库操作;
-using RENLATIA.DataBaseCommon.所有构件;
-using RENLATIA.Common.模型转换;
-using RENLATIA.DataBaseCommon.模型辅助.模型对象类;
-using RENLATIA.SydeTro.Section.SpecialSection;
 using RENLATIA.SydeTro.Section;
-using RENLATIA.XCM.Models.Columns;
 using RENLATIA.SydeTro.Material;
-using RENLATIA.ProjectBase.模型转换;
 
 namespace RENLATIA.YJK
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using RENLATIA.Common.模型转换;
 
 namespace RENLATIA.YJK
 {

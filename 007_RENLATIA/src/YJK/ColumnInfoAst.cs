@@ -1,0 +1,10 @@
+namespace RENLATIA.YJK
+{
+    /// <summary>
+    /// The column check entry for the top longitudinal reinforcement area As (t); the report
+    /// readers keep it whole, reading no field of it.
+    /// </summary>
+    class ColumnInfoAst
+    {
+    }
+}
