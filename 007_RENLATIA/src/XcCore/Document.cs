@@ -233,6 +233,8 @@ namespace RENLATIA.XcCore {
         /// same way.
         /// </summary>
         public Document() {
+            // A new document is of the current layout, 2.0, which UpgradeService reads as it is.
+            Version = 2.0;
             _config = new ProjectConfig();
             _configOfPlugin = new PluginConfig();
             _relationship = new RelationTable();

@@ -3,7 +3,7 @@ using RENLATIA.SydeTro.Framework;
 
 namespace RENLATIA.XcCore
 {
-    /// <summary>The documents last saved, one a file path.</summary>
+    /// <summary>The documents last saved, one a file path; a document without a path has no entry.</summary>
     public class DocumentCache
     {
         public static DocumentCache Current { get; } = new DocumentCache();
@@ -12,6 +12,8 @@ namespace RENLATIA.XcCore
 
         public void PushCache(IDocument doc)
         {
+            if (doc.FilePath == null)
+                return;
             _documents[doc.FilePath] = doc;
         }
 

@@ -58,11 +58,8 @@ namespace RENLATIA.XcCore {
         /// <param name="path"></param>
         /// <returns></returns>
         static RENLATIA.XcCore.Document ImportFromRENLATIA(string path) {
-            using (FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read)) {
-                Document doc = CreateDocument(stream);
-                doc.FilePath = path;
-                return doc;
-            }
+            // SaveDocument writes the file compressed; Import(byte[]) reads either form.
+            return (Document)Import(File.ReadAllBytes(path), path);
         }
         /// <summary>
         /// 创建文档。支持压缩与未压缩的文档
@@ -223,8 +220,8 @@ IgnoreMembers: {string.Join("\r\n", result.IgnoredMembers)}");
             return doc;
         }
         /// <summary>
-        /// Sets the status to editing even when there are no components. Every element is then
-        /// bound to the document, and every group takes the members its ids name.
+        /// Sets the status to editing, then binds every element to the document; every group takes
+        /// the members its ids name.
         /// </summary>
         static void OnDocumentLoaded(Document doc) {
             doc.Status = DocumentStatus.StatusOfEditting;
@@ -253,7 +250,7 @@ IgnoreMembers: {string.Join("\r\n", result.IgnoredMembers)}");
         }
 
         /// <summary>
-        /// Moves every model object of the document by offset, as STModelObject.Transform does.
+        /// Hands offset to the Transform of every model object, which takes it as the new origin.
         /// </summary>
         internal static void Offset(Document doc, GeVector3d offset) {
             foreach (var model in doc.ModelObjects) {
