@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using RENLATIA.CADTools.Command;
 using RENLATIA.CADTools.Model;
 using RENLATIA.CADTools.UI;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
-using RENLATIA.Common.NPOI;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.Utils;
 using RENLATIA.Rebar.UI.ElemData;
 
 namespace RENLATIA.CADTools

@@ -7,7 +7,6 @@ using Autodesk.Revit.UI;
 using RENLATIA.CADTools.Model;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
-using RENLATIA.Common.NPOI;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
 

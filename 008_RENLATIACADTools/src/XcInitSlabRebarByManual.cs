@@ -5,7 +5,6 @@ using RENLATIA.CADTools.Model;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.Utils;
 
 namespace RENLATIA.CADTools
 {

@@ -1,8 +1,5 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.UI;
-using RENLATIA.Common.Utils;
-using Rectangle = Autodesk.Revit.DB.Rectangle;
 
 namespace RENLATIA.CADTools
 {

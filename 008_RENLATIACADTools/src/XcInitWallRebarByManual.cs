@@ -3,7 +3,6 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using RENLATIA.CADTools.Model;
 using RENLATIA.CADTools.Utils;
-using RENLATIA.Common.Utils;
 
 namespace RENLATIA.CADTools
 {

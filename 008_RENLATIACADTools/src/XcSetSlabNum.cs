@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.CADTools.UI;
 using RENLATIA.CADTools.Utils;
-using RENLATIA.Common.Utils;
 
 namespace RENLATIA.CADTools
 {

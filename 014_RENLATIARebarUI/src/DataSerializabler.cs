@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Cryptography;
 using System.Data.Common;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;

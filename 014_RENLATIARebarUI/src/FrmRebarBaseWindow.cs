@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using RENLATIA.DensityData;
 using static lorraNex.RevitUITool.XCWPFHelper;
 
 namespace RENLATIA.Rebar.UI {

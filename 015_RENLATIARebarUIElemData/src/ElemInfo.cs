@@ -12,5 +12,12 @@ namespace RENLATIA.Rebar.UI.ElemData
         public string Category { get; set; }
 
         public int Cover { get; set; }
+
+        /// <summary>
+        /// 工程量汇总：构件数量与构件类型
+        /// </summary>
+        public string ElemNumber { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace RENLATIA.Rebar.UI.ElemData
     /// <summary>
     /// 保存缓存数据
     /// </summary>
-    public class XcBaseDal : IDAL<XcUIBaseElem>
+    public class XcBaseDal : SqliteHelper, IDAL<XcUIBaseElem>
     {
         /// <summary>
         /// Every query and transaction of this DAL goes through this single helper instance.
@@ -22,6 +22,16 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             // When the path is null, the choice of database file is left to XcSQLiteHelper.
             xcSqliteHelper = new XcSQLiteHelper(p_strPath);
+            connStr = p_strPath;
+        }
+
+        /// <summary>
+        /// 指向模型文件的数据库（SqliteHelper 的静态方法也用它）
+        /// </summary>
+        public void SetCnnString(string p_strPath)
+        {
+            xcSqliteHelper = new XcSQLiteHelper(p_strPath);
+            ConnectionString = xcSqliteHelper.ConnectionString;
         }
 
         /// <summary>

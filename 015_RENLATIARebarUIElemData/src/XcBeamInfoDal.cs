@@ -4,7 +4,6 @@ using System.Linq;
 using RENLATIA.Common;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RENLATIA.Rebar.UI.ElemData.Sqlite3;
 
 namespace RENLATIA.Rebar.UI.ElemData
 {
@@ -14,6 +13,10 @@ namespace RENLATIA.Rebar.UI.ElemData
     /// </summary>
     public class XcBeamInfoDal : XcBaseDal
     {
+        public XcBeamInfoDal(string p_strPath = null) : base(p_strPath)
+        {
+        }
+
         /// <summary>
         /// 往数据库中插入数据
         /// </summary>
@@ -35,7 +38,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                 XcUIBaseBeam xcUIBaseBeam = (XcUIBaseBeam)model;
                 // The parameter names match the column names that SQL.GenerateBpFiller reads when
                 // it builds the insert for rebar_beam_info.
-                IDataParameter[] parameters = DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
+                IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
                     "@NumberName", xcUIBaseBeam.NumberName,
                     "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst.ToString(),
                     "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast.ToString(),
@@ -124,11 +127,11 @@ namespace RENLATIA.Rebar.UI.ElemData
             // the updates that succeeded.
             foreach (XcBeamHoopingRebarInfo lstBeamInfo1 in lstBeamInfo)
             {
-                var parameters = DBHelper.MakeParam(
-                    "@Stirrup", lstBeamInfo1.Layout
+                var parameters = DBHelper.DBHelper.MakeParam(
+                    "@Stirrup", lstBeamInfo1.HoopingInfo
                 );
                 // The WHERE clause takes Id directly, matching ElemId, and writes only the Stirrup
-                // column from Layout.
+                // column from HoopingInfo.
                 str = SQL.GenerateUpdateBpFiller("rebar_beam_info", parameters, $"where ElemId = {lstBeamInfo1.Id}", true);
                 lst.Add(new XcSqlAndParameter { Sql = str, Parameters = parameters });
                 num += ExecuteSqlTran(lst);
@@ -150,7 +153,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             var lst = new List<XcSqlAndParameter>();
             foreach (var lstBeamInfo1 in lstBeamInfo)
             {
-                var parameters = DBHelper.MakeParam(
+                var parameters = DBHelper.DBHelper.MakeParam(
                     "@BendingWeb", lstBeamInfo1.BendingWeb.ToString(),
                     "@TorsionalReinforcement", lstBeamInfo1.TorsionalReinforcement.ToString()
                 );
@@ -185,7 +188,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             {
                 // The parameter name includes the id so that every entry gets a distinct name.
                 string name = $"@parameter{id}";
-                parameters = DBHelper.MakeInParam(name, id, "@Stirrup", string.Empty);
+                parameters = DBHelper.DBHelper.MakeInParam(name, id, "@Stirrup", string.Empty);
                 sql = SQL.GenerateBpFiller("rebar_beam_info", parameters);
                 // 将当前批次的SQL语句和参数集合添加到集合中
                 if (!string.IsNullOrEmpty(sql))

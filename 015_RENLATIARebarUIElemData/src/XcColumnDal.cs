@@ -12,6 +12,10 @@ namespace RENLATIA.Rebar.UI.ElemData
     /// </summary>
     public class XcColumnDal : XcBaseDal
     {
+        public XcColumnDal(string p_strPath = null) : base(p_strPath)
+        {
+        }
+
         /// <summary>
         /// 判断字段是否存在
         /// </summary>
@@ -62,7 +66,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             {
                 // Throws if an element in the list is not an XcUIBaseColumn.
                 XcUIBaseColumn xcUIBaseColumn = (XcUIBaseColumn)model;
-                IDataParameter[] parameters = DBHelper.MakeInParam("@ElemId", xcUIBaseColumn.ElemId,
+                IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseColumn.ElemId,
                     "@MainBar", xcUIBaseColumn.MainBar,
                     "@Stirrup", xcUIBaseColumn.Stirrup,
                     "@LongitudinalBarAdjustedUp", xcUIBaseColumn.LongitudinalBarAdjustedUp,
@@ -90,9 +94,14 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// Stores the JSON in the VerRebar column for the row whose ElemId matches; returns the
         /// number of affected rows, or 0 on error.
         /// </summary>
+        public int UpdateRebarJson(XcUIBaseColumn col)
+        {
+            return UpdateRebarJson(col.RebarJson, col.ElemId);
+        }
+
         public int UpdateRebarJson(string json, int id)
         {
-            var parameters = DBHelper.MakeParam("@VerRebar", json);
+            var parameters = DBHelper.DBHelper.MakeParam("@VerRebar", json);
             var sql = SQL.GenerateUpdateBpFiller("rebar_column_info", parameters, $"WHERE ElemId = {id}", true);
             return ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = sql, Parameters = parameters } });
         }

@@ -14,7 +14,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         public XcColumnInfoBll(string strPath)
         {
             // Column data access goes to the database at strPath.
-            dal = new XcColumnInfoDal(strPath);
+            dal = new XcColumnDal(strPath);
         }
 
         /// <summary>
@@ -26,9 +26,9 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             try
             {
-                // dal must be an XcColumnInfoDal; otherwise the cast gives null and the call
+                // dal must be an XcColumnDal; otherwise the cast gives null and the call
                 // throws into the catch, which returns 0.
-                return (dal as XcColumnInfoDal).UpdateRebarJson(col);
+                return (dal as XcColumnDal).UpdateRebarJson(col);
             }
             catch (Exception e)
             {
@@ -48,7 +48,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             try
             {
                 // Uses the same cast rule; returns 0 on any failure.
-                return (dal as XcColumnInfoDal).UpdateRebarJson(json, id);
+                return (dal as XcColumnDal).UpdateRebarJson(json, id);
             }
             catch (Exception e)
             {

@@ -12,6 +12,10 @@ namespace RENLATIA.Rebar.UI.ElemData
     /// </summary>
     public class XcSlabInfoDal : XcBaseDal
     {
+        public XcSlabInfoDal(string p_strPath = null) : base(p_strPath)
+        {
+        }
+
         /// <summary>
         /// 判断字段是否存在
         /// </summary>

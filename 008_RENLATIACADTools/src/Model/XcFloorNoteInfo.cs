@@ -101,7 +101,7 @@ namespace RENLATIA.CADTools.UI
         /// <summary>
         /// 按照图纸层（自动）
         /// </summary>
-        ByLevel,
+        BySlabLevel,
         /// <summary>
         /// 根据板编号，前提是标准层选低层
         /// </summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -87,6 +88,19 @@ namespace RENLATIA.CADTools.UI
 
                 this.ListBLevels.Items.Add(cb);
             }
+        }
+
+        /// <summary>
+        /// 表格单元格中的楼层选择：单元格中逗号分隔的楼层先勾选，确定后选中的楼层以逗号分隔写回单元格
+        /// </summary>
+        public XcSelectLevelForm(DataGridCellInfo cellInfo, List<Autodesk.Revit.DB.Level> lstLevel)
+            : this(lstLevel, ((cellInfo.Column.GetCellContent(cellInfo.Item) as TextBlock)?.Text ?? "").Split(',').Select(o => o.Trim()).ToList())
+        {
+            this.Closed += (sender, e) =>
+            {
+                if (CheckedIndexs != null)
+                    RENLATIA.CADTools.Utils.XcWpfUtils.SetCellContent(cellInfo, string.Join(",", CheckedIndexs.Select(i => lstLevel[i].Name)));
+            };
         }
 
         private void button_Click(object sender, RoutedEventArgs e)

@@ -53,7 +53,7 @@ namespace RENLATIA.CADTools.UI
         /// </summary>
         public SetSlabRebarType SetSlabRebarType = SetSlabRebarType.BySlabNum;
 
-        private readonly Regex _matchRebar = new Regex(StringEx.RegexContent);
+        private readonly Regex _matchRebar = new Regex(XcStringEx.RegexContent);
 
         private readonly List<Level> _levelList;
 

@@ -7,6 +7,7 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using RENLATIA.Common;
+using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.CADTools.Utils
@@ -178,7 +179,7 @@ namespace RENLATIA.CADTools.Utils
                     var functionParam = newWallType_helper.get_Parameter(BuiltInParameter.FUNCTION_PARAM);
                     functionParam.Set(1);
                     newWallType_helper.get_Parameter(BuiltInParameter.STRUCTURAL_MATERIAL_PARAM).
-                        Set(GetFellowConcClass(concClass));
+                        Set(GetFellowConcClass(rvtDoc, concClass));
                     if (coverId != null)
                     {
                         var param = newWallType_helper.get_Parameter(BuiltInParameter.CLEAR_COVER_EXTERIOR);
@@ -221,6 +222,15 @@ namespace RENLATIA.CADTools.Utils
                .Where(elem => elem.Name.Contains(typeName))
                .FirstOrDefault();
             return coverType?.Id;
+        }
+        /// <summary>
+        /// 与混凝土强度等级对应的材质：名称含"混凝土"与该等级的第一个材质，没有时为无效id
+        /// </summary>
+        private static ElementId GetFellowConcClass(Document rvtDoc, string concClass)
+        {
+            var material = new FilteredElementCollector(rvtDoc).OfClass(typeof(Material))
+                .Where(elem => elem.Name.Contains("混凝土") && elem.Name.Contains(concClass)).FirstOrDefault();
+            return material?.Id ?? ElementId.InvalidElementId;
         }
         [Arthas]
         internal static ElementId GetFloorType(Document rvtDoc, Floor floor, string concClass)
@@ -279,7 +289,7 @@ namespace RENLATIA.CADTools.Utils
                     var functionParam = newFloorType_helper.get_Parameter(BuiltInParameter.FUNCTION_PARAM);
                     functionParam.Set(1);
                     newFloorType_helper.get_Parameter(BuiltInParameter.STRUCTURAL_MATERIAL_PARAM).
-                      Set(GetFellowConcClass(concClass));
+                      Set(GetFellowConcClass(rvtDoc, concClass));
                     if (coverId != null)
                     {
                         var param = newFloorType_helper.get_Parameter(BuiltInParameter.CLEAR_COVER_TOP);
@@ -355,16 +365,16 @@ namespace RENLATIA.CADTools.Utils
         public static PlanarFace GetPlanarFace(FaceArray faceArray, XYZ normal)
         {
             // Only parallelism to Z is compared, so top and bottom faces are interchangeable. The
-            // first planar face whose Util.IsParallel result matches is returned, or null if none
+            // first planar face whose IsParallel result matches is returned, or null if none
             // does.
-            var flag = Util.IsParallel(normal, XYZ.BasisZ);
+            var flag = XcXYZEx.IsParallel(normal, XYZ.BasisZ);
             foreach (Face item in faceArray)
             {
                 if (item is PlanarFace)
                 {
                     PlanarFace planarFace = item as PlanarFace;
                     XYZ n1 = planarFace.Normal;
-                    if (flag == Util.IsParallel(n1, XYZ.BasisZ))
+                    if (flag == XcXYZEx.IsParallel(n1, XYZ.BasisZ))
                     {
                         return planarFace;
                     }

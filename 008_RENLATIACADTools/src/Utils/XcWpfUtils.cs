@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Autodesk.Revit.DB;
 using RENLATIA.Common;
+using RENLATIA.CADTools.UI;
 
 namespace RENLATIA.CADTools.Utils
 {

@@ -10,6 +10,12 @@ namespace RENLATIA.Common.Model
 
         True,
 
-        Retry
+        Retry,
+
+        OK,
+
+        Cancel,
+
+        Yes
     }
 }

@@ -21,6 +21,11 @@ namespace RENLATIA.Common.Model
         {
         }
 
+        /// <summary>
+        /// 所代表的点（按坐标排序时使用）
+        /// </summary>
+        public XYZ Point { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int Compare(XcNewXYZ xyz1, XcNewXYZ xyz2)
         {

@@ -165,6 +165,24 @@ namespace RENLATIA.Common.RevitEx
         }
 
         /// <summary>
+        /// 点在线段上
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Contains(this Line line, XYZ point)
+        {
+            return line.Distance(point).IsAlmostEqual(0);
+        }
+
+        /// <summary>
+        /// 线与方向平行（同向或反向）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool CheckDirection(this Line line, XYZ direction)
+        {
+            return line.Direction.IsParallel(direction);
+        }
+
+        /// <summary>
         /// 延长曲线：直线两端各延长一半，圆弧两端各延长一半弧长
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

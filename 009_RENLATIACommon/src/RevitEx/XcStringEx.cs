@@ -8,6 +8,11 @@ namespace RENLATIA.Common.RevitEx
     /// </summary>
     public static class XcStringEx
     {
+        /// <summary>
+        /// 板钢筋文字：钢筋等级字母、直径（可有 /直径 的隔一布一）、@间距，如 C8@200、c10/12@150
+        /// </summary>
+        public const string RegexContent = @"^[A-Ea-e]\d{1,2}(/\d{1,2})?@\d{2,4}$";
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsChiness(this string text)
         {

@@ -1,6 +1,5 @@
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Extensions;
 
 namespace RENLATIA.Rebar.UI.View
 {

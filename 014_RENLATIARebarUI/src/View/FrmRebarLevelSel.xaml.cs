@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.Helper;
 
 namespace RENLATIA.Rebar.UI.View
 {

@@ -8,7 +8,6 @@ using System.Windows.Shapes;
 using RENLATIA.Common.Revit;
 using RENLATIA.Rebar.Utils;
 using RENLATIA.Rebar.UI.ViewModel;
-using RENLATIA.Rebar.Model.Utils;
 
 namespace RENLATIA.Rebar.UI.View
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using RENLATIA.Common.Model;
-using RENLATIA.Common.UIHelper;
 
 namespace RENLATIA.Rebar.UI.View
 {

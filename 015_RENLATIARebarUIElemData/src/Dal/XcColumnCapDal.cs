@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RC.Rebar;
-using RENLATIA.Rebar.UI.ElemData.Converter;
-using RC.Modify;
-using RC.Enums;
 
 namespace RENLATIA.Rebar.UI.ElemData.Dal
 {

@@ -2,10 +2,7 @@ using System;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using MoreLinq;
-using RC.Modify;
-using RC.Rebar;
 using RENLATIA.DBHelper;
-using RENLATIA.Rebar.UI.ElemData.Serialization;
 using Formatting = Newtonsoft.Json.Formatting;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
@@ -16,12 +13,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
     public class XcUIBaseBeam : XcUIBaseElem
     {
         /// <summary>
-        /// The parameterless constructor always throws ApplicationException, and it is the only
-        /// constructor on the beam base.
+        /// The parameterless constructor is the only constructor on the beam base.
         /// </summary>
         public XcUIBaseBeam()
         {
-            throw new ApplicationException();
         }
 
         /// <summary>
@@ -124,5 +119,74 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         /// Stirrup is separate from OtherStirrup above, so both are kept.
         /// </summary>
         public string Stirrup { get; set; }
+
+        /// <summary>
+        ///     梁表 rebar_beam_info 的其余列：纵筋首末跨调整、腰筋、抗扭筋、箍筋排数、节点弯钩、锚固、搭接、特殊构造、构造标注及第2至20道箍筋
+        /// </summary>
+        public string AdjustTopFirst { get; set; }
+
+        public string AdjustTopLast { get; set; }
+
+        public string AdjustBottomFirst { get; set; }
+
+        public string AdjustBottomLast { get; set; }
+
+        public string BendingWeb { get; set; }
+
+        public string TorsionalReinforcement { get; set; }
+
+        public string StirrupRow { get; set; }
+
+        public string NodeHooking { get; set; }
+
+        public string Anchor { get; set; }
+
+        public string LapConnection { get; set; }
+
+        public string LapConnectName { get; set; }
+
+        public string LapJointSettings { get; set; }
+
+        public string SpecialConstruction { get; set; }
+
+        public string ConstructionLabel { get; set; }
+
+        public string Stirrup2 { get; set; }
+
+        public string Stirrup3 { get; set; }
+
+        public string Stirrup4 { get; set; }
+
+        public string Stirrup5 { get; set; }
+
+        public string Stirrup6 { get; set; }
+
+        public string Stirrup7 { get; set; }
+
+        public string Stirrup8 { get; set; }
+
+        public string Stirrup9 { get; set; }
+
+        public string Stirrup10 { get; set; }
+
+        public string Stirrup11 { get; set; }
+
+        public string Stirrup12 { get; set; }
+
+        public string Stirrup13 { get; set; }
+
+        public string Stirrup14 { get; set; }
+
+        public string Stirrup15 { get; set; }
+
+        public string Stirrup16 { get; set; }
+
+        public string Stirrup17 { get; set; }
+
+        public string Stirrup18 { get; set; }
+
+        public string Stirrup19 { get; set; }
+
+        public string Stirrup20 { get; set; }
     }
 }

@@ -8,12 +8,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
     public class XcUIBaseColumn : XcUIBaseElem
     {
         /// <summary>
-        /// The column base has only a parameterless constructor, and it always throws
-        /// ApplicationException.
+        /// The column base has only a parameterless constructor.
         /// </summary>
         public XcUIBaseColumn()
         {
-            throw new ApplicationException();
         }
 
         /// <summary>
@@ -135,5 +133,30 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         ///     与梁连接情况
         /// </summary>
         public XcListViewValue JoinBar { get; set; }
+
+        /// <summary>
+        ///     纵筋、纵筋上下调整、锚固、搭接、特殊构造、构造标注及第2至5道箍筋（柱表 rebar_column_info 的列）
+        /// </summary>
+        public string MainBar { get; set; }
+
+        public string LongitudinalBarAdjustedUp { get; set; }
+
+        public string LongitudinalBarAdjustedBelow { get; set; }
+
+        public string AnchoringOfReinforcingSteel { get; set; }
+
+        public string LapSettings { get; set; }
+
+        public string SpecialConstruction { get; set; }
+
+        public string ConstructionLabel { get; set; }
+
+        public string Stirrup2 { get; set; }
+
+        public string Stirrup3 { get; set; }
+
+        public string Stirrup4 { get; set; }
+
+        public string Stirrup5 { get; set; }
     }
 }

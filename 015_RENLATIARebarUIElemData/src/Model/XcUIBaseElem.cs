@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Encrypt;
-using RENLATIA.Rebar.UI.ElemData.Base.ModParas.Common;
-using RENLATIA.Rebar.UI.ElemData.Converter;
-using RENLATIA.Rebar.UI.ElemData.Serialization;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {
@@ -19,11 +15,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         public Autodesk.Revit.DB.Element _elem;
 
         /// <summary>
-        /// Both base constructors always throw ApplicationException.
+        /// The constructor with an element still throws ApplicationException.
         /// </summary>
         public XcUIBaseElem()
         {
-            throw new ApplicationException();
         }
 
         public XcUIBaseElem(Autodesk.Revit.DB.Element elem)

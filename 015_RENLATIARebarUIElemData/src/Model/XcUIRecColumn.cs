@@ -2,8 +2,6 @@ using System;
 using Autodesk.Revit;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.UI.ElemData.Serialization;
-using RC.Rebar;
 using RENLATIA.Rebar.UI.ElemData.Dal;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model

@@ -8,11 +8,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
     public class XcUISlab : XcUIBaseSlab
     {
         /// <summary>
-        /// Both constructors of this slab always throw ApplicationException.
+        /// The constructor with an element still throws ApplicationException.
         /// </summary>
         public XcUISlab()
         {
-            throw new ApplicationException();
         }
 
         public XcUISlab(Autodesk.Revit.DB.Element elem)

@@ -1,10 +1,7 @@
 using System;
 using Autodesk.Revit.DB.Structure;
 using MoreLinq;
-using RC.Enums;
-using RC.Rebar;
 using RENLATIA.DBHelper;
-using RENLATIA.Rebar.UI.ElemData.Serialization;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {

@@ -3,7 +3,6 @@ using Autodesk.Revit;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RC.Rebar;
 using RENLATIA.DBHelper;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model

@@ -5,10 +5,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using MoreLinq;
 using RENLATIA.DBHelper;
-using RENLATIA.Rebar.UI.ElemData.Serialization;
 using Level = Autodesk.Revit.DB.Level;
-using Enums = RC.Enums;
-using RENLATIA.Rebar.UI.ElemData.Base.ModParas.Wall;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {

@@ -14,6 +14,7 @@ namespace Autodesk.Revit.DB
         OST_Stairs = -2000120,
         OST_Levels = -2000240,
         OST_GenericModel = -2000151,
+        OST_MechanicalEquipment = -2001140,
         OST_GenericAnnotation = -2000150,
         OST_StairsStringers = -2000940
     }

@@ -21,12 +21,12 @@ namespace Autodesk.Revit.DB
         /// <summary>Makes a subcategory with its projection and cut styles; the name must be new under the parent. Needs an open transaction.</summary>
         public Category NewSubcategory(Category parentCategory, string name)
         {
-            if (parentCategory.SubCategories.ContainsKey(name))
+            if (parentCategory.SubCategories.Contains(name))
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The name is already in use.");
             var category = new Category(document.NextElementId(), name) { Parent = parentCategory };
             category.Styles[GraphicsStyleType.Projection] = document.Add(new GraphicsStyle(document, category, GraphicsStyleType.Projection));
             category.Styles[GraphicsStyleType.Cut] = document.Add(new GraphicsStyle(document, category, GraphicsStyleType.Cut));
-            parentCategory.SubCategories[name] = category;
+            parentCategory.SubCategories.Insert(name, category);
             return category;
         }
     }

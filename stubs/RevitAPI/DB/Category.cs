@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         public Category Parent { get; internal set; }
         public Color LineColor { get; set; } = new Color(0, 0, 0);
 
-        internal System.Collections.Generic.Dictionary<string, Category> SubCategories { get; } = new System.Collections.Generic.Dictionary<string, Category>();
+        public CategoryNameMap SubCategories { get; } = new CategoryNameMap();
         internal System.Collections.Generic.Dictionary<GraphicsStyleType, GraphicsStyle> Styles { get; } = new System.Collections.Generic.Dictionary<GraphicsStyleType, GraphicsStyle>();
         private readonly System.Collections.Generic.Dictionary<GraphicsStyleType, int> lineWeights = new System.Collections.Generic.Dictionary<GraphicsStyleType, int>();
 

@@ -74,6 +74,10 @@ namespace Autodesk.Revit.DB
         /// <summary>The factory of the document's elements.</summary>
         public Autodesk.Revit.Creation.Document Create => create ?? (create = new Autodesk.Revit.Creation.Document(this));
 
+        private FamilyManager familyManager;
+        /// <summary>The parameters and types of a family document.</summary>
+        public FamilyManager FamilyManager => familyManager ?? (familyManager = new FamilyManager());
+
         /// <summary>Opens the family's own document, the same one on every call.</summary>
         public Document EditFamily(Family family) => family.FamilyDocument ?? (family.FamilyDocument = new Document(family.Name));
     }

@@ -28,6 +28,28 @@ namespace Autodesk.Revit.DB
             return parameter;
         }
 
+        private ElementId typeId = ElementId.InvalidElementId;
+
+        /// <summary>The id of the element's type.</summary>
+        public ElementId GetTypeId() => typeId;
+
+        public ElementId ChangeTypeId(ElementId typeId)
+        {
+            this.typeId = typeId;
+            return typeId;
+        }
+
+        /// <summary>The parameters of that name (one at most here).</summary>
+        public IList<Parameter> GetParameters(string name)
+        {
+            var found = new List<Parameter>();
+            if (parameters.TryGetValue(name, out var parameter)) found.Add(parameter);
+            return found;
+        }
+
+        /// <summary>True where the element is hidden in that view.</summary>
+        public bool IsHidden(View view) => view.IsElementHidden(Id);
+
         private readonly Dictionary<BuiltInParameter, Parameter> builtInParameters = new Dictionary<BuiltInParameter, Parameter>();
 
         /// <summary>The built-in parameter, or null where the element has none.</summary>
@@ -38,6 +60,13 @@ namespace Autodesk.Revit.DB
         {
             if (!builtInParameters.TryGetValue(parameterId, out var parameter)) builtInParameters[parameterId] = parameter = new Parameter(this, parameterId.ToString(), parameterId);
             return parameter;
+        }
+
+        /// <summary>Gives the other element this one's parameters with their values.</summary>
+        internal void CopyParametersTo(Element other)
+        {
+            foreach (var pair in parameters) pair.Value.CopyTo(other.AddParameter(pair.Key));
+            foreach (var pair in builtInParameters) pair.Value.CopyTo(other.AddParameter(pair.Key));
         }
 
         /// <summary>The element's geometry objects, which get_Geometry hands out.</summary>

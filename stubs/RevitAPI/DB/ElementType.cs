@@ -4,5 +4,18 @@ namespace Autodesk.Revit.DB
     public class ElementType : Element
     {
         public ElementType(Document document) : base(document) { }
+
+        public string FamilyName { get; set; }
+
+        /// <summary>A copy of the type under a new name, with its parameters' values; needs an open transaction.</summary>
+        public ElementType Duplicate(string name)
+        {
+            var copy = (ElementType)System.Activator.CreateInstance(GetType(), Document);
+            copy.Name = name;
+            copy.FamilyName = FamilyName;
+            copy.Category = Category;
+            CopyParametersTo(copy);
+            return Document.Add(copy);
+        }
     }
 }

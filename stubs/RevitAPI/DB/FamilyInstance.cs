@@ -1,11 +1,14 @@
 // Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
 namespace Autodesk.Revit.DB
 {
-    public class FamilyInstance : Element
+    public class FamilyInstance : Instance
     {
         public FamilyInstance(Document document) : base(document) { }
 
         public FamilySymbol Symbol { get; set; }
+
+        /// <summary>The instance this one is nested in, or null.</summary>
+        public Element SuperComponent { get; set; }
 
         /// <summary>The instance's hand direction: the X axis of its location, turned by its rotations.</summary>
         public XYZ HandOrientation => Location is LocationPoint point ? Transform.CreateRotation(XYZ.BasisZ, point.Rotation).OfVector(XYZ.BasisX) : XYZ.BasisX;

@@ -10,6 +10,13 @@ namespace Autodesk.Revit.DB
             BuiltInParameter = builtInParameter;
         }
 
+        internal InternalDefinition(string name, ParameterType parameterType, BuiltInParameterGroup parameterGroup)
+            : this(name, BuiltInParameter.INVALID)
+        {
+            ParameterType = parameterType;
+            ParameterGroup = parameterGroup;
+        }
+
         public BuiltInParameter BuiltInParameter { get; }
     }
 }

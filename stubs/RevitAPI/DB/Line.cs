@@ -39,5 +39,10 @@ namespace Autodesk.Revit.DB
             new Line(transform.OfPoint(start), transform.OfPoint(end), IsBound);
 
         public override Curve CreateReversed() => new Line(end, start, IsBound);
+
+        /// <summary>The line moved by offsetDist along Direction x referenceVector (outwards for a
+        /// counter-clockwise loop about referenceVector).</summary>
+        public Curve CreateOffset(double offsetDist, XYZ referenceVector) =>
+            CreateTransformed(Transform.CreateTranslation(Direction.CrossProduct(referenceVector).Normalize() * offsetDist));
     }
 }

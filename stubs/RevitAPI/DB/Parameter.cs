@@ -64,6 +64,16 @@ namespace Autodesk.Revit.DB
             return Stored(StorageType.ElementId);
         }
 
+        internal void CopyTo(Parameter other)
+        {
+            other.value = value;
+            other.integer = integer;
+            other.text = text;
+            other.id = id;
+            other.StorageType = StorageType;
+            other.HasValue = HasValue;
+        }
+
         private bool Stored(StorageType storageType)
         {
             StorageType = storageType;

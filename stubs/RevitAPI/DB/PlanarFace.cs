@@ -34,6 +34,31 @@ namespace Autodesk.Revit.DB
         /// <summary>The corner points of the loop.</summary>
         public IList<XYZ> GetLoop() => new List<XYZ>(loop);
 
+        /// <summary>The face's one boundary loop, an edge from each corner to the next.</summary>
+        public EdgeArrayArray EdgeLoops
+        {
+            get
+            {
+                var edges = new EdgeArray();
+                for (int i = 0; i < loop.Count; i++)
+                    edges.Append(new Edge(Line.CreateBound(loop[i], loop[(i + 1) % loop.Count])));
+                var loops = new EdgeArrayArray();
+                loops.Append(edges);
+                return loops;
+            }
+        }
+
+        public double Area
+        {
+            get
+            {
+                XYZ sum = XYZ.Zero;
+                for (int i = 0; i < loop.Count; i++)
+                    sum += loop[i].CrossProduct(loop[(i + 1) % loop.Count]);
+                return sum.GetLength() / 2;
+            }
+        }
+
         private UV ToUV(XYZ point) => new UV((point - Origin).DotProduct(XVector), (point - Origin).DotProduct(YVector));
 
         public override XYZ Evaluate(UV @params) => Origin + XVector * @params.U + YVector * @params.V;

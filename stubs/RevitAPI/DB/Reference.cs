@@ -10,5 +10,16 @@ namespace Autodesk.Revit.DB
 
         public ElementId ElementId { get; }
         public XYZ GlobalPoint { get; set; }
+
+        /// <summary>A reference to one geometry object of the element, as a pick on it gives.</summary>
+        public Reference(Element element, GeometryObject geometryObject) : this(element)
+        {
+            GeometryObject = geometryObject;
+        }
+
+        internal GeometryObject GeometryObject { get; }
+
+        /// <summary>The id of the element in the linked document, where the reference points into a link.</summary>
+        public ElementId LinkedElementId { get; set; } = ElementId.InvalidElementId;
     }
 }

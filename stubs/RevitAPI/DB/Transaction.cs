@@ -52,6 +52,12 @@ namespace Autodesk.Revit.DB
             return status = TransactionStatus.RolledBack;
         }
 
+        private FailureHandlingOptions failureHandlingOptions = new FailureHandlingOptions();
+
+        public FailureHandlingOptions GetFailureHandlingOptions() => failureHandlingOptions;
+
+        public void SetFailureHandlingOptions(FailureHandlingOptions options) => failureHandlingOptions = options;
+
         internal void Record(Action undoAction) => undo.Push(undoAction);
 
         private void EnsureStarted()

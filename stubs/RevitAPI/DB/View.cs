@@ -18,5 +18,19 @@ namespace Autodesk.Revit.DB
         }
 
         public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
+
+        private readonly HashSet<ElementId> hiddenElements = new HashSet<ElementId>();
+
+        public void HideElements(ICollection<ElementId> elementIds)
+        {
+            foreach (var id in elementIds) hiddenElements.Add(id);
+        }
+
+        public void UnhideElements(ICollection<ElementId> elementIds)
+        {
+            foreach (var id in elementIds) hiddenElements.Remove(id);
+        }
+
+        internal bool IsElementHidden(ElementId elementId) => hiddenElements.Contains(elementId);
     }
 }

@@ -11,6 +11,13 @@ namespace Autodesk.Revit.DB.Structure
             Category = Category.GetCategory(document, BuiltInCategory.OST_Rebar);
         }
 
+        private ElementId hostId = ElementId.InvalidElementId;
+
+        /// <summary>The element that hosts the bars.</summary>
+        public ElementId GetHostId() => hostId;
+
+        public void SetHostId(Document doc, ElementId hostId) => this.hostId = hostId;
+
         public ElementId RebarShapeId { get; set; } = ElementId.InvalidElementId;
         public ElementId GetShapeId() => RebarShapeId;
 

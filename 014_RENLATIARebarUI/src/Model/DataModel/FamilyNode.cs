@@ -44,6 +44,15 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
         /// </summary>
         public List<FamilyNode> lstFamilyNodes { get; set; }
 
+        /// <summary>
+        /// The tree and the show/hide window name the node and its children so.
+        /// </summary>
+        public string Name { get => NodeName; set => NodeName = value; }
+
+        public List<FamilyNode> Children { get => lstFamilyNodes; set => lstFamilyNodes = value; }
+
+        public string Value { get; set; }
+
         public FamilyNode()
         {
 

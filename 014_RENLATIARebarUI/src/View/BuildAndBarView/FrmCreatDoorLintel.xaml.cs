@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using RENLATIA.Rebar.UI.Model.Common.Query;
 using RENLATIA.Rebar.UI.Revit;
 
 namespace RENLATIA.Rebar.UI.View.BuildAndBarView {

@@ -4,7 +4,6 @@ using Autodesk.Revit.DB.Structure;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using RENLATIA.Rebar.UI.Model.Common.Query;
 using RENLATIA.Rebar.UI.Revit;
 
 namespace RENLATIA.Rebar.UI.View.BuildAndBarView {

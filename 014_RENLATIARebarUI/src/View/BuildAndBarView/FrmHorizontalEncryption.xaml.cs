@@ -1,8 +1,6 @@
 using System.Windows;
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.UI.Model.Common.Query;
-using RENLATIA.Rebar.UI.Revit;
 
 namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
     /// <summary>

@@ -1,10 +1,6 @@
 using System;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Logging;
-using RENLATIA.Common.Wpf;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using RENLATIA.Common.ExtendedProperty.Revit;
-using RENLATIA.Rebar.UI.ElemData.Properties;
 
 namespace RENLATIA.Rebar.UI.ElemData.NewPropertyModel.PropertyIItemsSource
 {

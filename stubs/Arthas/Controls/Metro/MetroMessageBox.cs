@@ -9,5 +9,25 @@ namespace Arthas.Controls.Metro
         {
             return MessageBox.Show(message);
         }
+
+        public static MessageBoxResult Show(string message, string title)
+        {
+            return MessageBox.Show(message, title);
+        }
+
+        public static MessageBoxResult Show(Window owner, string message)
+        {
+            return MessageBox.Show(owner, message);
+        }
+
+        public static MessageBoxResult Show(Window owner, string message, string title)
+        {
+            return MessageBox.Show(owner, message, title);
+        }
+
+        public static MessageBoxResult Show(Window owner, string message, string title, MessageBoxButton button, MessageBoxImage icon)
+        {
+            return MessageBox.Show(owner, message, title, button, icon);
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using RENLATIA.Common.Enums;
 using RENLATIA.Common.Revit;
 using RENLATIA.DBHelper;
 
@@ -33,7 +32,7 @@ namespace RENLATIA.Rebar.Count
 				// in, so re-saving a host replaces its rows instead of adding duplicates.
 				lstDelHostIds.ForEach(s =>
 				{
-					DeleteByHostId(new List<int>() { s.HostId });
+					DeleteByHostId(new List<int>() { s.HostID });
 					module = 4;
 				});
 			}

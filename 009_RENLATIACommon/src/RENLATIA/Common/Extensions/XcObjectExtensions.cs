@@ -1,0 +1,16 @@
+namespace RENLATIA.Common.Extensions
+{
+    /// <summary>
+    /// Checks on values that may be missing.
+    /// </summary>
+    public static class XcObjectExtensions
+    {
+        /// <summary>
+        /// True when the value is set: not null, and for a text not empty.
+        /// </summary>
+        public static bool IsNotEmpty(this object value)
+        {
+            return value != null && !(value is string text && text.Length == 0);
+        }
+    }
+}

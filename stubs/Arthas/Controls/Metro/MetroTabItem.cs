@@ -1,0 +1,9 @@
+// Stand-in of the Arthas control of the same name (library not served): a plain WPF tab item.
+using System.Windows.Controls;
+
+namespace Arthas.Controls.Metro
+{
+    public class MetroTabItem : TabItem
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.UI.Events
+{
+    public class IdlingEventArgs : System.EventArgs
+    {
+    }
+}

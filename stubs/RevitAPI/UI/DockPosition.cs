@@ -1,0 +1,13 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.UI
+{
+    public enum DockPosition
+    {
+        Floating,
+        Left,
+        Right,
+        Top,
+        Bottom,
+        Tabbed
+    }
+}

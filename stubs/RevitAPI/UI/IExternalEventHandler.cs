@@ -1,0 +1,9 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.UI
+{
+    public interface IExternalEventHandler
+    {
+        void Execute(UIApplication app);
+        string GetName();
+    }
+}
