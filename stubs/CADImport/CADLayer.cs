@@ -3,5 +3,7 @@ namespace CADImport
 {
     public class CADLayer : CADPenTableItem
     {
+        /// <summary>The colour the layer's entities are drawn in.</summary>
+        public System.Drawing.Color Color { get; set; }
     }
 }

@@ -1,9 +1,7 @@
 using Autodesk.Revit.UI.Selection;
 using System.Windows.Forms;
 using CADImport;
-using CADImport.Algorithms;
 using CADImport.FaceModule;
-using CADImport.ThreeDModule;
 using System.Drawing;
 
 namespace RENLATIA.CADTools.Common

@@ -381,6 +381,24 @@ namespace RENLATIA.CADTools.Model
         /// 跨板标注
         /// </summary>
         public bool IsCrossSlabMark { get; set; }
+
+        /// <summary>
+        /// 钢筋信息无法识别
+        /// </summary>
+        public bool IsInvalid { get; private set; }
+
+        /// <summary>
+        /// 由钢筋信息文字（如 N12@200：等级字母、直径@间距）设置钢筋信息、直径与间距；无法识别时 IsInvalid 为 true，直径与间距不变
+        /// </summary>
+        public void ChangeRebarInfoParam(string rebarInfo)
+        {
+            RebarInfo = rebarInfo;
+            var match = System.Text.RegularExpressions.Regex.Match(rebarInfo?.Trim() ?? string.Empty, @"^[A-Za-zΦφФфɸ∅]+(\d+)@(\d+)$");
+            IsInvalid = !match.Success;
+            if (IsInvalid) return;
+            RebarDiameter = int.Parse(match.Groups[1].Value);
+            RebarSpace = int.Parse(match.Groups[2].Value);
+        }
     }
 
     /// <summary>
@@ -389,6 +407,18 @@ namespace RENLATIA.CADTools.Model
     [Serializable]
     public class XcWallRebarInfo
     {
+        public XcWallRebarInfo()
+        {
+        }
+
+        public XcWallRebarInfo(string wallNum, string hDisRebar, string vDisRebar, string pullBar)
+        {
+            WallNum = wallNum;
+            HDisRebar = hDisRebar;
+            VDisRebar = vDisRebar;
+            PullBar = pullBar;
+        }
+
         /// <summary>
         /// 墙体开始标高
         /// </summary>
@@ -443,6 +473,21 @@ namespace RENLATIA.CADTools.Model
         /// 拉结筋
         /// </summary>
         public string PullBar { get; set; }
+
+        /// <summary>
+        /// 不平齐系数
+        /// </summary>
+        public string KglAdjust { get; set; }
+
+        /// <summary>
+        /// 顶部标高调整(mm)
+        /// </summary>
+        public string TopAdjust { get; set; }
+
+        /// <summary>
+        /// 底部标高调整(mm)
+        /// </summary>
+        public string BottomAdjust { get; set; }
     }
 
 }

@@ -10,7 +10,7 @@ namespace RENLATIA.CADTools.Model
     [Serializable]
     public class XcWallRebarInfoByManual
     {
-        public List<XcWallRebarInfo> WallrebarInfoList { get; set; }
+        public List<XcWallRebarInfo> WallRebarInfoList { get; set; }
 
         /// <summary>
         /// 是否仅修改当前层

@@ -196,7 +196,7 @@ namespace RENLATIA.CADTools.UI
                 MessageBox.Show("请至少选择一个图层!", "提示", MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
-            else if (!int.TryParse(this.TbNumRange.Text, out var numRange))
+            if (!int.TryParse(this.TbNumRange.Text, out var numRange))
             {
                 MessageBox.Show("请输入文字距离！", "提示!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;

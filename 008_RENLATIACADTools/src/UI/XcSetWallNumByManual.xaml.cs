@@ -8,11 +8,8 @@ using System.Windows.Documents;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Arthas.Controls.Metro;
-using Arthas.Controls.Flex;
 using RENLATIA.CADTools.Model;
-using RENLATIA.CADTools.UI.View;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.Unit;
 using System.Windows.Threading;
 using RENLATIA.Common.IO;
 using Newtonsoft.Json;
@@ -231,18 +228,18 @@ namespace RENLATIA.CADTools.UI
                             // A blank cell leaves that parameter unchanged.
                             foreach (Wall wall in temp)
                             {
-                                if (!string.IsNullOrEmpty(wallRebarInfo.HAreaRebar))
+                                if (!string.IsNullOrEmpty(wallRebarInfo.HDisRebar))
                                 {
-                                    wall.LookupParameter("水平分布筋").Set(wallRebarInfo.HAreaRebar);
+                                    wall.LookupParameter("水平分布筋").Set(wallRebarInfo.HDisRebar);
                                 }
 
-                                if (!string.IsNullOrEmpty(wallRebarInfo.VAreaRebar))
+                                if (!string.IsNullOrEmpty(wallRebarInfo.VDisRebar))
                                 {
-                                    wall.LookupParameter("垂直分布筋").Set(wallRebarInfo.VAreaRebar);
+                                    wall.LookupParameter("垂直分布筋").Set(wallRebarInfo.VDisRebar);
                                 }
-                                if (!string.IsNullOrEmpty(wallRebarInfo.TieBarRebar))
+                                if (!string.IsNullOrEmpty(wallRebarInfo.PullBar))
                                 {
-                                    wall.LookupParameter("拉筋").Set(wallRebarInfo.TieBarRebar);
+                                    wall.LookupParameter("拉筋").Set(wallRebarInfo.PullBar);
                                 }
                             }
                             // Walls with an empty number and a matching thickness are taken from
@@ -411,13 +408,13 @@ namespace RENLATIA.CADTools.UI
                             model.WallNum = string.Empty;
                             break;
                         case 2:
-                            model.HAreaRebar = string.Empty;
+                            model.HDisRebar = string.Empty;
                             break;
                         case 3:
-                            model.VAreaRebar = string.Empty;
+                            model.VDisRebar = string.Empty;
                             break;
                         case 4:
-                            model.TieBarRebar = string.Empty;
+                            model.PullBar = string.Empty;
                             break;
                         case 5:
                             model.KglAdjust = string.Empty;
@@ -442,13 +439,13 @@ namespace RENLATIA.CADTools.UI
                             model.WallNum = tempText;
                             break;
                         case 2:
-                            model.HAreaRebar = tempText;
+                            model.HDisRebar = tempText;
                             break;
                         case 3:
-                            model.VAreaRebar = tempText;
+                            model.VDisRebar = tempText;
                             break;
                         case 4:
-                            model.TieBarRebar = tempText;
+                            model.PullBar = tempText;
                             break;
                         case 5:
                             model.KglAdjust = tempText;

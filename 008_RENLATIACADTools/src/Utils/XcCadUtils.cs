@@ -562,7 +562,7 @@ namespace RENLATIA.CADTools.Utils
                     if (curArray.Size > 2)
                     {
                         var pl = curArray.CreatePolyLine();
-                        var length = pl.GetCurves()[0].GetEndPoint(0).DistanceTo(pl.GetCurves()[pl.GetCurves().Count - 1].GetEndPoint(1));
+                        var length = pl.ToLines()[0].GetEndPoint(0).DistanceTo(pl.ToLines()[pl.ToLines().Count - 1].GetEndPoint(1));
                         if (length <= Num)
                         {
                             return null;
@@ -629,7 +629,7 @@ namespace RENLATIA.CADTools.Utils
                     if (curArray.Size > 2)
                     {
                         var pl = curArray.CreatePolyLine();
-                        var length = pl.GetCurves()[0].GetEndPoint(0).DistanceTo(pl.GetCurves()[pl.GetCurves().Count - 1].GetEndPoint(1));
+                        var length = pl.ToLines()[0].GetEndPoint(0).DistanceTo(pl.ToLines()[pl.ToLines().Count - 1].GetEndPoint(1));
                         if (length <= Num)
                         {
                             return null;

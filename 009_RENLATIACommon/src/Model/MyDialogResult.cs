@@ -1,8 +1,8 @@
 namespace RENLATIA.Common.Model
 {
     /// <summary>
-    /// Three-state dialog outcome; Retry lets a caller repeat the prompt instead of only accept or
-    /// cancel.
+    /// Dialog outcome: the button the user pressed; Retry lets a caller repeat the prompt instead of
+    /// only accept or cancel.
     /// </summary>
     public enum MyDialogResult
     {
@@ -16,6 +16,8 @@ namespace RENLATIA.Common.Model
 
         Cancel,
 
-        Yes
+        Yes,
+
+        No
     }
 }

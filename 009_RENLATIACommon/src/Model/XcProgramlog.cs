@@ -7,14 +7,17 @@ namespace RENLATIA.Common.Model
     {
         public int Id { get; set; }
         public string ElemId { get; set; }
+        private string createDate;
         public string CreateDate
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // Not stored: each read gives the current time in this format.
-                return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                // A log read back from the database keeps its stored date; a new one gives the
+                // current time in this format.
+                return createDate ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
+            set { createDate = value; }
         }
         public string LogText { get; set; }
         /// <summary>

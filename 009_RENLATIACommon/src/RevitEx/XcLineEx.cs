@@ -165,6 +165,30 @@ namespace RENLATIA.Common.RevitEx
         }
 
         /// <summary>
+        /// 曲线的端点；无端点（无界）时为 null
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ GetEndPointXyz(this Curve curve, int index)
+        {
+            return curve.IsBound ? curve.GetEndPoint(index) : null;
+        }
+
+        /// <summary>
+        /// 首尾相接的曲线组成的多段线：第一条曲线的起点，再依次为各曲线的终点
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static PolyLine CreatePolyLine(this CurveArray curves)
+        {
+            var points = new List<XYZ>();
+            foreach (Curve curve in curves)
+            {
+                if (points.Count == 0) points.Add(curve.GetEndPoint(0));
+                points.Add(curve.GetEndPoint(1));
+            }
+            return PolyLine.Create(points);
+        }
+
+        /// <summary>
         /// 点在线段上
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

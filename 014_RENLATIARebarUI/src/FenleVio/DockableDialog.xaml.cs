@@ -3,9 +3,6 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
 using Autodesk.Revit.UI.Selection;
-using BaseLibrary;
-using ColumnRebarVer;
-using RevitTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,10 +11,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using RENLATIA.Common;
-using RENLATIA.Common.DynamicLink;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Utils;
 using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.Utils;
 using Selection = Autodesk.Revit.UI.Selection.Selection;
 
 namespace RENLATIA.Rebar.UI.FenleVio

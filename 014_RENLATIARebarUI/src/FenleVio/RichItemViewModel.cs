@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
-using RENLATIA.Rebar.UI.Models;
-using MyEval;
-using MyEval.Parser;
 using System.Runtime.CompilerServices;
 using System.Data.SQLite;
 

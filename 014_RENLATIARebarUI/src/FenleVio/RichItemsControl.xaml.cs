@@ -6,10 +6,7 @@ using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using RENLATIA.Rebar.UI.Views;
 using System.Data;
-using MyEval;
-using MyEval.Parser;
 using RENLATIA.Common;
 using System.Runtime.CompilerServices;
 

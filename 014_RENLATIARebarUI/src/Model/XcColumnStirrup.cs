@@ -45,5 +45,30 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         [DisplayName("H边肢数类型选项")]
         public List<int> HTypeItems { get; set; }
+
+        /// <summary>
+        /// B边肢数（选择窗口）
+        /// </summary>
+        public int BLimbCount { get; set; }
+
+        /// <summary>
+        /// H边肢数（选择窗口）
+        /// </summary>
+        public int HLimbCount { get; set; }
+
+        /// <summary>
+        /// B边箍筋图片
+        /// </summary>
+        public string BImageSource { get; set; }
+
+        /// <summary>
+        /// H边箍筋图片
+        /// </summary>
+        public string HImageSource { get; set; }
+
+        /// <summary>
+        /// Both leg counts are chosen, so the drawings that fit them can be offered.
+        /// </summary>
+        public bool IsInit => BLimbCount > 0 && HLimbCount > 0;
     }
 }

@@ -8,7 +8,6 @@ using System.Windows.Media.Imaging;
 using XceedControls = Xceed.Wpf.Toolkit;
 using RENLATIA.Rebar.UI.Utils;
 using Arthas.Controls.Metro;
-using RENLATIA.Rebar.UI.Request;
 
 namespace RENLATIA.Rebar.UI.SpecialWindows
 {

@@ -5,7 +5,6 @@ using Xceed.Wpf.Toolkit;
 using System.Data.SqlClient;
 using System.Windows.Interop;
 using RENLATIA.Common;
-using BeamIterate;
 using System.Windows.Media.Animation;
 using RENLATIA.Rebar.UI.Model;
 using Newtonsoft.Json;

@@ -1,5 +1,6 @@
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.Extensions;
 
 namespace RENLATIA.Rebar.UI.View
 {

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
 using RENLATIA.Common;
+using RENLATIA.Common.Extensions;
 using RENLATIA.Common.Revit.Model.Rebar;
 
 namespace RENLATIA.Rebar.UI.View

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Arthas.Controls.Metro;
 using RENLATIA.Common;
+using RENLATIA.Common.Extensions;
 using MessageBox = System.Windows.MessageBox;
 
 namespace RENLATIA.Rebar.UI.View

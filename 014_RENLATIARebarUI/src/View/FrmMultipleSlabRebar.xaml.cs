@@ -5,7 +5,6 @@ using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.Common;
-using MessageBox = Xceed.Wpf.Toolkit.MessageBox;
 
 namespace RENLATIA.Rebar.UI.View
 {

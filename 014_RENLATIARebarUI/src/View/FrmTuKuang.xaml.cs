@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using RENLATIA.Common.Model;
+using RENLATIA.Common.UIHelper;
 
 namespace RENLATIA.Rebar.UI.View
 {

@@ -40,6 +40,8 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) => id != null && elements.TryGetValue(id, out var element) ? element : null;
 
+        public Element GetElement(Reference reference) => GetElement(reference?.ElementId);
+
         public ICollection<ElementId> Delete(ElementId elementId)
         {
             if (!IsModifiable)

@@ -21,6 +21,9 @@ namespace Autodesk.Revit.DB
         /// <summary>The parameter of that name, or null where the element has none.</summary>
         public Parameter LookupParameter(string name) => parameters.TryGetValue(name, out var parameter) ? parameter : null;
 
+        /// <summary>The element's named parameters.</summary>
+        public ParameterMap ParametersMap => new ParameterMap(parameters);
+
         /// <summary>Gives the element a parameter of that name (the host's families define them).</summary>
         public Parameter AddParameter(string name)
         {

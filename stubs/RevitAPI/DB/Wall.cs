@@ -9,5 +9,8 @@ namespace Autodesk.Revit.DB
         }
 
         public double Width { get; set; }
+
+        /// <summary>The wall's type (the element of its type id).</summary>
+        public WallType WallType => Document.GetElement(GetTypeId()) as WallType;
     }
 }

@@ -9,5 +9,17 @@ namespace Autodesk.Revit.UI
             System.Diagnostics.Trace.WriteLine(title + ": " + mainInstruction);
             return TaskDialogResult.Close;
         }
+
+        /// <summary>With buttons the dialog answers with the first of them (Ok, Yes, No, Cancel, Retry, Close in that order).</summary>
+        public static TaskDialogResult Show(string title, string mainInstruction, TaskDialogCommonButtons buttons)
+        {
+            System.Diagnostics.Trace.WriteLine(title + ": " + mainInstruction);
+            if (buttons.HasFlag(TaskDialogCommonButtons.Ok)) return TaskDialogResult.Ok;
+            if (buttons.HasFlag(TaskDialogCommonButtons.Yes)) return TaskDialogResult.Yes;
+            if (buttons.HasFlag(TaskDialogCommonButtons.No)) return TaskDialogResult.No;
+            if (buttons.HasFlag(TaskDialogCommonButtons.Cancel)) return TaskDialogResult.Cancel;
+            if (buttons.HasFlag(TaskDialogCommonButtons.Retry)) return TaskDialogResult.Retry;
+            return TaskDialogResult.Close;
+        }
     }
 }

@@ -9,10 +9,11 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
         {
             Instance = instance;
             PropertyDescriptor = descriptor;
-            DisplayName = descriptor.DisplayName;
         }
 
         public object Instance { get; private set; }
+
+        public PropertyDescriptor PropertyDescriptor { get; private set; }
 
         public object Value
         {

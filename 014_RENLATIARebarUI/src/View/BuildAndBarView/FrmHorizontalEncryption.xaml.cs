@@ -1,6 +1,7 @@
 using System.Windows;
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.Revit;
 
 namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
     /// <summary>

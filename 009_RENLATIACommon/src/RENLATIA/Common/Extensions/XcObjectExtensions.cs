@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace RENLATIA.Common.Extensions
 {
     /// <summary>
@@ -11,6 +14,14 @@ namespace RENLATIA.Common.Extensions
         public static bool IsNotEmpty(this object value)
         {
             return value != null && !(value is string text && text.Length == 0);
+        }
+
+        /// <summary>
+        /// True when the sequence holds no item.
+        /// </summary>
+        public static bool IsEmpty<T>(this IEnumerable<T> items)
+        {
+            return !items.Any();
         }
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Linq;
+using RENLATIA.DBHelper;
+using Xunit;
+
+namespace RENLATIA.Rebar.UI.Tests
+{
+    /// <summary>
+    /// The program log list: rows of T_XcProgramlog in a temporary database, marked deleted or
+    /// processed from the list.
+    /// </summary>
+    public class ProgramLogTests : IDisposable
+    {
+        private readonly string dbPath = Path.Combine(Path.GetTempPath(), "renlatia-ui-" + Guid.NewGuid().ToString("N") + ".db3");
+        private readonly string oldConnection = SqliteHelper.ConnectionString;
+        private readonly XcSQLiteHelper helper;
+
+        public ProgramLogTests()
+        {
+            helper = new XcSQLiteHelper(dbPath);
+            helper.ExecuteNonQuery("CREATE TABLE T_XcProgramlog (Id INTEGER PRIMARY KEY AUTOINCREMENT, ElemId TEXT, CreateDate TEXT, LogText TEXT, Category TEXT, State TEXT, Processed INTEGER DEFAULT 0)");
+            helper.ExecuteNonQuery("INSERT INTO T_XcProgramlog (ElemId, CreateDate, LogText, Category, State) VALUES ('101', '2024-05-01 08:00:00', '梁钢筋未生成', '钢筋布置', '未处理')");
+            helper.ExecuteNonQuery("INSERT INTO T_XcProgramlog (ElemId, CreateDate, LogText, Category, State) VALUES ('102', '2024-05-02 09:30:00', '板钢筋已修改', '批量修改', '已处理')");
+            SqliteHelper.ConnectionString = "Data Source=" + dbPath;
+        }
+
+        public void Dispose()
+        {
+            SqliteHelper.ConnectionString = oldConnection;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            File.Delete(dbPath);
+        }
+
+        [Fact]
+        public void LogsAreListedWithTheirStateAndDate()
+        {
+            var model = new MainWindowViewModel();
+
+            Assert.Equal(new[] { "【未处理】梁钢筋未生成", "【已处理】板钢筋已修改" }, model.LogItems.Select(i => i.LogState).ToArray());
+            Assert.Equal("2024-05-01 08:00:00", model.LogItems[0].Programlog.CreateDate);
+        }
+
+        [Fact]
+        public void SelectedLogsAreMarkedDeletedAndProcessed()
+        {
+            var model = new MainWindowViewModel();
+            model.LogItems[0].IsSelected = true;
+
+            model.RemarkDealtCommand.Execute(null);
+            Assert.Equal(1L, Convert.ToInt64(helper.ExecuteScalar("SELECT Processed FROM T_XcProgramlog WHERE ElemId = '101'")));
+            Assert.Equal(0L, Convert.ToInt64(helper.ExecuteScalar("SELECT Processed FROM T_XcProgramlog WHERE ElemId = '102'")));
+
+            model.LogItems[0].IsSelected = true;
+            model.DeleteCommand.Execute(null);
+            Assert.Equal("已删除", helper.ExecuteScalar("SELECT State FROM T_XcProgramlog WHERE ElemId = '101'"));
+            Assert.Equal(2, model.LogItems.Count);
+            Assert.StartsWith("【已处理】", model.LogItems[0].LogState);
+        }
+    }
+}
