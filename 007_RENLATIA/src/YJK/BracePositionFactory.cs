@@ -4,7 +4,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            return new BracePositionWrapper(m_elementData, nPos, m_nIndex, m_version);
+            return new BracePositionWrapper(m_elementData, nPos, m_version);
         }
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)

@@ -8,7 +8,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            return new CapWrapper(this._Data, nPos);
+            return new CapWrapper(this._Data, nPos, version);
         }
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)

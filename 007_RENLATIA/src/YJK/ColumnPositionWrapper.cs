@@ -447,6 +447,11 @@ namespace RENLATIA.YJK
         /// <summary>
         /// 构建柱布置单元包裹类
         /// </summary>
+        /// <summary>
+        /// 字符串形式中各字段的分隔符
+        /// </summary>
+        private const string ps = "\r\n";
+
         public ColumnPositionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos)
         {
             Int32 size = nStartPos;

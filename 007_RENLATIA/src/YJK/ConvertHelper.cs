@@ -26,5 +26,21 @@ namespace RENLATIA.YJK
         {
             return BitConverter.ToInt32(data, nPos);
         }
+
+        /// <summary>
+        /// The int32 nOffset bytes after nPos.
+        /// </summary>
+        public static int ConvertToInt32(byte[] data, int nPos, int nOffset)
+        {
+            return BitConverter.ToInt32(data, nPos + nOffset);
+        }
+
+        /// <summary>
+        /// The double nOffset bytes after nPos.
+        /// </summary>
+        public static double ConvertToDouble(byte[] data, int nPos, int nOffset)
+        {
+            return BitConverter.ToDouble(data, nPos + nOffset);
+        }
     }
 }

@@ -36,6 +36,36 @@ namespace RENLATIA.YJK
         public int SectionType { get { return BitConverter.ToInt32(m_Data, 60 + CustomNameCout * 48 + CustomName.Length + SectionNameCout * 48 + SectionName.Length); } set { BitConverter.GetBytes(value).CopyTo(m_Data, 60 + CustomNameCout * 48 + CustomName.Length + SectionNameCout * 48 + SectionName.Length); } }
         public int MessageStart { get { return 64+ CustomNameCout * 48+ SectionNameCout * 48; } }
     
+        /// <summary>
+        /// The name texts added while the section is built, in the order they were added.
+        /// </summary>
+        private readonly System.Collections.Generic.List<string> _sectionCols = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// The name text added at index.
+        /// </summary>
+        public object this[int index] => _sectionCols[index];
+
+        /// <summary>
+        /// Adds a name text of the given column (CustomName or SectionName).
+        /// </summary>
+        public void AddSectionCol(string value, string colName)
+        {
+            _sectionCols.Add(value);
+        }
+
+        /// <summary>
+        /// Points the start block at the record's own bytes.
+        /// </summary>
+        private void ParseSection()
+        {
+            _Start = new StartPosWrapper(m_Data, 0);
+        }
+
+        public CoredSlabWrapper()
+        {
+        }
+
         public CoredSlabWrapper(byte[] data,int nStartPos, YJKVersion version)
         {
             // The first bytes of the own buffer get a true flag before the section is built into

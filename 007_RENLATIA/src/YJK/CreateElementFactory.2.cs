@@ -56,11 +56,11 @@ namespace RENLATIA.YJK
         public ElementWrapper CreateElement(int nPos, YJKDoc doc, YJKVersion version)
         {
             // Builds an element only on a signature match; the version passed to the override is
-            // doc.m_Version and the parameter is ignored. The element is added to the document
+            // doc.Version and the parameter is ignored. The element is added to the document
             // before it is returned.
             if (IsMacth(nPos))
             {
-                ElementWrapper ele = CreateElement(nPos, doc.m_Version);
+                ElementWrapper ele = CreateElement(nPos, doc.Version);
                 AddToDocument(doc, ele);
                 m_Index++;
                 return ele;

@@ -17,5 +17,7 @@ namespace RENLATIA.YJK
         public static FloorSlabInfo FloorSlabInfo { get; } = new FloorSlabInfo();
 
         public static VertexPointInfo VertexPointInfo { get; } = new VertexPointInfo();
+
+        public static SectionHBGInfo SectionHBGInfo { get; } = new SectionHBGInfo();
     }
 }

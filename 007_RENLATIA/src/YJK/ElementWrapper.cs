@@ -37,6 +37,18 @@ namespace RENLATIA.YJK
         protected byte[] m_Data => m_data;
         protected byte[] _raw => m_data;
         protected byte[] _buffer => m_data;
+        protected byte[] buffer => m_data;
+        protected int nStartPos => m_nStartPos;
+
+        /// <summary>
+        /// The offsets of the record's named fields from its start (see WidgetDataTable).
+        /// </summary>
+        protected System.Collections.Generic.Dictionary<string, WidgetData> widgetToDataDic => WidgetDataTable.Of(GetType());
+
+        /// <summary>
+        /// The kind of the record: its wrapper's name, which heads the record's description.
+        /// </summary>
+        protected string TypeString => GetType().Name;
 
         /// <summary>
         /// Byte length of the record; the wrappers that know their layout override it.
@@ -93,6 +105,13 @@ namespace RENLATIA.YJK
         public object Parent { get; set; }
 
         public YJKVersion Version { get; set; }
+        protected YJKVersion _Version => Version;
+
+        /// <summary>
+        /// The record's id, and the kind of record it was created as.
+        /// </summary>
+        public int nID { get; set; }
+        public CreateElementType CreateType { get; set; }
 
         /// <summary>
         /// Reads and writes of the data's fields at absolute offsets.
@@ -211,6 +230,33 @@ namespace RENLATIA.YJK
         {
             string text = (value ?? string.Empty).PadRight(nCount).Substring(0, nCount);
             Encoding.Unicode.GetBytes(text, 0, nCount, Buffer, Origin + nOffset);
+        }
+
+        /// <summary>
+        /// Reads the nLength bytes at nPos of data as text in the system code page, without
+        /// trailing zeros.
+        /// </summary>
+        protected string ReadString(byte[] data, int nPos, int nLength)
+        {
+            return Encoding.Default.GetString(data, nPos, nLength).TrimEnd('\0');
+        }
+
+        /// <summary>
+        /// Reads the little-endian int32 at nPos of the data and moves nPos past it.
+        /// </summary>
+        protected int ReadInt32(ref int nPos)
+        {
+            return ReadInt32(m_data, ref nPos);
+        }
+
+        /// <summary>
+        /// Reads the little-endian int32 at nPos of data and moves nPos past it.
+        /// </summary>
+        protected int ReadInt32(byte[] data, ref int nPos)
+        {
+            int value = BitConverter.ToInt32(data, nPos);
+            nPos += sizeof(int);
+            return value;
         }
 
         /// <summary>

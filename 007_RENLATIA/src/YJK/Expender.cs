@@ -8,6 +8,14 @@ namespace RENLATIA.Common
     static class Expender
     {
         /// <summary>
+        /// The whole content of the file.
+        /// </summary>
+        public static byte[] GetBytesFromFile(string strFile)
+        {
+            return System.IO.File.ReadAllBytes(strFile);
+        }
+
+        /// <summary>
         /// Writes the bytes of source from nSourcePos to its end over data at nPos, and moves nPos
         /// past them.
         /// </summary>

@@ -18,6 +18,14 @@ namespace RENLATIA.YJK
         }
 
         /// <summary>
+        /// Copies nCount bytes of source from nSourcePos on over data at nPos.
+        /// </summary>
+        public static void CopyFrom(this byte[] data, byte[] source, int nSourcePos, int nPos, int nCount)
+        {
+            Array.Copy(source, nSourcePos, data, nPos, nCount);
+        }
+
+        /// <summary>
         /// The little-endian int32 at nPos.
         /// </summary>
         public static int ToInt(byte[] data, int nPos)

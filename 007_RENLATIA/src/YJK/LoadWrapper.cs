@@ -153,6 +153,10 @@ namespace RENLATIA.YJK
             }
         }
 
+        public LoadWrapper()
+        {
+        }
+
         public LoadWrapper(byte[] data, int nStartPos, YJKVersion version)
             : base(data, nStartPos, version)
         {
@@ -169,7 +173,7 @@ namespace RENLATIA.YJK
         /// This picks the section wrapper subtype from the section name. The result is null when
         /// there is no name or when nothing matches in format 183 and later.
         /// </summary>
-        public LoadWrapper CreateSection(byte[] data, int nPos, YJKVersion version)
+        public SectionWrapper CreateSection(byte[] data, int nPos, YJKVersion version)
         {
             string str = this.SectionName;
             if (string.IsNullOrEmpty(str))
@@ -202,7 +206,7 @@ namespace RENLATIA.YJK
                     if (this._Version.Ver.Equals("184"))
                         return new 圆钢管SectionWrapper_184(data, nPos, version);
                     else
-                        return new 圆钢管SectionWrapper(data, nPos, version);
+                        return new 圆管SectionWrapper(data, nPos, version);
                 }
                 else if (str.Contains("10.9级高强度扭剪型螺栓连接"))
                 {
@@ -323,7 +327,7 @@ namespace RENLATIA.YJK
                 }
                 else if (str.Contains("圆钢管"))
                 {
-                    return new 圆钢管SectionWrapper(data, nPos, version);
+                    return new 圆管SectionWrapper(data, nPos, version);
                 }
                 else if (str.Contains("T形"))
                 {

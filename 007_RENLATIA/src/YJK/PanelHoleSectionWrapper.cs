@@ -61,6 +61,10 @@ namespace RENLATIA.YJK
     #endregion
 
     #region 构造函数 前面添加属性
+    public PanelHoleSectionWrapper()
+    {
+    }
+
     public PanelHoleSectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
     {
     

@@ -66,11 +66,44 @@ namespace RENLATIA.YJK
     }
 
     /// <summary>
+    /// 从文件中加载: the count is read from the list itself.
+    /// </summary>
+    public ParametersWrapper(byte[] data, int nStartPos)
+      : base(data, nStartPos)
+    {
+    }
+
+    /// <summary>
     /// 用于新建
     /// </summary>
     public ParametersWrapper()
       : this(null, 0, 0)
     { }
+
+    /// <summary>
+    /// 用于新建: the placement values of a slab (top elevation, offset distance, direction).
+    /// </summary>
+    public ParametersWrapper(int nTopElevation, int nOffset, int nDirection)
+      : this()
+    {
+      TopElevation = nTopElevation;
+      Offset = nOffset;
+      Direction = nDirection;
+    }
+
+    public int TopElevation { get; }
+    public int Offset { get; }
+    public int Direction { get; }
+
+    /// <summary>
+    /// Number of outline lines of the placement.
+    /// </summary>
+    public int LineNum { get; set; }
+
+    /// <summary>
+    /// The placement numbers of the members the parameters belong to.
+    /// </summary>
+    public System.Collections.Generic.List<ParameterNum> Nums { get; } = new System.Collections.Generic.List<ParameterNum>();
     #endregion
 
     #region 覆写函数

@@ -17,15 +17,15 @@ namespace RENLATIA.YJK
         /// <summary>
         /// A new section object is built on every access.
         /// </summary>
-        protected override SectionBase SectionBase => new Frame_Rect_RC(Width, Height, Material);
+        protected override SectionBase SectionBase => new SectionRectangle { RWidth = Width, RHeight = Height, MaterialType = (SydeTro.Material.MaterialType)Material };
 
         public RectSectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {
-            // Size thresholds select the byte layout. OTHER material raises them from 11000/13000
+            // Size thresholds select the byte layout. Other material raises them from 11000/13000
             // to 13000/15000.
             int robota = 11000;
             int robotb = 13000;
-            if (MaterialType == SydeTro.Material.MaterialType.OTHER)
+            if (MaterialType == SydeTro.Material.MaterialType.Other)
             {
                 robota = 13000;
                 robotb = 15000;

@@ -4,9 +4,14 @@ using RENLATIA.SydeTro.Utils;
 
 namespace RENLATIA.YJK
 {
-    class SectionWrapper : ElementWrapper
+    partial class SectionWrapper : ElementWrapper
     {
         public StartPosWrapper _Start;
+        /// <summary>
+        /// Byte length of the common header (the int32 slots Index0 to Index10): the fields of a
+        /// section kind start this far after the record's start.
+        /// </summary>
+        public const int headerLength = 44;
         #region 属性
         /// <summary>
         /// 文字串
@@ -252,6 +257,10 @@ namespace RENLATIA.YJK
             set => _Start.Index10 = value;
         }     
         /// <summary>
+        /// 单元编号: the label the section carries (its custom name), which heads its description.
+        /// </summary>
+        public string 单元编号 => CustomName;
+        /// <summary>
         /// 截面特征值
         /// </summary>
         public SydeTro.Section.SectionBase Section=> SectionBase;
@@ -284,6 +293,14 @@ namespace RENLATIA.YJK
         }
 
         public SectionWrapper(byte[] sign, StartPosWrapper start) : base(sign)
+        {
+            _Start = start;
+        }
+
+        /// <summary>
+        /// A section read from the start block of the record that was first read as a plain section.
+        /// </summary>
+        public SectionWrapper(StartPosWrapper start, YJKVersion version) : base(start, version)
         {
             _Start = start;
         }

@@ -23,6 +23,11 @@ namespace RENLATIA.YJK
 
         #region 属性
 
+        /// <summary>
+        /// 序号
+        /// </summary>
+        public int Index { get; set; }
+
         public int Num
         {
             get;set;

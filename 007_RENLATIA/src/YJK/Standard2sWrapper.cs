@@ -29,6 +29,7 @@ namespace RENLATIA.YJK
     internal class Standard2Wrapper : RefElementWrapper
     {
         public StringWrapper _str1;
+        private new StartPosWrapper _Start;
         public override int Size => 116;
         public int Num => _Start.Integer1;
         public double U1 => _Start.Float1;

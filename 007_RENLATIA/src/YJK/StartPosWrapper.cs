@@ -37,6 +37,27 @@ namespace RENLATIA.YJK
         public string Item0 { get; set; }
         public string Item2 { get; set; }
 
+        /// <summary>
+        /// The placement values of a record built from parts, as the wrapper that builds it sets
+        /// them: its id, standard floor, section number and outline.
+        /// </summary>
+        public int Id { get; set; }
+        public int StdLayerNum { get; set; }
+        public int SlabSectionNum { get; set; }
+        public int SecMarkNo { get; set; }
+        public System.Collections.Generic.List<RENLATIA.XcGeometry.GePoint3d> Position { get; set; }
+        public System.Collections.Generic.List<RENLATIA.XcGeometry.GeVector3d> Axes { get; set; }
+
+        /// <summary>
+        /// The end nodes of a brace built from parts.
+        /// </summary>
+        public BraceNodes BrcLst { get; set; } = new BraceNodes();
+
+        /// <summary>
+        /// The end positions of a brace built from parts.
+        /// </summary>
+        public BracePosition BrcPos { get; set; } = new BracePosition();
+
         public int Integer1 => GetInt32(0);
         public int Integer2 => GetInt32(4);
         public int Integer3 => GetInt32(8);
@@ -95,6 +116,22 @@ namespace RENLATIA.YJK
         public int Integer56 => GetInt32(220);
         public int Integer57 => GetInt32(224);
         public int Integer58 => GetInt32(228);
+
+        /// <summary>
+        /// The float32 values that follow the record number: FloatN is the N-th slot after it.
+        /// </summary>
+        public float Float1 => GetFloat(4);
+        public float Float2 => GetFloat(8);
+        public float Float3 => GetFloat(12);
+        public float Float4 => GetFloat(16);
+        public float Float5 => GetFloat(20);
+        public float Float6 => GetFloat(24);
+        public float Float7 => GetFloat(28);
+
+        private float GetFloat(int nOffset)
+        {
+            return System.BitConverter.ToSingle(m_data, m_nStartPos + nOffset);
+        }
 
         public int Index0
         {

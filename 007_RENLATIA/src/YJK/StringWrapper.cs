@@ -43,6 +43,14 @@ namespace RENLATIA.YJK
         public StringWrapper(byte[] data, int nStartPos, int nIndex, int nCount) { }
 
         /// <summary>
+        /// A string field of nSize bytes at nStartPos.
+        /// </summary>
+        public StringWrapper(byte[] data, int nStartPos, int nSize) : base(data, nStartPos)
+        {
+            mSize = nSize;
+        }
+
+        /// <summary>
         /// ToString
         /// </summary>
         /// <returns></returns>

@@ -27,7 +27,7 @@ namespace RENLATIA.YJK
         /// </summary>
         public int 翼缘厚度 { get; set; }
         /// <summary>
-        /// A T-section is rebuilt as a 工字形钢_12型Section, so the shape handed on is that type and not
+        /// A T-section is rebuilt as an I-section (SectionIhBase), so the shape handed on is that type and not
         /// a separate T type.
         /// </summary>
         protected override SectionBase SectionBase
@@ -36,7 +36,7 @@ namespace RENLATIA.YJK
                 // Arguments go in the order flange thickness, flange width, web thickness, total
                 // height; swapping them gives a wrong section. A new object is built on every
                 // read.
-                return new 工字形钢_12型Section(this.Name, 翼缘厚度, 翼缘宽度, 腹板厚度, 截面总高度);
+                return new SectionIhBase { Name = this.SectionName, Tf = 翼缘厚度, Bf = 翼缘宽度, Tw = 腹板厚度, H = 截面总高度 };
             }
         }
 

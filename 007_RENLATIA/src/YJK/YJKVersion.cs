@@ -28,6 +28,11 @@ namespace RENLATIA.YJK
 
         public int Number { get; }
 
+        /// <summary>
+        /// The version number as text, e.g. "183".
+        /// </summary>
+        public string Ver => Number.ToString();
+
         public YJKVersion()
         {
         }

@@ -7,6 +7,10 @@ namespace RENLATIA.YJK
     /// </summary>
     internal class 四H钢组合SectionWrapper : 格构式组合SectionWrapper
     {
+        public 四H钢组合SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+        }
+
         /// <summary>
         /// 支柱数
         /// /52

@@ -19,7 +19,7 @@ namespace RENLATIA.YJK
         /// </summary>
         public double 厚度 => 截面厚度;
 
-        protected override SectionBase SectionBase => new 薄壁C组合SectionBase(this);
+        protected override SectionBase SectionBase => new SectionLippedChannelBackGroup { Wwidth = Width, MidWidth = 厚度, Hheight = Height, Distance = 间距, Fwidth = 卷边长 };
 
         public override string ToString()
         {

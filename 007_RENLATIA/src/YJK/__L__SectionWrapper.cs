@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         public int ShapeType => 类型;
         public double 厚度 => 截面厚度;
 
-        protected override SectionBase SectionBase => new 薄壁L组合SectionBase(this);
+        protected override SectionBase SectionBase => new SectionLippedAngleGroup { Bwidth = 边长, Hwidth = 厚度, Fwidth = 卷边长, Distance = 间距 };
 
         public override string ToString()
         {

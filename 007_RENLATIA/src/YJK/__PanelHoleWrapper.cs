@@ -17,10 +17,9 @@ namespace RENLATIA.YJK
         public int 直径 { get { return BitConverter.ToInt32(buffer, nStartPos + (int)widgetToDataDic["直径"].Origin); } set { byte[] data = ConvertHelper.ConvertToByteArray(value); buffer.CopyFrom(data, 0, nStartPos + (int)widgetToDataDic["直径"].Origin, data.Length); } }
 
         /// <summary>
-        /// The diameter is passed as an int. The hole outline takes its position from
-        /// header.Positions, not from this record.
+        /// The hole outline is a circle of the record's diameter.
         /// </summary>
-        protected override SectionBase SectionBase { get { return new CircleSection(header.Positions, 直径); } }
+        protected override SectionBase SectionBase { get { return new SectionCircle { Diamter = 直径 }; } }
 
         /// <summary>
         /// 将数据转成字符串

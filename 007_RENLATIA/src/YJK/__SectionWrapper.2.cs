@@ -25,11 +25,10 @@ namespace RENLATIA.YJK
 
         #region 获得相应类型的截面
         /// <summary>
-        /// The thickness is the outer diameter minus the inner diameter. For example, 200 - 180 =
-        /// 20, which is twice the wall. Unlike the concrete-filled variants, header.Positions is
-        /// passed directly and not copied.
+        /// The wall thickness is half the difference of the diameters. For example, 200 and 180
+        /// give 10.
         /// </summary>
-        protected override SectionBase SectionBase { get { return new TubeSection(header.Positions, 外径,外径-内径); } }
+        protected override SectionBase SectionBase { get { return new SectionRing { Bwidth = 外径, Tf = (外径 - 内径) / 2.0 }; } }
         #endregion
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace RENLATIA.YJK
             {
                 // Builds a shape from the stored integers in the order height, web thickness, top
                 // flange width and thickness, bottom flange width and thickness.
-                return new _1200XCShape(1, 0, Height, Tw, 上翼缘宽, 上翼缘厚, 下翼缘宽, 下翼缘厚);
+                return new SectionIH { Hheight = Height, Tw = Tw, TopBf = 上翼缘宽, TopTf = 上翼缘厚, BottomBf = 下翼缘宽, BottomTf = 下翼缘厚 };
             }
         }
 

@@ -12,7 +12,7 @@ namespace RENLATIA.YJK
         public int 下边缘厚度 { get; set; }
         public int 右边缘厚度 { get; set; }
 
-        protected override SectionBase SectionBase => new 箱形SectionBase(this);
+        protected override SectionBase SectionBase => new SectionFrame { Bwidth = 总宽度, Hheight = 总高度, Tw = 左边缘厚度, Tf = 上边缘厚度 };
 
         public 箱形SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {

@@ -18,10 +18,10 @@ namespace RENLATIA.YJK
 
         #region 获得相应类型的截面
         /// <summary>
-        /// A new CircleSection is built on every access. Callers that read this more than once get
+        /// A new SectionCircle is built on every access. Callers that read this more than once get
         /// separate objects.
         /// </summary>
-        protected override SectionBase SectionBase { get { return new CircleSection(header.Positions, 直径); } }
+        protected override SectionBase SectionBase { get { return new SectionCircle { Diamter = 直径 }; } }
         #endregion
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         /// </summary>
         public double 腹板厚度 => 截面厚度;
 
-        protected override SectionBase SectionBase => new 薄壁Z形SectionBase(this);
+        protected override SectionBase SectionBase => new SectionLippedZ { Uwidth = Width, Theight = 腹板厚度, Bwidth = 腹板厚度, Fheight = 腹板厚度, Dwidth = Width, Hheight = Height, Cwidth = 卷边长 };
 
         public override string ToString()
         {

@@ -3,6 +3,10 @@ namespace RENLATIA.YJK
 {
     class 工与箱1SectionWrapper : 格构式组合SectionWrapper
     {
+        public 工与箱1SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+        }
+
         public int 分肢1翼缘宽
         {
             get;

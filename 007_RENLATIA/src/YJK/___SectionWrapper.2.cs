@@ -46,7 +46,7 @@ namespace RENLATIA.YJK
             {
                 // The shape uses 总高度 as its height and 总宽度 for both flanges, so top and bottom
                 // come out symmetric with the same flange thickness.
-                return new _1200XCShape(1, 0, 总高度, 工形腹板厚度, 总宽度, 工形翼缘厚度, 总宽度, 工形翼缘厚度);
+                return new SectionIH { Hheight = 总高度, Tw = 工形腹板厚度, TopBf = 总宽度, TopTf = 工形翼缘厚度, BottomBf = 总宽度, BottomTf = 工形翼缘厚度 };
             }
         }
 

@@ -12,7 +12,7 @@ namespace RENLATIA.YJK
         public int 上下壁厚 { get; set; }
         public int 左右壁厚 { get; set; }
 
-        protected override SectionBase SectionBase => new 箱形劲SectionBase(this);
+        protected override SectionBase SectionBase => new SectionDoubleFrame { B = 宽度, H = 高度, Uwidth = 箱型宽度, Twidth = 箱型高度, DUThickness = 上下壁厚, LRThickness = 左右壁厚 };
 
         public 箱形劲SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {

@@ -7,6 +7,10 @@ namespace RENLATIA.YJK
     /// </summary>
     internal class 四角钢SectionWrapper : 格构式组合SectionWrapper
     {
+        public 四角钢SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+        }
+
         /// <summary>
         /// 钢板型号
         /// </summary>

@@ -24,6 +24,14 @@ namespace RENLATIA.YJK
         public string 型钢1Name7 => ctrl_set.form_main.连接厚;
         public string 型钢1Name8 => ctrl_set.form_main.CostDescriptor;
 
+        public 薄壁型钢SectionWrapper()
+        {
+        }
+
+        public 薄壁型钢SectionWrapper(StartPosWrapper start, YJKVersion version) : base(start, version)
+        {
+        }
+
         public 薄壁型钢SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {
 

@@ -17,6 +17,25 @@ namespace RENLATIA.YJK
             get;
         }
 
+        public int TotalThickness
+        {
+            get;
+        }
+
+        /// <summary>
+        /// The steel type codes of the parts: the three int32 fields after U2.
+        /// </summary>
+        public int ONE => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 16);
+        public int TWO => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 20);
+        public int THREE => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 24);
+
+        /// <summary>
+        /// The plate and web sizes of the parts: the int32 fields after the steel type codes.
+        /// </summary>
+        public int 钢板宽 => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 28);
+        public int 腹板厚 => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 32);
+        public int 钢板厚 => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 36);
+
         public string 型钢1Name1
         {
             get;
@@ -102,6 +121,14 @@ namespace RENLATIA.YJK
         /// TotalThickness, U1, U2. The order must match the file layout, because each field's
         /// offset depends on the fields before it.
         /// </summary>
+        public 实腹组合SectionWrapper()
+        {
+        }
+
+        public 实腹组合SectionWrapper(StartPosWrapper start, YJKVersion version) : base(start, version)
+        {
+        }
+
         public 实腹组合SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {
             // Fields specific to this type start right after the common header, so the offset is

@@ -11,7 +11,7 @@ namespace RENLATIA.YJK
         public int 直径 => 圆管;
         public double 厚度 => 截面厚度;
 
-        protected override SectionBase SectionBase => new 薄壁圆钢管SectionBase(this);
+        protected override SectionBase SectionBase => new SectionRing { Bwidth = 直径, Tf = 厚度 };
 
         public override string ToString()
         {

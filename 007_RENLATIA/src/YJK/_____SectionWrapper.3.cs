@@ -11,7 +11,7 @@ namespace RENLATIA.YJK
         public int 腹板壁厚 { get; set; }
         public int 翼缘壁厚 { get; set; }
 
-        protected override SectionBase SectionBase => new 箱形变截面SectionBase(this);
+        protected override SectionBase SectionBase => new NonprismaticSection { StartSection = new SectionFrame { Bwidth = Width, Hheight = 下端高度, Tw = 腹板壁厚, Tf = 翼缘壁厚 }, EndSection = new SectionFrame { Bwidth = Width, Hheight = 上端高度, Tw = 腹板壁厚, Tf = 翼缘壁厚 } };
 
         public 箱型变截面SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {

@@ -5,6 +5,10 @@ namespace RENLATIA.YJK
 {
     class 组合槽组合工SectionWrapper : 格构式组合SectionWrapper
     {
+        public 组合槽组合工SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+        }
+
         /// <summary>
         /// Limb 1 values are read from Steel左 and limb 2 values from Steel右.
         /// </summary>

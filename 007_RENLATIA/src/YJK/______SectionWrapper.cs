@@ -3,6 +3,10 @@ namespace RENLATIA.YJK
 {
     class 对称双组合工SectionWrapper : 格构式组合SectionWrapper
     {
+        public 对称双组合工SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
+        {
+        }
+
         public int SteelType1
         {
             get;

@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         /// A new section model is built on every read of this property, so each access gets a fresh
         /// object.
         /// </summary>
-        protected override SectionBase SectionBase => new 矩形柱内圆环SectionBase(this);
+        protected override SectionBase SectionBase => new SectionCircleInFrame { Fwidth = 截面总宽度, Hheight = 截面总高度, Bwidth = 圆环外径, Theight = 圆环内径 };
 
         public 矩形柱内圆钢管SectionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
         {

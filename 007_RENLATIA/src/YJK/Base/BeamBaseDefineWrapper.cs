@@ -137,7 +137,7 @@ namespace RENLATIA.YJK.Base
         {
             // The version is stored first because Size reads it.
             m_version = version;
-            _Start = startWrapper;
+            _Start = new BaseStartPosWrapper(data, nStartPos, version);
             throw new System.ApplicationException();
         }
         public override string ToString()

@@ -8,6 +8,10 @@ namespace RENLATIA.YJK.Base
     internal class FileDocument
     {
         protected byte[] m_data;
+        /// <summary>
+        /// The model file the document is read from.
+        /// </summary>
+        protected string m_strFile;
 
 
 
@@ -24,6 +28,7 @@ namespace RENLATIA.YJK.Base
         /// </summary>
         public FileDocument(string strFile)
         {
+            m_strFile = strFile;
             if (File.Exists(strFile))
             {
                 m_data = ReadFile(strFile);
