@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace RENLATIA.SydeTro
 {
     /// <summary>
@@ -15,36 +17,91 @@ namespace RENLATIA.SydeTro
         /// <summary>
         /// 一
         /// </summary>
+        [Description("一类")]
         A = 1,
 
         /// <summary>
         /// 二a
         /// </summary>
+        [Description("二a类")]
         Ba = 2,
 
         /// <summary>
         /// 二b
         /// </summary>
+        [Description("二b类")]
         Bb = 3,
 
         /// <summary>
         /// 三a
         /// </summary>
+        [Description("三a类")]
         Ca = 5,
 
         /// <summary>
         /// 三b
         /// </summary>
+        [Description("三b类")]
         Cb = 6,
 
         /// <summary>
         /// 四
         /// </summary>
+        [Description("四类")]
         D = 10,
 
         /// <summary>
         /// 五
         /// </summary>
-        E = 20
+        [Description("五类")]
+        E = 20,
+
+        // The conditions below are single bits above the classes, so they can be combined with
+        // each other (places and a grade) and never meet a class value.
+
+        /// <summary>
+        /// 室内潮湿环境
+        /// </summary>
+        InSide_Damp = 0x100,
+
+        /// <summary>
+        /// 露天潮湿环境
+        /// </summary>
+        OutSide_DampAir = 0x200,
+
+        /// <summary>
+        /// 受除冰盐影响环境
+        /// </summary>
+        OutSide_RetainResource = 0x400,
+
+        /// <summary>
+        /// 海风环境
+        /// </summary>
+        OutSide_Marine = 0x800,
+
+        /// <summary>
+        /// 干湿交替环境
+        /// </summary>
+        OutSide_AlterDryAndWet = 0x1000,
+
+        /// <summary>
+        /// 盐渍土、海岸环境
+        /// </summary>
+        OutSide_SaltWater = 0x2000,
+
+        /// <summary>
+        /// 等级一
+        /// </summary>
+        Class1 = 0x4000,
+
+        /// <summary>
+        /// 等级二
+        /// </summary>
+        Class2 = 0x8000,
+
+        /// <summary>
+        /// 等级三
+        /// </summary>
+        Class3 = 0x10000
     }
 }

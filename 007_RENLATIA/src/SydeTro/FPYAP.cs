@@ -30,5 +30,14 @@ namespace RENLATIA.SydeTro
         /// 0.75*fptk
         /// </summary>
         Level4 = 60,
+        /// <summary>
+        /// The place bits of the environment (EnvironmentType InSide_Damp to OutSide_SaltWater),
+        /// kept above the levels.
+        /// </summary>
+        Location = 0x3F00,
+        /// <summary>
+        /// The grade bits of the environment (EnvironmentType Class1 to Class3).
+        /// </summary>
+        RebarLocation = 0x1C000,
     }
 }

@@ -100,7 +100,7 @@ namespace RENLATIA.XcFramework.Progress
         {
             using (var ms = new MemoryStream())
             {
-                RENLATIA.SydeTro.Utils.Extension.ProBuf.Serializer.Serialize(ms, obj);
+                ProtoBuf.Serializer.Serialize(ms, obj);
                 return ms.ToArray();
             }
         }
@@ -111,7 +111,7 @@ namespace RENLATIA.XcFramework.Progress
         {
             using (var ms = new MemoryStream(data))
             {
-                return RENLATIA.SydeTro.Utils.Extension.ProBuf.Serializer.Deserialize<T>(ms);
+                return ProtoBuf.Serializer.Deserialize<T>(ms);
             }
         }
 

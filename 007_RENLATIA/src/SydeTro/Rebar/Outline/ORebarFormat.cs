@@ -1,3 +1,6 @@
+using System.Linq;
+using RENLATIA.SydeTro.Utils;
+
 namespace RENLATIA.SydeTro.Rebar.Outline
 {
     /// <summary>
@@ -17,11 +20,12 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         public string Text { get; private set; }
 
         /// <summary>
-        /// 纵筋层集合的文字，没有时为空串
+        /// 纵筋层集合的文字，各组带根数，如 "2Φ25+2Φ22/4Φ20"，可由FromString读回；没有时为空串
         /// </summary>
         public static string ToString(OLayerCollection layers)
         {
-            return layers == null ? string.Empty : layers.GetStringValue();
+            if (layers == null) return string.Empty;
+            return string.Join(Constants.DIGIT_SPLITER2, layers.Layers.Select(layer => string.Join(Constants.TXT_COUNT_LINK_CHAR, layer.OLongs.Select(p => p.TextReal))));
         }
 
         /// <summary>
