@@ -14,5 +14,15 @@ namespace CADImport
             this.y = y;
             this.z = z;
         }
+
+        public double X { get { return x; } set { x = value; } }
+        public double Y { get { return y; } set { y = value; } }
+        public double Z { get { return z; } set { z = value; } }
+
+        public static double Distance(DPoint a, DPoint b)
+        {
+            double dx = a.x - b.x, dy = a.y - b.y, dz = a.z - b.z;
+            return System.Math.Sqrt(dx * dx + dy * dy + dz * dz);
+        }
     }
 }

@@ -322,6 +322,21 @@ namespace CADImport
 		}
 
 		/// <summary>
+		/// Fits the viewport to the drawn rectangle; when its size changed, the view is set again
+		/// on the next draw.
+		/// </summary>
+		/// <param name="rect"></param>
+		void GL_Resize(DRect rect)
+		{
+			Size size = new Size((int)Math.Abs(rect.Width), (int)Math.Abs(rect.Height));
+			if (size == oSize)
+				return;
+			oSize = size;
+			GL.glViewport(0, 0, oSize.Width, oSize.Height);
+			NeedSetView = true;
+		}
+
+		/// <summary>
 		/// 
 		/// </summary>
 		/// <param name="polygon"></param>

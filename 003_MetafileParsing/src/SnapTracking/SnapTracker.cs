@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CADImport;
-using CADImport.Professional;
 using CADImport.FaceModule;
 using CADImport.FaceModule.SnapModule;
 

@@ -1,0 +1,8 @@
+// Stand-in of the OpenGL binding's MaterialFace values, shipped with the CAD import library (not served): only what the project calls.
+namespace OpenGL
+{
+    public enum MaterialFace
+    {
+        Front
+    }
+}

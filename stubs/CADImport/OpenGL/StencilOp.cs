@@ -1,0 +1,9 @@
+// Stand-in of the OpenGL binding's StencilOp values, shipped with the CAD import library (not served): only what the project calls.
+namespace OpenGL
+{
+    public enum StencilOp
+    {
+        Keep,
+        Replace
+    }
+}
