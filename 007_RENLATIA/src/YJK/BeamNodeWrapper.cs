@@ -16,6 +16,18 @@ namespace RENLATIA.YJK
             get { return 67 + ElementLenString(1) + ElementLenString(2); }
         }
 
+        /// <summary>
+        /// Byte length of string field nIndex (1 or 2): its int32 byte count and its bytes. The
+        /// two fields follow the 67 fixed bytes one after the other.
+        /// </summary>
+        private int ElementLenString(int nIndex)
+        {
+            int nPos = 67;
+            for (int i = 1; i < nIndex; i++)
+                nPos += sizeof(int) + BitConverter.ToInt32(_Data, nPos);
+            return sizeof(int) + BitConverter.ToInt32(_Data, nPos);
+        }
+
         public int TotID { get; private set; }
 
         public int TotID2 { get; private set; }

@@ -22,6 +22,18 @@ namespace RENLATIA.YJK
             return BitConverter.ToDouble(data, nPos);
         }
 
+        /// <summary>
+        /// The steel of a section's steel part of the given kind and sizes: the default grade of
+        /// the classification (Q235) when all three sizes are positive; null (no steel matches)
+        /// for a part without sizes.
+        /// </summary>
+        public static RENLATIA.SydeTro.Material.Steel GetSteel(材料分类 category, RENLATIA.Common.模型转换.XC4IO kind, RENLATIA.Common.模型转换.XC4Database table, int nSize1, int nSize2, int nSize3)
+        {
+            if (nSize1 <= 0 || nSize2 <= 0 || nSize3 <= 0)
+                return null;
+            return new RENLATIA.SydeTro.Material.Steel();
+        }
+
         public static int ConvertToInt32(byte[] data, int nPos)
         {
             return BitConverter.ToInt32(data, nPos);

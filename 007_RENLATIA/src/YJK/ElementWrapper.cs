@@ -38,6 +38,7 @@ namespace RENLATIA.YJK
         protected byte[] _raw => m_data;
         protected byte[] _buffer => m_data;
         protected byte[] buffer => m_data;
+        protected byte[] data => m_data;
         protected int nStartPos => m_nStartPos;
 
         /// <summary>
@@ -125,6 +126,14 @@ namespace RENLATIA.YJK
 
         public ElementWrapper()
         {
+        }
+
+        /// <summary>
+        /// A record built in memory for the given version.
+        /// </summary>
+        public ElementWrapper(YJKVersion version)
+        {
+            Version = version;
         }
 
         public ElementWrapper(byte[] data, int nStartPos)

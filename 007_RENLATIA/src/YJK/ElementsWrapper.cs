@@ -16,6 +16,14 @@ namespace RENLATIA.YJK
         /// </summary>
         protected int m_oOffset;
         protected YJKVersion m_version;
+        /// <summary>
+        /// The model the list belongs to.
+        /// </summary>
+        protected YJKModel m_ymodel { get; set; } = new YJKModel();
+        /// <summary>
+        /// The ids of the list's entries by their layer number, for the lists that keep them.
+        /// </summary>
+        public Dictionary<int, int> Dictionary { get; set; }
 
         public List<T> Parents => _elements;
         protected List<T> m_Elements => _elements;

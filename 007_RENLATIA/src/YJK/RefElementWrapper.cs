@@ -22,6 +22,29 @@ namespace RENLATIA.YJK
             get { return Index; }
             set { Index = value; }
         }
+        /// <summary>
+        /// Offset in _Data after the referenced element's type, an int32 at the record's start.
+        /// </summary>
+        protected int beginIndex => sizeof(int);
+
+        /// <summary>
+        /// The nLength bytes at nPos of _Data.
+        /// </summary>
+        protected byte[] ReadValue(int nPos, int nLength)
+        {
+            return _Data.Slice(nPos, nLength);
+        }
+
+        protected static int ToInt32(byte[] value)
+        {
+            return BitConverter.ToInt32(value, 0);
+        }
+
+        protected static double ToDouble(byte[] value)
+        {
+            return BitConverter.ToDouble(value, 0);
+        }
+
         public RefElementWrapper() : base()
         {
 

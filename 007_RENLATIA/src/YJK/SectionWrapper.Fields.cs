@@ -14,6 +14,11 @@ namespace RENLATIA.YJK
             return Kit.ToInt(m_data, m_nStartPos + headerLength + 4 * nIndex);
         }
 
+        /// <summary>
+        /// The record's header: its start block.
+        /// </summary>
+        protected StartPosWrapper header => _Start;
+
         protected int V0 => GetField(0);
         protected int 楼板厚度值 => GetField(1);
         protected int 类型 => GetField(2);
@@ -35,22 +40,73 @@ namespace RENLATIA.YJK
         protected int 截面厚度 => GetField(9);
 
         /// <summary>
-        /// The section's settings that its description shows.
+        /// The section's settings that its description shows: read from the record, or as set
+        /// when the section is copied to another.
         /// </summary>
-        public string 截面字典名称 => SectionName;
-        public int 截面用途类型 => GetField(10);
-        public int 导荷方式 => GetField(11);
-        public int 截面特性 => GetField(12);
-        public int 锚固类型 => GetField(13);
-        public bool 梯形镜像 => GetField(14) != 0;
-        public bool 是否水平转换 => GetField(15) != 0;
-        public int 分环线距离值 => GetField(16);
-        public string 分环线距离文本 => 分环线距离值.ToString();
+        private string _截面字典名称;
+        private int? _截面用途类型, _导荷方式, _截面特性, _锚固类型, _分环线距离值;
+        private bool? _梯形镜像, _是否水平转换;
+        private string _分环线距离文本;
+
+        public string 截面名称
+        {
+            get => SectionName;
+            set => SectionName = value;
+        }
+        public string 截面字典名称
+        {
+            get => _截面字典名称 ?? SectionName;
+            set => _截面字典名称 = value;
+        }
+        public int 截面用途类型
+        {
+            get => _截面用途类型 ?? GetField(10);
+            set => _截面用途类型 = value;
+        }
+        public int 导荷方式
+        {
+            get => _导荷方式 ?? GetField(11);
+            set => _导荷方式 = value;
+        }
+        public int 截面特性
+        {
+            get => _截面特性 ?? GetField(12);
+            set => _截面特性 = value;
+        }
+        public int 锚固类型
+        {
+            get => _锚固类型 ?? GetField(13);
+            set => _锚固类型 = value;
+        }
+        public bool 梯形镜像
+        {
+            get => _梯形镜像 ?? GetField(14) != 0;
+            set => _梯形镜像 = value;
+        }
+        public bool 是否水平转换
+        {
+            get => _是否水平转换 ?? GetField(15) != 0;
+            set => _是否水平转换 = value;
+        }
+        public int 分环线距离值
+        {
+            get => _分环线距离值 ?? GetField(16);
+            set => _分环线距离值 = value;
+        }
+        public string 分环线距离文本
+        {
+            get => _分环线距离文本 ?? 分环线距离值.ToString();
+            set => _分环线距离文本 = value;
+        }
 
         /// <summary>
         /// 工程文件版本号: the version of the model file the record was read from.
         /// </summary>
-        protected YJKVersion 工程文件版本号 => Version;
+        public YJKVersion 工程文件版本号
+        {
+            get => Version;
+            set => Version = value;
+        }
 
         /// <summary>
         /// The parts of the record, one of each given type in that order, read one after another

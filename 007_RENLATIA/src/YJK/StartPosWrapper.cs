@@ -49,6 +49,26 @@ namespace RENLATIA.YJK
         public System.Collections.Generic.List<RENLATIA.XcGeometry.GeVector3d> Axes { get; set; }
 
         /// <summary>
+        /// The x and y of the outline points (Position), one after another.
+        /// </summary>
+        public System.Collections.Generic.List<float> Positions
+        {
+            get
+            {
+                var values = new System.Collections.Generic.List<float>();
+                if (Position != null)
+                {
+                    foreach (var point in Position)
+                    {
+                        values.Add((float)point.X);
+                        values.Add((float)point.Y);
+                    }
+                }
+                return values;
+            }
+        }
+
+        /// <summary>
         /// The end nodes of a brace built from parts.
         /// </summary>
         public BraceNodes BrcLst { get; set; } = new BraceNodes();

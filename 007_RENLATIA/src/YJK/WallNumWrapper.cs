@@ -71,6 +71,16 @@ namespace RENLATIA.YJK
 
         public int nMessStart { get; }
 
+        /// <summary>
+        /// 总信息数: nMessStart + 1.
+        /// </summary>
+        private int nMess => nMessStart + 1;
+
+        /// <summary>
+        /// Byte length of the first per-layer table: two int32 values an entry.
+        /// </summary>
+        private int Size1 => Sizes1 == null ? 0 : Sizes1.Count * 2 * sizeof(int);
+
         public int U8 { get; }
 
         public double U9 { get; } //墙长
@@ -355,7 +365,7 @@ namespace RENLATIA.YJK
         {
             var builder = new StringBuilder();
             builder.AppendLine("		<WallRC1 Id=\"" + Count + "" + "\" FloorNum1=\"" + FloorNum1 + "" + "\" FloorNum2=\"" + FloorNum2 + "" + "\">");
-            builder.AppendLine("			<Name>" + new WallNumNames(data, nStartPos + (19 + LayerNum) * sizeof(int) + sizeof(double) + Size1 + 8 * nMess + 3 * sizeof(int), nIndex, nCount).Name + "" + "</Name>");
+            builder.AppendLine("			<Name>" + new WallNumNames(data, nStartPos + (19 + LayerNum) * sizeof(int) + sizeof(double) + Size1 + 8 * nMess + 3 * sizeof(int), Index, Count).Name + "" + "</Name>");
             builder.AppendLine("			<BackGrounSystemNum>" + 0 + "" + "</BackGrounSystemNum>");
             // One slot per node position up to the largest per-layer count; nSizes.Max throws when
             // LayerNum is 0.

@@ -54,6 +54,15 @@ namespace RENLATIA.YJK
 
         public int 墙顶高2 { get; set; }
         public StartPosWrapper _Start;
+        /// <summary>
+        /// Byte length of the wall's variable part.
+        /// </summary>
+        public int Length { get; set; }
+        /// <summary>
+        /// 序号 and 个数 of the wall in its table, which pick its name.
+        /// </summary>
+        public int Index { get; set; }
+        public int Count { get; set; }
         public ParametersWrapper _Parameter;
         public override int Size
         {

@@ -88,6 +88,10 @@ namespace RENLATIA.YJK
         public virtual RENLATIA.SydeTro.Material.MaterialType MaterialType { get; set; }
 
         public StartPosWrapper _Start;
+        /// <summary>
+        /// The name text of the record, which the name flags pick characters from.
+        /// </summary>
+        private string Txt => CustomName ?? string.Empty;
         public override int Size
         {
             get

@@ -36,6 +36,13 @@ namespace RENLATIA.YJK
         public int 腹板厚 => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 32);
         public int 钢板厚 => Kit.ToInt(m_data, m_nStartPos + SectionWrapper.headerLength + 36);
 
+        /// <summary>
+        /// The left and right angles and the centre plate, after the plate sizes.
+        /// </summary>
+        public SteelPart 角钢左 => new SteelPart(m_data, m_nStartPos + SectionWrapper.headerLength + 40);
+        public SteelPart 角钢右 => new SteelPart(m_data, m_nStartPos + SectionWrapper.headerLength + 40 + SteelPart.Size);
+        public SteelPlatePart 中心钢板 => new SteelPlatePart(m_data, m_nStartPos + SectionWrapper.headerLength + 40 + 2 * SteelPart.Size);
+
         public string 型钢1Name1
         {
             get;

@@ -10,6 +10,17 @@ namespace RENLATIA.YJK
         public int 缀件_钢板厚 => _Start.GetInt32(4 * MessageStart + 4);
         public int 腹板厚 => _Start.GetInt32(4 * MessageStart + 8);
         public int 翼缘厚 => _Start.GetInt32(4 * MessageStart + 12);
+        /// <summary>
+        /// The number of web members (腹杆数0), and the lattice case that gives it when none is
+        /// stored.
+        /// </summary>
+        public int 腹杆数0 => _Start.GetInt32(4 * MessageStart + 16);
+        public int nLatticeCase => _Start.GetInt32(4 * MessageStart + 20);
+        /// <summary>
+        /// The left and right limbs.
+        /// </summary>
+        public SteelPart Steel左 => new SteelPart(_Start._DataList, _Start.Start + 4 * MessageStart + 24);
+        public SteelPart Steel右 => new SteelPart(_Start._DataList, _Start.Start + 4 * MessageStart + 24 + SteelPart.Size);
 
         public 格构式组合SectionWrapper()
         {

@@ -3,7 +3,6 @@ using System.Text;
 
 using XC4IO = RENLATIA.Common.模型转换.XC4IO;
 using XC4DB = RENLATIA.Common.模型转换.XC4Database;
-using XC4String = RENLATIA.Common.模型转换.XC4String;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Material;
 
@@ -49,10 +48,7 @@ namespace RENLATIA.YJK
                 throw new MyException("钢材类型不匹配");
             }
 
-            // The third argument is the outer diameter minus the inner diameter. For example, 300
-            // and 260 give 40. That is a diameter difference, so it is twice the wall thickness.
-            // If the inner diameter is larger than the outer, the value is negative.
-            return new TubeSection(this.header.Positions.Points.Copy(), 截面直径, 钢管外径, 钢管外径 - 钢管内径, steel, false);
+            return new SectionPipeInCircle { Bwidth = 截面直径, Hwidth = 钢管外径, Uwidth = 钢管内径, Material = steel.Name };
         }
         #endregion
 

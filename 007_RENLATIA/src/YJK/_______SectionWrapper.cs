@@ -3,7 +3,6 @@ using System.Text;
 
 using XC4IO = RENLATIA.Common.模型转换.XC4IO;
 using XC4DB = RENLATIA.Common.模型转换.XC4Database;
-using XC4String = RENLATIA.Common.模型转换.XC4String;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Material;
 
@@ -91,10 +90,8 @@ namespace RENLATIA.YJK
                 throw new MyException("钢材类型不匹配");
             }
 
-            // The same longitudinal steel is passed for both I-shapes, and the transverse web
-            // height is worked out the same way as the longitudinal one. The points are copied so
-            // the section does not share the header's list.
-            return new CrossSection(this.header.Positions.Points.Copy(), 直径, 横向工形截面总高, 横向工形腹板厚度, 横向工形截面宽度, 横向工形翼缘厚度, 横向工形截面总高 - 2 * 横向工形翼缘厚度, 纵向工形翼缘宽度, 纵向工形翼缘厚度, 纵向工形截面总高 - 2 * 纵向工形翼缘厚度, false, steel, steel);
+            // The same longitudinal steel serves both I-shapes.
+            return new SectionCorssInCircle { _Width = 直径, U = 纵向工形腹板厚度, T = 纵向工形翼缘厚度, D = 纵向工形截面总高, F = 纵向工形翼缘宽度, U1 = 横向工形腹板厚度, T1 = 横向工形翼缘厚度, D1 = 横向工形截面总高, F1 = 横向工形截面宽度, Material = steel.Name };
         }
         #endregion
 

@@ -3,7 +3,6 @@ using System.Text;
 
 using XC4IO = RENLATIA.Common.模型转换.XC4IO;
 using XC4DB = RENLATIA.Common.模型转换.XC4Database;
-using XC4String = RENLATIA.Common.模型转换.XC4String;
 using RENLATIA.SydeTro.Section;
 using RENLATIA.SydeTro.Material;
 
@@ -63,9 +62,7 @@ namespace RENLATIA.YJK
                 throw new MyException("钢材类型不匹配");
             }
 
-            // The same steel object is passed for both material slots. The header points are
-            // copied, so the section can be changed without affecting the header.
-            return new TSection(this.header.Positions.Points.Copy(), 圆形直径, 高度, 腹板厚度, 翼缘宽度, 翼缘厚度, 高度 - 2 * 翼缘厚度, steel, steel);
+            return new SectionHInCircle { Diamter = 圆形直径, HHeight = 高度, Tw = 腹板厚度, TopBf = 翼缘宽度, TopTf = 翼缘厚度, Material = steel.Name };
         }
         #endregion
 

@@ -36,5 +36,9 @@ namespace RENLATIA.SydeTro.Material
         StirrupRebar = 16,
         /// <summary>洞口边筋</summary>
         OpeningSideRebar = 17,
+        /// <summary>A YJK section of bars only (its material code 8 reads as 4)</summary>
+        RebarOnly = 4,
+        /// <summary>A YJK steel-reinforced concrete section (its material code 9 reads as 5)</summary>
+        SteelReinforcedConcrete = 5,
     }
 }
