@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Common.Entitys;
 using RENLATIA.Utilitys;
 using RENLATIA.Rebar.Model;
 
@@ -24,12 +23,11 @@ namespace RENLATIA.Rebar.Core
 
         public XcBaseNode()
         {
-            throw new ApplicationException();
         }
 
         public XcBaseNode(XcNodeInfo nodeInfo)
         {
-            throw new ApplicationException();
+            _nodeInfo = nodeInfo;
         }
 
         /// <summary>

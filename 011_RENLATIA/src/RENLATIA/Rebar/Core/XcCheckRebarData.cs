@@ -1,9 +1,7 @@
 using Autodesk.Revit.DB;
 using System;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Model.Common;
 using RENLATIA.Rebar.Model.Beam;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
 
 namespace RENLATIA.Rebar.Core

@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.Model.Column;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Utilitys;
 
 namespace RENLATIA.Rebar.Core

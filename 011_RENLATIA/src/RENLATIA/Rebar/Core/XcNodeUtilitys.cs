@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.Model.Column;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Utilitys;
 
 namespace RENLATIA.Rebar.Core

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.Model.Wall;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
 
 using RENLATIA.Rebar.Core.Base;

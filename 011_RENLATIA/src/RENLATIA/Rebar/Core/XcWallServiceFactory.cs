@@ -1,9 +1,8 @@
 using System;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Column;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
-using Rebar.Core.Wall;
+using RENLATIA.Rebar.Core.Wall;
 
 namespace RENLATIA.Rebar.Core
 {

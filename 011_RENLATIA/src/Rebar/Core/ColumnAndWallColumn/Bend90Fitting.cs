@@ -5,7 +5,7 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// 大于导角边长的纵向钢筋的90°弯折锚固节点（纯偏心情况下）90度节点

@@ -6,11 +6,11 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Factory.Rebar.Resource;
 using RENLATIA.Rebar.Core.Node;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Columns;
+using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Rebar.UI.Model;
 
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Builds one straight bar from the chain's own line, slid along the bar's direction by the

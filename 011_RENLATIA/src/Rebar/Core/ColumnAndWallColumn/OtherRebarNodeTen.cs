@@ -8,12 +8,12 @@ using RENLATIA.Factory.Rebar.Resource;
 using RENLATIA.Rebar.Core.ConnectedPileFactory;
 using RENLATIA.Rebar.Core.Node;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Columns;
+using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.UI.Util;
+using RENLATIA.Rebar.UI.Utils;
 
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Builds bars from reverted data reshaped by CreateCurveTransform. For a list of shapes it

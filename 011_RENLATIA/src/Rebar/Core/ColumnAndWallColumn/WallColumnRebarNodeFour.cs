@@ -7,12 +7,12 @@ using RENLATIA.Factory.Rebar.Resource;
 using RENLATIA.Rebar.Core.ConnectedPileFactory;
 using RENLATIA.Rebar.Core.Node;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Columns;
+using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.UI.Util;
+using RENLATIA.Rebar.UI.Utils;
 
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Wall-column node: reverted data with End2 off and the base diameter set from WLA. Bars are

@@ -6,12 +6,12 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core.ConnectedPileFactory;
 using RENLATIA.Rebar.Core.Node;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Columns;
+using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.UI.Util;
+using RENLATIA.Rebar.UI.Utils;
 
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Wall-column node that creates the bar straight on the line from reverted data, with no

@@ -11,7 +11,7 @@ using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Resources;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     public class WlaLineNode : XcBaseNode, IXcNode
     {

@@ -9,7 +9,7 @@ using RENLATIA.Rebar.Service;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Splits a wall-top shape bar into two pieces. The first is the bar shortened by 50 (scaled).

@@ -2,12 +2,11 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.SectionGeo;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// 连接到楼层板

@@ -9,7 +9,7 @@ using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Resources;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// 短柱纵筋

@@ -1,12 +1,10 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Rebar.XcElemUtils;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Resources;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// 短柱纵筋

@@ -10,7 +10,7 @@ using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Service;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Node for a shape bar where a column joins a sloped slab. It follows the same keep-or-split

@@ -10,7 +10,7 @@ using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Service;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Node for a shape bar meeting a sloped slab. ZBL selects the 1:1 or 1:2 case. The bar stays

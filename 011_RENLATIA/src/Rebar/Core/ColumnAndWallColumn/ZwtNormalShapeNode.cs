@@ -9,7 +9,7 @@ using RENLATIA.Rebar.Service;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Node for a column or wall-column shape bar. The "ZWT" user parameter is read here and copied

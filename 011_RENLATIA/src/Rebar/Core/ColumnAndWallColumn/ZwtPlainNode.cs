@@ -8,7 +8,7 @@ using RENLATIA.Rebar.Service;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     /// <summary>
     /// Pass-through node. Shape bars are recorded and created as given, apart from YVec being

@@ -8,7 +8,7 @@ using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.NoFramedBeam
+namespace RENLATIA.Rebar.Core.NoFramedBeam
 {
     /// <summary>
     /// 异形梁局部工艺优化（-扎2与扎3）

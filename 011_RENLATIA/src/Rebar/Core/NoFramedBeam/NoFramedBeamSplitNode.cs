@@ -8,7 +8,7 @@ using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.NoFramedBeam
+namespace RENLATIA.Rebar.Core.NoFramedBeam
 {
     /// <summary>
     /// 带有（跨中多排筋在梁上部） 

@@ -9,7 +9,7 @@ using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.NoFramedBeam
+namespace RENLATIA.Rebar.Core.NoFramedBeam
 {
     /// <summary>
     /// 双肢箍无支座，通长筋伸到墙内

@@ -16,7 +16,7 @@ using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.NoFramedBeam
+namespace RENLATIA.Rebar.Core.NoFramedBeam
 {
     /// <summary>
     /// 无支座自锚梁下详图无扣筋（-无支座自锚删除上下侧左右侧通长筋 -- 20220629）

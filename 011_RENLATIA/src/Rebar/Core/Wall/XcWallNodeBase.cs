@@ -8,7 +8,7 @@ using RENLATIA.Rebar.Core;
 using RENLATIA.Utilitys;
 using System.Collections.Generic;
 
-namespace Rebar.Core.Wall
+namespace RENLATIA.Rebar.Core.Wall
 {
     /// <summary>
     /// Wall node base. Its Execute methods take rebar data and sit beside the inherited

@@ -1,16 +1,10 @@
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.CAD;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Function;
-using RENLATIA.Rebar.Model.Enum;
 using RENLATIA.Rebar.Model.Beam;
-using RENLATIA.Rebar.Factory.Rebar.Beam;
-using RENLATIA.Common.Revit.Model.Architecture;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.Model.Common;
 using RENLATIA.Rebar.Model;
 using System.Runtime.CompilerServices;
 

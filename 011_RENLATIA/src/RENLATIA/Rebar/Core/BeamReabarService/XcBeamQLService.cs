@@ -1,16 +1,11 @@
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Revit.Function;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.CAD;
-using RENLATIA.Rebar.Function;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.Model.Column;
-using RENLATIA.Rebar.Model.Common;
-using RENLATIA.Rebar.Model.Enum;
 using RENLATIA.Rebar.UI.Model;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService

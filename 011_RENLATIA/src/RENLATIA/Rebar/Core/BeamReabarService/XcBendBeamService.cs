@@ -1,13 +1,8 @@
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Revit.Function;
-using RENLATIA.Common.Revit.Function.BaseData;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.CAD;
-using RENLATIA.Rebar.Function;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Beam;
-using RENLATIA.Rebar.Model.Enum;
 using System.Runtime.CompilerServices;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService

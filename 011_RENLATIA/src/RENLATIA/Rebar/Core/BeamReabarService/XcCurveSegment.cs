@@ -1,18 +1,10 @@
-using RENLATIA.Common.Revit.Function;
-using RENLATIA.Common.Revit.Function.Architecture;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.CAD;
-using RENLATIA.Rebar.Function;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.Model.Column;
-using RENLATIA.Rebar.Model.Common;
-using RENLATIA.Rebar.Model.Enum;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.Factory.Rebar.Beam;
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.Factory.Rebar.Column;
 using System.Runtime.CompilerServices;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService

@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Utils.Curve;
-using RENLATIA.Common.Revit.Utils.Elem;
-using RENLATIA.Common.Revit.Utils.Point;
-using RENLATIA.Common.Revit.Utils.Rebar;
-using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Beam;
-using RENLATIA.Rebar.UI.Config;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Common.Revit.Utils;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Extension;
-using RENLATIA.Common.Model.Hooping;
-using RENLATIA.Common.Revit.Model.Element;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Model.Beam;

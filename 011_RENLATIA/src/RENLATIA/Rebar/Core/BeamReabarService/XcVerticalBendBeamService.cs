@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Extension;
-using RENLATIA.Common.Hooping;
-using RENLATIA.Common.Revit.Model.Element;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.Revit.Model.Hooping;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.UI.Model;
 

@@ -9,5 +9,10 @@ namespace RENLATIA.Rebar.Core.ColumnCapService
     {
         XcColumnCapAndPlate _xcolumncapandplate;
         XYZ xDirection, yDirection;
+
+        public XcColumnCapAndPlateService(XcColumnCapAndPlate columncap)
+        {
+            _xcolumncapandplate = columncap;
+        }
     }
 }

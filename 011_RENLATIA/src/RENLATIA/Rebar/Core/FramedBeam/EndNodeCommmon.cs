@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using RENLATIA.Common.CommonHelper.Linq;
-using RENLATIA.Common.CommonHelper.XceedHelper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core.FramedBeam;

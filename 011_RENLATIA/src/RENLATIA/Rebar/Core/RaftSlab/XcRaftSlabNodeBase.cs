@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.RaftSlab;
 using RENLATIA.Rebar.UI.Model;
@@ -21,6 +20,11 @@ namespace RENLATIA.Rebar.Core.RaftSlab
         protected int EndPoint;
 
         protected XcRaftSlab RaftSlab;
+
+        /// <summary>
+        /// 节点参数（如 WRC、ZMC）
+        /// </summary>
+        protected List<KeyValuePair<string, string>> _formula => NodeInfo.Parameters;
 
 
         /// <summary>

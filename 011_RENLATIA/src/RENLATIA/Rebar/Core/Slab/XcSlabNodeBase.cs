@@ -1,7 +1,6 @@
+using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Rebar;
-using RENLATIA.Rebar.Model.RebarFactory;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Rebar.UI.Model;
 
@@ -15,5 +14,16 @@ namespace RENLATIA.Rebar.Core.Slab
         protected XcSlab XcSlab;
         protected XcNodeInfo XcNodeInfo;
         protected int EndPoint;
+
+        /// <summary>
+        /// 默认实现IXcNode接口
+        /// </summary>
+        public virtual void Execute(XcBaseElem baseElem, RalvoZaDataForShape data)
+        {
+        }
+
+        public virtual void Execute(XcBaseElem baseElem, List<RalvoZaDataForShape> datas)
+        {
+        }
     }
 }

@@ -1,11 +1,8 @@
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RENLATIA.Common;
-using RENLATIA.Rebar.Core.Slab.板底层筋布置方式;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.RebarFactory;
 using RENLATIA.Rebar.Model.Slab;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
 
 namespace RENLATIA.Rebar.Core.Slab

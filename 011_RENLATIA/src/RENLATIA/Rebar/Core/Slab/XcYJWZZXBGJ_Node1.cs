@@ -2,9 +2,7 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RENLATIA.Common;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Slab;
-using RENLATIA.Rebar.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
-using static RENLATIA.Common.Revit.XcCurveGeoUtilitys;
 
 namespace RENLATIA.Rebar.Core.Slab
 {

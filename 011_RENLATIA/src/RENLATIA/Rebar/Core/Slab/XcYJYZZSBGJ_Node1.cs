@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Rebar;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Rebar.UI.Model;
 

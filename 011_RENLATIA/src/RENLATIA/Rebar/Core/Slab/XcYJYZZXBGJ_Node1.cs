@@ -4,9 +4,7 @@ using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RENLATIA.Common;
 using RENLATIA.Rebar.Model.Foundation;
-using RENLATIA.Rebar.Model.Rebar;
 using RENLATIA.Rebar.Model.Slab;
-using static RENLATIA.Common.Revit.XcCurveGeoUtilitys;
 using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core.Slab

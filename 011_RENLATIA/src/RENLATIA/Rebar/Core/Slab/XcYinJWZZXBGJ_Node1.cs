@@ -2,7 +2,6 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Common.Revit;
-using static RENLATIA.Common.Revit.XcCurveGeoUtilitys;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Common.RENLATIA.Common;
 

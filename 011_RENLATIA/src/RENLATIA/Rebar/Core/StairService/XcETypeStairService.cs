@@ -3,11 +3,7 @@ using RENLATIA.Common.RevitEx;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Model.Hook;
-using RENLATIA.Rebar.Model.Rebar;
 using RENLATIA.Rebar.Model.Stair;
-using RENLATIA.Rebar.UI.ElemData.BaseRebarData;
-using RENLATIA.Rebar.UI.ElemData.Stair;
 
 namespace RENLATIA.Rebar.Core.StairService
 {

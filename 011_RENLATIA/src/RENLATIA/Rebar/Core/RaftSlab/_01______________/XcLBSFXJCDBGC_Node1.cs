@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 using Autodesk.Revit.DB.Structure;

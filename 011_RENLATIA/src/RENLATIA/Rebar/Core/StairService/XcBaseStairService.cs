@@ -1,0 +1,9 @@
+namespace RENLATIA.Rebar.Core.StairService
+{
+    /// <summary>
+    /// 楼梯配筋服务基类
+    /// </summary>
+    public abstract class XcBaseStairService
+    {
+    }
+}
