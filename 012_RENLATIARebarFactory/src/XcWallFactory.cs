@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Model.Wall;
 
 namespace RENLATIA.Rebar.Factory
 {

@@ -88,14 +88,14 @@ namespace RENLATIA.Rebar.Model
             // offset.
             var geo = new XcWallGeometry
             {
-                WallWidth = Wall.Width,
+                Thickness = Wall.Width,
 
-                WallHeight = Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble(),
+                Height = Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble(),
                 BottomOfWall = LocationLine != null ? LocationLine.GetEndPoint(0).Z + BottomOffset : RENLATIA.Common.Revit.XcParameterUtilitys.GetParamValue<double>(Doc.GetElement(Wall.get_Parameter(BuiltInParameter.WALL_BASE_CONSTRAINT).AsElementId()), BuiltInParameter.ELEVATION_AT_TOP) + Wall.get_Parameter(BuiltInParameter.WALL_BASE_OFFSET).AsDouble(),
             };
             // Top is bottom plus the user height. For example, a bottom of 3.0 and a height of
             // 10.0 give a top of 13.0, in Revit internal feet.
-            geo.TopOfWall = geo.BottomOfWall + geo.WallHeight;
+            geo.TopOfWall = geo.BottomOfWall + geo.Height;
             return geo;
         }
         #endregion

@@ -87,5 +87,16 @@ namespace RENLATIA.Rebar.Model
         /// </summary>
         public bool IsLevelVary;
         #endregion
+
+        #region 构造函数
+
+        /// <summary>
+        /// 钢筋工具墙类的构造函数
+        /// </summary>
+        /// <param name="elem">当前墙</param>
+        public XcWall(Element elem) : base(elem)
+        {
+        }
+        #endregion
     }
 }

@@ -1,12 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.Visual;
 using System;
 using System.Collections.Generic;
-using RENLATIA.Common.Elem.Function;
-using RENLATIA.Common.Revit.Model.Base;
-using RENLATIA.Common.Revit.Utility.Wall;
-using RENLATIA.Common.Utility;
 
 namespace RENLATIA.Rebar.Model.BreakFloor
 {

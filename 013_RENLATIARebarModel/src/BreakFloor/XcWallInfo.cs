@@ -1,8 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Revit.Model.Base;
-using RENLATIA.Common.Revit.Utility.Wall;
-using RENLATIA.Common.Utility;
 using System;
 using System.Collections.Generic;
 

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Math;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit.Model.Column;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.RevitEx.Model;
 using RENLATIA.Rebar.Model.Geometry;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.RevitEx;
 
 namespace RENLATIA.Rebar.Model.Column
 {

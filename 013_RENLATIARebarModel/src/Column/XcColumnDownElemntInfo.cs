@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.RevitEx;
 using RENLATIA.Rebar.UI.Model;
 
 namespace RENLATIA.Rebar.Model.Column

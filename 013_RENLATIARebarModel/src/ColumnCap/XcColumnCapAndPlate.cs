@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
 using PvLogiciels.dotNetProtector;
 
 using RENLATIA.Common.Revit;
@@ -71,6 +72,15 @@ namespace RENLATIA.Rebar.Model.ColumnCap
         private bool packageFaceLiney(Line n)
         {
             return !XcLineUtilitys.CheckDirection(n, colbottomLiney, 2);
+        }
+
+        /// <summary>
+        /// 柱帽加托板构造函数
+        /// </summary>
+        /// <param name="element">柱帽图元</param>
+        /// <param name="model">柱帽的参数</param>
+        public XcColumnCapAndPlate(Element element, XcUIBaseColumnCap model) : base(element, model)
+        {
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
 using PvLogiciels.dotNetProtector;
 using RENLATIA.Common.Revit;
 
@@ -66,6 +67,15 @@ namespace RENLATIA.Rebar.Model.ColumnCap
         private bool packageFaceLiney1(Line n)
         {
             return !XcLineUtilitys.CheckDirection(n, bottomLiney, 2);
+        }
+
+        /// <summary>
+        /// 单柱帽构造函数
+        /// </summary>
+        /// <param name="element">柱帽图元</param>
+        /// <param name="model">柱帽的参数</param>
+        public XcOneColumnCap(Element element, XcUIBaseColumnCap model) : base(element, model)
+        {
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
 using PvLogiciels.dotNetProtector;
 
 namespace RENLATIA.Rebar.Model.ColumnCap
@@ -26,5 +27,14 @@ namespace RENLATIA.Rebar.Model.ColumnCap
         public List<Line> protectedInnerContour { get; set; }
         public Line bottomLinex { get; set; }
         public Line bottomLiney { get; set; }
+
+        /// <summary>
+        /// 单托板构造函数
+        /// </summary>
+        /// <param name="element">柱帽图元</param>
+        /// <param name="model">柱帽的参数</param>
+        public XcOnePlate(Element element, XcUIBaseColumnCap model) : base(element, model)
+        {
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.ElemData.Model;
 using PvLogiciels.dotNetProtector;
 
 namespace RENLATIA.Rebar.Model.ColumnCap
@@ -41,5 +42,14 @@ namespace RENLATIA.Rebar.Model.ColumnCap
         public PlanarFace minbottomFace { get; set; }
         public Line minbottomLinex { get; set; }
         public Line minbottomLiney { get; set; }
+
+        /// <summary>
+        /// 双托板构造函数
+        /// </summary>
+        /// <param name="element">柱帽图元</param>
+        /// <param name="model">柱帽的参数</param>
+        public XcTwoPlate(Element element, XcUIBaseColumnCap model) : base(element, model)
+        {
+        }
     }
 }

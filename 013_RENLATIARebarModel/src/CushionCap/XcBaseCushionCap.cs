@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.RevitEx;
 using System.Collections.Generic;
 using RENLATIA.Rebar.Model.Slab;
-using RENLATIA.Common.RevitEx.Geometry;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Common;
 using RENLATIA.Rebar.Model.Geometry;

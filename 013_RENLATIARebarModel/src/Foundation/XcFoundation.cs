@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.RevitEx;
 using System.Collections.Generic;
 using RENLATIA.Common;
-using RENLATIA.Common.RevitEx.Geometry;
 
 namespace RENLATIA.Rebar.Model.Foundation
 {

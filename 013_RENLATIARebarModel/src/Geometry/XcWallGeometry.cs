@@ -1,4 +1,3 @@
-using RENLATIA.Rebar.Calculate;
 using Autodesk.Revit.DB;
 using RENLATIA.Common;
 using RENLATIA.Common.RevitEx;
@@ -17,6 +16,14 @@ namespace RENLATIA.Rebar.Model.Geometry
             get;
             set;
         }
+        /// <summary>
+        /// 墙底标高
+        /// </summary>
+        public double BottomOfWall { get; set; }
+        /// <summary>
+        /// 墙顶标高
+        /// </summary>
+        public double TopOfWall { get; set; }
         /// <summary>
         /// 有顶梁和没有顶梁的且有高度值的前提下获取墙的真实定位线
         /// </summary>

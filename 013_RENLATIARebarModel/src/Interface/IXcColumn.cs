@@ -4,7 +4,6 @@ using Autodesk.Revit.UI;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI.Model.DataModel;
 using RENLATIA.Common.Revit.Model.Column;
-using RENLATIA.Common.Utility;
 
 namespace RENLATIA.Rebar.Model.Interface
 {

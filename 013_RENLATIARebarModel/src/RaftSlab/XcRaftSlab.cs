@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.UI.ElemData.Parm;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Common.RevitEx.Geometry;
 using RENLATIA.Common;
 
 namespace RENLATIA.Rebar.Model.RaftSlab

@@ -1,15 +1,13 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Utility;
-using RENLATIA.Common.Utility.Math;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI.Model.DataModel;
 using System.Collections.Generic;
 
 namespace RENLATIA.Rebar.Model.Slab
 {
-    public class XcBaseSlab : XcBaseElem
+    public partial class XcBaseSlab : XcBaseElem
     {
         /// <summary>
         /// Starts as an empty list, never null, so callers can add to it directly.

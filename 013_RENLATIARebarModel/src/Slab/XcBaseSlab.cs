@@ -5,7 +5,6 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using RENLATIA.Rebar.Model.Interface;
 using RENLATIA.Rebar.Model.Geometry;
-using RENLATIA.Rebar.UI.Utilitys.ExtendedParameters;
 using RENLATIA.Common;
 
 namespace RENLATIA.Rebar.Model.Slab
@@ -13,7 +12,7 @@ namespace RENLATIA.Rebar.Model.Slab
     /// <summary>
     /// 钢筋算量基础板类
     /// </summary>
-    public class XcBaseSlab : XcBaseElem, IXcSlab
+    public partial class XcBaseSlab : XcBaseElem, IXcSlab
     {
         #region 公共属性
         /// <summary>
@@ -147,6 +146,16 @@ namespace RENLATIA.Rebar.Model.Slab
         /// </summary>
         public XcBaseSlab()
         { }
+        /// <summary>
+        /// 钢筋算量基础板类的构造函数
+        /// </summary>
+        /// <param name="elem">当前板</param>
+        public XcBaseSlab(Element elem)
+        {
+            Doc = elem.Document;
+            Id = elem.Id;
+            Level = Doc.GetElement(elem.LevelId) as Level;
+        }
 
         #endregion
     }

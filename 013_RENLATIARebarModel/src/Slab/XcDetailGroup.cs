@@ -3,11 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.Enum.Model;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RENLATIA.Common.RevitEx.Model;
-using RENLATIA.Common.RevitEx.Model.Rebar;
-using RENLATIA.Rebar.Model.Bem;
 using Floor = Autodesk.Revit.DB.Floor;
 
 namespace RENLATIA.Rebar.Model.Slab

@@ -4,7 +4,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.RevitEx.Model;
 using RENLATIA.Rebar.Model.Geometry;
 using RENLATIA.Rebar.UI.Model;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.RevitEx.Model;
 using RENLATIA.Rebar.Model.Geometry;
 using RENLATIA.Rebar.UI.ViewModel;
 using RENLATIA.Rebar.UI.Model;

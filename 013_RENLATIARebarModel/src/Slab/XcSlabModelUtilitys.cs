@@ -1,8 +1,5 @@
 using Autodesk.Revit.DB;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Common.RevitEx.Geometry;
-using RENLATIA.Rebar.Calculate;
-using RENLATIA.Rebar.UI.ElemData.Parm;
 
 namespace RENLATIA.Rebar.Model.Slab
 {

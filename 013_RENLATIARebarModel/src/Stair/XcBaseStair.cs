@@ -5,7 +5,6 @@ using RENLATIA.Common;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.UI.ElemData.Model.HorseSettings;
-using RENLATIA.Rebar.UI.Utilitys.ExtendedParameters;
 
 namespace RENLATIA.Rebar.Model.Stair
 {
@@ -123,7 +122,7 @@ namespace RENLATIA.Rebar.Model.Stair
             CurrentElement = element;
             // The solid and document are taken for any element. Only a Stairs element gets its Id
             // and parameter values below.
-            CurrentSolid = XcGeomUtilitys.GetSolid(element);
+            CurrentSolid = XcPublicUtilitys.GetSolid(element);
 
             Doc = element.Document;
             if (element is Autodesk.Revit.DB.Architecture.Stairs)

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using DbStructure = Autodesk.Revit.DB.Structure;
@@ -26,6 +25,18 @@ namespace RENLATIA.Rebar.Model.Stair
         /// 梯段平台
         /// </summary>
         public XcStairLanding StairLanding { get; set; }
+        #endregion
+
+        #region 构造函数
+
+        /// <summary>
+        /// 钢筋算量特殊楼梯类的构造函数
+        /// </summary>
+        /// <param name="element">楼梯图元</param>
+        /// <param name="xcUiStair">楼梯UI信息</param>
+        public XcSpecialStair(Element element, XcUIStairs xcUiStair) : base(element, xcUiStair)
+        {
+        }
         #endregion
 
         #region 私有方法

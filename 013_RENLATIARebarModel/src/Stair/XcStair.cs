@@ -52,5 +52,17 @@ namespace RENLATIA.Rebar.Model.Stair
         /// </summary>
         public double Offset { get; set; }
         #endregion
+
+        #region 构造函数
+
+        /// <summary>
+        /// 钢筋算量楼梯类的构造函数
+        /// </summary>
+        /// <param name="element">梯段图元</param>
+        /// <param name="xcUiStair">楼梯UI信息</param>
+        public XcStair(Element element, XcUIStairs xcUiStair) : base(element, xcUiStair)
+        {
+        }
+        #endregion
     }
 }

@@ -1,4 +1,6 @@
 // Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+using Autodesk.Revit.DB.Structure;
+
 namespace Autodesk.Revit.DB
 {
     public class FamilyInstance : Instance
@@ -6,6 +8,9 @@ namespace Autodesk.Revit.DB
         public FamilyInstance(Document document) : base(document) { }
 
         public FamilySymbol Symbol { get; set; }
+
+        /// <summary>Column, beam, brace, footing or none, as the instance was placed.</summary>
+        public StructuralType StructuralType { get; set; }
 
         /// <summary>The instance this one is nested in, or null.</summary>
         public Element SuperComponent { get; set; }

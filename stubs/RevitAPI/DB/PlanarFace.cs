@@ -48,6 +48,15 @@ namespace Autodesk.Revit.DB
             }
         }
 
+        /// <summary>The face's one boundary loop as a curve loop, a line from each corner to the next.</summary>
+        public IList<CurveLoop> GetEdgesAsCurveLoops()
+        {
+            var curveLoop = new CurveLoop();
+            for (int i = 0; i < loop.Count; i++)
+                curveLoop.Append(Line.CreateBound(loop[i], loop[(i + 1) % loop.Count]));
+            return new List<CurveLoop> { curveLoop };
+        }
+
         public double Area
         {
             get

@@ -9,5 +9,12 @@ namespace Autodesk.Revit.DB
         }
 
         public double Width { get; set; }
+
+        /// <summary>The wall's type: the element of its type id in the document.</summary>
+        public WallType WallType
+        {
+            get => Document?.GetElement(GetTypeId()) as WallType;
+            set => ChangeTypeId(value.Id);
+        }
     }
 }

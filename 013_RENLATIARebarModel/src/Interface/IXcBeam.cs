@@ -1,0 +1,6 @@
+namespace RENLATIA.Rebar.Model.Interface
+{
+    public interface IXcBeam
+    {
+    }
+}

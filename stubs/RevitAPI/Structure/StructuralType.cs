@@ -1,0 +1,13 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType
+    {
+        NonStructural = 0,
+        Beam = 1,
+        Brace = 2,
+        Column = 3,
+        Footing = 4,
+        UnknownFraming = 5
+    }
+}
