@@ -8,10 +8,6 @@ namespace CADImport
     {
         public List<CADEntity> Entities { get; } = new List<CADEntity>();
 
-        /// <summary>
-        /// Prepares a new or changed entity for drawing; the library builds its drawing data here.
-        /// Plain stand-in: there is no drawing data to build.
-        /// </summary>
         /// <summary>Removes the entity from the drawing.</summary>
         public void Delete(CADEntity entity)
         {
@@ -28,6 +24,10 @@ namespace CADImport
             return GetEnumerator();
         }
 
+        /// <summary>
+        /// Prepares a new or changed entity for drawing; the library builds its drawing data here.
+        /// Plain stand-in: there is no drawing data to build.
+        /// </summary>
         public void Loads(CADEntity entity)
         {
         }

@@ -43,9 +43,6 @@ namespace CADImport
             return GDIPainter.GetCADCoords(x, y);
         }
 
-        /// <summary>
-        /// Recomputes the drawing's extents for display. Plain stand-in: nothing is drawn.
-        /// </summary>
         /// <summary>The entities of the drawing (the same list as MyEntities).</summary>
         public CADEntityCollection EntityCollection
         {
@@ -74,6 +71,9 @@ namespace CADImport
                 && (method == FindMethod.CompleteMatch ? e.LayerName == layerName : e.LayerName.Contains(layerName))).ToList();
         }
 
+        /// <summary>
+        /// Recomputes the drawing's extents for display. Plain stand-in: nothing is drawn.
+        /// </summary>
         public void GetExtents()
         {
         }
