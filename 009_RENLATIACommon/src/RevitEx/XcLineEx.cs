@@ -117,6 +117,14 @@ namespace RENLATIA.Common.RevitEx
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// 曲线的近似点（由起点至终点的细分点）
+        /// </summary>
+        public static IList<XYZ> ApproximateParams(this Curve curve)
+        {
+            return curve.Tessellate();
+        }
+
         public static XYZ Start(this Curve line)
         {
             return line.GetEndPoint(0);

@@ -26,6 +26,24 @@ namespace RENLATIA.Rebar.UI.FenleVio
         /// <summary>
         /// 上A
         /// </summary>
+        /// <summary>
+        /// 常用做法
+        /// </summary>
+        public RENLATIA.Rebar.UI.Model.XcComBoxInfo CommonMethod { get; set; } = new RENLATIA.Rebar.UI.Model.XcComBoxInfo();
+
+        /// <summary>
+        /// 输入值（总值及图中各尺寸 H、D、B、A）
+        /// </summary>
+        public string InputText { get; set; } = string.Empty;
+        public string InputText_H { get; set; } = string.Empty;
+        public string InputText_H1 { get; set; } = string.Empty;
+        public string InputText_D { get; set; } = string.Empty;
+        public string InputText_D1 { get; set; } = string.Empty;
+        public string InputText_B { get; set; } = string.Empty;
+        public string InputText_B1 { get; set; } = string.Empty;
+        public string InputText_A { get; set; } = string.Empty;
+        public string InputText_A1 { get; set; } = string.Empty;
+
         private string upA;
         /// <summary>
         /// 上A

@@ -1,6 +1,3 @@
-using RENLATIA.RebarTools.CommandClass.ElemData.EleElseData;
-using RENLATIA.RebarTools.CommandClass.ElemData;
-using RENLATIA.Rebar.UI.ElemData.NewPropertyModel.ValueChange;
 using RENLATIA.Rebar.UI.ElemData.NewPropertyModel.PropertyIItemsSource;
 using System.Windows.Ink;
 using System.ComponentModel.Design;

@@ -15,7 +15,7 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("下部钢筋", 2)]
     [CategoryOrder("侧面钢筋-吊筋", 3)]
     [CategoryOrder("箍筋-拉筋", 4)]
-    public class XcCalBaseMainBeam
+    public class XcCalBaseMainBeam : DataModel.XcCalValueChange
     {
         #region 公共设置项
 

@@ -1,4 +1,3 @@
-using PropertyModels.Base;
 
 using System;
 

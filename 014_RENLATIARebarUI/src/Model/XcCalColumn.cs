@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using Xceed.Wpf.Toolkit;
-using RENLATIA.ElemData;
 using RENLATIA.Rebar.UI.ElemData;
 
 namespace RENLATIA.Rebar.UI.Model

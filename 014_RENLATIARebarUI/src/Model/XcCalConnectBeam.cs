@@ -6,7 +6,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 连梁
     /// </summary>
-    public class XcCalConnectBeam
+    public class XcCalConnectBeam : DataModel.XcCalValueChange
     {
         /// <summary>
         /// None of the five groups is created here; each stays null until the caller assigns it.

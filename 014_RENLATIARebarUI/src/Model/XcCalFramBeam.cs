@@ -12,7 +12,7 @@ namespace RENLATIA.Rebar.UI.Model {
     [CategoryOrder("侧面钢筋-吊筋", 3)]
     [CategoryOrder("箍筋-拉筋", 4)]
     [CategoryOrder("悬挑端", 5)]
-    public class XcCalFramBeam {
+    public class XcCalFramBeam : DataModel.XcCalValueChange {
         /// <summary>
         /// 纵筋搭接接头错开百分率（不考虑架立筋）
         /// </summary>

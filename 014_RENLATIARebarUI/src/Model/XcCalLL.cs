@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using RENLATIA.Common;
-using RENLATIA.Common.Utilities;
 
 namespace RENLATIA.Rebar.UI.Model
 {

@@ -13,7 +13,7 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("圈梁",1)]
     [CategoryOrder("砌体加筋",2)]
     [CategoryOrder("过梁", 3)]
-    public class XcCalMasonryStr
+    public class XcCalMasonryStr : DataModel.XcCalValueChange
     {
         #region 构造柱
         

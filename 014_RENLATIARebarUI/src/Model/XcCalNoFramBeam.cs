@@ -1,15 +1,9 @@
 using RENLATIA.Rebar.UI.ElemData.NewPropertyModel.PropertyIItemsSource;
-using RENLATIA.Rebar.UI.ElemData.NewPropertyModel.PropertyValueClass;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using RENLATIA.Rebar.UI.ElemData.NewPropertyModel.ParentClass;
 using System.ComponentModel;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.DB;
-using RENLATIA.Rebar.Engine;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.UI.ElemData.NewCode.UserControlData;
-using NPOI.SS.Formula.Functions;
-using NPOI.OpenXmlFormats;
 
 namespace RENLATIA.Rebar.UI.Model
 {
@@ -25,7 +19,7 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("箍筋-拉筋", 4)]
     [CategoryOrder("悬挑端", 5)]
     [CategoryOrder("基础联系梁", 6)]
-    public class XcCalNoFramBeam
+    public class XcCalNoFramBeam : DataModel.XcCalValueChange
     {
         #region 公共设置项
         // 1.

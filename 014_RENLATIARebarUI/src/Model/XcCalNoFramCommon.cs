@@ -9,7 +9,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 通用设置
     /// </summary>
-    public partial class XcCalNoFramCommon
+    public partial class XcCalNoFramCommon : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

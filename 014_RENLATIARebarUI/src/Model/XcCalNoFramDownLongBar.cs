@@ -8,7 +8,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 梁-下部纵筋
     /// </summary>
-    public partial class XcCalNoFramDownLongBar
+    public partial class XcCalNoFramDownLongBar : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

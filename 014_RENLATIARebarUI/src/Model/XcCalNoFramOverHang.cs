@@ -8,7 +8,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 梁-悬挑
     /// </summary>
-    public partial class XcCalNoFramOverHang
+    public partial class XcCalNoFramOverHang : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

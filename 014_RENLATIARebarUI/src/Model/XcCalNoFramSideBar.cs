@@ -8,7 +8,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 梁-侧面钢筋
     /// </summary>
-    public partial class XcCalNoFramSideBar
+    public partial class XcCalNoFramSideBar : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

@@ -8,7 +8,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 梁-箍筋
     /// </summary>
-    public partial class XcCalNoFramStirrup
+    public partial class XcCalNoFramStirrup : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

@@ -8,7 +8,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 梁-上部纵筋
     /// </summary>
-    public partial class XcCalNoFramUpLongBar
+    public partial class XcCalNoFramUpLongBar : DataModel.XcCalValueChange
     {
         /// <summary>
         /// 构造函数

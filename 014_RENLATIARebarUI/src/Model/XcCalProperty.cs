@@ -43,6 +43,24 @@ namespace RENLATIA.Rebar.UI.Model
         [DisplayName("连梁")]
         public XcCalConnectBeam ConnectBeam { get; set; }
 
+        [DisplayName("计算参数")]
+        public DataModel.Setting.XcCalculatorPropertyInfo CalculatorProperty { get; set; } = new DataModel.Setting.XcCalculatorPropertyInfo();
+
+        [DisplayName("连梁公共设置")]
+        public XcCalConnectBeamCommon ConnectBeamCommon { get; set; } = new XcCalConnectBeamCommon();
+
+        [DisplayName("连梁侧面钢筋")]
+        public XcCalConnectBeamSideBar ConnectBeamSideBar { get; set; } = new XcCalConnectBeamSideBar();
+
+        [DisplayName("连梁箍筋")]
+        public XcCalConnectBeamStirrup ConnectBeamStirrup { get; set; } = new XcCalConnectBeamStirrup();
+
+        [DisplayName("连梁上部钢筋")]
+        public XcCalConnectBeamUpRebar ConnectBeamUpRebar { get; set; } = new XcCalConnectBeamUpRebar();
+
+        [DisplayName("连梁下部钢筋")]
+        public XcCalConnectBeamDownRebar ConnectBeamDownRebar { get; set; } = new XcCalConnectBeamDownRebar();
+
         /// <summary>
         /// Each child must already be assigned, because a null child throws partway through the
         /// resets.

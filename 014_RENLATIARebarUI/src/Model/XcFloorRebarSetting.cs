@@ -52,6 +52,29 @@ namespace RENLATIA.Rebar.UI.Model
         {
         }
         /// <summary>
+        /// 按构件类型建立楼层钢筋设置，抗震等级取自项目信息
+        /// </summary>
+        public XcFloorRebarSetting(RENLATIA.Rebar.UI.Model.DataModel.Setting.XcCalculatorPropertyInfo calculatorProperty, EnmElemType elemType, TableTypeEnum tableType, XcProjectInfo projectInfo)
+        {
+            CalculatorProperty = calculatorProperty;
+            ElemType = elemType;
+            TableType = tableType;
+            Name = elemType.ToString();
+            Seismic = projectInfo?.Seismic;
+        }
+        /// <summary>
+        /// 计算参数
+        /// </summary>
+        public RENLATIA.Rebar.UI.Model.DataModel.Setting.XcCalculatorPropertyInfo CalculatorProperty { get; set; }
+        /// <summary>
+        /// 构件类型
+        /// </summary>
+        public EnmElemType ElemType { get; set; }
+        /// <summary>
+        /// 锚固、搭接表类型
+        /// </summary>
+        public TableTypeEnum TableType { get; set; }
+        /// <summary>
         /// CovertThickness is not set here and stays 0. Bar1 to Bar12 and Remark stay null. The
         /// caller must assign them to give the grid values.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.ComponentModel;
 using RENLATIA.Rebar.UI.Model.损耗设置;
-using RENLATIA.Rebar.UI.Tools;
 using RENLATIA.Common;
 
 namespace RENLATIA.Rebar.UI.Model
@@ -52,12 +51,17 @@ namespace RENLATIA.Rebar.UI.Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
+        /// 材料类型设置
+        /// </summary>
+        public DataModel.Setting.XcMaterialTypeInfo MaterialTypeInfo { get; set; } = new DataModel.Setting.XcMaterialTypeInfo();
+
+        /// <summary>
         /// Reloads rows for the current TemplateName, so set the name first; the whole collection
         /// is replaced rather than edited.
         /// </summary>
         public void SetValue()
         {
-            List<TemplateSettingData> myTemplateSettingData= RENLATIA.Rebar.UI.Tools.AppOptionManager.GetTemplateSettingData(TemplateName);
+            List<TemplateSettingData> myTemplateSettingData= AppOptionManager.GetTemplateSettingData(TemplateName);
             this.WasteTemplateSetting=new ViewModel.DataTools().ConvertToTemplateSetting(myTemplateSettingData);
         }
     }

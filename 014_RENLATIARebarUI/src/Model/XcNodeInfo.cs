@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENLATIA.Rebar.UI.Model
 {
@@ -48,6 +49,44 @@ namespace RENLATIA.Rebar.UI.Model
         /// 参数
         /// </summary>
         public List<KeyValuePair<string, string>> Parameters { get; set; }
+
+        /// <summary>
+        /// 参数（同 Parameters，节点规则按参数代码取值）
+        /// </summary>
+        public List<KeyValuePair<string, string>> Properties => Parameters ?? new List<KeyValuePair<string, string>>();
+
+        /// <summary>
+        /// 参数（同 Parameters）
+        /// </summary>
+        public List<KeyValuePair<string, string>> NodeProperties => Properties;
+
+        /// <summary>
+        /// 参数（同 Parameters）
+        /// </summary>
+        public List<KeyValuePair<string, string>> Nodes => Properties;
+
+        /// <summary>
+        /// 参数（同 Parameters）
+        /// </summary>
+        public List<KeyValuePair<string, string>> Factors => Properties;
+
+        /// <summary>
+        /// 参数（同 Parameters）
+        /// </summary>
+        public List<KeyValuePair<string, string>> XcNodeParaList => Properties;
+
+        /// <summary>
+        /// 参数值，按参数顺序
+        /// </summary>
+        public List<XcNodeValueSet> ValueSetList => Properties.Select(o => new XcNodeValueSet { Name = o.Key, Set = o.Value }).ToList();
+
+        /// <summary>
+        /// 参数代码对应的值；无此参数时为 null
+        /// </summary>
+        public string GetNodeValue(string key)
+        {
+            return Properties.FirstOrDefault(o => o.Key == key).Value;
+        }
 
         /// <summary>
         /// Pairs each parameter name with the value at the same index. For example, names [a, b]

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace RENLATIA.Rebar.UI.Model
 {
-    public partial class XcNodeMasonryStr
+    public partial class XcNodeMasonryStr : DataModel.XcNodeValueChange
     {
         /// <summary>
         /// 圈梁一字节点

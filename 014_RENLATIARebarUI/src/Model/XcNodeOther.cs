@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace RENLATIA.Rebar.UI.Model
 {
-    public partial class XcNodeOther
+    public partial class XcNodeOther : DataModel.XcNodeValueChange
     {
         [DisplayName("筏板后浇带下沉加强筋锚入筏板构造")]
         public XcNodeItems FfhjddwjqjlaffGz { get; set; }

@@ -370,6 +370,46 @@ namespace RENLATIA.Rebar.UI.Model
         /// 选项
         /// </summary>
         public List<string> Items { get; set; } = new List<string>();
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="name">名称</param>
+        /// <param name="value">选择</param>
+        public XcComBoxInfo(string name, string value)
+        {
+            this.Name = name;
+            this.Value = value;
+        }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public string Name { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 选择（同 Value）
+        /// </summary>
+        public string SelectedValue { get { return Value; } set { Value = value; } }
+
+        /// <summary>
+        /// 选择序号
+        /// </summary>
+        public int SelectedIndex { get; set; }
+
+        /// <summary>
+        /// 选项（同 Items）
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<string> ComBoxDataSource
+        {
+            get { return new System.Collections.ObjectModel.ObservableCollection<string>(Items); }
+            set { Items = new List<string>(value); }
+        }
+
+        /// <summary>
+        /// 选择年份
+        /// </summary>
+        public string SelectYear { get; set; } = string.Empty;
     }
 
     /// <summary>
@@ -435,6 +475,41 @@ namespace RENLATIA.Rebar.UI.Model
         public List<KeyValuePair<string, string>> Items { get; set; } = new List<KeyValuePair<string, string>>();
 
         public string Detial { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="name">名称</param>
+        /// <param name="value">值</param>
+        public XcPopupBoxInfo(string name, string value)
+        {
+            this.Name = name;
+            this.Value = value;
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="name">名称</param>
+        /// <param name="value">值</param>
+        public XcPopupBoxInfo(string name, double value) : this(name, value.ToString())
+        {
+        }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public string Name { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 公式编辑可选值
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<FormulaEditValue> PopUpEditValues { get; set; } = new System.Collections.ObjectModel.ObservableCollection<FormulaEditValue>();
+
+        /// <summary>
+        /// 公式编辑时间信息
+        /// </summary>
+        public FormulaEditorTimeInfo PopUpTimeInfo { get; set; }
     }
 
     /// <summary>

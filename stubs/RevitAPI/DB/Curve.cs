@@ -20,6 +20,15 @@ namespace Autodesk.Revit.DB
 
         public double GetEndParameter(int index) => index == 0 ? 0 : Length;
 
+        /// <summary>Points along the curve from start to end: a line gives its two ends, other curves 16 equal steps.</summary>
+        public System.Collections.Generic.IList<XYZ> Tessellate()
+        {
+            var points = new System.Collections.Generic.List<XYZ>();
+            int steps = this is Line ? 1 : 16;
+            for (int i = 0; i <= steps; i++) points.Add(PointAt((double)i / steps));
+            return points;
+        }
+
         /// <summary>The nearest point on the curve, found by a fine sampling refined by bisection.</summary>
         public XYZ Project(XYZ point) => PointAt(NearestParameter(point));
 

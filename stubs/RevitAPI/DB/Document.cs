@@ -22,6 +22,8 @@ namespace Autodesk.Revit.DB
         public string Title { get; }
         public string PathName { get; set; } = string.Empty;
         public View ActiveView { get; set; }
+        private ProjectInfo projectInformation;
+        public ProjectInfo ProjectInformation => projectInformation ?? (projectInformation = new ProjectInfo(this) { Name = Title });
         public Autodesk.Revit.ApplicationServices.Application Application { get; set; } = new Autodesk.Revit.ApplicationServices.Application();
         public bool IsModifiable => OpenTransaction != null;
         internal Transaction OpenTransaction { get; set; }

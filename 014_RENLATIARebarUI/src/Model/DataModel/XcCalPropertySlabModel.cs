@@ -1,0 +1,17 @@
+namespace RENLATIA.Rebar.UI.Model.DataModel
+{
+    /// <summary>
+    /// 计算设置属性——板
+    /// </summary>
+    public class XcCalPropertySlabModel : XcCalValueChange
+    {
+        /// <summary>
+        /// 楼板
+        /// </summary>
+        public XcCalSlab Slab
+        {
+            get;
+            set;
+        }
+    }
+}

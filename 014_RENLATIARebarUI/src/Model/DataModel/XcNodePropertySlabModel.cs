@@ -1,0 +1,17 @@
+namespace RENLATIA.Rebar.UI.Model.DataModel
+{
+    /// <summary>
+    /// 节点设置属性——板
+    /// </summary>
+    public class XcNodePropertySlabModel : XcNodeValueChange
+    {
+        /// <summary>
+        /// 楼板
+        /// </summary>
+        public XcNodeSlab Slab
+        {
+            get;
+            set;
+        }
+    }
+}
