@@ -12,6 +12,11 @@ namespace RENLATIA.Common.Model
     [Serializable]
     public class XcLongBarInfo
     {
+        /// <summary>
+        ///     数据库记录Id（XcLongBarInfo表）
+        /// </summary>
+        public int? Id { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcLongBarInfo()
         {

@@ -63,6 +63,11 @@ namespace RENLATIA.Common.Model
         /// </summary>
         public List<XcXyz> Locations { get; set; }
 
+        /// <summary>
+        ///     数据库记录Id（XcStirrupInfo表）
+        /// </summary>
+        public int? Id { get; set; }
+
         public string Level { get; set; }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using RestSharp.Extensions;
 using System;
 using RENLATIA.DBHelper;
 

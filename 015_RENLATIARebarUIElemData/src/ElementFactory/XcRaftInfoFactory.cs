@@ -1,10 +1,8 @@
 using System;
 using RENLATIA.Rebar.UI.ElemData.Model.HorseSettings;
-using RENLATIA.Rebar.UI.ElemData.Util;
 using RENLATIA.Rebar.UI.ElemData.Sqlite3;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.UI.ElemData.Dal;
-using RENLATIA.Rebar.UI.ElemData.Converter;
 
 namespace RENLATIA.Rebar.UI.ElemData.ElementFactory
 {

@@ -4,7 +4,6 @@ using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData.Sqlite3;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.UI.ElemData.Dal;
-using RENLATIA.Rebar.UI.ElemData.Converter;
 
 namespace RENLATIA.Rebar.UI.ElemData.ElementFactory
 {

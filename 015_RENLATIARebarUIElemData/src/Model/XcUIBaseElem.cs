@@ -27,6 +27,11 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         }
 
         /// <summary>
+        ///     数据库记录Id，XcContext 插入时回写
+        /// </summary>
+        public long? Id { get; set; }
+
+        /// <summary>
         ///     构件类型
         /// </summary>
         public XcListViewValue Category { get; set; }

@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using RENLATIA.Common.Model.Bridge;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
@@ -500,7 +499,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                 if (!data.Id.HasValue) return default(T);
                 var sql = $"select * from {data.GetType().Name} where Id=@id";
                 var pm = new SQLiteParameter("@id", data.Id);
-                var reader = this._helper.GetReaderBySql(sql, pm);
+                using var reader = this._helper.GetReaderBySql(sql, pm);
                 var flag = reader.Read();
                 if (!flag)
                     return default(T);
