@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit.Model.Rebar;
 
 namespace RENLATIA.Rebar.Model
 {
@@ -33,6 +37,30 @@ namespace RENLATIA.Rebar.Model
         /// 抗震等级
         /// </summary>
         public string Seismic { get; set; }
+        /// <summary>
+        /// 元素的标识
+        /// </summary>
+        public string Uid => Id?.ToString();
+        /// <summary>
+        /// 元素本身
+        /// </summary>
+        public Element Value => Doc != null && Id != null ? Doc.GetElement(Id) : null;
+        /// <summary>
+        /// 构件的支座等结构数据
+        /// </summary>
+        public object ForStruct { get; set; }
+        /// <summary>
+        /// 构件的钢筋数据
+        /// </summary>
+        public List<XcBaseRebarData> RebarDatas { get; set; } = new List<XcBaseRebarData>();
         #endregion
+
+        /// <summary>
+        /// 按条件取构件的钢筋数据（第一条符合的，没有则为 null）
+        /// </summary>
+        public XcBaseRebarData GetBaseRebarData(Func<XcBaseRebarData, bool> predicate)
+        {
+            return RebarDatas.FirstOrDefault(predicate);
+        }
     }
 }

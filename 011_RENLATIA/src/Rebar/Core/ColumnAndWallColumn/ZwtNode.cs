@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Resources;
 using RENLATIA.Rebar.UI.Model;
 
 namespace RENLATIA.Rebar.Core.ColumnAndWallColumn

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using RENLATIA.CADTools.Revit;
-using RENLATIA.CADTools.Revit.BaseElem.XCRevit;
 using RENLATIA.Common;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core;

@@ -4,15 +4,9 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
-using RENLATIA.CADTools.Revit;
-using RENLATIA.CADTools.Revit.BaseElem.XCRevit;
 using RENLATIA.Common;
-using RENLATIA.Common.Lib;
-using RENLATIA.Common.Revit.Lib.RebarParam;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Model.Type;
 using RENLATIA.Rebar.Core;
-using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 

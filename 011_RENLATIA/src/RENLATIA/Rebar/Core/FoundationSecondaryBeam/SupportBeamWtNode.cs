@@ -1,18 +1,11 @@
 using RENLATIA.Common.Revit;
-using RENLATIA.Common.Revit.Attribute;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.Model.Struct.XCTZSuppotDataBulider;
-using RENLATIA.Common.Revit.Otr;
-using RENLATIA.Rebar.Core.XcProtocols;
-using RENLATIA.Rebar.Invoke.XcProtocols;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
-using RENLATIA.Rebar.UI.Model.CornerMain;
 using System.Collections.Generic;
 using System.Linq;
-using RENLATIA.Common.Revit.Model.Geom;
 using Autodesk.Revit.DB;
-using RENLATIA.CADTools;
 
 namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
