@@ -4,9 +4,25 @@ using System.Collections.Generic;
 namespace CADImport
 {
     /// <summary>The entities of a drawing.</summary>
-    public class CADEntityCollection
+    public class CADEntityCollection : IEnumerable<CADEntity>
     {
         public List<CADEntity> Entities { get; } = new List<CADEntity>();
+
+        /// <summary>Removes the entity from the drawing.</summary>
+        public void Delete(CADEntity entity)
+        {
+            Entities.Remove(entity);
+        }
+
+        public IEnumerator<CADEntity> GetEnumerator()
+        {
+            return Entities.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
 
         /// <summary>
         /// Prepares a new or changed entity for drawing; the library builds its drawing data here.

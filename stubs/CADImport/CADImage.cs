@@ -1,4 +1,8 @@
 // Stand-in of the CAD import library's drawing type (the library is not served): only what the project calls.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace CADImport
 {
     /// <summary>A drawing read from a file.</summary>
@@ -37,6 +41,34 @@ namespace CADImport
         public DPoint GetCADCoords(float x, float y)
         {
             return GDIPainter.GetCADCoords(x, y);
+        }
+
+        /// <summary>The entities of the drawing (the same list as MyEntities).</summary>
+        public CADEntityCollection EntityCollection
+        {
+            get { return MyEntities; }
+        }
+
+        /// <summary>How a name is compared when entities are looked up.</summary>
+        public enum FindMethod
+        {
+            /// <summary>The whole name, case-sensitively.</summary>
+            CompleteMatch,
+            /// <summary>A part of the name, case-sensitively.</summary>
+            PartialMatch
+        }
+
+        /// <summary>The entities of a kind, by its name as the drawing file writes it (LINE, LWPOLYLINE, TEXT ...), in any case.</summary>
+        public List<CADEntity> FindBy(string entityName)
+        {
+            return MyEntities.Entities.Where(e => string.Equals(e.EntType.ToString(), entityName, StringComparison.OrdinalIgnoreCase)).ToList();
+        }
+
+        /// <summary>The entities on the layers whose name matches.</summary>
+        public List<CADEntity> FindByLayer(string layerName, FindMethod method)
+        {
+            return MyEntities.Entities.Where(e => e.LayerName != null
+                && (method == FindMethod.CompleteMatch ? e.LayerName == layerName : e.LayerName.Contains(layerName))).ToList();
         }
 
         /// <summary>
