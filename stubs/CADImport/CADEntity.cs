@@ -8,6 +8,15 @@ namespace CADImport
     {
         public Color Color { get; set; }
 
+        /// <summary>The layer the entity lies on.</summary>
+        public CADLayer Layer { get; set; }
+
+        /// <summary>The name of the entity's layer.</summary>
+        public string LayerName
+        {
+            get { return Layer == null ? null : Layer.Name; }
+        }
+
         /// <summary>The kind of the entity.</summary>
         public virtual EntityType EntType
         {

@@ -5,6 +5,15 @@ namespace CADImport
     {
         public string Text { get; set; }
 
+        /// <summary>The insertion point.</summary>
+        public DPoint Point0 { get; set; }
+
+        /// <summary>The text as shown.</summary>
+        public string CaptionString
+        {
+            get { return Text; }
+        }
+
         public override EntityType EntType
         {
             get { return EntityType.Text; }

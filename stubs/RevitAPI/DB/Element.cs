@@ -21,6 +21,9 @@ namespace Autodesk.Revit.DB
         /// <summary>The parameter of that name, or null where the element has none.</summary>
         public Parameter LookupParameter(string name) => parameters.TryGetValue(name, out var parameter) ? parameter : null;
 
+        /// <summary>The element's named parameters.</summary>
+        public ParameterMap ParametersMap => new ParameterMap(parameters);
+
         /// <summary>Gives the element a parameter of that name (the host's families define them).</summary>
         public Parameter AddParameter(string name)
         {
@@ -59,6 +62,18 @@ namespace Autodesk.Revit.DB
         public Parameter AddParameter(BuiltInParameter parameterId)
         {
             if (!builtInParameters.TryGetValue(parameterId, out var parameter)) builtInParameters[parameterId] = parameter = new Parameter(this, parameterId.ToString(), parameterId);
+            return parameter;
+        }
+
+        private readonly Dictionary<System.Guid, Parameter> sharedParameters = new Dictionary<System.Guid, Parameter>();
+
+        /// <summary>The shared parameter of that GUID, or null where the element has none.</summary>
+        public Parameter get_Parameter(System.Guid guid) => sharedParameters.TryGetValue(guid, out var parameter) ? parameter : null;
+
+        /// <summary>Gives the element a shared parameter (bound to its category in the host).</summary>
+        public Parameter AddParameter(System.Guid guid)
+        {
+            if (!sharedParameters.TryGetValue(guid, out var parameter)) sharedParameters[guid] = parameter = new Parameter(this, guid.ToString());
             return parameter;
         }
 
