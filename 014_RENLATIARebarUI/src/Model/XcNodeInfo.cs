@@ -81,6 +81,19 @@ namespace RENLATIA.Rebar.UI.Model
         public List<XcNodeValueSet> ValueSetList => Properties.Select(o => new XcNodeValueSet { Name = o.Key, Set = o.Value }).ToList();
 
         /// <summary>
+        /// 节点前、后的处理，处理类型，节点样式与锚固参数（节点规则原样带给节点）
+        /// </summary>
+        public string BeforWork { get; set; }
+
+        public string AfterWork { get; set; }
+
+        public string ProcessType { get; set; }
+
+        public string NodeStyle { get; set; }
+
+        public string LaeArgument { get; set; }
+
+        /// <summary>
         /// 参数代码对应的值；无此参数时为 null
         /// </summary>
         public string GetNodeValue(string key)

@@ -31,6 +31,19 @@ namespace RENLATIA.Rebar.Core
         /// </summary>
         protected XcNodeLogInfo LogInfo { get; } = new XcNodeLogInfo();
 
+        /// <summary>
+        /// 节点信息带来的设置：节点前后的处理、处理类型、节点样式与锚固参数（节点按节点信息原样保存）
+        /// </summary>
+        public string BeforeWork { get; set; }
+
+        public string AfterWork { get; set; }
+
+        public string ProcessType { get; set; }
+
+        public string Type { get; set; }
+
+        public string LaeArgument { get; set; }
+
 
         public XcBaseNode()
         {

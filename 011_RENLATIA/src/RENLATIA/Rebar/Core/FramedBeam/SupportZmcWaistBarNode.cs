@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.CommonHelper.Linq;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Model.Revit;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Beam;
 using RENLATIA.Rebar.UI.Model;

@@ -2,8 +2,6 @@ using System;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
-using RENLATIA.Common.CommonHelper.Linq;
-using RENLATIA.Common.CommonHelper.XceedHelper;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core.FramedBeam;
 using RENLATIA.Rebar.Model;
