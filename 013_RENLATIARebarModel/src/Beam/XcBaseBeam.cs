@@ -124,7 +124,20 @@ namespace RENLATIA.Rebar.Model.Beam
 
         public XcBaseBeam(Element elem)
         {
-            throw new ApplicationException();
+            Beam = elem as FamilyInstance;
+            Doc = elem.Document;
+            Id = elem.Id;
+            LocationCurve = (elem.Location as Autodesk.Revit.DB.LocationCurve).Curve;
+
+            var bbParamName = new BuiltInParameter[]{BuiltInParameter.ALL_MODEL_MARK, BuiltInParameter.STRUCTURAL_FIRE_RATING_PARAM, BuiltInParameter.EDITED_BY,
+                BuiltInParameter.STRUCT_USAGE_TEXT };
+            var strParamName = new string[] { "名称", "防火等级", "编辑者", "碱钢比" };
+            var result = RENLATIA.Common.Revit.XcParameterUtilitys.GetStringParametersValue(elem, bbParamName, strParamName);
+
+            Name = result[0];
+            Conc = result[1];
+            Seismic = result[2];
+            Cover = RENLATIA.Common.XcValidateEx.ToInt(RENLATIA.Common.XcValidateEx.ReplaceDanweiSize(result[3]));
         }
 
         public XcBaseBeam(Element elem, XcUIBaseBeam uiBeamInfo)

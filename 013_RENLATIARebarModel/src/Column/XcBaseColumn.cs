@@ -132,7 +132,13 @@ namespace RENLATIA.Rebar.Model.Column
         /// <param name="myElem">柱子族的参数</param>
         public XcBaseColumn(Element elem,UI.ElemData.Model.XcUIBaseColumn myElem)
         {
-
+            Column = elem as FamilyInstance;
+            Doc = elem.Document;
+            Id = elem.Id;
+            BottomLevel = Doc.GetElement(elem.get_Parameter(BuiltInParameter.FAMILY_BASE_LEVEL_PARAM).AsElementId()) as Level;
+            TopLevel = Doc.GetElement(elem.get_Parameter(BuiltInParameter.FAMILY_TOP_LEVEL_PARAM).AsElementId()) as Level;
+            BottomOffset = elem.get_Parameter(BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM).AsDouble();
+            TopOffset = elem.get_Parameter(BuiltInParameter.FAMILY_TOP_LEVEL_OFFSET_PARAM).AsDouble();
         }
     }
 }

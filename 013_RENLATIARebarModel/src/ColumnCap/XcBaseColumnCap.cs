@@ -34,7 +34,9 @@ namespace RENLATIA.Rebar.Model.ColumnCap
 
         public XcBaseColumnCap(Element element, XcUIBaseColumnCap model)
         {
-            
+            CurrentElemnt = element;
+            Doc = element.Document;
+            Id = element.Id;
         }
     }
 }

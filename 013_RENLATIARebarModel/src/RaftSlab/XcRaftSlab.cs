@@ -71,6 +71,7 @@ namespace RENLATIA.Rebar.Model.RaftSlab
         /// </summary>
         public XcRaftSlab(Element elem) : base(elem)
         {
+            CurrentElement = elem;
         }
 
         /// <summary>

@@ -67,6 +67,17 @@ namespace RENLATIA.Rebar.Model.Slab
         public XYZ IntersectPoint { get; set; }
 
         public bool IsCreateHorseRebar { get; set; }
+
+        /// <summary>
+        /// 详图组的构造函数
+        /// </summary>
+        /// <param name="detailGroup">详图组</param>
+        public XcDetailGroup(Group detailGroup)
+        {
+            Group = detailGroup;
+            Doc = detailGroup.Document;
+            RangeLine = detailGroup.Location is LocationCurve curve ? curve.Curve as Line : null;
+        }
     }
 
 }

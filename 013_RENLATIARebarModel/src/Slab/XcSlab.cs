@@ -66,5 +66,21 @@ namespace RENLATIA.Rebar.Model.Slab
         /// 板的洞口边线
         /// </summary>
         public List<Curve> SlabCaveCurves { get; set; }
+
+        /// <summary>
+        /// 生成板配筋板对象的构造函数
+        /// </summary>
+        public XcSlab()
+        {
+        }
+
+        /// <summary>
+        /// 生成板配筋板对象的构造函数
+        /// </summary>
+        /// <param name="elem">板图元</param>
+        public XcSlab(Element elem) : base(elem)
+        {
+            Slab = elem as Floor;
+        }
     }
 }
