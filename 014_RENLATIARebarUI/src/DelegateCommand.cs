@@ -41,6 +41,15 @@ namespace RENLATIA.Rebar.UI
 
         #endregion
 
+        public DelegateCommand()
+        {
+        }
+
+        public DelegateCommand(Action<object> executeAction)
+        {
+            ExecuteAction = executeAction;
+        }
+
         public Action<object> ExecuteAction { get; set; }
         public Func<object, bool> CanExecuteFunc { get; set; }
     }

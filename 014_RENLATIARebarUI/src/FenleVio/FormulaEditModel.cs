@@ -77,7 +77,30 @@ namespace RENLATIA.Rebar.UI.FenleVio
                 OnPropertyChanged(nameof(TextValue));
             }
         }
+        /// <summary>
+        /// 编辑中的表达式
+        /// </summary>
+        private string _valueAdd;
+        /// <summary>
+        /// 编辑中的表达式
+        /// </summary>
+        public string ValueAdd
+        {
+            get => _valueAdd;
+            set
+            {
+                if (_valueAdd == value)
+                    return;
+
+                _valueAdd = value;
+                OnPropertyChanged(nameof(ValueAdd));
+            }
+        }
         #endregion
+
+        public FormulaEditModel()
+        {
+        }
 
         /// <summary>
         /// 布局模型

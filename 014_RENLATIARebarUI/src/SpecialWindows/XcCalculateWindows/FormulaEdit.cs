@@ -60,7 +60,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.XcCalculateWindows
             // both checks pass.
             if (moedel.ValueAdd == null || moedel.ValueAdd == string.Empty)
             {
-                XtraMessageBox.Show("请输入表达式", "提示");
+                XCMessageBox.Show("请输入表达式", "提示");
                 return;
             }
             this.DialogResult = true;

@@ -1,7 +1,5 @@
 using System;
 using RENLATIA.Common.Revit.Model.Rebar.Implements;
-using RENLATIA.Rebar.Element.Data;
-using RENLATIA.Rebar.UI.其他钢筋.Models;
 
 namespace RENLATIA.Rebar.UI.其他钢筋.ViewModels
 {

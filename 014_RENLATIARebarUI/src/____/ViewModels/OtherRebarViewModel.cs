@@ -1,11 +1,11 @@
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
+using RENLATIA.Common;
 using RENLATIA.Common.Utils;
 using RENLATIA.common.Common;
 using RENLATIA.Common.Extensions;
 using RENLATIA.Rebar.UI.ElemData;
-using RENLATIA.Rebar.UI.ViewModels.BasementWall;
 
 namespace RENLATIA.Rebar.UI.其他钢筋.ViewModels
 {
@@ -43,7 +43,7 @@ namespace RENLATIA.Rebar.UI.其他钢筋.ViewModels
             _tableName = tableName;
             _otherRebarJson = otherRebarJson;
             OtherRebars = otherRebarJson.IsNotEmpty()
-                ? otherRebarJson.JsonToObject<ObservableCollection<OtherRebar>>()
+                ? otherRebarJson.DeserializeJson<ObservableCollection<OtherRebar>>()
                 : new ObservableCollection<OtherRebar>();
 
             CreateCommand = new DelegateCommand(CreateCommandExecute);
@@ -68,8 +68,8 @@ namespace RENLATIA.Rebar.UI.其他钢筋.ViewModels
                 case "其他钢筋":
                     // The row is keyed by the element id, and the same JSON is copied into the
                     // text box so the caller sees the edited list.
-                    new SQLite().UpdateData(_tableName, "OtherRebarJson", _elementId.ToString(), OtherRebars.ObjectToJson());
-                    _textBox.Text = OtherRebars.ObjectToJson();
+                    new SQLite().UpdateData(_tableName, "OtherRebarJson", _elementId.ToString(), OtherRebars.SerializeToJson());
+                    _textBox.Text = OtherRebars.SerializeToJson();
                     break;
                 default:
                     break;

@@ -23,5 +23,13 @@ namespace RENLATIA.Common.Extensions
         {
             return !items.Any();
         }
+
+        /// <summary>
+        /// A copy that shares nothing with the value, made by a JSON round trip.
+        /// </summary>
+        public static T DeepClone<T>(this T value)
+        {
+            return value.SerializeToJson().DeserializeJson<T>();
+        }
     }
 }

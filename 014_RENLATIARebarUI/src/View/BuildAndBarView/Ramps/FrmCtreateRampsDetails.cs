@@ -47,7 +47,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView.Ramps
         /// <param name="e"></param>
         private void OpenRebarHelperWindow_Click(object sender, RoutedEventArgs e)
         {
-            var rebarWindow = new FrmRebarHelper();
+            var rebarWindow = new RebarHelperWindow();
             rebarWindow.ShowDialog();
         }
 
