@@ -275,11 +275,11 @@ namespace RENLATIA.YJK
         }
 
         //构造柱输出参数
-        STType.Column.Rect.STColumnCRectROut ColumnOutput(RCSegInfo seg)
+        RENLATIA.SydeTro.Column.Rect.STColumnCRectROut ColumnOutput(RCSegInfo seg)
         {
             // Builds the rectangular output block with per-span sizes, bar offsets and stirrup
             // settings.
-            var temp = new STType.Column.Rect.STColumnCRectROut();
+            var temp = new RENLATIA.SydeTro.Column.Rect.STColumnCRectROut();
 
             // The continuous column is matched by seg.CntColID. If none matches, cnt is null and
             // the span lookup below throws.

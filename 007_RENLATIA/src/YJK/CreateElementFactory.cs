@@ -11,7 +11,7 @@ namespace RENLATIA.YJK
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
             // Wraps the record at nPos as a deletion entry for the given file version.
-            return new ColumnPositionDeleteWrapper(base._data, nPos, version);
+            return new DeleteElementWrapper(base._data, nPos, Sign.Length, version);
         }
     }
 

@@ -7,7 +7,7 @@ namespace RENLATIA.YJK
 	{
 		protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
 		{
-			ElementWrapper ele = new HoistPositionDeleteWrapper(m_Data, nPos, version);
+			ElementWrapper ele = new DeleteElementWrapper(m_Data, nPos, Sign.Length, version);
 			return ele;
 		}
 

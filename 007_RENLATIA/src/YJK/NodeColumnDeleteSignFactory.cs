@@ -9,7 +9,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            return new NodeColumnDeleteSignWrapper(this._DataList, nPos, version);
+            return new DeleteElementWrapper(this._DataList, nPos, Sign.Length, version);
         }
     }
 }

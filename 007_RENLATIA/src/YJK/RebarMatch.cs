@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Autodesk.Revit.DB;
 using RENLATIA.XcCore;
 using RENLATIA.SydeTro;
+using RENLATIA.SydeTro.Wall;
 
 namespace RENLATIA.YJK
 {
