@@ -1,8 +1,8 @@
 namespace RENLATIA.Common.Model
 {
     /// <summary>
-    /// Three-state dialog outcome; Retry lets a caller repeat the prompt instead of only accept or
-    /// cancel.
+    /// Dialog outcome: the button the user pressed; Retry lets a caller repeat the prompt instead of
+    /// only accept or cancel.
     /// </summary>
     public enum MyDialogResult
     {
@@ -10,6 +10,14 @@ namespace RENLATIA.Common.Model
 
         True,
 
-        Retry
+        Retry,
+
+        OK,
+
+        Cancel,
+
+        Yes,
+
+        No
     }
 }

@@ -117,6 +117,14 @@ namespace RENLATIA.Common.RevitEx
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>
+        /// 曲线的近似点（由起点至终点的细分点）
+        /// </summary>
+        public static IList<XYZ> ApproximateParams(this Curve curve)
+        {
+            return curve.Tessellate();
+        }
+
         public static XYZ Start(this Curve line)
         {
             return line.GetEndPoint(0);
@@ -162,6 +170,48 @@ namespace RENLATIA.Common.RevitEx
         public static Line Create(XYZ direction, double length, XYZ start)
         {
             return Create(direction, start, length);
+        }
+
+        /// <summary>
+        /// 曲线的端点；无端点（无界）时为 null
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ GetEndPointXyz(this Curve curve, int index)
+        {
+            return curve.IsBound ? curve.GetEndPoint(index) : null;
+        }
+
+        /// <summary>
+        /// 首尾相接的曲线组成的多段线：第一条曲线的起点，再依次为各曲线的终点
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static PolyLine CreatePolyLine(this CurveArray curves)
+        {
+            var points = new List<XYZ>();
+            foreach (Curve curve in curves)
+            {
+                if (points.Count == 0) points.Add(curve.GetEndPoint(0));
+                points.Add(curve.GetEndPoint(1));
+            }
+            return PolyLine.Create(points);
+        }
+
+        /// <summary>
+        /// 点在线段上
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Contains(this Line line, XYZ point)
+        {
+            return line.Distance(point).IsAlmostEqual(0);
+        }
+
+        /// <summary>
+        /// 线与方向平行（同向或反向）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool CheckDirection(this Line line, XYZ direction)
+        {
+            return line.Direction.IsParallel(direction);
         }
 
         /// <summary>

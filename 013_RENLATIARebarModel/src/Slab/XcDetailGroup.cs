@@ -3,11 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.Rebar.Enum.Model;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RENLATIA.Common.RevitEx.Model;
-using RENLATIA.Common.RevitEx.Model.Rebar;
-using RENLATIA.Rebar.Model.Bem;
 using Floor = Autodesk.Revit.DB.Floor;
 
 namespace RENLATIA.Rebar.Model.Slab
@@ -71,6 +67,17 @@ namespace RENLATIA.Rebar.Model.Slab
         public XYZ IntersectPoint { get; set; }
 
         public bool IsCreateHorseRebar { get; set; }
+
+        /// <summary>
+        /// 详图组的构造函数
+        /// </summary>
+        /// <param name="detailGroup">详图组</param>
+        public XcDetailGroup(Group detailGroup)
+        {
+            Group = detailGroup;
+            Doc = detailGroup.Document;
+            RangeLine = detailGroup.Location is LocationCurve curve ? curve.Curve as Line : null;
+        }
     }
 
 }

@@ -22,6 +22,8 @@ namespace Autodesk.Revit.DB
         public string Title { get; }
         public string PathName { get; set; } = string.Empty;
         public View ActiveView { get; set; }
+        private ProjectInfo projectInformation;
+        public ProjectInfo ProjectInformation => projectInformation ?? (projectInformation = new ProjectInfo(this) { Name = Title });
         public Autodesk.Revit.ApplicationServices.Application Application { get; set; } = new Autodesk.Revit.ApplicationServices.Application();
         public bool IsModifiable => OpenTransaction != null;
         internal Transaction OpenTransaction { get; set; }
@@ -39,6 +41,8 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => id != null && elements.TryGetValue(id, out var element) ? element : null;
+
+        public Element GetElement(Reference reference) => GetElement(reference?.ElementId);
 
         public ICollection<ElementId> Delete(ElementId elementId)
         {
@@ -73,6 +77,10 @@ namespace Autodesk.Revit.DB
         private Autodesk.Revit.Creation.Document create;
         /// <summary>The factory of the document's elements.</summary>
         public Autodesk.Revit.Creation.Document Create => create ?? (create = new Autodesk.Revit.Creation.Document(this));
+
+        private FamilyManager familyManager;
+        /// <summary>The parameters and types of a family document.</summary>
+        public FamilyManager FamilyManager => familyManager ?? (familyManager = new FamilyManager());
 
         /// <summary>Opens the family's own document, the same one on every call.</summary>
         public Document EditFamily(Family family) => family.FamilyDocument ?? (family.FamilyDocument = new Document(family.Name));

@@ -21,12 +21,37 @@ namespace Autodesk.Revit.DB
         /// <summary>The parameter of that name, or null where the element has none.</summary>
         public Parameter LookupParameter(string name) => parameters.TryGetValue(name, out var parameter) ? parameter : null;
 
+        /// <summary>The element's named parameters.</summary>
+        public ParameterMap ParametersMap => new ParameterMap(parameters);
+
         /// <summary>Gives the element a parameter of that name (the host's families define them).</summary>
         public Parameter AddParameter(string name)
         {
             if (!parameters.TryGetValue(name, out var parameter)) parameters[name] = parameter = new Parameter(this, name);
             return parameter;
         }
+
+        private ElementId typeId = ElementId.InvalidElementId;
+
+        /// <summary>The id of the element's type.</summary>
+        public ElementId GetTypeId() => typeId;
+
+        public ElementId ChangeTypeId(ElementId typeId)
+        {
+            this.typeId = typeId;
+            return typeId;
+        }
+
+        /// <summary>The parameters of that name (one at most here).</summary>
+        public IList<Parameter> GetParameters(string name)
+        {
+            var found = new List<Parameter>();
+            if (parameters.TryGetValue(name, out var parameter)) found.Add(parameter);
+            return found;
+        }
+
+        /// <summary>True where the element is hidden in that view.</summary>
+        public bool IsHidden(View view) => view.IsElementHidden(Id);
 
         private readonly Dictionary<BuiltInParameter, Parameter> builtInParameters = new Dictionary<BuiltInParameter, Parameter>();
 
@@ -38,6 +63,25 @@ namespace Autodesk.Revit.DB
         {
             if (!builtInParameters.TryGetValue(parameterId, out var parameter)) builtInParameters[parameterId] = parameter = new Parameter(this, parameterId.ToString(), parameterId);
             return parameter;
+        }
+
+        private readonly Dictionary<System.Guid, Parameter> sharedParameters = new Dictionary<System.Guid, Parameter>();
+
+        /// <summary>The shared parameter of that GUID, or null where the element has none.</summary>
+        public Parameter get_Parameter(System.Guid guid) => sharedParameters.TryGetValue(guid, out var parameter) ? parameter : null;
+
+        /// <summary>Gives the element a shared parameter (bound to its category in the host).</summary>
+        public Parameter AddParameter(System.Guid guid)
+        {
+            if (!sharedParameters.TryGetValue(guid, out var parameter)) sharedParameters[guid] = parameter = new Parameter(this, guid.ToString());
+            return parameter;
+        }
+
+        /// <summary>Gives the other element this one's parameters with their values.</summary>
+        internal void CopyParametersTo(Element other)
+        {
+            foreach (var pair in parameters) pair.Value.CopyTo(other.AddParameter(pair.Key));
+            foreach (var pair in builtInParameters) pair.Value.CopyTo(other.AddParameter(pair.Key));
         }
 
         /// <summary>The element's geometry objects, which get_Geometry hands out.</summary>

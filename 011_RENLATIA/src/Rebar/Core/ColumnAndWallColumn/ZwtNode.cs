@@ -3,10 +3,9 @@ using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
-using RENLATIA.Rebar.Resources;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.ColumnAndWallColumn
+namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
 {
     public class ZwtNode : XcBaseNode, IXcNode
     {

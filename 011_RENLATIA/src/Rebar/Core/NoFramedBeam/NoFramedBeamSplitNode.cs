@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
-using RENLATIA.CADTools.Revit;
-using RENLATIA.CADTools.Revit.BaseElem.XCRevit;
 using RENLATIA.Common;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
 
-namespace Rebar.Core.NoFramedBeam
+namespace RENLATIA.Rebar.Core.NoFramedBeam
 {
     /// <summary>
     /// 带有（跨中多排筋在梁上部） 

@@ -1,0 +1,9 @@
+// Stand-in of the Xceed property grid's row base of the same name: one row of the grid.
+using System.Windows.Controls;
+
+namespace Xceed.Wpf.Toolkit.PropertyGrid
+{
+    public abstract class PropertyItemBase : Control
+    {
+    }
+}
