@@ -365,7 +365,7 @@ namespace RENLATIA.YJK
         /// The format version that FindVersion detects. The wrapper constructors use it to choose
         /// field layouts.
         /// </summary>
-        public YJKVersion Version { get; }
+        public YJKVersion Version => m_YJKVersion;
         /// <summary>
         /// The order of steps matters. The start position must be known before the version can be
         /// found, and the version must be known before the end sections and the trailing wrappers
