@@ -7,7 +7,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            return new BracePositionDeleteWrapper(m_elementData, nPos, m_nIndex, m_version);
+            return new BracePositionDeleteWrapper(m_elementData, nPos, Sign.Length, m_version);
         }
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)

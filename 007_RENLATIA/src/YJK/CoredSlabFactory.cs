@@ -17,7 +17,7 @@ namespace RENLATIA.YJK
 
             CoredSlabPositionsWrapper coredSlabPositionsWrapper = new CoredSlabPositionsWrapper();
             Array.Copy(m_Data, nPos + section.GetCurPos(), data, 0, m_Data.Length - nPos - section.GetCurPos());
-            coredSlabPositionsWrapper.Parser(data, version);            
+            coredSlabPositionsWrapper.Parse(data, 0);            
 
             section.AddRefElementWrapper(coredSlabPositionsWrapper);
 
@@ -26,7 +26,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.Data.AddCoredSlabData(ele);
+            doc.CoredSlabs.Add((CoredSlabWrapper)ele);
         }
     }
 }

@@ -62,6 +62,16 @@ namespace RENLATIA.YJK
             _Start = new StartPosWrapper(m_Data, 0);
         }
 
+        /// <summary>
+        /// The records that belong to this one (its position list), in the order added.
+        /// </summary>
+        private readonly System.Collections.Generic.List<ElementWrapper> _refElements = new System.Collections.Generic.List<ElementWrapper>();
+
+        public void AddRefElementWrapper(ElementWrapper ele)
+        {
+            _refElements.Add(ele);
+        }
+
         public CoredSlabWrapper()
         {
         }

@@ -17,7 +17,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.Data.AddCustomData(ele);
+            doc.Customs.Add(new CustomWrapper(ele.GetBuffer(), ele.Start, ele.Version));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.Stairs.AddDelete((StairsWrapper)ele);
+            doc.Stairss.AddDelete((StairsWrapper)ele);
         }
     }
 
@@ -27,7 +27,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.Stairs.AddNormal((StairsWrapper)ele);
+            doc.Stairss.AddNormal((StairsWrapper)ele);
         }
     }
 
@@ -44,7 +44,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.StairsPosition.AddDelete((StairsPositionWrapper)ele);
+            doc.StairsPositions.AddDelete((StairsPositionWrapper)ele);
         }
     }
 
@@ -57,7 +57,7 @@ namespace RENLATIA.YJK
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)
         {
-            doc.StairsPosition.AddNormal((StairsPositionWrapper)ele);
+            doc.StairsPositions.AddNormal((StairsPositionWrapper)ele);
         }
     }
 }

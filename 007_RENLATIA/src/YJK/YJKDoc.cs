@@ -262,9 +262,9 @@ namespace RENLATIA.YJK
 
         public List<UnSectionWrapper> UnknowSections { get; }
 
-        public List<StairsWrapper> Stairss { get; }
+        public ElementWrapperList<StairsWrapper> Stairss { get; } = new ElementWrapperList<StairsWrapper>();
 
-        public List<StairsPositionWrapper> StairsPositions { get; }
+        public ElementWrapperList<StairsPositionWrapper> StairsPositions { get; } = new ElementWrapperList<StairsPositionWrapper>();
 
         public List<WallHoleSectionWrapper> WallHoleSections { get; }
 
@@ -273,6 +273,22 @@ namespace RENLATIA.YJK
         public List<SectionWrapper> BraceSections { get; }
 
         public List<BracePositionWrapper> BracePositions { get; }
+
+        /// <summary>
+        /// Brace position delete records, in file order.
+        /// </summary>
+        public List<BracePositionDeleteWrapper> BracePositionDeletes { get; } = new List<BracePositionDeleteWrapper>();
+
+        /// <summary>
+        /// Beam node records that BeamFactory reads, in file order.
+        /// </summary>
+        public List<ElementWrapper> BeamFactory { get; } = new List<ElementWrapper>();
+
+        /// <summary>
+        /// 变截面柱标志 records, and the 变截面柱 delete sign records, in file order.
+        /// </summary>
+        public List<变截面ColumnWrapper> 变截面ColumnSigns { get; } = new List<变截面ColumnWrapper>();
+        public List<变截面ColumnWrapper> VariableSectionColumnDeleteSigns { get; } = new List<变截面ColumnWrapper>();
 
         public List<ChildBeamPositionWrapper> ChildBeamPositions { get; }
 
@@ -286,7 +302,7 @@ namespace RENLATIA.YJK
 
         public List<SlabPositionWrapper> SlabPositions { get; }
 
-        public List<CoredSlabWrapper> CoredSlabs { get; }
+        public List<CoredSlabWrapper> CoredSlabs { get; } = new List<CoredSlabWrapper>();
 
         public List<CapWrapper> Caps { get; }
 
@@ -302,9 +318,9 @@ namespace RENLATIA.YJK
 
         public List<HoistPositionWrapper> HoistPositions { get; }
 
-        public List<CustomWrapper> Customs { get; }
+        public List<CustomWrapper> Customs { get; } = new List<CustomWrapper>();
 
-        public List<SpaceNodeWrapper> SpaceNodes { get; }
+        public ElementWrapperList<SpaceNodeWrapper> SpaceNodes { get; } = new ElementWrapperList<SpaceNodeWrapper>();
 
         public List<SpaceLineWrapper> SpaceLines { get; }
 

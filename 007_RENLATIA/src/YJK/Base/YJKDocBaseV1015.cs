@@ -8,6 +8,7 @@ namespace RENLATIA.YJK.Base
         public ColumnPositionWrapper ColumnPosition { get; set; }
         public ColumnSectionWrapper ColumnSections { get; set; }
         public ColumnNodeSignWrapper ColumnNodeSigns { get; set; }
+        public ColumnPierDefineWrapper ColumnPierDefine { get; set; }
 
         public YJKDocBaseV1015(string strFile) : base(strFile)
         {
