@@ -5,7 +5,8 @@ namespace RENLATIA.Rebar.App
 {
     /// <summary>
     /// Base of the add-in's commands: Revit calls Execute, which keeps the application, the active
-    /// document and its model in the fields the commands read.
+    /// document and its model in the fields the commands read, and hands the document to the
+    /// session state the windows read.
     /// </summary>
     public abstract class XcBaseApp : IExternalCommand
     {
@@ -18,6 +19,7 @@ namespace RENLATIA.Rebar.App
             _uiApp = commandData.Application;
             _uiDoc = _uiApp.ActiveUIDocument;
             _doc = _uiDoc?.Document;
+            RENLATIA.Common.Helper.XcRevitGlobleData.Document = _doc;
             return Result.Succeeded;
         }
     }

@@ -53,6 +53,7 @@ namespace RENLATIA.Rebar.App.Tests
             var command = new XcWallConvertColumn();
             command.Execute(new ExternalCommandData(application), ref message, new ElementSet());
             Assert.Same(document, typeof(XcBaseApp).GetField("_doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(command));
+            Assert.Same(document, RENLATIA.Common.Helper.XcRevitGlobleData.Document);
         }
     }
 }
