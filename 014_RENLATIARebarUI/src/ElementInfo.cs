@@ -39,5 +39,30 @@ namespace RENLATIA.Rebar.UI
 		/// 备注
 		/// </summary>
 		public string Remark { get; set; }
+
+		/// <summary>
+		/// Name of the element (the type's name for the rows a new type starts with).
+		/// </summary>
+		public string ElemName { get; set; }
+
+		/// <summary>
+		/// Position of the row within its element type, from 1.
+		/// </summary>
+		public int? Order { get; set; }
+
+		/// <summary>
+		/// Id of the bar shape (RebarShapeName.ShapeId) the element uses.
+		/// </summary>
+		public Guid BarTypeShapeId { get; set; }
+
+		/// <summary>
+		/// Name of that bar shape.
+		/// </summary>
+		public string BarTypeShapeName { get; set; }
+
+		/// <summary>
+		/// Whether the row is kept for the editor; only such rows are offered there.
+		/// </summary>
+		public bool IsReserve { get; set; }
 	}
 }

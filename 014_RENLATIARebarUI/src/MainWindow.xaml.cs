@@ -26,6 +26,7 @@ using Application = System.Windows.Application;
 using ComboBox = System.Windows.Controls.ComboBox;
 using DataGrid = System.Windows.Controls.DataGrid;
 using TabControl = System.Windows.Controls.TabControl;
+using PropertyInfo = System.Reflection.PropertyInfo;
 
 namespace RENLATIA.Rebar.UI
 {

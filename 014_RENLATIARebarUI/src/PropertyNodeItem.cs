@@ -27,7 +27,12 @@ namespace RENLATIA.Rebar.UI
 
         public bool IsExpanded { get; set; }
 
-        public List<PropertyNodeItem> Children { get; set; }
+        public List<PropertyNodeItem> Children { get; set; } = new List<PropertyNodeItem>();
+
+        /// <summary>
+        /// The children moved out of Children, so the tree starts with its nodes folded.
+        /// </summary>
+        public List<PropertyNodeItem> ChildrenItems { get; set; }
 
         /// <summary>
         /// When Node.xml is missing, NodePath shows a warning and returns its message text. That

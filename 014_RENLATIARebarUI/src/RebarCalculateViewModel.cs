@@ -27,5 +27,18 @@ namespace RENLATIA.Rebar.UI
         public SerializableDictionary<string, string> DicParams { get; set; }
 
         public bool IsCustomsRebar { get; set; }
+
+        /// <summary>
+        /// Weight in kg of a bar of this shape, length in mm: the unit weight 0.00617·d² kg/m of the
+        /// diameter d (mm) that the shape's parameter "d" holds, as the formulas write it (15d).
+        /// No length or no diameter gives 0.
+        /// </summary>
+        public double GetWeight(double? length)
+        {
+            string d = null;
+            if (length == null || DicParams == null || !DicParams.TryGetValue("d", out d) || !double.TryParse(d, out double diameter))
+                return 0;
+            return 0.00617 * diameter * diameter * length.Value / 1000;
+        }
     }
 }

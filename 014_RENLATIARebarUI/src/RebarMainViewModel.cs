@@ -38,7 +38,9 @@ namespace RENLATIA.Rebar.UI
 
         public RebarMainViewModel()
         {
-            
+            SaveCommand = new DelegateCommand(SaveCommandExecute);
+            OpenElemWindowCommand = new DelegateCommand(OpenElemWindowCommandExecute);
+            OpenRebarShapeWindowCommand = new DelegateCommand(OpenRebarShapeWindowCommandExecute);
         }
         
         private void OpenRebarShapeWindowCommandExecute(object parameter)
