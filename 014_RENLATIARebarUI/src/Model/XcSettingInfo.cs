@@ -134,6 +134,52 @@ namespace RENLATIA.Rebar.UI.Model
         public XcColumnStirrupNum() { }
 
         /// <summary>
+        /// A yes or no that reads as a bool.
+        /// </summary>
+        public struct YN
+        {
+            private readonly bool value;
+
+            public YN(bool value)
+            {
+                this.value = value;
+            }
+
+            public static implicit operator bool(YN yn) => yn.value;
+
+            public static implicit operator YN(bool value) => new YN(value);
+        }
+
+        /// <summary>
+        /// Whether the column cap setting has been changed (the settings box then reads
+        /// "设置(已修改)").
+        /// </summary>
+        public YN ColumnPanelIsChecked { get; set; }
+
+        /// <summary>
+        /// Whether the column cap's stirrups are measured from the column or the beam end.
+        /// </summary>
+        public XcColumnCapBeamType StirrupBeamType { get; set; }
+
+        /// <summary>
+        /// The column cap's column-width value.
+        /// </summary>
+        public string StirrupColumnValue { get; set; }
+
+        /// <summary>
+        /// The column cap's beam-end value.
+        /// </summary>
+        public string StirrupBeamValue { get; set; }
+
+        /// <summary>
+        /// A copy of the values, taken when a settings window opens.
+        /// </summary>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         /// <param name="showValue">显示值</param>

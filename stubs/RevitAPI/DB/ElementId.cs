@@ -6,6 +6,7 @@ namespace Autodesk.Revit.DB
     public class ElementId : IComparable<ElementId>, IEquatable<ElementId>
     {
         public ElementId(int id) { IntegerValue = id; }
+        public ElementId(long id) { IntegerValue = (int)id; }
         public ElementId(BuiltInCategory category) { IntegerValue = (int)category; }
         public ElementId(BuiltInParameter parameter) { IntegerValue = (int)parameter; }
 

@@ -21,6 +21,12 @@ namespace Autodesk.Revit.UI
 
         public void RefreshActiveView() { }
 
+        /// <summary>The views open in the UI: here the active view alone.</summary>
+        public System.Collections.Generic.IList<UIView> GetOpenUIViews()
+        {
+            return new System.Collections.Generic.List<UIView> { new UIView(ActiveView.Id) };
+        }
+
         /// <summary>Zooms the active view to the element; there is no view to move here.</summary>
         public void ShowElements(ElementId elementId) { }
     }
