@@ -141,6 +141,11 @@ namespace RENLATIA.SydeTro
       }
     }
     /// <summary>
+    /// 连接构件：the segments this object joins at its ends and sides; null until they are found.
+    /// </summary>
+    [XmlIgnore]
+    public STSegmentSlots Segments { get; set; }
+    /// <summary>
     /// 构件长度：纵轴线的长度
     /// </summary>
     [XmlIgnore]

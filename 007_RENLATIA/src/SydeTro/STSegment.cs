@@ -57,7 +57,7 @@ namespace RENLATIA.SydeTro
     [XmlInclude(typeof(STBrace))]
     [XmlInclude(typeof(RENLATIA.SydeTro.Column.Rect.STColumnCRect))]
     [XmlInclude(typeof(RENLATIA.SydeTro.Beam.Rect.STBeamCRect))]
-    public abstract class STSegment : STModelObject, ISTSegment, IElement, ISectionElement, IElementContainer
+    public abstract class STSegment : STModelObject, ISTSegment, IElement, ISectionElement, IElementContainer, IElevation
     {
         #region Nested Type
 
@@ -842,6 +842,26 @@ namespace RENLATIA.SydeTro
             internal set
             { _Owner = value; }
         }
+
+        [NonSerialized] private double? _elevation;
+
+        /// <summary>
+        ///     所在标高：the elevation of the storey that lists the segment; 0 until it is set.
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public double Elevation
+        {
+            get { return _elevation ?? 0; }
+            set { _elevation = value; }
+        }
+
+        /// <summary>
+        ///     Whether Elevation has been set.
+        /// </summary>
+        [XmlIgnore]
+        [SoapIgnore]
+        public bool ElevationSetted => _elevation.HasValue;
 
         /// <summary>
         ///     标识是否已展开

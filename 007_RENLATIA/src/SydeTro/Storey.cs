@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using RENLATIA.XcGeometry;
@@ -245,6 +246,30 @@ namespace RENLATIA.SydeTro
         _config = value;
       }
     }
+    /// <summary>
+    /// 所属标高：the elevation at which the storey lists its members (null: none, the storey
+    /// lists none by elevation).
+    /// </summary>
+    [XmlIgnore]
+    public double? OwnerLevel { get; set; }
+    /// <summary>
+    /// Whether OwnerLevel is set.
+    /// </summary>
+    [XmlIgnore]
+    public bool HasElevation => OwnerLevel.HasValue;
+    /// <summary>
+    /// 本层的梁、支撑、柱、板、墙; a member removed from the document leaves null in its place.
+    /// </summary>
+    [XmlIgnore]
+    public List<STSegment> Beams { get; set; }
+    [XmlIgnore]
+    public List<STSegment> Braces { get; set; }
+    [XmlIgnore]
+    public List<STSegment> Columns { get; set; }
+    [XmlIgnore]
+    public List<STSegment> Plates { get; set; }
+    [XmlIgnore]
+    public List<STSegment> Walls { get; set; }
     /// <summary>
     /// 取得或设置此构件是否支持用户编辑
     /// </summary>

@@ -518,9 +518,10 @@ namespace RENLATIA.XcCore {
         /// </summary>
         /// <param name="segment"></param>
         void RemoveSTSegment(STSegment segment) {
-            // A segment lives in the model objects and in its component's segments; groups hold
-            // it by SID, and the links of other models to it are the entries of the relation
-            // table, which are dropped with it.
+            // Referencing slots in models and storeys are set to null rather than removed, so list
+            // counts and the positions of other entries stay unchanged. The segment itself leaves
+            // the model objects, its component's segments, the groups (their ids and items) and
+            // the relation table.
             if (segment == null)
                 return;
             this._models.Remove(segment);
@@ -532,6 +533,114 @@ namespace RENLATIA.XcCore {
                 }
             }
             this._relationship.Remove(segment.SID);
+            //这种情况不大可能，json反序列执行时，先构建文档，再调用CreateSegment方法
+            if (this._models != null) {
+                foreach (var model in this._models) {
+                    if (model == null)
+                        continue;
+                    var dicSeg = model.Segments;
+                    if (dicSeg == null)
+                        continue;
+                    switch (segment.StType) {
+                        case STType.Column:
+                            for (int i = 0; i < dicSeg.StartSegments.Count; i++)
+                                if (dicSeg.StartSegments[i] == segment)
+                                    dicSeg.StartSegments[i] = null;
+                            break;
+                        case STType.Beam:
+                            for (int i = 0; i < dicSeg.StartSegments.Count; i++)
+                                if (dicSeg.StartSegments[i] == segment)
+                                    dicSeg.StartSegments[i] = null;
+                            for (int i = 0; i < dicSeg.EndSegments.Count; i++)
+                                if (dicSeg.EndSegments[i] == segment)
+                                    dicSeg.EndSegments[i] = null;
+                            break;
+                        case STType.Wall:
+                            if (dicSeg.LeftSegments != null) {
+                                for (int i = 0; i < dicSeg.LeftSegments.Count; i++)
+                                    if (dicSeg.LeftSegments[i] == segment)
+                                        dicSeg.LeftSegments[i] = null;
+                            }
+                            if (dicSeg.RightSegments != null) {
+                                for (int i = 0; i < dicSeg.RightSegments.Count; i++)
+                                    if (dicSeg.RightSegments[i] == segment)
+                                        dicSeg.RightSegments[i] = null;
+                            }
+                            if (dicSeg.TopSegments != null) {
+                                for (int i = 0; i < dicSeg.TopSegments.Count; i++)
+                                    if (dicSeg.TopSegments[i] == segment)
+                                        dicSeg.TopSegments[i] = null;
+                            }
+                            if (dicSeg.BottomSegments != null) {
+                                for (int i = 0; i < dicSeg.BottomSegments.Count; i++)
+                                    if (dicSeg.BottomSegments[i] == segment)
+                                        dicSeg.BottomSegments[i] = null;
+                            }
+                            break;
+                        case STType.Brace:
+                            for (int i = 0; i < dicSeg.StartSegments.Count; i++) {
+                                if (dicSeg.StartSegments[i] == segment)
+                                    dicSeg.StartSegments[i] = null;
+                            }
+                            for (int i = 0; i < dicSeg.EndSegments.Count; i++) {
+                                if (dicSeg.EndSegments[i] == segment)
+                                    dicSeg.EndSegments[i] = null;
+                            }
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+
+            // Storeys are matched by elevation. A segment without a set elevation can only be in
+            // storeys through other paths, so the storey scan is skipped.
+            if (!((segment as IElevation).ElevationSetted))
+                return;
+
+            if (this._storeys != null) {
+                foreach (var storey in _storeys) {
+                    if (storey == null)
+                        continue;
+                    if (!storey.HasElevation)
+                        continue;
+                    // Equals is used here so that boxed values compare by value rather than by
+                    // reference.
+                    if (!Equals(storey.OwnerLevel, (segment as IElevation).Elevation))
+                        continue;
+                    if (storey.Beams != null) {
+                        for (int i = 0; i < storey.Beams.Count; i++) {
+                            if (storey.Beams[i] == segment)
+                                storey.Beams[i] = null;
+                        }
+                    }
+                    if (storey.Braces != null) {
+                        for (int i = 0; i < storey.Braces.Count; i++) {
+                            if (storey.Braces[i] == segment)
+                                storey.Braces[i] = null;
+                        }
+                    }
+                    if (storey.Columns != null) {
+                        for (int i = 0; i < storey.Columns.Count; i++) {
+                            if (storey.Columns[i] == segment)
+                                storey.Columns[i] = null;
+                        }
+                    }
+                    if (storey.Plates != null) {
+                        for (int i = 0; i < storey.Plates.Count; i++) {
+                            if (storey.Plates[i] == segment)
+                                storey.Plates[i] = null;
+                        }
+                    }
+                    if (storey.Walls != null) {
+                        for (int i = 0; i < storey.Walls.Count; i++) {
+                            if (storey.Walls[i] == segment)
+                                storey.Walls[i] = null;
+                        }
+                    }
+
+                }
+            }
         }
         /// <summary>
         /// 移除模型
