@@ -23,15 +23,20 @@ namespace RENLATIA.Rebar.UI.ElemData
             // When the path is null, the choice of database file is left to XcSQLiteHelper.
             xcSqliteHelper = new XcSQLiteHelper(p_strPath);
             connStr = p_strPath;
+            if (p_strPath != null)
+            {
+                XcElemDataTables.Ensure(p_strPath);
+            }
         }
 
         /// <summary>
-        /// 指向模型文件的数据库（SqliteHelper 的静态方法也用它）
+        /// 指向模型文件的数据库（SqliteHelper 的静态方法也用它），缺少的元素数据表随之建立
         /// </summary>
         public void SetCnnString(string p_strPath)
         {
             xcSqliteHelper = new XcSQLiteHelper(p_strPath);
             ConnectionString = xcSqliteHelper.ConnectionString;
+            XcElemDataTables.Ensure(ConnectionString);
         }
 
         /// <summary>

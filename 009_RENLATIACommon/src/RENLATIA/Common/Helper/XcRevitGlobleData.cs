@@ -1,3 +1,4 @@
+using System.IO;
 using Autodesk.Revit.DB;
 using RENLATIA.DBHelper;
 
@@ -14,11 +15,26 @@ namespace RENLATIA.Common.Helper
         public static Document Document { get; set; }
 
         /// <summary>
-        /// Connection string of the current database.
+        /// Connection string of the current document's database.
         /// </summary>
         public static string GetDBConnectString()
         {
-            return SqliteHelper.ConnectionString;
+            return GetDBConnectString(Document);
+        }
+
+        /// <summary>
+        /// Connection string of a document's element-data database: the file of the model's name
+        /// with the extension .db3 beside a saved model (Tower.rvt gives Tower.db3); the program's
+        /// database (SqliteHelper.ConnectionString) for an unsaved document or none. A DAL or BLL
+        /// handed it makes the element-data tables the database lacks.
+        /// </summary>
+        public static string GetDBConnectString(Document document)
+        {
+            if (string.IsNullOrEmpty(document?.PathName))
+            {
+                return SqliteHelper.ConnectionString;
+            }
+            return XcSQLiteHelper.ToConnectionString(Path.ChangeExtension(document.PathName, ".db3"));
         }
     }
 }

@@ -232,12 +232,12 @@ VALUES (?   ,?  ,? ,?  ,?,?  ,? ,? ,?,?,?,?)
 		/// <returns></returns>
 		public int DeleteByHostId(List<int> lstID)
 		{
-			// The id list is joined as "1,2,3" and handed to StrTableToField as one quoted string
-			// split on commas, so its rows are compared with 构件ID.
+			// The id list is joined as "1,2,3" into the IN list (SQLite has no StrTableToField to
+			// split it), so its rows are compared with 构件ID.
 			string sql = @"DELETE  FROM DBJingFa
-WHERE 构件ID IN (select * from StrTableToField(""{0}"","",""))";
+WHERE 构件ID IN ({0})";
 
-			// An empty list gives an empty string inside the quotes.
+			// An empty list gives "IN ()", which matches nothing.
 			string strPara = string.Join(",", lstID);
 			sql = string.Format(sql, strPara);
 			return SqliteHelper.ExecuteSqlCommand(sql);
@@ -274,10 +274,11 @@ WHERE 构件ID IN (select * from StrTableToField(""{0}"","",""))";
 		public int DeleteByRebarUniqueId(List<string> lstID)
 		{
 			string sql = @"DELETE  FROM DBJingFa
-			WHERE 钢筋唯一ID IN (select * from StrTableToField(?,"",""))";
+			WHERE instr(',' || ? || ',', ',' || 钢筋唯一ID || ',') > 0";
 
-			// The whole comma-joined list is bound as one parameter and split inside the SQL, so a
-			// single statement covers every id.
+			// The whole comma-joined list is bound as one parameter and each row's id is looked up
+			// in it between commas (SQLite has no StrTableToField to split it), so a single
+			// statement covers every id.
 			string strPara = string.Join(",", lstID);
 			IDataParameter[] dips = GetSqliteParameters(strPara);
 			return SqliteHelper.ExecuteSqlCommand(sql, dips);
@@ -293,7 +294,7 @@ WHERE 构件ID IN (select * from StrTableToField(""{0}"","",""))";
 		public int DeleteByGroupRelationID(List<int> lstID)
 		{
 			string sql = @"DELETE  FROM DBJingFa
-WHERE 组ID IN (select * from StrTableToField(""{0}"","",""))";
+WHERE 组ID IN ({0})";
 
 			string strPara = string.Join(",", lstID);
 			sql = string.Format(sql, strPara);
