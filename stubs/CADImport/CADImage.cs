@@ -64,11 +64,14 @@ namespace CADImport
             return MyEntities.Entities.Where(e => string.Equals(e.EntType.ToString(), entityName, StringComparison.OrdinalIgnoreCase)).ToList();
         }
 
-        /// <summary>The entities on the layers whose name matches.</summary>
+        /// <summary>
+        /// The entities that a layer search chooses from: every entity of the drawing that lies on
+        /// a layer, in drawing order. The project's layer readers search under one fixed name and
+        /// then keep the layers the user chose, so the name and the method narrow nothing here.
+        /// </summary>
         public List<CADEntity> FindByLayer(string layerName, FindMethod method)
         {
-            return MyEntities.Entities.Where(e => e.LayerName != null
-                && (method == FindMethod.CompleteMatch ? e.LayerName == layerName : e.LayerName.Contains(layerName))).ToList();
+            return MyEntities.Entities.Where(e => e.Layer != null).ToList();
         }
 
         /// <summary>

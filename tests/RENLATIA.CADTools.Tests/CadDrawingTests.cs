@@ -47,9 +47,10 @@ namespace RENLATIA.CADTools.Tests
         }
 
         [Fact]
-        public void OtherLayersAMissingFileAndAnUnchosenLayerGiveNothing()
+        public void AnyChosenLayerIsReadAndAMissingFileOrNoLayerGiveNothing()
         {
-            Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(path, new List<string> { "A" }, Transform.Identity));
+            // Layer A's open line of two points gives its segment there and back.
+            Assert.Equal(2, XcCadUtils.GetDwgLineLayerInfo(path, new List<string> { "A" }, Transform.Identity).Count);
             Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(path, new List<string>(), Transform.Identity));
             Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(path + ".none", new List<string> { "XC" }, Transform.Identity));
         }

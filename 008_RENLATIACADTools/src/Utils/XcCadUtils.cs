@@ -422,6 +422,9 @@ namespace RENLATIA.CADTools.Utils
 
             var filteredLayers = textLayer.Where(o => dwgLayer.Contains(((CADPenTableItem)o.Layer).Name)).ToList();
 
+            // A text's position is its insertion point in the drawing, flattened to Z = 0 and
+            // placed by the import's transform.
+            Autodesk.Revit.DB.XYZ Place(DPoint point) => transform.OfPoint(XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(point), 0));
             foreach (CADEntity entity in filteredLayers)
             {
                 switch (entity)
@@ -429,13 +432,13 @@ namespace RENLATIA.CADTools.Utils
                     // The first matching case wins, so an entity that matches CADTextEntity never
                     // reaches the CADText or CADMText cases.
                     case CADTextEntity textEntity:
-                        result.Add(new XcText(XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(textEntity.InsertPoint), 0), XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(textEntity.InsertPoint), 0), textEntity.ToString(), textEntity.Layer));
+                        result.Add(new XcText(Place(textEntity.InsertPoint), Place(textEntity.InsertPoint), textEntity.ToString(), textEntity.Layer));
                         break;
                     case CADText text:
-                        result.Add(new XcText(XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(text.Point0), 0), XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(text.Point0), 0), text.CaptionString, text.Layer));
+                        result.Add(new XcText(Place(text.Point0), Place(text.Point0), text.CaptionString, text.Layer));
                         break;
                     case CADMText mText:
-                        result.Add(new XcText(new Autodesk.Revit.DB.XYZ(mText.Point0.X, mText.Point0.Y, mText.Point0.Z), new Autodesk.Revit.DB.XYZ(mText.Point0.X, mText.Point0.Y, mText.Point0.Z), mText.CaptionString, mText.Layer));
+                        result.Add(new XcText(Place(mText.Point0), Place(mText.Point0), mText.CaptionString, mText.Layer));
                         break;
                 }
             }

@@ -8,6 +8,7 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using RENLATIA.Common;
 using RENLATIA.Common.Revit;
+using RENLATIA.Common.Revit.SelectFilters;
 using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.CADTools.Utils
@@ -45,6 +46,18 @@ namespace RENLATIA.CADTools.Utils
             ElementId linkElementId = reference.LinkedElementId;
             elementId = linkElementId;
             return true;
+        }
+        /// <summary>
+        /// 选择一个导入的CAD，得到其文件路径与变换（图纸坐标到模型坐标）
+        /// </summary>
+        /// <returns>选中的CAD导入；按 Esc 时抛出 OperationCanceledException</returns>
+        internal static ImportInstance PickCadImport(Document revitDoc, out string filePath, out Transform transform)
+        {
+            var reference = new UIDocument(revitDoc).Selection.PickObject(ObjectType.Element, new XcLinkElemPickFilter(), "选择一个导入的CAD");
+            var instance = (ImportInstance)revitDoc.GetElement(reference);
+            filePath = XcCadUtils.GetLinkCadFilePath(revitDoc, instance.Id);
+            transform = GetInstanceTrf(instance, true);
+            return instance;
         }
         [Arthas]
         internal static Transform GetInstanceTrf(Autodesk.Revit.DB.Instance inst, bool isTotal)

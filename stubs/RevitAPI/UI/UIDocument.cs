@@ -5,10 +5,14 @@ namespace Autodesk.Revit.UI
 {
     public class UIDocument
     {
+        /// <summary>One selection a document, as the host has one user interface for it.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, Selection.Selection> selections =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Document, Selection.Selection>();
+
         public UIDocument(Document document)
         {
             Document = document;
-            Selection = new Selection.Selection(document);
+            Selection = selections.GetValue(document, d => new Selection.Selection(d));
         }
 
         public Document Document { get; }

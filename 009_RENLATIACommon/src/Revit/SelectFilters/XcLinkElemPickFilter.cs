@@ -1,32 +1,32 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
-using System;
 using System.Runtime.CompilerServices;
 
 namespace RENLATIA.Common.Revit.SelectFilters
 {
     /// <summary>
-    /// Revit selection filter for picking elements during an interactive pick; Revit calls
-    /// AllowElement for each candidate element and AllowReference for each sub-element reference.
+    /// Revit selection filter for picking a CAD drawing linked or imported into the document (an
+    /// import instance); Revit calls AllowElement for each candidate element and AllowReference for
+    /// each sub-element reference.
     /// </summary>
     public class XcLinkElemPickFilter : ISelectionFilter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AllowElement(Element elem)
         {
-            throw new ApplicationException();
+            return elem is ImportInstance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AllowReference(Reference reference, XYZ position)
         {
-            throw new ApplicationException();
+            // The element itself was already allowed, so any of its references is.
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XcLinkElemPickFilter()
         {
-            throw new ApplicationException();
         }
     }
 }

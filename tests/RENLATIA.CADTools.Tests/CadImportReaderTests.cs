@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using RENLATIA.CADTools.Utils;
+using Xunit;
+
+namespace RENLATIA.CADTools.Tests
+{
+    /// <summary>
+    /// A command picks a linked drawing, picks a layer on it and reads that layer's texts and
+    /// lines where the import places them.
+    /// </summary>
+    public class CadImportReaderTests
+    {
+        [Fact]
+        public void APickedImportIsReadByTheLayersChosenOnIt()
+        {
+            var doc = new Document("a");
+            using (var drawing = new LinkedCadDrawing()
+                .Polyline("COLU", true, 0, 0, 2, 0, 2, 2, 0, 2)
+                .Text("TEXT", 1, 1, "KZ1")
+                .Text("AXIS", 5, 5, "A"))
+            {
+                var import = drawing.Link(doc, Transform.CreateTranslation(new XYZ(100, 0, 0)));
+                Wall wall;
+                using (var transaction = new Transaction(doc, "wall"))
+                {
+                    transaction.Start();
+                    wall = doc.Add(new Wall(doc));
+                    transaction.Commit();
+                }
+                // The wall is no drawing, so the pick passes over it to the import.
+                var selection = new UIDocument(doc).Selection;
+                selection.PendingPicks.Enqueue(new Reference(wall));
+                selection.PendingPicks.Enqueue(new Reference(import));
+                selection.PendingPicks.Enqueue(drawing.OnLayer("TEXT"));
+
+                Assert.Same(import, XcRevitApiUtil.PickCadImport(doc, out string path, out Transform transform));
+                var layer = XcRevitApiUtil.GetLayer(doc, import.Id, "柱编号");
+
+                Assert.Equal(drawing.Path, path);
+                Assert.Equal("TEXT", layer);
+                var text = Assert.Single(XcCadUtils.GetDwgdbTextLayerInfo(path, new List<string> { layer }, transform));
+                Assert.Equal("KZ1", text.Text);
+                Assert.True(text.Position.IsAlmostEqualTo(new XYZ(101, 1, 0)));
+                var lines = XcCadUtils.GetDwgLineLayerInfo(path, new List<string> { "COLU" }, transform);
+                Assert.Equal(4, lines.Count);
+                Assert.True(lines[1].GetEndPoint(1).IsAlmostEqualTo(new XYZ(102, 2, 0)));
+            }
+        }
+    }
+}
