@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Arthas.Controls.Metro;
 using Newtonsoft.Json;
+using RENLATIA.Common.Extensions;
 
 namespace RENLATIA.Rebar.UI {
     /// <summary>
@@ -10,6 +11,10 @@ namespace RENLATIA.Rebar.UI {
     public partial class FrmUpdateColumnName:MetroWindow {
         public string newName;
         public string oldName;
+        /// <summary>
+        /// True when the window closed through OK with a new name.
+        /// </summary>
+        public bool IsSuccess;
         public FrmUpdateColumnName() {
             InitializeComponent();
         }
@@ -24,7 +29,7 @@ namespace RENLATIA.Rebar.UI {
                 this.Close();
             }
             else {
-                XC.RevitUI.XCMessageBox.Show("请输入新的名称！");
+                RENLATIA.Common.XCMessageBox.Show("请输入新的名称！");
             }
         }
 

@@ -2,10 +2,7 @@ using Autodesk.Revit.DB;
 using System.Windows;
 using System.Windows.Controls;
 using RENLATIA.Common.Revit;
-using RENLATIA.Common.Util;
-using RENLATIA.Model.Manage;
 using RENLATIA.Rebar.UI.ElemData;
-using RENLATIA.Rebar.ViewModel.Main;
 
 namespace RENLATIA.Rebar.UI
 {

@@ -11,6 +11,22 @@ namespace RENLATIA.Rebar.UI.ElemData
         public string strZj;     //直径
         public string strGj;     //高度
         public string Zmc;       //掌上箍名
+
+        /// <summary>
+        /// 补拉间距
+        /// </summary>
+        public double BuLaDistance { get; set; }
+
+        /// <summary>
+        /// 纵筋长度
+        /// </summary>
+        public double ZX_Length { get; set; }
+
+        /// <summary>
+        /// 箍筋长度
+        /// </summary>
+        public double GjLength { get; set; }
+
         public BeamOpeningConfig()
         {
 

@@ -13,6 +13,14 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// The numbers follow the comment above, so B is 1 and D is 2.
         /// </summary>
         B = 1,
-        D = 2
+        D = 2,
+        /// <summary>
+        /// 角筋
+        /// </summary>
+        Jb = 3,
+        /// <summary>
+        /// 中部筋
+        /// </summary>
+        Zb = 4
     }
 }

@@ -7,6 +7,11 @@ namespace RENLATIA.Common
     /// </summary>
     public static class XCMessageBox
     {
+        public static MessageBoxResult Show(string message)
+        {
+            return MessageBox.Show(message);
+        }
+
         public static MessageBoxResult Show(string message, string title)
         {
             return MessageBox.Show(message, title);

@@ -31,5 +31,13 @@ namespace RENLATIA.Common.Extensions
         {
             return value.SerializeToJson().DeserializeJson<T>();
         }
+
+        /// <summary>
+        /// The value as a T (a plain cast).
+        /// </summary>
+        public static T Cast<T>(this object value)
+        {
+            return (T)value;
+        }
     }
 }
