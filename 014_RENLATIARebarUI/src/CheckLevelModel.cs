@@ -17,16 +17,17 @@ namespace RENLATIA.Rebar.UI
             get { return name; }
             set { name = value; OnPropertyChanged("Name"); }
         }
-        public bool IsCheck
+        public bool IsChecked
         {
             get { return isCheck; }
-            set { isCheck = value; OnPropertyChanged("IsCheck"); }
+            set { isCheck = value; OnPropertyChanged("IsChecked"); }
         }
-        public Autodesk.Revit.DB.ElementId LevelId
+        public Autodesk.Revit.DB.ElementId ID
         {
             get { return levelId; }
-            set { levelId = value; OnPropertyChanged("LevelId"); }
+            set { levelId = value; OnPropertyChanged("ID"); }
         }
+        public Autodesk.Revit.DB.Level Level { get; set; }
         public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
         /// Setters call this even when the value is unchanged.

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using RENLATIA.Common.Enum.RevitEntity;
 
 namespace RENLATIA.Common.Model
 {
@@ -36,5 +37,48 @@ namespace RENLATIA.Common.Model
             JoinByFloor = false;
             JoinByColumn = false;
         }
+
+        /// <summary>
+        /// 一组剪切关系：cutting 剪切 cut；isAll 为"全部"是否勾选，isChecked 为该组是否勾选
+        /// </summary>
+        public XcJoinOption(bool isAll, bool isChecked, SyntheticalComponentType cutting, SyntheticalComponentType cut, EnumComponentType cuttingType, EnumComponentType cutType) : this()
+        {
+            IsAll = isAll;
+            IsChecked = isChecked;
+            Cutting = cutting;
+            Cut = cut;
+            CuttingType = cuttingType;
+            CutType = cutType;
+        }
+
+        /// <summary>
+        /// "全部"是否勾选
+        /// </summary>
+        public bool IsAll { get; set; }
+
+        /// <summary>
+        /// 该组剪切关系是否勾选
+        /// </summary>
+        public bool IsChecked { get; set; }
+
+        /// <summary>
+        /// 剪切的构件类别
+        /// </summary>
+        public SyntheticalComponentType Cutting { get; set; }
+
+        /// <summary>
+        /// 被剪切的构件类别
+        /// </summary>
+        public SyntheticalComponentType Cut { get; set; }
+
+        /// <summary>
+        /// 剪切的构件类型
+        /// </summary>
+        public EnumComponentType CuttingType { get; set; }
+
+        /// <summary>
+        /// 被剪切的构件类型
+        /// </summary>
+        public EnumComponentType CutType { get; set; }
     }
 }

@@ -102,7 +102,7 @@ namespace RENLATIA.Common.Revit
                 try
                 {
                     // A category string that does not parse becomes INVALID instead of throwing.
-                    var result = (BuiltInCategory)Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString);
+                    var result = (BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString);
                     return result;
                 }
                 catch
@@ -133,7 +133,7 @@ namespace RENLATIA.Common.Revit
                 {
                     try
                     {
-                        var result = (ParameterType)Enum.Parse(typeof(ParameterType), o.ParameterTypeString);
+                        var result = (ParameterType)System.Enum.Parse(typeof(ParameterType), o.ParameterTypeString);
                         return result;
                     }
                     catch

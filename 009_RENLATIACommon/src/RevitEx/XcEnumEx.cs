@@ -12,7 +12,7 @@ namespace RENLATIA.Common.RevitEx
         /// <summary>
         /// 枚举值的 Description 特性文字，没有时为枚举名
         /// </summary>
-        public static string Description(this Enum value)
+        public static string Description(this System.Enum value)
         {
             FieldInfo field = value.GetType().GetField(value.ToString());
             var attribute = field?.GetCustomAttribute<DescriptionAttribute>();

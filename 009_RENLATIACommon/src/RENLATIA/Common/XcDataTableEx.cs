@@ -55,7 +55,7 @@ namespace RENLATIA.Common
                 {
                     continue;
                 }
-                property.SetValue(model, type.IsEnum ? Enum.Parse(type, value + "") : (type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type)), null);
+                property.SetValue(model, type.IsEnum ? System.Enum.Parse(type, value + "") : (type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type)), null);
             }
             return model;
         }

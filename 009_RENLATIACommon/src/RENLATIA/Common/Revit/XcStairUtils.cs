@@ -56,7 +56,7 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
         {
             // Matches on the enum Description text after trimming the input; a null stairType
             // throws on Trim. An unmatched string maps to Unknow.
-            foreach (XcStairType item in Enum.GetValues(typeof(XcStairType)))
+            foreach (XcStairType item in System.Enum.GetValues(typeof(XcStairType)))
             {
                 if (item.Description() == stairType.Trim())
                     return item;
@@ -69,7 +69,7 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
         {
             // Every defined value returns its own Description; only a value outside the enum falls
             // back to the Unknow description.
-            foreach (XcStairType item in Enum.GetValues(typeof(XcStairType)))
+            foreach (XcStairType item in System.Enum.GetValues(typeof(XcStairType)))
             {
                 if (item == stairType)
                     return item.Description();
