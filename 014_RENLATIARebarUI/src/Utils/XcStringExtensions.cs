@@ -12,5 +12,13 @@ namespace RENLATIA.Rebar.Utils
         {
             return !string.IsNullOrEmpty(text);
         }
+
+        /// <summary>
+        /// True when the text is missing, empty or only white space.
+        /// </summary>
+        public static bool IsNullOrEmptyOrWhiteSpace(this string text)
+        {
+            return string.IsNullOrWhiteSpace(text);
+        }
     }
 }
