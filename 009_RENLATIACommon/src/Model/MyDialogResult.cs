@@ -18,6 +18,11 @@ namespace RENLATIA.Common.Model
 
         Yes,
 
-        No
+        No,
+
+        /// <summary>
+        /// The window was left to draw in the model (the polygon slab's "绘制线").
+        /// </summary>
+        Left
     }
 }
