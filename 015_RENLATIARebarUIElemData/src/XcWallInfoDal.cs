@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using RENLATIA.Common;
 using RENLATIA.DBHelper;
@@ -47,6 +49,29 @@ namespace RENLATIA.Rebar.UI.ElemData
                 checkField("");
                 ExecuteSqlTran(lstSql);
             }
+        }
+
+        /// <summary>
+        /// 查询单个值，参数由 addParams 按名称加入
+        /// </summary>
+        public object GetScalar(string sql, Action<Dictionary<string, object>> addParams)
+        {
+            return xcSqliteHelper.ExecuteScalar(sql, ToParameters(addParams));
+        }
+
+        /// <summary>
+        /// 查询数据表，参数由 addParams 按名称加入
+        /// </summary>
+        public DataTable QueryData(string sql, Action<Dictionary<string, object>> addParams)
+        {
+            return xcSqliteHelper.ExecuteDataTable(sql, ToParameters(addParams));
+        }
+
+        private static IDataParameter[] ToParameters(Action<Dictionary<string, object>> addParams)
+        {
+            var values = new Dictionary<string, object>();
+            addParams?.Invoke(values);
+            return values.Select(p => (IDataParameter)new SQLiteParameter(p.Key, p.Value)).ToArray();
         }
 
         /// <summary>

@@ -28,6 +28,19 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         }
 
         /// <summary>
+        /// A wall view of the given base info.
+        /// </summary>
+        public XcUIWall(XcWallBaseInfo wallInfo)
+        {
+            WallInfo = wallInfo;
+        }
+
+        /// <summary>
+        ///     墙的基本信息
+        /// </summary>
+        public XcWallBaseInfo WallInfo { get; set; }
+
+        /// <summary>
         ///     墙厚
         /// </summary>
         [XcDisplayName("厚度(mm)", "0")]
