@@ -106,6 +106,14 @@ namespace RENLATIA.Common.Model
         /// 基本长度（钢筋直径的倍数所依据的长度）
         /// </summary>
         public double XBaseLen { get; set; }
+        /// <summary>
+        /// 钢筋类型
+        /// </summary>
+        public string BarType { get; set; }
+        /// <summary>
+        /// 柱截面顶点（毫米，相对柱的包围盒最小点）
+        /// </summary>
+        public List<XcXyz> ColVertexes { get; set; } = new List<XcXyz>();
 
         /// <summary>
         /// 除角筋外的各组，按编号的整体顺序

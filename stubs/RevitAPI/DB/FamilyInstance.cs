@@ -15,6 +15,9 @@ namespace Autodesk.Revit.DB
         /// <summary>The instance this one is nested in, or null.</summary>
         public Element SuperComponent { get; set; }
 
+        /// <summary>A slanted column is placed along a line (a location curve), not at a point.</summary>
+        public bool IsSlantedColumn => Location is LocationCurve;
+
         /// <summary>The instance's hand direction: the X axis of its location, turned by its rotations.</summary>
         public XYZ HandOrientation => Location is LocationPoint point ? Transform.CreateRotation(XYZ.BasisZ, point.Rotation).OfVector(XYZ.BasisX) : XYZ.BasisX;
     }
