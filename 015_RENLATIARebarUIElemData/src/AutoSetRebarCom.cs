@@ -20,6 +20,21 @@ namespace RENLATIA.Rebar.UI.ElemData
     public class AutoSetRebarCom
     {
         /// <summary>
+        ///     保护层厚度
+        /// </summary>
+        public double Cover { get; set; }
+
+        /// <summary>
+        ///     当前柱底部的基本高度
+        /// </summary>
+        public BaseCurrentHeight Basecurrentheight { get; set; } = new BaseCurrentHeight();
+
+        /// <summary>
+        ///     层类型（箍筋详细按它存放）
+        /// </summary>
+        public int Clxs { get; set; }
+
+        /// <summary>
         ///     获取辅助线
         /// </summary>
         /// <param name="_lstOutPoint"></param>

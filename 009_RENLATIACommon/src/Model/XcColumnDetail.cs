@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.Common.Revit.Model.Rebar;
 
 namespace RENLATIA.Common.Model
 {
@@ -114,6 +115,23 @@ namespace RENLATIA.Common.Model
         /// 柱截面顶点（毫米，相对柱的包围盒最小点）
         /// </summary>
         public List<XcXyz> ColVertexes { get; set; } = new List<XcXyz>();
+        /// <summary>
+        /// 箍筋数量
+        /// </summary>
+        public int StirrupNum { get; set; }
+        /// <summary>
+        /// 箍筋的二次计算详细，按层
+        /// </summary>
+        public Dictionary<int, RalvoZaInfo> DicColumnStrriupt { get; set; } = new Dictionary<int, RalvoZaInfo>();
+        /// <summary>
+        /// 柱轮廓点与柱心线
+        /// </summary>
+        public List<XYZ> LstOutLines { get; set; }
+        public List<Line> LstInnerLines { get; set; }
+        /// <summary>
+        /// 二次计算得到的箍筋
+        /// </summary>
+        public List<XcStirrupInfo> LstColumnStrriupt { get; set; } = new List<XcStirrupInfo>();
 
         /// <summary>
         /// 除角筋外的各组，按编号的整体顺序

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Common.Model
 {
@@ -57,6 +58,30 @@ namespace RENLATIA.Common.Model
             foreach (var item in items)
                 Locations.Add(new XcXyz(item.X, item.Y, item.Z));
         }
+
+        /// <summary>
+        /// A stirrup of one diameter through the given points, with its direction and the original
+        /// geometry it comes from.
+        /// </summary>
+        public XcStirrupInfo(int diameter, XYZ rebarDirectionVec, List<XYZ> locations, string originalGeoID, int originalGeoCount, double originalGeoLength)
+            : this(locations, null, diameter, 0, 0)
+        {
+            RebarDirectionVec = rebarDirectionVec?.Convert();
+            OriginalGeoID = originalGeoID;
+            OriginalGeoCount = originalGeoCount;
+            OriginalGeoLength = originalGeoLength;
+        }
+
+        /// <summary>
+        /// 钢筋方向与原始钢筋几何的 Id、数量、长度
+        /// </summary>
+        public XcXyz RebarDirectionVec { get; set; }
+
+        public string OriginalGeoID { get; set; }
+
+        public int OriginalGeoCount { get; set; }
+
+        public double OriginalGeoLength { get; set; }
 
         /// <summary>
         /// Serializable copies of the stirrup points, kept so the class can be marked Serializable.

@@ -1,4 +1,6 @@
 using System;
+using Autodesk.Revit.DB;
+using RENLATIA.Common.Model;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {
@@ -158,5 +160,24 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         public string Stirrup4 { get; set; }
 
         public string Stirrup5 { get; set; }
+
+        /// <summary>
+        ///     柱配筋详图
+        /// </summary>
+        public XcColumnDetail ColumnDetail { get; set; }
+
+        /// <summary>
+        ///     箍筋的长度方向与偏移方向
+        /// </summary>
+        public XYZ StirrupXVector { get; set; }
+
+        public XYZ StirrupYVector { get; set; }
+
+        /// <summary>
+        ///     上部与侧面箍筋的弯钩设置
+        /// </summary>
+        public XcStirrupHookSetting Upbh { get; set; } = new XcStirrupHookSetting();
+
+        public XcStirrupHookSetting Cwght { get; set; } = new XcStirrupHookSetting();
     }
 }

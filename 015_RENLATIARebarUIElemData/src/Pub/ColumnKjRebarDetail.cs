@@ -4,9 +4,7 @@ using System.Windows;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.Revit.Utils;
 using RENLATIA.Model;
-using RENLATIA.Utils;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
 namespace RENLATIA.Rebar.UI.ElemData.Pub
