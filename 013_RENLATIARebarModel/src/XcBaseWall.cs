@@ -30,9 +30,15 @@ namespace RENLATIA.Rebar.Model
         /// </summary>
         public double BottomOffset { get; set; }
         /// <summary>
-        /// 墙的几何信息
+        /// 墙的几何信息（未给出时按墙算出）
         /// </summary>
-        public XcWallGeometry Gemotry { get; set; }
+        public XcWallGeometry Gemotry
+        {
+            get => _gemotry ?? (_gemotry = GetGemotry());
+            set => _gemotry = value;
+        }
+
+        private XcWallGeometry _gemotry;
         /// <summary>
         /// 墙的分段线段,这些线段可能在一条直线上
         /// </summary>
@@ -53,6 +59,7 @@ namespace RENLATIA.Rebar.Model
             Wall = elem as Wall;
             Doc = elem.Document;
             Id = elem.Id;
+            LocationLine = (elem.Location as LocationCurve)?.Curve;
 
 
             // The built-in parameters and the display names pair up by index. result[i] follows

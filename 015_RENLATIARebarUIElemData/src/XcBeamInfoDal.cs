@@ -90,6 +90,15 @@ namespace RENLATIA.Rebar.UI.ElemData
         }
 
         /// <summary>
+        /// 获取图元：该 ElemId 的行，没有时为 null
+        /// </summary>
+        public override XcUIBaseElem GetModel(int id)
+        {
+            var dataTable = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], "ElemId= " + id));
+            return dataTable.IsEmpty() ? null : dataTable.ToModel<XcUIBaseBeam>();
+        }
+
+        /// <summary>
         /// 获取箍筋信息
         /// </summary>
         /// <returns></returns>

@@ -21,6 +21,7 @@ namespace RENLATIA.Rebar.Model.Beam
         private XcCalPropertyBeamModel _CalSettings;
         private XcNodePropertyBeamModel _NodeSettings;
         private List<XcLapSetting> _LapSettings;
+        private XcBeamRebarInfo _RebarInfo;
         /// <summary>
         /// Support widths on each end. They stay 0 until supports are resolved.
         /// </summary>
@@ -51,25 +52,45 @@ namespace RENLATIA.Rebar.Model.Beam
 
         public double OffsetZ { get; set; }
 
+        /// <summary>
+        /// 梁的几何信息，第一次读取时按梁算出
+        /// </summary>
         public XcBeamGeometry Geometry
         {
             get
             {
-                throw new ApplicationException();
+                return _Geometry ?? (_Geometry = GetGemotry());
             }
         }
 
+        /// <summary>
+        /// 梁的配筋信息，第一次读取时由梁的界面数据（UiBeam）得出
+        /// </summary>
         public XcBeamRebarInfo BeamRebarInfo
         {
             get
             {
-                throw new ApplicationException();
+                if (_RebarInfo == null)
+                {
+                    GetRebarInfo();
+                }
+                return _RebarInfo;
             }
         }
 
         private void GetRebarInfo()
         {
-            throw new ApplicationException();
+            _RebarInfo = new XcBeamRebarInfo
+            {
+                UpLongBar = UiBeam?.UpLongBar,
+                DownLongBar = UiBeam?.DownLongBar,
+                StructureOrTorsion = UiBeam?.StructureOrTorsion,
+                Stirrup = UiBeam?.Stirrup,
+                PullBar = UiBeam?.PullBar,
+                LeftSupportBar = UiBeam?.LeftSupportBar,
+                RightSupportBar = UiBeam?.RightSupportBar,
+                OppAngleRebar = UiBeam?.OppAngleRebar
+            };
         }
 
         public bool IsBarsOnNormalSide { get; set; }
@@ -166,9 +187,29 @@ namespace RENLATIA.Rebar.Model.Beam
             throw new ApplicationException();
         }
 
+        /// <summary>
+        /// 直梁的几何：长度、方向与起终点取自定位线，起终点放在梁顶；截面高为梁的外框高度，
+        /// 截面宽为外框在梁宽方向（DirectionOfY，水平且垂直于梁）上的尺寸
+        /// </summary>
         private XcBeamGeometry GetGemotry()
         {
-            throw new ApplicationException();
+            BoundingBoxXYZ box = Beam.get_BoundingBox(null);
+            XYZ start = LocationCurve.GetEndPoint(0), end = LocationCurve.GetEndPoint(1);
+            XYZ direction = (end - start).Normalize();
+            XYZ directionOfY = XYZ.BasisZ.CrossProduct(direction).Normalize();
+            XYZ size = box.Max - box.Min;
+            return new XcBeamGeometry
+            {
+                H = size.Z,
+                H1 = size.Z,
+                B = Math.Abs(directionOfY.X) * size.X + Math.Abs(directionOfY.Y) * size.Y,
+                Length = LocationCurve.Length,
+                Direction = direction,
+                DirectionOfY = directionOfY,
+                DirectionOfZ = XYZ.BasisZ,
+                RealStartPoint = new XYZ(start.X, start.Y, box.Max.Z),
+                RealEndPoint = new XYZ(end.X, end.Y, box.Max.Z)
+            };
         }
 
         public void RegetGeomtry()

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using RENLATIA.Common.Revit.Model.Rebar;
+
 namespace RENLATIA.Rebar.Core
 {
     /// <summary>
@@ -5,5 +8,9 @@ namespace RENLATIA.Rebar.Core
     /// </summary>
     public interface IXcWallService
     {
+        /// <summary>
+        /// 墙的钢筋数据
+        /// </summary>
+        List<XcBaseRebarData> GetRebarDatas();
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Beam;
@@ -16,6 +17,11 @@ namespace RENLATIA.Rebar.Core
     public class XcColumnNodeProcess : XcNodeProcess
     {
         /// <summary>
+        /// 处理的柱子
+        /// </summary>
+        private readonly XcBaseColumn _column;
+
+        /// <summary>
         /// 无参数构造函数
         /// </summary>
         public XcColumnNodeProcess()
@@ -31,7 +37,7 @@ namespace RENLATIA.Rebar.Core
         public XcColumnNodeProcess(XcBaseColumn column, XcBaseRebarData data) 
             : base(column.Doc, data)
         {
-            throw new ApplicationException();
+            _column = column;
         }
 
         /// <summary>
@@ -42,15 +48,15 @@ namespace RENLATIA.Rebar.Core
         public XcColumnNodeProcess(XcBaseColumn column, List<XcBaseRebarData> datas) 
             : base(column.Doc, datas)
         {
-            throw new ApplicationException();
+            _column = column;
         }
 
         /// <summary>
-        /// 核心处理逻辑
+        /// 核心处理逻辑：对柱子执行各钢筋两端的节点（钢筋的起点、终点节点名称）
         /// </summary>
         public override void Process()
         {
-            throw new ApplicationException();
+            ExecuteNodes(_column, _datas.SelectMany(o => new[] { o.StartNodeName, o.EndNodeName }).Distinct().ToArray());
         }
     }
 }

@@ -27,7 +27,13 @@ namespace RENLATIA.Rebar.Core
         /// </summary>
         static XcCoreName()
         {
-            throw new System.ApplicationException();
+            // The bar names that the beam services give their bar data and the node rules look up.
+            m_strBeamN = "腰筋(N)";
+            m_strBeamG = "腰筋";
+            m_strBeamUpRebar = "上部纵筋";
+            m_strBeamDownRebar = "下部纵筋";
+            m_strLeftRebar = "左支座筋";
+            m_strRightRebar = "右支座筋";
         }
     }
 }

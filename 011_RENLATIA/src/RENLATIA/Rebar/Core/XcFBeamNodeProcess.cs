@@ -26,6 +26,11 @@ namespace RENLATIA.Rebar.Core
         private readonly string _endNodeName;
 
         /// <summary>
+        /// 处理的梁
+        /// </summary>
+        private readonly XcBaseBeam _beam;
+
+        /// <summary>
         /// 无参数构造函数
         /// </summary>
         public XcFBeamNodeProcess() 
@@ -43,15 +48,17 @@ namespace RENLATIA.Rebar.Core
         public XcFBeamNodeProcess(XcBaseBeam xcBaseBeam, List<XcBaseRebarData> datas, string startNodeName, string endNodeName) 
             : base(xcBaseBeam.Doc, datas)
         {
-            throw new ApplicationException();
+            _beam = xcBaseBeam;
+            _startNodeName = startNodeName;
+            _endNodeName = endNodeName;
         }
 
         /// <summary>
-        /// 节点处理
+        /// 节点处理：对梁执行开始节点与结束节点
         /// </summary>
         public override void Process()
         {
-            throw new ApplicationException();
+            ExecuteNodes(_beam, _startNodeName, _endNodeName);
         }
     }
 }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Beam;
+using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Column;
+using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Utilitys;
 
 namespace RENLATIA.Rebar.Core
@@ -21,6 +25,11 @@ namespace RENLATIA.Rebar.Core
         public Document _doc;
 
         /// <summary>
+        /// 处理的钢筋数据
+        /// </summary>
+        protected readonly List<XcBaseRebarData> _datas = new List<XcBaseRebarData>();
+
+        /// <summary>
         /// 无参数构造函数
         /// </summary>
         public XcNodeProcess()
@@ -34,7 +43,7 @@ namespace RENLATIA.Rebar.Core
         /// <param name="doc">Revit程序文档对象</param>
         public XcNodeProcess(Document doc)
         {
-            throw new ApplicationException();
+            _doc = doc;
         }
 
         /// <summary>
@@ -45,7 +54,7 @@ namespace RENLATIA.Rebar.Core
         public XcNodeProcess(Document doc, XcBaseRebarData data) 
             : this(doc)
         {
-            throw new ApplicationException();
+            _datas.Add(data);
         }
 
         /// <summary>
@@ -56,7 +65,7 @@ namespace RENLATIA.Rebar.Core
         public XcNodeProcess(Document doc, List<XcBaseRebarData> xcBaseRebarDatas) 
             : this(doc)
         {
-            throw new ApplicationException();
+            _datas.AddRange(xcBaseRebarDatas);
         }
 
         
@@ -67,6 +76,37 @@ namespace RENLATIA.Rebar.Core
         {
             throw new ApplicationException();
         }
-        
+
+        /// <summary>
+        /// 依次执行名称为各节点名称的节点规则：本程序集中与节点名称同名的节点类（实现 IXcNode 的对构件及其图形钢筋执行，
+        /// 其余的执行其两构件节点，第二个构件为空）；以节点信息构造（只有节点名称，没有参数），另需的文字参数为空。
+        /// 没有同名节点类的名称不做处理。
+        /// </summary>
+        protected void ExecuteNodes(XcBaseElem baseElem, params string[] nodeNames)
+        {
+            foreach (string nodeName in nodeNames.Where(o => !string.IsNullOrEmpty(o)))
+            {
+                Type type = typeof(XcNodeProcess).Assembly.GetTypes().FirstOrDefault(t => t.Name == nodeName && !t.IsAbstract
+                    && typeof(XcBaseNode).IsAssignableFrom(t) && (typeof(IXcNode).IsAssignableFrom(t)
+                        || t.GetMethod(nameof(XcBaseNode.Execute), new[] { typeof(XcBaseElem), typeof(XcBaseElem) }).DeclaringType != typeof(XcBaseNode)));
+                if (type == null)
+                {
+                    continue;
+                }
+                var nodeInfo = new XcNodeInfo(nodeName, null, null, new List<string>(), new List<string>());
+                ConstructorInfo constructor = type.GetConstructor(new[] { typeof(XcNodeInfo) }) ?? type.GetConstructor(new[] { typeof(XcNodeInfo), typeof(string) });
+                object node = constructor == null
+                    ? Activator.CreateInstance(type)
+                    : constructor.Invoke(new object[] { nodeInfo, null }.Take(constructor.GetParameters().Length).ToArray());
+                if (node is IXcNode xcNode)
+                {
+                    xcNode.Execute(baseElem, _datas.OfType<RalvoZaDataForShape>().ToList());
+                }
+                else
+                {
+                    ((XcBaseNode)node).Execute(baseElem, null);
+                }
+            }
+        }
     }
 }

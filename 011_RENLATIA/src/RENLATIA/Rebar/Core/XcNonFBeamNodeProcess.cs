@@ -26,6 +26,11 @@ namespace RENLATIA.Rebar.Core
         private readonly string _endNodeName;
 
         /// <summary>
+        /// 处理的梁
+        /// </summary>
+        private readonly XcBaseBeam _beam;
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         public XcNonFBeamNodeProcess() 
@@ -43,7 +48,9 @@ namespace RENLATIA.Rebar.Core
         public XcNonFBeamNodeProcess(XcBaseBeam xcBaseBeam, List<XcBaseRebarData> datas, string startNodeName, string endNodeName) 
             : base(xcBaseBeam.Doc, datas)
         {
-            throw new ApplicationException();
+            _beam = xcBaseBeam;
+            _startNodeName = startNodeName;
+            _endNodeName = endNodeName;
         }
 
         /// <summary>
@@ -54,15 +61,15 @@ namespace RENLATIA.Rebar.Core
         public XcNonFBeamNodeProcess(XcBaseBeam xcBaseBeam, XcBaseRebarData data) 
             : base(xcBaseBeam.Doc, data)
         {
-            throw new ApplicationException();
+            _beam = xcBaseBeam;
         }
 
         /// <summary>
-        /// 节点处理
+        /// 节点处理：对梁执行开始节点与结束节点
         /// </summary>
         public override void Process()
         {
-            throw new ApplicationException();
+            ExecuteNodes(_beam, _startNodeName, _endNodeName);
         }
     }
 }

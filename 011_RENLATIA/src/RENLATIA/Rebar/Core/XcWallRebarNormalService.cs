@@ -1,10 +1,12 @@
 using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
-
+using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Core.Base;
 using RENLATIA.Utilitys;
 
@@ -52,12 +54,48 @@ namespace RENLATIA.Rebar.Core
         private Line sLine;
 
         /// <summary>
+        /// 布筋的墙
+        /// </summary>
+        private readonly XcBaseWall _wall;
+
+        /// <summary>
+        /// 墙的保护层厚度（毫米），墙未给出时所用
+        /// </summary>
+        public const int DefaultCover = 15;
+
+        /// <summary>
+        /// 墙的钢筋文字参数（墙配筋命令写入）
+        /// </summary>
+        public const string HorRebarParameter = "水平分布筋", VerRebarParameter = "垂直分布筋", PullBarParameter = "拉筋";
+
+        /// <summary>
+        /// 按墙上的钢筋文字布置墙身钢筋
+        /// </summary>
+        public XcWallRebarNormalService(XcBaseWall wall)
+        {
+            _wall = wall;
+        }
+
+        /// <summary>
         /// 竖向钢筋现在区分 层
         /// </summary>
         /// <returns></returns>
         public override List<XcBaseRebarData> GetLongitudinalBar()
         {
-            throw new ApplicationException();
+            // 两侧各一排，在水平分布筋内侧，沿墙长按间距布置，上下端留保护层
+            RalvoZaGeo barType = GetRebarGeo(VerRebarParameter);
+            if (barType == null)
+            {
+                return new List<XcBaseRebarData>();
+            }
+            XcWallParameterInfo info = GetWallInfo();
+            double horDiameter = XcRebarDataUtilitys.Feet(GetRebarGeo(HorRebarParameter)?.Diameter ?? 0);
+            double offset = info.Width / 2 - info.Cover - horDiameter - XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            XYZ start = _wall.LocationLine.GetEndPoint(0) + info.Demission * info.Cover;
+            double length = _wall.LocationLine.Length - 2 * info.Cover;
+            return new[] { offset, -offset }.Select(o => (XcBaseRebarData)XcRebarDataUtilitys.CreateSpacedBars(VerRebarParameter, barType, _wall.Id,
+                    XcRebarDataUtilitys.At(start + Side(info) * o, info.BottomZ + info.Cover), XcRebarDataUtilitys.At(start + Side(info) * o, info.TopZ - info.Cover), info.Demission, length))
+                .ToList();
         }
 
         /// <summary>
@@ -100,7 +138,18 @@ namespace RENLATIA.Rebar.Core
         /// <returns></returns>
         public override List<XcBaseRebarData> GetHorizontalRebar()
         {
-            throw new ApplicationException();
+            RalvoZaGeo barType = GetRebarGeo(HorRebarParameter);
+            var result = new List<XcBaseRebarData>();
+            if (barType == null)
+            {
+                return result;
+            }
+            XcWallParameterInfo info = GetWallInfo();
+            var addRebar = new List<XcBaseRebarData>();
+            result.Add(GerHorizontalRebar(info, 0, barType, ref addRebar, barType.Spacing));
+            result.Add(GerHorizontalRebar(info, 1, barType, ref addRebar, barType.Spacing));
+            result.AddRange(addRebar);
+            return result;
         }
 
         /// <summary>
@@ -121,7 +170,15 @@ namespace RENLATIA.Rebar.Core
         /// <returns></returns>
         protected RalvoZaDataForShape GerHorizontalRebar(XcWallParameterInfo objWallInfo, int idxSide, RalvoZaGeo barType, ref List<XcBaseRebarData> p_lstAddRebar, double space, List<RalvoZaGeo> lstRebar = null)
         {
-            throw new ApplicationException();
+            // 最外一排，沿墙长通长（两端留保护层），从墙底到墙顶按间距 space（毫米）布置
+            double offset = (objWallInfo.Width / 2 - objWallInfo.Cover - XcRebarDataUtilitys.Feet(barType.Diameter) / 2) * (idxSide == 0 ? 1 : -1);
+            XYZ side = Side(objWallInfo) * offset;
+            double z = objWallInfo.BottomZ + objWallInfo.Cover;
+            double height = objWallInfo.TopZ - objWallInfo.BottomZ - 2 * objWallInfo.Cover;
+            XYZ start = XcRebarDataUtilitys.At(_wall.LocationLine.GetEndPoint(0) + objWallInfo.Demission * objWallInfo.Cover + side, z);
+            XYZ end = XcRebarDataUtilitys.At(_wall.LocationLine.GetEndPoint(1) - objWallInfo.Demission * objWallInfo.Cover + side, z);
+            return XcRebarDataUtilitys.CreateBars(HorRebarParameter, barType, _wall.Id, start, end, XYZ.BasisZ,
+                XcRebarDataUtilitys.GetCount(height, XcRebarDataUtilitys.Feet(space)), height);
         }
 
         /// <summary>
@@ -163,5 +220,79 @@ namespace RENLATIA.Rebar.Core
             throw new ApplicationException();
         }
 
+        /// <summary>
+        /// 墙身钢筋与拉筋
+        /// </summary>
+        public override List<XcBaseRebarData> GetRebarDatas()
+        {
+            return base.GetRebarDatas().Concat(GetPullBar()).ToList();
+        }
+
+        /// <summary>
+        /// 拉筋（如 "A6@600x600"：横向间距 600、竖向间距 600，只写一个时两向相同）：穿过墙厚连接两侧，
+        /// 每一行沿墙长按横向间距布置，行与行按竖向间距布置
+        /// </summary>
+        private List<XcBaseRebarData> GetPullBar()
+        {
+            RalvoZaGeo barType = GetRebarGeo(PullBarParameter);
+            var result = new List<XcBaseRebarData>();
+            if (barType == null)
+            {
+                return result;
+            }
+            XcWallParameterInfo info = GetWallInfo();
+            Match vertical = Regex.Match(GetRebarText(PullBarParameter), @"@\s*\d+\s*[xX*×]\s*(\d+)");
+            double verSpace = XcRebarDataUtilitys.Feet(vertical.Success ? int.Parse(vertical.Groups[1].Value) : barType.Spacing);
+            double offset = info.Width / 2 - info.Cover - XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            double height = info.TopZ - info.BottomZ - 2 * info.Cover;
+            int rows = XcRebarDataUtilitys.GetCount(height, verSpace);
+            XYZ start = _wall.LocationLine.GetEndPoint(0) + info.Demission * info.Cover;
+            for (int i = 0; i < rows; i++)
+            {
+                double z = info.BottomZ + info.Cover + (rows > 1 ? height * i / (rows - 1) : 0);
+                result.Add(XcRebarDataUtilitys.CreateSpacedBars(PullBarParameter, barType, _wall.Id, XcRebarDataUtilitys.At(start - Side(info) * offset, z),
+                    XcRebarDataUtilitys.At(start + Side(info) * offset, z), info.Demission, _wall.LocationLine.Length - 2 * info.Cover));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 墙的布筋参数（内部单位）：墙底、墙顶、墙厚、保护层与墙身方向
+        /// </summary>
+        private XcWallParameterInfo GetWallInfo()
+        {
+            return new XcWallParameterInfo
+            {
+                BottomZ = _wall.Gemotry.BottomOfWall,
+                TopZ = _wall.Gemotry.TopOfWall,
+                Width = _wall.Wall.Width,
+                Cover = XcRebarDataUtilitys.Feet(_wall.Cover > 0 ? _wall.Cover : DefaultCover),
+                Demission = (_wall.LocationLine.GetEndPoint(1) - _wall.LocationLine.GetEndPoint(0)).Normalize()
+            };
+        }
+
+        /// <summary>
+        /// 墙的第一侧（idxSide 为 0）所在的水平方向
+        /// </summary>
+        private static XYZ Side(XcWallParameterInfo info)
+        {
+            return XYZ.BasisZ.CrossProduct(info.Demission);
+        }
+
+        /// <summary>
+        /// 墙上该钢筋文字参数的值
+        /// </summary>
+        private string GetRebarText(string parameterName)
+        {
+            return _wall.Wall.LookupParameter(parameterName)?.AsString();
+        }
+
+        /// <summary>
+        /// 墙上该钢筋文字的钢筋；没有文字或没有间距时为 null
+        /// </summary>
+        private RalvoZaGeo GetRebarGeo(string parameterName)
+        {
+            return XcRebarDataUtilitys.GetSpacedRebarGeo(GetRebarText(parameterName));
+        }
     }
 }

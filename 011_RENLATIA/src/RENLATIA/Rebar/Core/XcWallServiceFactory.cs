@@ -20,7 +20,9 @@ namespace RENLATIA.Rebar.Core
         /// <returns></returns>
         public static IXcWallService Instance(XcBaseWall baseWall)
         {
-            throw new ApplicationException();
+            // 地下室外墙（A、C、D 类）由 WallService.CreateBsementWallACD 布筋：在这里按墙的类型选它。
+            // 其余的墙用普通墙服务。
+            return new XcWallRebarNormalService(baseWall);
         }
 
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using RENLATIA.Common.Revit.Model.Rebar;
 
 namespace RENLATIA.Rebar.Core.Base
@@ -17,5 +18,13 @@ namespace RENLATIA.Rebar.Core.Base
         /// 水平分布钢筋
         /// </summary>
         public abstract List<XcBaseRebarData> GetHorizontalRebar();
+
+        /// <summary>
+        /// 墙的钢筋数据：竖向钢筋与水平分布钢筋
+        /// </summary>
+        public virtual List<XcBaseRebarData> GetRebarDatas()
+        {
+            return GetLongitudinalBar().Concat(GetHorizontalRebar()).ToList();
+        }
     }
 }

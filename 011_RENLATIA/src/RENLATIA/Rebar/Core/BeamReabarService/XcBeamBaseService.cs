@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Rebar.Model.Beam;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService
 {
@@ -9,7 +10,24 @@ namespace RENLATIA.Rebar.Core.BeamReabarService
     public class XcBeamBaseService
     {
         /// <summary>
-        /// 箍筋；基类无梁信息，不生成钢筋
+        /// 配筋的梁；无参构造时为 null
+        /// </summary>
+        protected readonly XcBaseBeam _beam;
+
+        public XcBeamBaseService()
+        {
+        }
+
+        /// <summary>
+        /// 为给出的梁配筋
+        /// </summary>
+        public XcBeamBaseService(XcBaseBeam beam)
+        {
+            _beam = beam;
+        }
+
+        /// <summary>
+        /// 箍筋；基类不生成钢筋
         /// </summary>
         public virtual List<RalvoZaDataForShape> GetStirrupBars()
         {
@@ -17,7 +35,7 @@ namespace RENLATIA.Rebar.Core.BeamReabarService
         }
 
         /// <summary>
-        /// 构造或抗扭钢筋；基类无梁信息，不生成钢筋
+        /// 构造或抗扭钢筋；基类不生成钢筋
         /// </summary>
         public virtual List<RalvoZaDataForShape> GetStructureOrTorsionRebar()
         {

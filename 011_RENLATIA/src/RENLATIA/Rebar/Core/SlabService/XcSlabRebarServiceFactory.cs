@@ -1,9 +1,18 @@
+using RENLATIA.Rebar.Model.Slab;
+
 namespace RENLATIA.Rebar.Core.SlabService
 {
     /// <summary>
-    /// Declares no members, so instances hold no state and expose only what object provides.
+    /// 板钢筋服务的工厂
     /// </summary>
     public class XcSlabRebarServiceFactory
     {
+        /// <summary>
+        /// 板的钢筋服务：按板的上部、下部双向钢筋文字布筋
+        /// </summary>
+        public static XcSlabRebarNormalService Instance(XcBaseSlab slab)
+        {
+            return new XcSlabRebarNormalService(slab);
+        }
     }
 }
