@@ -36,6 +36,11 @@ namespace Autodesk.Revit.DB
             element.Document = this;
             element.Id = new ElementId(nextId++);
             elements[element.Id] = element;
+            // The host gives an element the project parameters bound to its category.
+            var bindings = ParameterBindings.ForwardIterator();
+            while (bindings.MoveNext())
+                if (bindings.Current is InstanceBinding binding && element.Category != null && binding.Categories.Contains(element.Category))
+                    element.AddParameter(bindings.Key.Name);
             OpenTransaction?.Record(() => elements.Remove(element.Id));
             return element;
         }

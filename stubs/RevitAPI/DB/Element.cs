@@ -9,6 +9,10 @@ namespace Autodesk.Revit.DB
         public Element(Document document) { Document = document; }
 
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
+
+        private string uniqueId;
+        /// <summary>The element's id that stays the same across sessions: a GUID and the id in hex.</summary>
+        public string UniqueId => uniqueId ?? (uniqueId = System.Guid.NewGuid() + "-" + Id.IntegerValue.ToString("x8"));
         public Document Document { get; internal set; }
         public virtual string Name { get; set; } = string.Empty;
         public Category Category { get; set; }

@@ -9,5 +9,8 @@ namespace Autodesk.Revit.DB.Structure
         public RebarBarType(Document document) : base(document) { }
 
         public double BarDiameter { get; set; }
+
+        /// <summary>Adds a bar type to the document; needs an open transaction.</summary>
+        public static RebarBarType Create(Document doc) => doc.Add(new RebarBarType(doc));
     }
 }

@@ -29,15 +29,33 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         {
             throw new ApplicationException();
         }
+		/// <summary>
+		/// Makes the bar set on the host along RebarProfile, in the plane of Normal (XVec × YVec
+		/// where Normal is unset), with this data's bar type and hooks; needs an open transaction.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Autodesk.Revit.DB.Structure.Rebar CreateInstance(Autodesk.Revit.DB.Document doc)
 		{
-            throw new ApplicationException();
+            return SetRebar(Autodesk.Revit.DB.Structure.Rebar.CreateFromCurves(doc, RebarStyle.Standard, GetBarType(doc, BarType.Diameter),
+                GetHookType(doc, HookS), GetHookType(doc, HookE), doc.GetElement(HostId), Normal ?? GetNormal(), RebarProfile,
+                GetHookOrientation(HookS), GetHookOrientation(HookE), true, true));
         }
+		/// <summary>
+		/// The bar's row, its length that of RebarProfile.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override RalvoZaDB ConvertModel()
 		{
-            throw new ApplicationException();
+            RalvoZaDB model = base.ConvertModel();
+            model.RebarLength = GetLength(RebarProfile);
+            return model;
+        }
+		/// <summary>
+		/// The bar set along RebarProfile.
+		/// </summary>
+		protected override RebarContainerItem AppendItem(RebarContainer container, Document doc)
+		{
+            return AppendItemFromCurves(container, doc, Normal ?? GetNormal(), RebarProfile);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaDataForCurve()

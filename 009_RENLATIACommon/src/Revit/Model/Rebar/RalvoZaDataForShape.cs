@@ -77,16 +77,31 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		#endregion
 		#region 成员方法
 
+		/// <summary>
+		/// Makes the bar set from the shape named Shape where the document has it, else along
+		/// RebarProfile; needs an open transaction.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Autodesk.Revit.DB.Structure.Rebar CreateInstance(Autodesk.Revit.DB.Document doc)
 		{
-            throw new ApplicationException();
+            return GetRebarShape(doc) == null ? base.CreateInstance(doc) : CreateFromShape(doc);
         }
 
+		/// <summary>
+		/// The bar's row, as for a bar along curves.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override RalvoZaDB ConvertModel()
 		{
-            throw new ApplicationException();
+            return base.ConvertModel();
+        }
+
+		/// <summary>
+		/// The bar set of the shape named Shape where the document has it, else along RebarProfile.
+		/// </summary>
+		protected override RebarContainerItem AppendItem(RebarContainer container, Document doc)
+		{
+            return GetRebarShape(doc) == null ? base.AppendItem(container, doc) : AppendItemFromShape(container, doc);
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
@@ -174,22 +175,58 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         /// </summary>
         public RalvoZaDB RalvoZaModel { get; set; }
         #region RalvoZaTemplate的虚函数
+        /// <summary>
+        /// Makes the bar set on the host from the shape named Shape (see CreateFromShape); needs an
+        /// open transaction.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Autodesk.Revit.DB.Structure.Rebar CreateInstance(Autodesk.Revit.DB.Document doc)
         {
-            throw new ApplicationException();
+            return CreateFromShape(doc);
         }
 
+        /// <summary>
+        /// Makes a bar container on the host holding the bar set of this data; needs an open
+        /// transaction.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual RebarContainer CreateContainerInstance(Document doc)
         {
-            throw new ApplicationException();
+            RebarContainer container = NewContainer(doc);
+            RebarContainerItem item = AppendItem(container, doc);
+            if (Count > 1)
+            {
+                item.SetLayoutAsFixedNumber(Count, ArrayLength, IsBarsOnNormalSide, IsIncludeFirstBar, IsIncludeLastBar);
+            }
+            return container;
         }
 
+        /// <summary>
+        /// The bar's row: the DBJingFa columns (see RalvoZaDB) and the rest of the data; the array
+        /// length in millimetres (the data holds feet), the diameter and lengths as the data holds them.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual RalvoZaDB ConvertModel()
         {
-            throw new ApplicationException();
+            int hostId = HostId?.IntegerValue ?? -1;
+            var model = new RalvoZaDB
+            {
+                UniqueId = UniqueId, RebarUniqeId = UniqueId, RebarID = RebarID, Etid = hostId, HostId = hostId,
+                Name = Name, RebarName = Name, Shape = Shape, Description = Description, Formula = Formula,
+                Origin = Origin?.ToString(), XVec = XVec?.ToString(), YVec = YVec?.ToString(),
+                BarCount = Count, RebarCount = Count, ArrayLength = Math.Round(ArrayLength * 304.8),
+                BarDiameter = BarType?.Diameter ?? 0, RebarDiameter = BarType?.Diameter ?? 0, BarGrade = BarType?.RebarGrade, RebarSpace = BarType?.Spacing ?? 0,
+                CalculateLength = CalculateLength, CalRebarLength = CalculateLength,
+                IsIncludeFirstBar = IsIncludeFirstBar, IsIncludeLastBar = IsIncludeLastBar,
+                StartHookAngle = HookS?.Angle ?? 0, EndHookAngle = HookE?.Angle ?? 0,
+                JointCount = JointCount, LapMode = LapMode, AngleInfo = AngleInfo, StartNodeName = StartNodeName, EndNodeName = EndNodeName,
+                RebarSketchImage = RebarSketchImage, RebarShapeData = this
+            };
+            for (char letter = 'A'; letter <= 'R'; letter++)
+            {
+                typeof(RalvoZaDB).GetProperty("Length" + letter).SetValue(model, typeof(XcBaseRebarData).GetProperty("Length" + letter).GetValue(this));
+            }
+            return model;
         }
         #endregion
         /// <summary>
@@ -215,6 +252,135 @@ namespace RENLATIA.Common.Revit.Model.Rebar
                 .FirstOrDefault(o => Math.Abs(o.HookAngle - angle) < 1e-6 && Math.Abs(o.StraightLineMultiplier - hook.Multiple) < 1e-6);
             return hookType ?? RebarHookType.Create(doc, angle, hook.Multiple);
         }
+
+        /// <summary>
+        /// The bar type of that diameter (millimetres); made where the document has none.
+        /// </summary>
+        public static RebarBarType GetBarType(Document doc, double diameter)
+        {
+            double feet = diameter / 304.8;
+            RebarBarType barType = new FilteredElementCollector(doc).OfClass(typeof(RebarBarType)).Cast<RebarBarType>()
+                .FirstOrDefault(o => Math.Abs(o.BarDiameter - feet) < 1e-6);
+            if (barType == null)
+            {
+                barType = RebarBarType.Create(doc);
+                barType.BarDiameter = feet;
+            }
+            return barType;
+        }
+
+        /// <summary>
+        /// The bar shape named Shape; null where the document has none.
+        /// </summary>
+        public RebarShape GetRebarShape(Document doc)
+        {
+            return new FilteredElementCollector(doc).OfClass(typeof(RebarShape)).Cast<RebarShape>().FirstOrDefault(o => !string.IsNullOrEmpty(Shape) && o.Name == Shape);
+        }
+
+        /// <summary>
+        /// The normal of the bar's plane, XVec × YVec; null where either is missing.
+        /// </summary>
+        public XYZ GetNormal()
+        {
+            return XVec == null || YVec == null ? null : XVec.CrossProduct(YVec).Normalize();
+        }
+
+        /// <summary>
+        /// The hook's orientation; left where there is no hook.
+        /// </summary>
+        public static RebarHookOrientation GetHookOrientation(RalvoZaHook hook)
+        {
+            return hook?.HookOrientation ?? RebarHookOrientation.Left;
+        }
+
+        /// <summary>
+        /// A new bar set: more than one bar is laid out as a fixed number (Count over ArrayLength)
+        /// through the host release's SetLayoutAsFixedNumber; then recorded as SetRecord does.
+        /// </summary>
+        protected Autodesk.Revit.DB.Structure.Rebar SetRebar(Autodesk.Revit.DB.Structure.Rebar rebar)
+        {
+            if (Count > 1)
+            {
+                RevitVersionCommon.XcRevitVersionCommonMethods.SetLayoutAsFixedNumber(rebar.Document.Application.VersionNumber, rebar, Count, ArrayLength,
+                    IsBarsOnNormalSide, IsIncludeFirstBar, IsIncludeLastBar);
+            }
+            SetRecord(rebar);
+            return rebar;
+        }
+
+        /// <summary>
+        /// A new bar set or container: its 钢筋类型 parameter (the show/hide window groups by it) takes
+        /// Name, and its ids go into RebarID and UniqueId, which ConvertModel writes into the row.
+        /// </summary>
+        protected void SetRecord(Element element)
+        {
+            element.LookupParameter(RebarKindParameter)?.Set(Name);
+            RebarID = element.Id.IntegerValue;
+            UniqueId = element.UniqueId;
+        }
+
+        /// <summary>
+        /// The bar set this data adds to a container (see AppendItemFromShape).
+        /// </summary>
+        protected virtual RebarContainerItem AppendItem(RebarContainer container, Document doc)
+        {
+            return AppendItemFromShape(container, doc);
+        }
+
+        /// <summary>
+        /// The bar set from the shape named Shape, fitted to the box of Origin, XVec and YVec, with
+        /// this data's bar type and hooks.
+        /// </summary>
+        protected Autodesk.Revit.DB.Structure.Rebar CreateFromShape(Document doc)
+        {
+            var rebar = Autodesk.Revit.DB.Structure.Rebar.CreateFromRebarShape(doc, GetRebarShape(doc), GetBarType(doc, BarType.Diameter), doc.GetElement(HostId), Origin, XVec, YVec);
+            rebar.SetHookTypeId(0, GetHookType(doc, HookS)?.Id ?? ElementId.InvalidElementId);
+            rebar.SetHookTypeId(1, GetHookType(doc, HookE)?.Id ?? ElementId.InvalidElementId);
+            return SetRebar(rebar);
+        }
+
+        /// <summary>
+        /// Adds the bar set of the shape named Shape, in the box of Origin, XVec and YVec, to a container.
+        /// </summary>
+        protected RebarContainerItem AppendItemFromShape(RebarContainer container, Document doc)
+        {
+            return container.AppendItemFromRebarShape(GetRebarShape(doc), GetBarType(doc, BarType.Diameter), Origin, XVec, YVec);
+        }
+
+        /// <summary>
+        /// An empty bar container on the host, of the document's container type (made where it has
+        /// none), recorded as SetRecord does.
+        /// </summary>
+        protected RebarContainer NewContainer(Document doc)
+        {
+            ElementId typeId = new FilteredElementCollector(doc).OfClass(typeof(RebarContainerType)).FirstElementId()
+                ?? RebarContainerType.CreateDefaultRebarContainerType(doc);
+            RebarContainer container = RebarContainer.Create(doc, doc.GetElement(HostId), typeId);
+            SetRecord(container);
+            return container;
+        }
+
+        /// <summary>
+        /// The length of the curves in millimetres, rounded.
+        /// </summary>
+        protected static double GetLength(IEnumerable<Curve> curves)
+        {
+            return Math.Round(curves.Sum(o => o.Length) * 304.8);
+        }
+
+        /// <summary>
+        /// Adds a bar set along the curves to a container, with this data's bar type and hooks.
+        /// </summary>
+        protected RebarContainerItem AppendItemFromCurves(RebarContainer container, Document doc, XYZ normal, IList<Curve> curves)
+        {
+            return container.AppendItemFromCurves(RebarStyle.Standard, GetBarType(doc, BarType.Diameter), GetHookType(doc, HookS), GetHookType(doc, HookE),
+                normal, curves, GetHookOrientation(HookS), GetHookOrientation(HookE), true, true);
+        }
+
+        /// <summary>
+        /// Name of the text parameter that holds the bar's kind.
+        /// </summary>
+        public const string RebarKindParameter = "钢筋类型";
         #endregion
 
     }

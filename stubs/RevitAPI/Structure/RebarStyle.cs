@@ -1,0 +1,9 @@
+// Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum RebarStyle
+    {
+        Standard = 0,
+        StirrupTie = 1
+    }
+}
