@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using RENLATIA.Common.Helper;
+using RENLATIA.Common.Revit;
+using RENLATIA.Rebar.Count.Bll;
+using Xunit;
+using Bar = Autodesk.Revit.DB.Structure.Rebar;
+
+namespace RENLATIA.Rebar.App.Tests
+{
+    /// <summary>
+    /// The commands that delete bars (with or without their rows) and show or hide groups of bars.
+    /// </summary>
+    public class DeleteAndShowHideRebarTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-commands-" + Guid.NewGuid().ToString("N"));
+        private readonly Document doc;
+        private readonly Wall wall;
+        private readonly Wall otherWall;
+        private readonly Bar[] bars;
+
+        public DeleteAndShowHideRebarTests()
+        {
+            Directory.CreateDirectory(folder);
+            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
+            using (var transaction = new Transaction(doc, "bars"))
+            {
+                transaction.Start();
+                wall = doc.Add(new Wall(doc));
+                otherWall = doc.Add(new Wall(doc));
+                bars = new[] { AddBar(wall, "水平筋"), AddBar(wall, "竖向筋"), AddBar(otherWall, "水平筋") };
+                transaction.Commit();
+            }
+            new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).Insert(null, bars.Select(o => new RalvoZaDB { HostId = o.GetHostId().IntegerValue, RebarUniqeId = o.UniqueId }).ToList());
+        }
+
+        private Bar AddBar(Wall host, string kind)
+        {
+            var bar = doc.Add(new Bar(doc));
+            bar.SetHostId(doc, host.Id);
+            bar.AddParameter("钢筋类型").Set(kind);
+            return bar;
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Directory.Delete(folder, true);
+        }
+
+        private string[] RowUniqueIds() => new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).GetAllRebars().Select(o => o.RebarUniqeId).ToArray();
+
+        [Fact]
+        public void DeleteRemovesThePickedBarsAndTheBarsOfPickedHostsWithTheirRows()
+        {
+            Assert.Equal(Result.Succeeded, new XcDeleteRebar().DeleteRebars(doc, new List<ElementId> { otherWall.Id, bars[1].Id }, true));
+
+            Assert.Equal(new[] { true, false, false }, bars.Select(o => o.IsValidObject));
+            Assert.Equal(new[] { bars[0].UniqueId }, RowUniqueIds());
+            Assert.NotNull(doc.GetElement(otherWall.Id));
+        }
+
+        [Fact]
+        public void DeleteWithoutTheDataKeepsTheRows()
+        {
+            Assert.Equal(Result.Succeeded, new XcDeleteRebar().DeleteRebars(doc, new List<ElementId> { wall.Id }, false));
+
+            Assert.Equal(new[] { false, false, true }, bars.Select(o => o.IsValidObject));
+            Assert.Equal(3, RowUniqueIds().Length);
+        }
+
+        [Fact]
+        public void DeleteWithNothingPickedEndsCancelledAndLeavesTheBars()
+        {
+            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
+            string message = null;
+
+            Assert.Equal(Result.Cancelled, new XcDeleteRebar().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, new XcDeleteRebar().DeleteRebars(doc, new List<ElementId> { doc.ActiveView.Id }, true));
+            Assert.All(bars, o => Assert.True(o.IsValidObject));
+        }
+
+        [Fact]
+        public void ShowHideHidesOneGroupAndShowsAnother()
+        {
+            var view = doc.ActiveView;
+            view.HideElements(new List<ElementId> { bars[1].Id });
+            var groups = RalvoZaShowHide.GetRebars(doc).ToLookup(o => o.LookupParameter("钢筋类型").AsString());
+
+            Assert.Equal(Result.Succeeded, new RalvoZaShowHide().SetRebarVisibility(doc, groups["竖向筋"], groups["水平筋"]));
+
+            Assert.Equal(new[] { true, false, true }, bars.Select(o => o.IsHidden(view)));
+            Assert.Equal(Result.Cancelled, new RalvoZaShowHide().SetRebarVisibility(doc, new Bar[0], new Bar[0]));
+        }
+    }
+}
