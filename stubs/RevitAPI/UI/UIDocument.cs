@@ -5,10 +5,14 @@ namespace Autodesk.Revit.UI
 {
     public class UIDocument
     {
+        /// <summary>One selection a document, as the host has one user interface for it.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Document, Selection.Selection> selections =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Document, Selection.Selection>();
+
         public UIDocument(Document document)
         {
             Document = document;
-            Selection = new Selection.Selection(document);
+            Selection = selections.GetValue(document, d => new Selection.Selection(d));
         }
 
         public Document Document { get; }
@@ -20,6 +24,12 @@ namespace Autodesk.Revit.UI
         }
 
         public void RefreshActiveView() { }
+
+        /// <summary>The views open in the UI: here the active view alone.</summary>
+        public System.Collections.Generic.IList<UIView> GetOpenUIViews()
+        {
+            return new System.Collections.Generic.List<UIView> { new UIView(ActiveView.Id) };
+        }
 
         /// <summary>Zooms the active view to the element; there is no view to move here.</summary>
         public void ShowElements(ElementId elementId) { }
