@@ -22,5 +22,15 @@ namespace RENLATIA.CADTools.Common
             var left = new XYZ(-chord.Y, chord.X, 0).Normalize();
             return mid + left * (Math.Sign(radius) * height);
         }
+
+        /// <summary>
+        /// 平面上点到图元外框（XY）的距离：在框内为 0
+        /// </summary>
+        public static double DistanceToOutline(BoundingBoxXYZ box, XYZ point)
+        {
+            double dx = Math.Max(0, Math.Max(box.Min.X - point.X, point.X - box.Max.X));
+            double dy = Math.Max(0, Math.Max(box.Min.Y - point.Y, point.Y - box.Max.Y));
+            return Math.Sqrt(dx * dx + dy * dy);
+        }
     }
 }

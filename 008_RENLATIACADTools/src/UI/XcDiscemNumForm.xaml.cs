@@ -4,6 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using RENLATIA.Common.Model;
+using RENLATIA.Common.RevitEx;
+using RENLATIA.CADTools.Utils;
+using Autodesk.Revit.DB;
 
 namespace RENLATIA.CADTools.UI
 {
@@ -198,6 +201,25 @@ namespace RENLATIA.CADTools.UI
             }
             Result = MyDialogResult.Yes;
             this.Close();
+        }
+
+        /// <summary>
+        /// 识别编号：选择导入的CAD与其上的编号图层，在本窗口中确定图层与标高，交给 work（CAD文件、导入的变换、图层、标高）
+        /// </summary>
+        /// <param name="name">编号的名称，如“柱编号”</param>
+        /// <returns>用户取消时为 Cancelled，否则为 work 的结果</returns>
+        public static Autodesk.Revit.UI.Result Discem(Document doc, string name, SetVisible showLayer,
+            System.Func<string, Transform, List<string>, List<string>, Autodesk.Revit.UI.Result> work)
+        {
+            var layer = XcRevitApiUtil.PickCadLayer(doc, name, out string filePath, out Transform transform);
+            if (layer == null) return Autodesk.Revit.UI.Result.Cancelled;
+            var form = new XcDiscemNumForm(new List<string> { layer }, "识别" + name, doc.GetFilterElements<Level>().Select(o => o.Name).ToList(), null, 0)
+            {
+                SetLayerVisible = showLayer
+            };
+            form.ShowDialog();
+            if (form.Result != MyDialogResult.Yes) return Autodesk.Revit.UI.Result.Cancelled;
+            return work(filePath, transform, form.GetSelectedLayerList(), form.GetCheckLevelList());
         }
 
         public void AddItem(string pStrName)

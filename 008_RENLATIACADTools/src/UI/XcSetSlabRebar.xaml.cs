@@ -517,22 +517,22 @@ namespace RENLATIA.CADTools.UI
 
 
                 // A lone "-" stands for no rebar and is stored as blank.
-                if (model.UpXRebar.Trim() == "-")
+                if (model.UpXRebar?.Trim() == "-")
                 {
                     model.UpXRebar = string.Empty;
                 }
 
-                if (model.UpYRebar.Trim() == "-")
+                if (model.UpYRebar?.Trim() == "-")
                 {
                     model.UpYRebar = string.Empty;
                 }
 
-                if (model.DownXRebar.Trim() == "-")
+                if (model.DownXRebar?.Trim() == "-")
                 {
                     model.DownXRebar = string.Empty;
                 }
 
-                if (model.DownYRebar.Trim() == "-")
+                if (model.DownYRebar?.Trim() == "-")
                 {
                     model.DownYRebar = string.Empty;
                 }
@@ -660,22 +660,22 @@ namespace RENLATIA.CADTools.UI
                 }
                 
 
-                if (model.UpXRebar.Trim() == "-")
+                if (model.UpXRebar?.Trim() == "-")
                 {
                     model.UpXRebar = string.Empty;
                 }
 
-                if (model.UpYRebar.Trim() == "-")
+                if (model.UpYRebar?.Trim() == "-")
                 {
                     model.UpYRebar = string.Empty;
                 }
 
-                if (model.DownXRebar.Trim() == "-")
+                if (model.DownXRebar?.Trim() == "-")
                 {
                     model.DownXRebar = string.Empty;
                 }
 
-                if (model.DownYRebar.Trim() == "-")
+                if (model.DownYRebar?.Trim() == "-")
                 {
                     model.DownYRebar = string.Empty;
                 }

@@ -446,6 +446,17 @@ namespace RENLATIA.CADTools.Utils
         }
 
         /// <summary>
+        /// 所选图层中的编号文字（去掉首尾空白后不为空且 isNum 为真）；没有时提示用户并返回空表
+        /// </summary>
+        /// <param name="name">编号的名称，用于提示，如“柱编号”</param>
+        public static List<XcText> GetDwgNumTextLayerInfo(string filePath, List<string> dwgLayer, Transform transform, string name, Func<string, bool> isNum)
+        {
+            var texts = GetDwgdbTextLayerInfo(filePath, dwgLayer, transform).Where(o => !string.IsNullOrWhiteSpace(o.Text) && isNum(o.Text.Trim())).ToList();
+            if (texts.Count == 0) Autodesk.Revit.UI.TaskDialog.Show("提示", $"所选图层中没有{name}文字。");
+            return texts;
+        }
+
+        /// <summary>
         /// 清除图层
         /// </summary>
         /// <param name="cadImage">cadImage</param>

@@ -59,6 +59,24 @@ namespace RENLATIA.CADTools.Utils
             transform = GetInstanceTrf(instance, true);
             return instance;
         }
+        /// <summary>
+        /// 选择一个导入的CAD，再在其上选择一个图层
+        /// </summary>
+        /// <returns>图层名；用户取消时为 null</returns>
+        internal static string PickCadLayer(Document revitDoc, string tips, out string filePath, out Transform transform)
+        {
+            try
+            {
+                var instance = PickCadImport(revitDoc, out filePath, out transform);
+                return GetLayer(revitDoc, instance.Id, tips);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                filePath = null;
+                transform = null;
+                return null;
+            }
+        }
         [Arthas]
         internal static Transform GetInstanceTrf(Autodesk.Revit.DB.Instance inst, bool isTotal)
         {

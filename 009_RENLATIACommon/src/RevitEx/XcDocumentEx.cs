@@ -16,5 +16,13 @@ namespace RENLATIA.Common.RevitEx
         {
             return new FilteredElementCollector(doc).OfClass(typeof(T)).Cast<T>().ToList();
         }
+
+        /// <summary>
+        /// 当前层：当前视图的标高，视图没有标高时为文档的第一个标高，文档没有标高时为 null
+        /// </summary>
+        public static Level GetCurrentLevel(this Document doc)
+        {
+            return doc.ActiveView?.GenLevel ?? doc.GetFilterElements<Level>().FirstOrDefault();
+        }
     }
 }

@@ -4,18 +4,25 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using System.Runtime.CompilerServices;
+using RENLATIA.CADTools;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
 namespace RENLATIA.Rebar.App.CAD识别
 {
 	/// <summary>
-	/// All behaviour is inherited from XcBaseApp. These attributes only tell Revit how to run the
-	/// command.
+	/// 柱编号: the user picks a linked drawing and the layer of its column names, chooses layers and
+	/// levels in XcDiscemNumForm, and XcSetColumnNum gives each column its 柱编号. Esc or a cancelled
+	/// window ends Cancelled.
 	/// </summary>
 	[Regeneration(RegenerationOption.Manual)]
 	[Transaction(TransactionMode.Manual)]
 
 	public class XcInitColumnNum : XcBaseApp
 	{
+		public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+		{
+			base.Execute(commandData, ref message, elements);
+			return new XcSetColumnNum(_doc).Execute();
+		}
 	}
 }

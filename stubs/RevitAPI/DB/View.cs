@@ -9,6 +9,9 @@ namespace Autodesk.Revit.DB
 
         public View(Document document) : base(document) { }
 
+        /// <summary>The level of a plan view; null for other views.</summary>
+        public Level GenLevel { get; set; }
+
         /// <summary>The form of the host's releases before 2019: true shows the category.</summary>
         public void SetVisibility(Category category, bool visible) => SetCategoryHidden(category.Id, !visible);
 
