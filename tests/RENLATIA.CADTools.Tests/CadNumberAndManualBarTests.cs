@@ -1,7 +1,14 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.CADTools.Model;
+using RENLATIA.CADTools.UI;
+using RENLATIA.Common.Helper;
+using RENLATIA.Rebar.UI.ElemData;
+using RENLATIA.Rebar.UI.ElemData.Model;
 using Xunit;
 
 namespace RENLATIA.CADTools.Tests
@@ -10,14 +17,22 @@ namespace RENLATIA.CADTools.Tests
     /// The CAD number commands (columns, walls, floors from a linked drawing's texts) and the
     /// manual wall number and wall bar tables, through their services with the windows' outputs.
     /// </summary>
-    public class CadNumberAndManualBarTests
+    public class CadNumberAndManualBarTests : IDisposable
     {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "cadnum" + Guid.NewGuid().ToString("N"));
         private static readonly string[] WallParameters = { "墙编号", "水平分布筋", "垂直分布筋", "拉筋", "不平齐系数", "顶部标高调整(mm)", "底部标高调整（mm）" };
 
         private readonly Document doc = new Document("a");
         private readonly Level level1;
         private readonly Level level2;
         private readonly Transaction transaction;
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
 
         public CadNumberAndManualBarTests()
         {
@@ -57,6 +72,9 @@ namespace RENLATIA.CADTools.Tests
             return work(drawing.Path, drawing.Import.GetTransform(), new List<string> { layer }, new List<string> { "1F" });
         }
 
+        private static string[] Numbers(string parameter, params Element[] elements) =>
+            elements.Select(o => o.LookupParameter(parameter).AsString()).ToArray();
+
         [Fact]
         public void ColumnsOnTheChosenLevelsTakeTheColumnNameInsideOrNearestTheirOutline()
         {
@@ -69,9 +87,7 @@ namespace RENLATIA.CADTools.Tests
                 Assert.Equal(Result.Succeeded, Read(drawing, "COLU", new XcSetColumnNum(doc).SetColumnNum));
             }
 
-            Assert.Equal("KZ1", inside.LookupParameter("柱编号").AsString());
-            Assert.Equal("kz2", apart.LookupParameter("柱编号").AsString());
-            Assert.Null(upper.LookupParameter("柱编号").AsString());
+            Assert.Equal(new[] { "KZ1", "kz2", null }, Numbers("柱编号", inside, apart, upper));
         }
 
         [Fact]
@@ -100,9 +116,7 @@ namespace RENLATIA.CADTools.Tests
                 Assert.Equal(Result.Succeeded, Read(drawing, "WALL", (path, transform, layers, levels) => new XcSetWallNum(doc).SetWallNum(path, transform, layers, levels, 1000, true)));
             }
 
-            Assert.Equal("Q1", near.LookupParameter("墙编号").AsString());
-            Assert.Equal("Q2", led.LookupParameter("墙编号").AsString());
-            Assert.Null(far.LookupParameter("墙编号").AsString());
+            Assert.Equal(new[] { "Q1", "Q2", null }, Numbers("墙编号", near, led, far));
         }
 
         [Fact]
@@ -116,9 +130,7 @@ namespace RENLATIA.CADTools.Tests
                 Assert.Equal(Result.Succeeded, Read(drawing, "SLAB", new XcSetSlabNum(doc).SetSlabNum));
             }
 
-            Assert.Equal("LB1", first.LookupParameter("板编号").AsString());
-            Assert.Equal("LB2", second.LookupParameter("板编号").AsString());
-            Assert.Null(other.LookupParameter("板编号").AsString());
+            Assert.Equal(new[] { "LB1", "LB2", null }, Numbers("板编号", first, second, other));
         }
 
         [Fact]
@@ -156,6 +168,29 @@ namespace RENLATIA.CADTools.Tests
             Assert.Equal("A6@@600*600", current.LookupParameter("拉筋").AsString());
             Assert.Null(upper.LookupParameter("水平分布筋").AsString());
             Assert.Null(other.LookupParameter("水平分布筋").AsString());
+        }
+
+        [Fact]
+        public void ManualSlabBarsAreRecordedForTheFloorsOfTheRowsNumberAndLevel()
+        {
+            Directory.CreateDirectory(folder);
+            doc.PathName = Path.Combine(folder, "Tower.rvt");
+            var lower = Add(new Floor(doc), level1, "板编号", 0, 0, 10, 10);
+            var upper = Add(new Floor(doc), level2, "板编号", 0, 0, 10, 10);
+            lower.LookupParameter("板编号").Set("LB1");
+            upper.LookupParameter("板编号").Set("LB1");
+            transaction.Commit();
+            var service = new XcInitSlabRebarByManual(doc);
+
+            Assert.Equal(2, service.SetSlabRebar(new List<XcSlab> { new XcSlab { SlabNum = "LB1", UpXRebar = "C8@200", DownYRebar = "C10@150" } }, SetSlabRebarType.BySlabNum));
+            // By level, only the 1F floor's row is written again.
+            Assert.Equal(1, service.SetSlabRebar(new List<XcSlab> { new XcSlab { SlabNum = "LB1", Level = "1F", UpXRebar = "C12@100" } }, SetSlabRebarType.BySlabLevel));
+
+            var bll = new XcSlabInfoBll(XcRevitGlobleData.GetDBConnectString(doc));
+            var lowerRow = (XcUISlab)bll.GetModel(lower.Id.IntegerValue);
+            var upperRow = (XcUISlab)bll.GetModel(upper.Id.IntegerValue);
+            Assert.Equal(new[] { "LB1", "C12@100", null }, new[] { lowerRow.Name, lowerRow.UpXRebar, lowerRow.DownYRebar });
+            Assert.Equal(new[] { "C8@200", "C10@150" }, new[] { upperRow.UpXRebar, upperRow.DownYRebar });
         }
     }
 }
