@@ -22,6 +22,7 @@ namespace RENLATIA.CADTools.UI
         public XcSelectBeamCadLayer(List<Level> pLstAllLevel)
         {
             InitializeComponent();
+            pLstAllLevel.ForEach(o => LisBRefLevels.Items.Add(o.Name));
         }
         public List<string> SelectedLevelList;
         public string ToolTips;

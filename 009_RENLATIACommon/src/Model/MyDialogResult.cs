@@ -18,6 +18,11 @@ namespace RENLATIA.Common.Model
 
         Yes,
 
-        No
+        No,
+
+        /// <summary>
+        /// The layers were chosen and saved, and the levels' layers are shown.
+        /// </summary>
+        Imperial
     }
 }
