@@ -148,6 +148,29 @@ namespace RENLATIA.CADTools.Model
     /// </summary>
     public class XcBeamTableInfo: XcBaseRebarTableInfo
     {
+        public XcBeamTableInfo()
+        {
+        }
+
+        /// <summary>
+        /// 由配筋表的一行（列见 XcExcelHelper.ColumnNames）创建；截面如 300x600 得宽、高，梁高同高
+        /// </summary>
+        public XcBeamTableInfo(System.Data.DataRow row)
+        {
+            Name = row[0] as string;
+            Level = row[1] as string;
+            Section = row[2] as string;
+            var size = (Section ?? string.Empty).ToLower().Split('x', '×', '*');
+            Width = size[0].Trim();
+            Height = size.Length > 1 ? size[1].Trim() : null;
+            BeamHeight = Height;
+            All = row[3] as string;
+            UpBar = row[5] as string;
+            DownBar = row[6] as string;
+            SideBar = row[7] as string;
+            Stirrups = row[9] as string;
+        }
+
         /// <summary>
         /// 梁高
         /// </summary>

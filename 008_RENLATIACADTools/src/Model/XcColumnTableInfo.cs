@@ -5,6 +5,26 @@ namespace RENLATIA.CADTools.Model
     /// </summary>
     public class XcColumnTableInfo: XcBaseRebarTableInfo
     {
+        public XcColumnTableInfo()
+        {
+        }
+
+        /// <summary>
+        /// 由配筋表的一行（列见 XcExcelHelper.ColumnNames）创建
+        /// </summary>
+        public XcColumnTableInfo(System.Data.DataRow row)
+        {
+            Name = row[0] as string;
+            Level = row[1] as string;
+            BAndH = row[2] as string;
+            All = row[3] as string;
+            Horns = row[4] as string;
+            BSide = row[5] as string;
+            HSide = row[6] as string;
+            StirrupsType = row[8] as string;
+            Stirrups = row[9] as string;
+        }
+
         /// <summary>
         /// 角筋
         /// </summary>

@@ -149,7 +149,7 @@ namespace RENLATIA.CADTools.UI
                         // skip beams already in the dictionary.
                         Dictionary<Element, XcBeamTableInfo> dic2 = (
                        from fi in familyInstance where DicBeamRebarInfo.ContainsKey(fi) == false select fi)
-                        .ToDictionary(fi => fi, fi => xcBeamTableInfo);
+                        .ToDictionary(fi => (Element)fi, fi => xcBeamTableInfo);
                         if (dic2.Count > 0)
                         {
                             foreach (var d in dic2)

@@ -143,7 +143,7 @@ namespace RENLATIA.CADTools.UI
                         {
                             errorLst.Add($"标高：{level.Name}，柱类型：{columnNum}，数量为：{list2.Count}");
                         }
-                        Dictionary<Element, XcColumnTableInfo> dic2 = familyInstance.ToDictionary(fi => fi, fi => xcColumnTableInfo);
+                        Dictionary<Element, XcColumnTableInfo> dic2 = familyInstance.ToDictionary(fi => (Element)fi, fi => xcColumnTableInfo);
                         if (dic2.Count > 0)
                         {
                             foreach (var d in dic2)
