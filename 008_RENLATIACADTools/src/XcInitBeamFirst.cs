@@ -10,6 +10,7 @@ using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
 using RENLATIA.CADTools;
 using RENLATIA.CADTools.Utils;
+using System.Linq;
 using System.Text.RegularExpressions;
 using RENLATIA.CADTools.Model;
 
@@ -77,6 +78,129 @@ namespace RENLATIA.CADTools
             // and can still match the bar patterns.
             this._chinamatch = "[\u4e00-\u9fa5]";
         }
+
+        /// <summary>
+        /// Farthest a text of an annotation lies from its beam name, a leader's end from the
+        /// annotation, and a beam from the point the annotation marks: 2000 mm.
+        /// </summary>
+        public const double MaxMarkDistance = 2000 / 304.8;
+
+        /// <summary>
+        /// 读取CAD导入实例的文件中集中标注与原位标注图层的文字和线（按导入的变换放到模型中），再按上面的规则识别
+        /// </summary>
+        public Dictionary<Element, XcclsCADBeamRebarInfo> ReadBeamMarks(ImportInstance import, List<string> centerLayers, List<string> specialLayers, List<FamilyInstance> beams)
+        {
+            var path = XcCadUtils.GetLinkCadFilePath(_doc, import.Id);
+            var trf = XcRevitApiUtil.GetInstanceTrf(import, true);
+            return ReadBeamMarks(XcCadUtils.GetDwgdbTextLayerInfo(path, centerLayers, trf),
+                XcCadUtils.GetDwgLineLayerInfo(path, centerLayers, trf),
+                XcCadUtils.GetDwgdbTextLayerInfo(path, specialLayers, trf), beams);
+        }
+
+        /// <summary>
+        /// 读取梁的集中标注与原位标注：集中标注的文字按位置归入其上方最近的梁名称，每组文字按上面的规则读出各项；
+        /// 引线一端靠近该组文字时，其另一端所指的梁即为该组的梁，没有引线时取离梁名称最近的梁。原位标注的纵筋文字
+        /// 归入最近的已识别梁，靠近梁起点为左支座筋，否则为右支座筋。同时填写 BeamsWithName。
+        /// </summary>
+        /// <param name="centerTexts">集中标注文字</param>
+        /// <param name="leaders">标注图层上的线（引线）</param>
+        /// <param name="specialTexts">原位标注文字</param>
+        /// <param name="beams">可匹配的梁</param>
+        public Dictionary<Element, XcclsCADBeamRebarInfo> ReadBeamMarks(List<XcText> centerTexts, List<Line> leaders, List<XcText> specialTexts, List<FamilyInstance> beams)
+        {
+            var result = new Dictionary<Element, XcclsCADBeamRebarInfo>();
+            BeamsWithName = new Dictionary<Element, string>();
+            var names = centerTexts.Where(IsBeamNameText1).ToList();
+            var groups = names.ToDictionary(o => o, o => new List<XcText> { o });
+            foreach (var text in centerTexts.Except(names))
+            {
+                var name = names.Where(o => o.Position.Y >= text.Position.Y - 1 / 304.8 && o.Position.DistanceTo(text.Position) <= MaxMarkDistance)
+                    .OrderBy(o => o.Position.DistanceTo(text.Position)).FirstOrDefault();
+                if (name != null) groups[name].Add(text);
+            }
+            foreach (var group in groups)
+            {
+                var leader = leaders.Select(o => new[] { o.GetEndPoint(0), o.GetEndPoint(1) })
+                    .Where(o => group.Value.Any(t => t.Position.DistanceTo(o[1]) <= MaxMarkDistance / 4))
+                    .OrderBy(o => group.Value.Min(t => t.Position.DistanceTo(o[1]))).FirstOrDefault()
+                    ?? leaders.Select(o => new[] { o.GetEndPoint(1), o.GetEndPoint(0) })
+                    .Where(o => group.Value.Any(t => t.Position.DistanceTo(o[1]) <= MaxMarkDistance / 4))
+                    .OrderBy(o => group.Value.Min(t => t.Position.DistanceTo(o[1]))).FirstOrDefault();
+                var beam = NearestBeam(beams, leader?[0] ?? group.Key.Position);
+                if (beam == null || result.ContainsKey(beam)) continue;
+                var info = ReadMark(group.Value);
+                info.m_line = (Line)((LocationCurve)beam.Location).Curve;
+                info.ElementId = beam.Id.IntegerValue;
+                result.Add(beam, info);
+                BeamsWithName.Add(beam, info.Code);
+            }
+            foreach (var text in specialTexts.Where(o => IsMainBarText1(o) || IsPlainMainBarText(o)))
+            {
+                var beam = NearestBeam(result.Keys.Cast<FamilyInstance>().ToList(), text.Position);
+                if (beam == null) continue;
+                var line = result[beam].m_line;
+                if (Flat(line.GetEndPoint(0)).DistanceTo(text.Position) <= Flat(line.GetEndPoint(1)).DistanceTo(text.Position))
+                    result[beam].LeftSupportRebar = text.Text.Trim();
+                else
+                    result[beam].RightSupportRebar = text.Text.Trim();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 一组集中标注读出的各项：名称为名称文字的第一段，截面如 B300x600 得 300x600 与宽、高，纵筋按“;”分上部、下部
+        /// </summary>
+        public XcclsCADBeamRebarInfo ReadMark(List<XcText> group)
+        {
+            var info = new XcclsCADBeamRebarInfo();
+            foreach (var text in group)
+            {
+                var value = text.Text.Trim();
+                if (IsBeamNameText1(text) && info.Code == null)
+                    info.Code = value.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)[0];
+                if (IsTypeText1(text))
+                {
+                    var size = Regex.Match(value, @"(\d+)\s*x\s*(\d+)");
+                    info.SectionSize = size.Value.Replace(" ", "");
+                    info.b = int.Parse(size.Groups[1].Value);
+                    info.h = int.Parse(size.Groups[2].Value);
+                }
+                else if (IsStirrupsText1(text) || _matchStirrups.IsMatch(value))
+                    info.StirrupRebar = value;
+                else if (IsMidBarText1(text))
+                    info.SideRebar = value;
+                else if (IsMainBarText1(text) || IsPlainMainBarText(text))
+                {
+                    var bars = value.Split(';', '；');
+                    info.UpLongRebar = bars[0].Trim();
+                    info.DownLongRebar = bars.Length > 1 ? bars[1].Trim() : null;
+                }
+            }
+            return info;
+        }
+
+        /// <summary>
+        /// 不带“+”的纵筋文字，如 2C22;4C25（先排除箍筋、腰筋后使用）
+        /// </summary>
+        private bool IsPlainMainBarText(XcText o)
+        {
+            return this._matchMainBar.IsMatch(
+                RENLATIA.Common.Revit.RalvoZaStrUtilitys.ReplaceBarText(Regex.Replace(o.Text, this._chinamatch, "")));
+        }
+
+        /// <summary>
+        /// 平面上离点最近的梁（梁线与点的水平距离不超过 MaxMarkDistance），没有时为 null
+        /// </summary>
+        private static FamilyInstance NearestBeam(List<FamilyInstance> beams, XYZ point)
+        {
+            var p = Flat(point);
+            return beams.Where(o => o.Location is LocationCurve)
+                .Select(o => new { Beam = o, Line = (Line)((LocationCurve)o.Location).Curve })
+                .Select(o => new { o.Beam, Distance = Line.CreateBound(Flat(o.Line.GetEndPoint(0)), Flat(o.Line.GetEndPoint(1))).Distance(p) })
+                .Where(o => o.Distance <= MaxMarkDistance).OrderBy(o => o.Distance).Select(o => o.Beam).FirstOrDefault();
+        }
+
+        private static XYZ Flat(XYZ p) => new XYZ(p.X, p.Y, 0);
 
         /// <summary>
         /// Makes only the named layer visible in this document.

@@ -220,7 +220,7 @@ namespace RENLATIA.CADTools.Model
     /// <summary>
     /// 自动匹配梁时临时存的钢筋信息
     /// </summary>
-    internal class XcclsCADBeamRebarInfo: XcBeamRebarInfo
+    public class XcclsCADBeamRebarInfo: XcBeamRebarInfo
     {
         /// <summary>
         /// Excluded from JSON, so a deserialized object has a null m_line even when the source

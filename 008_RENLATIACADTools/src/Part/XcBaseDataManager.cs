@@ -21,11 +21,18 @@ namespace RENLATIA.CADTools.Part
         /// </summary>
         public static void SaveCadBeamRebarLayerNameIntoFile(List<string> layerNames)
         {
-            var saved = File.Exists(CadBeamRebarLayerFile)
+            var names = ReadCadBeamRebarLayerNames().Union(layerNames ?? new List<string>()).ToList();
+            File.WriteAllText(CadBeamRebarLayerFile, names.SerializeToJson());
+        }
+
+        /// <summary>
+        /// 已存的梁标注图层名，没有文件时为空
+        /// </summary>
+        public static List<string> ReadCadBeamRebarLayerNames()
+        {
+            return File.Exists(CadBeamRebarLayerFile)
                 ? File.ReadAllText(CadBeamRebarLayerFile).DeserializeJson<List<string>>() ?? new List<string>()
                 : new List<string>();
-            var names = saved.Union(layerNames ?? new List<string>()).ToList();
-            File.WriteAllText(CadBeamRebarLayerFile, names.SerializeToJson());
         }
     }
 }
