@@ -20,6 +20,20 @@ namespace RENLATIA.CADTools
         private readonly Document _doc;
         private string _strGoupName;
 
+        public XcInitSlabNegativeRebar(UIDocument uiDoc)
+        {
+            _uiDoc = uiDoc;
+            _doc = uiDoc.Document;
+        }
+
+        /// <summary>
+        /// 板负筋为板顶的钢筋：负筋图层的线与文字图层的负筋文字按 XcInitSlabRebarByCad 的规则归入楼板，得各楼板的顶层 X、Y 向钢筋
+        /// </summary>
+        public List<XcSlab> GetNegativeRebar(ImportInstance import, List<string> textLayers, List<string> negativeLayers, List<Floor> floors)
+        {
+            return new XcInitSlabRebarByCad(_doc).GetSlabRebar(import, textLayers, negativeLayers, new List<string>(), floors);
+        }
+
         private void ShowLayer(string layerName)
         {
             // Passes a one-item list, so only this layer's visibility is set, to visible.
