@@ -10,8 +10,6 @@ using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.UI.ElemData.Config;
 using RENLATIA.Rebar.UI.ElemData.Model;
-using RENLATIA.Common.Utlis;
-using RENLATIA.Common.WindowsEx;
 
 namespace RENLATIA.CADTools.UI
 {

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using Autodesk.Revit.DB;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {
@@ -8,6 +10,87 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
     /// </summary>
     public class XcBeamHoopingRebarInfo : System.ComponentModel.INotifyPropertyChanged
     {
+        public XcBeamHoopingRebarInfo()
+        {
+        }
+
+        /// <summary>
+        /// 一根梁的箍筋行
+        /// </summary>
+        public XcBeamHoopingRebarInfo(XcUIBaseBeam beam) : this(beam, 1)
+        {
+        }
+
+        /// <summary>
+        /// 同组 count 根梁的箍筋行，以 beam 为代表：其图元、编号、箍筋，箍筋数为 count，范围线长度为第一个覆盖长度
+        /// </summary>
+        public XcBeamHoopingRebarInfo(XcUIBaseBeam beam, int count)
+        {
+            Id = beam.ElemId;
+            BeamNo = beam.NumberName;
+            HoopingInfo = beam.Stirrup;
+            Num = count;
+            SourceElem = beam._elem;
+            ElementLevel = beam.ElementLevel;
+            BeamHooping = beam._elem == null ? null : new XcHoopingElem(beam._elem, beam.NumberName);
+            if (beam.CoveredRangeLine != null) CoveredLine.Add(beam.CoveredRangeLine.Length);
+        }
+
+        /// <summary>
+        /// 箍筋参数所在的图元（梁）
+        /// </summary>
+        public XcHoopingElem BeamHooping { get; set; }
+
+        /// <summary>
+        /// 梁所在的标高
+        /// </summary>
+        public Level ElementLevel { get; set; }
+
+        /// <summary>
+        /// 梁图元
+        /// </summary>
+        public Element SourceElem { get; set; }
+
+        /// <summary>
+        /// 箍筋覆盖的长度，第一个为范围线长度
+        /// </summary>
+        public XcCoveredLine CoveredLine { get; } = new XcCoveredLine();
+
+        /// <summary>
+        /// 箍筋数量（Rebar_Qua）
+        /// </summary>
+        public int Num { get; set; }
+
+        /// <summary>
+        /// 箍筋直径（RebarBarDiameter）
+        /// </summary>
+        public string Note { get; set; }
+
+        /// <summary>
+        /// 箍筋间距（RebarBarSpace）
+        /// </summary>
+        public string Space { get; set; }
+
+        /// <summary>
+        /// 箍筋肢数（Rebar_Leg_Quan）
+        /// </summary>
+        public int Leg { get; set; } = 2;
+
+        /// <summary>
+        /// 洞口处的覆盖长度
+        /// </summary>
+        public double OpeningNum { get; set; }
+
+        /// <summary>
+        /// 吊筋数
+        /// </summary>
+        public double SuspensionNum { get; set; }
+
+        /// <summary>
+        /// 箍筋图元的侧面钢筋参数所在图元：即该图元本身
+        /// </summary>
+        public XcHoopingElem GetSideBar(XcHoopingElem hooping, string numberName) => hooping;
+
         public int Id { get; set; }
         public string Header { get; set; }
         [DisplayName("梁编号")]
@@ -39,6 +122,47 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
                 //触发PropertyChanged事件
                 this.PropertyChanged(this, new PropertyChangedEventArgs(info));
             }
+        }
+    }
+
+    /// <summary>
+    /// 箍筋覆盖长度的集合
+    /// </summary>
+    public class XcCoveredLine : List<double>
+    {
+        /// <summary>
+        /// 清空
+        /// </summary>
+        public void Reset() => Clear();
+    }
+
+    /// <summary>
+    /// 带箍筋参数的图元
+    /// </summary>
+    public class XcHoopingElem
+    {
+        public XcHoopingElem(Element elem, string numberName)
+        {
+            Elem = elem;
+            NumberName = numberName;
+        }
+
+        public Element Elem { get; }
+
+        public ElementId Id => Elem.Id;
+
+        public string NumberName { get; }
+
+        /// <summary>
+        /// 按名称写参数：数值参数写数值，文字参数写文字；没有该参数时不写
+        /// </summary>
+        public void SetParamValue(string name, object value)
+        {
+            var parameter = Elem.LookupParameter(name);
+            if (parameter == null || value == null) return;
+            if (parameter.StorageType == StorageType.Integer && int.TryParse(value.ToString(), out int i)) parameter.Set(i);
+            else if (parameter.StorageType == StorageType.Double && double.TryParse(value.ToString(), out double d)) parameter.Set(d);
+            else parameter.Set(value.ToString());
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using MoreLinq;
@@ -17,6 +19,36 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         /// </summary>
         public XcUIBaseBeam()
         {
+        }
+
+        /// <summary>
+        ///     梁线（定位线），箍筋按其长度覆盖
+        /// </summary>
+        public Line CoveredRangeLine { get; set; }
+
+        /// <summary>
+        ///     梁所在的标高
+        /// </summary>
+        public Level ElementLevel { get; set; }
+
+        /// <summary>
+        ///     由文档中的梁（图元 Id 为 ids）读出梁模型：图元、编号（梁编号）、标高与梁线。
+        ///     level 不为空且 allLevels 为 false 时只取该标高的梁，numberPrefix 不为空时只取编号以其开头的梁。
+        /// </summary>
+        public static IList<XcUIBaseBeam> Get(Document doc, Level level, bool allLevels, string numberPrefix, List<int> ids)
+        {
+            return ids.Select(id => doc.GetElement(new ElementId(id))).Where(o => o != null)
+                .Where(o => allLevels || level == null || o.LevelId == level.Id)
+                .Select(o => new XcUIBaseBeam
+                {
+                    _elem = o,
+                    ElemId = o.Id.IntegerValue,
+                    NumberName = o.LookupParameter("梁编号")?.AsString() ?? string.Empty,
+                    ElementLevel = doc.GetElement(o.LevelId) as Level,
+                    Level = (doc.GetElement(o.LevelId) as Level)?.Name,
+                    CoveredRangeLine = (o.Location as LocationCurve)?.Curve as Line
+                })
+                .Where(o => string.IsNullOrEmpty(numberPrefix) || o.NumberName.StartsWith(numberPrefix)).ToList();
         }
 
         /// <summary>

@@ -9,6 +9,9 @@ namespace Autodesk.Revit.DB
 
         public View(Document document) : base(document) { }
 
+        /// <summary>The level the view belongs to (a plan's level); null for views with none, as in the host.</summary>
+        public Level GenLevel => Document?.GetElement(LevelId) as Level;
+
         /// <summary>The form of the host's releases before 2019: true shows the category.</summary>
         public void SetVisibility(Category category, bool visible) => SetCategoryHidden(category.Id, !visible);
 
