@@ -205,7 +205,7 @@ namespace RENLATIA.CADTools
         /// <summary>
         /// Makes only the named layer visible in this document.
         /// </summary>
-        private void ShowLayer(string layerName)
+        internal void ShowLayer(string layerName)
         {
             XcRevitApiUtil.SetLayersVisibility(this._doc, new List<string>() { layerName }, true);
         }

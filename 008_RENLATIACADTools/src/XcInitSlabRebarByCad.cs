@@ -73,7 +73,7 @@ namespace RENLATIA.CADTools
             return slabs.Values.ToList();
         }
 
-        private void ShowLayer(string layerName)
+        internal void ShowLayer(string layerName)
         {
             XcRevitApiUtil.SetLayersVisibility(_doc, new List<string> { layerName }, true);
         }

@@ -50,6 +50,26 @@ namespace RENLATIA.Rebar.UI.ElemData
         }
 
         /// <summary>
+        /// 往数据库中插入楼板的编号、标高与顶层、底层 X、Y 向钢筋，每块板一条语句，返回成功的条数
+        /// </summary>
+        public override int Insert(List<XcUIBaseElem> lstModel)
+        {
+            var num = 0;
+            foreach (XcUIBaseSlab slab in lstModel)
+            {
+                IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", slab.ElemId,
+                    "@NumberName", slab.NumberName,
+                    "@Level", slab.Level,
+                    "@UpXRebar", slab.UpXRebar,
+                    "@UpYRebar", slab.UpYRebar,
+                    "@DownXRebar", slab.DownXRebar,
+                    "@DownYRebar", slab.DownYRebar);
+                num += ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateBpFiller("rebar_slab_info", parameters), Parameters = parameters } });
+            }
+            return num;
+        }
+
+        /// <summary>
         /// 获取图元
         /// </summary>
         /// <param name="id"></param>
