@@ -488,6 +488,106 @@ namespace RENLATIA.CADTools.Model
         /// 底部标高调整(mm)
         /// </summary>
         public string BottomAdjust { get; set; }
+
+        /// <summary>
+        /// 呼び
+        /// </summary>
+        public string StrekBarShortName { get; set; }
+
+        /// <summary>
+        /// 呼び2
+        /// </summary>
+        public string StrekBarShortName2 { get; set; }
+
+        /// <summary>
+        /// 壁端 始端
+        /// </summary>
+        public string WalEndNumOfStart { get; set; }
+
+        /// <summary>
+        /// 壁端 終端
+        /// </summary>
+        public string WalEndNumOfEnd { get; set; }
+
+        /// <summary>
+        /// 起点
+        /// </summary>
+        public string StartRebarLength { get; set; }
+
+        /// <summary>
+        /// 終点
+        /// </summary>
+        public string EndRebarLength { get; set; }
+
+        /// <summary>
+        /// 屈折1
+        /// </summary>
+        public string Bent90Degree1 { get; set; }
+
+        /// <summary>
+        /// 屈折2
+        /// </summary>
+        public string Bent90Degree2 { get; set; }
+
+        /// <summary>
+        /// 逆屈折
+        /// </summary>
+        public string ContraryBent90Degree { get; set; }
+
+        /// <summary>
+        /// 定着筋(上)
+        /// </summary>
+        public string FixRebar_Top { get; set; }
+
+        /// <summary>
+        /// 定着筋(下)
+        /// </summary>
+        public string FixRebar_Bottom { get; set; }
+
+        /// <summary>
+        /// ｱﾝｶｰ(始部)
+        /// </summary>
+        public string Anchor_Start { get; set; }
+
+        /// <summary>
+        /// ｱﾝｶｰ(終部)
+        /// </summary>
+        public string Anchor_End { get; set; }
+
+        /// <summary>
+        /// 幕板
+        /// </summary>
+        public string EndPlate { get; set; }
+
+        /// <summary>
+        /// 幕板の取合い (Top detail)
+        /// </summary>
+        public string UnionOfEndPlateAndTop { get; set; }
+
+        /// <summary>
+        /// 登端補強
+        /// </summary>
+        public string CrestRebar { get; set; }
+
+        /// <summary>
+        /// 段違い部補強筋
+        /// </summary>
+        public string HeightDiffReinforceRebar { get; set; }
+
+        /// <summary>
+        /// 段差部補強筋
+        /// </summary>
+        public string LevDiffReinforceRebar { get; set; }
+
+        /// <summary>
+        /// 縦筋
+        /// </summary>
+        public string VerticalReinforcement { get; set; }
+
+        /// <summary>
+        /// 横筋
+        /// </summary>
+        public string HorizontalMuscle { get; set; }
     }
 
 }

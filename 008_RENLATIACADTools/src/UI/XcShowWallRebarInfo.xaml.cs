@@ -12,10 +12,6 @@ using Autodesk.Revit.UI;
 using RENLATIA.CADTools.CADEx;
 using RENLATIA.Common;
 using RENLATIA.Common.RevitExternal;
-using RENLATIA.Common.RevitExternal.Create;
-using RENLATIA.Common.RevitExternal.Select;
-using RENLATIA.Common.Utlis;
-using RENLATIA.Common.WindowsEx;
 using RENLATIA.CADTools.Model;
 
 namespace RENLATIA.CADTools.UI
@@ -98,19 +94,19 @@ namespace RENLATIA.CADTools.UI
             var index = _lastSelectedIndex.Count == 0 ? -1 : _lastSelectedIndex.Max();
             if (index == -1)
             {
-                XcMessageBox.Show("请先选中一行！");
+                XCMessageBox.Show("请先选中一行！");
                 return;
             }
             else if (index == DataSource.Rows.Count - 1)
             {
-                XcMessageBox.Show("请先选中非最后一行数据！");
+                XCMessageBox.Show("请先选中非最后一行数据！");
                 return;
             }
             // The wall number comes from the row last double-clicked (row 0 if none). The level
             // comes from the row being filled.
             string strWallNum = DataSource.Rows[_selectRowIndex]["類型"].ToString();
             string strLevel =  DataSource.Rows[index+ 1]["標高"].ToString();
-            XcMessageBox.Show(strLevel, strWallNum);
+            XCMessageBox.Show(strLevel, strWallNum);
 
             var wall = xcCADElementHelper.GetCADWall(strLevel, strWallNum, _path, _levels);
             // Parameter names keep their parentheses, but the column keys use "_" or a space
@@ -221,7 +217,7 @@ namespace RENLATIA.CADTools.UI
 
         private void BtnClearAll_Click(object sender, RoutedEventArgs e)
         {
-            if (!XcMessageBox.Confirm("是否清除所有数据？"))
+            if (!XCMessageBox.Confirm("是否清除所有数据？"))
             {
                 return;
             }

@@ -7,6 +7,19 @@ namespace RENLATIA.Common
     /// </summary>
     public static class XCMessageBox
     {
+        public static MessageBoxResult Show(string message)
+        {
+            return MessageBox.Show(message);
+        }
+
+        /// <summary>
+        /// 是、否的询问：选“是”时为 true
+        /// </summary>
+        public static bool Confirm(string message)
+        {
+            return MessageBox.Show(message, "提示", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+        }
+
         public static MessageBoxResult Show(string message, string title)
         {
             return MessageBox.Show(message, title);
