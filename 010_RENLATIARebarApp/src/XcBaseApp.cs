@@ -22,5 +22,20 @@ namespace RENLATIA.Rebar.App
             RENLATIA.Common.Helper.XcRevitGlobleData.Document = _doc;
             return Result.Succeeded;
         }
+
+        /// <summary>
+        /// 选择一个导入的CAD；按 Esc 时为 null
+        /// </summary>
+        protected ImportInstance PickCadImport()
+        {
+            try
+            {
+                return RENLATIA.CADTools.Utils.XcRevitApiUtil.PickCadImport(_doc, out _, out _);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return null;
+            }
+        }
     }
 }

@@ -28,16 +28,8 @@ namespace RENLATIA.Rebar.App.CAD识别
 		public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
 		{
 			base.Execute(commandData, ref message, elements);
-			ImportInstance import;
-			try
-			{
-				import = XcRevitApiUtil.PickCadImport(_doc, out _, out _);
-			}
-			catch (Autodesk.Revit.Exceptions.OperationCanceledException)
-			{
-				return Result.Cancelled;
-			}
-			return ChooseLayers(import, ref message);
+			var import = PickCadImport();
+			return import == null ? Result.Cancelled : ChooseLayers(import, ref message);
 		}
 
 		/// <summary>
