@@ -21,6 +21,11 @@ namespace RENLATIA.Common.Model
         No,
 
         /// <summary>
+        /// The window was left to draw in the model (the polygon slab's "绘制线").
+        /// </summary>
+        Left,
+
+        /// <summary>
         /// The layers were chosen and saved, and the levels' layers are shown.
         /// </summary>
         Imperial
