@@ -23,6 +23,11 @@ namespace RENLATIA.Common.Model
         /// <summary>
         /// The window was left to draw in the model (the polygon slab's "绘制线").
         /// </summary>
-        Left
+        Left,
+
+        /// <summary>
+        /// The layers were chosen and saved, and the levels' layers are shown.
+        /// </summary>
+        Imperial
     }
 }
