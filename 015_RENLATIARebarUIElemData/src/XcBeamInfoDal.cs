@@ -40,6 +40,8 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // it builds the insert for rebar_beam_info.
                 IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
                     "@NumberName", xcUIBaseBeam.NumberName,
+                    "@UpLongBar", xcUIBaseBeam.UpLongBar,
+                    "@DownLongBar", xcUIBaseBeam.DownLongBar,
                     "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst?.ToString(),
                     "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast?.ToString(),
                     "@AdjustBottomFirst", xcUIBaseBeam.AdjustBottomFirst?.ToString(),

@@ -13,7 +13,7 @@ namespace RENLATIA.Rebar.Core.Tests
     /// </summary>
     public class NoFramedBeamNodeTests
     {
-        private static XcBaseElem Beam(Document doc, out Parameter comments)
+        internal static XcBaseElem Beam(Document doc, out Parameter comments)
         {
             FamilyInstance beam;
             using (var transaction = new Transaction(doc, "beam"))

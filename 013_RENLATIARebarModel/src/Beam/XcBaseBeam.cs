@@ -8,6 +8,7 @@ using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI.Model.DataModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENLATIA.Rebar.Model.Beam
 {
@@ -64,7 +65,8 @@ namespace RENLATIA.Rebar.Model.Beam
         }
 
         /// <summary>
-        /// 梁的配筋信息，第一次读取时由梁的界面数据（UiBeam）得出
+        /// 梁的配筋信息，第一次读取时由梁的界面数据（UiBeam）得出；腰筋取结构筋或抗扭筋，没有时取 G 构造筋
+        /// （BendingWeb）或 N 抗扭筋（TorsionalReinforcement）
         /// </summary>
         public XcBeamRebarInfo BeamRebarInfo
         {
@@ -84,7 +86,7 @@ namespace RENLATIA.Rebar.Model.Beam
             {
                 UpLongBar = UiBeam?.UpLongBar,
                 DownLongBar = UiBeam?.DownLongBar,
-                StructureOrTorsion = UiBeam?.StructureOrTorsion,
+                StructureOrTorsion = new[] { UiBeam?.StructureOrTorsion, UiBeam?.BendingWeb, UiBeam?.TorsionalReinforcement }.FirstOrDefault(o => !string.IsNullOrWhiteSpace(o)),
                 Stirrup = UiBeam?.Stirrup,
                 PullBar = UiBeam?.PullBar,
                 LeftSupportBar = UiBeam?.LeftSupportBar,

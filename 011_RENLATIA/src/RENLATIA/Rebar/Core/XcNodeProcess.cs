@@ -79,7 +79,7 @@ namespace RENLATIA.Rebar.Core
 
         /// <summary>
         /// 依次执行名称为各节点名称的节点规则：本程序集中与节点名称同名的节点类（实现 IXcNode 的对构件及其图形钢筋执行，
-        /// 其余的执行其两构件节点，第二个构件为空）；以节点信息构造（只有节点名称，没有参数），另需的文字参数为空。
+        /// 其余的执行其两构件节点，第二个构件为空）；以节点信息构造（只有节点名称，没有参数），另需的参数取默认值。
         /// 没有同名节点类的名称不做处理。
         /// </summary>
         protected void ExecuteNodes(XcBaseElem baseElem, params string[] nodeNames)
@@ -94,10 +94,11 @@ namespace RENLATIA.Rebar.Core
                     continue;
                 }
                 var nodeInfo = new XcNodeInfo(nodeName, null, null, new List<string>(), new List<string>());
-                ConstructorInfo constructor = type.GetConstructor(new[] { typeof(XcNodeInfo) }) ?? type.GetConstructor(new[] { typeof(XcNodeInfo), typeof(string) });
+                ConstructorInfo constructor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().FirstOrDefault()?.ParameterType == typeof(XcNodeInfo));
                 object node = constructor == null
                     ? Activator.CreateInstance(type)
-                    : constructor.Invoke(new object[] { nodeInfo, null }.Take(constructor.GetParameters().Length).ToArray());
+                    : constructor.Invoke(constructor.GetParameters().Select((p, i) => i == 0 ? nodeInfo
+                        : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
                 if (node is IXcNode xcNode)
                 {
                     xcNode.Execute(baseElem, _datas.OfType<RalvoZaDataForShape>().ToList());

@@ -104,8 +104,7 @@ namespace RENLATIA.Rebar.Core
                 ArrayLength = count > 1 ? arrayLength : 0,
                 IsBarsOnNormalSide = true,
                 IsIncludeFirstBar = true,
-                IsIncludeLastBar = true,
-                Length = profile.Sum(o => o.Length).FeetToMm()
+                IsIncludeLastBar = true
             };
         }
     }
