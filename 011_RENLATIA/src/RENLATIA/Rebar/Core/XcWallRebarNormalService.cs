@@ -7,6 +7,7 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.Model;
+
 using RENLATIA.Rebar.Core.Base;
 using RENLATIA.Utilitys;
 
