@@ -8,19 +8,12 @@ using Autodesk.Revit.DB;
 using CADImport;
 using CADImport.FaceModule;
 using Newtonsoft.Json;
-using RENLATIA.Common.Extend;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.UI;
-using RENLATIA.Common.Util;
-using RENLATIA.Model.Manage;
-using RENLATIA.Rebar.Model.RevitModel;
-using RENLATIA.Rebar.RevitBase.OpBase;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.ViewModel.DrawCommon;
-using RENLATIA.Rebar.ViewModel.Main;
-using JalviVan.KJ.Colum;
 using Point = System.Drawing.Point;
 
 namespace RENLATIA.Rebar.UI
@@ -42,6 +35,7 @@ namespace RENLATIA.Rebar.UI
         public FrmCreateWallColumn(Dictionary<string, List<XYZ>> dicDrawData)
         {
             InitializeComponent();
+            DicDrawData = dicDrawData;
             // Creating the controller and wiring the canvas events both wait for Loaded. Until
             // then controller is null, and no canvas handler can run before it exists.
             this.Loaded += MainWindow_Loaded;
@@ -58,6 +52,11 @@ namespace RENLATIA.Rebar.UI
         }
 
         public XcUIBaseColumn ColModel;
+
+        /// <summary>
+        /// 截面的绘制数据（GroupDetailConvert.ConvertToDictionary），控制器由它取得截面轮廓
+        /// </summary>
+        internal Dictionary<string, List<XYZ>> DicDrawData { get; }
       
         public XcColumnDetail WallColumnGroupDetail { get; set; }
 

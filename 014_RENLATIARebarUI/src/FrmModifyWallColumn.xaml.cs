@@ -1,5 +1,3 @@
-using Arthas.Helpers;
-using Arthas.Services;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 using CADImport;
@@ -20,8 +18,6 @@ using Xceed.Wpf.Toolkit;
 using RENLATIA.Common;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
-using RENLATIA.Rebar.BLL;
-using RENLATIA.Rebar.Common;
 using RENLATIA.Rebar.UI;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using DataTable = System.Data.DataTable;

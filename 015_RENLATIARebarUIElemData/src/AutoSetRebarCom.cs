@@ -518,9 +518,9 @@ namespace RENLATIA.Rebar.UI.ElemData
                 lstEts.ForEach(g =>
                 {
                     var solid = g.GetSolid();
-                    // Only upward or vertical planar faces are used; a non-planar face makes the
-                    // Cast throw, and the catch returns an empty list.
-                    var face = solid.Faces.Cast<PlanarFace>().Where(o => o.FaceNormal.Z >= 0);
+                    // Only upward planar faces are used (a wall's side faces can be larger than its
+                    // top); a non-planar face makes the Cast throw, and the catch returns an empty list.
+                    var face = solid.Faces.Cast<PlanarFace>().Where(o => o.FaceNormal.Z > 0);
                     var edges = face.OrderByDescending(o => o.Area).FirstOrDefault().EdgeLoops;
                     foreach (EdgeArray n in edges)
                     {
@@ -542,6 +542,110 @@ namespace RENLATIA.Rebar.UI.ElemData
             {
                 return new List<XYZ>();
             }
+        }
+        /// <summary>
+        ///     获取外轮廓：各图元顶面（GetOutPoint）合起来的外轮廓点，Z = 0，逆时针，同一直线上的点只留两端
+        /// </summary>
+        /// <param name="lstEts"></param>
+        /// <returns></returns>
+        public List<XYZ> GetOutLine(List<Element> lstEts)
+        {
+            const double tolerance = 1e-4;
+            var polygons = lstEts.Select(o => RENLATIA.Common.RevitEx.XcXYZEx.GetCounterClockwise(GetOutPoint(new List<Element> { o })))
+                .Where(o => o.Count > 2).ToList();
+            // The pieces of the edges that have the union on their left and nothing on their right.
+            var segments = new List<Line>();
+            foreach (var polygon in polygons)
+            {
+                for (var i = 0; i < polygon.Count; i++)
+                {
+                    XYZ a = polygon[i], b = polygon[(i + 1) % polygon.Count], d = b - a;
+                    var cuts = new List<double> { 0, 1 };
+                    foreach (var other in polygons.Where(o => o != polygon))
+                    {
+                        for (var j = 0; j < other.Count; j++)
+                        {
+                            XYZ c = other[j], f = other[(j + 1) % other.Count] - c, r = c - a;
+                            // Corners of the other outline that lie on this edge cut it.
+                            if (Math.Abs(d.X * r.Y - d.Y * r.X) / d.GetLength() < tolerance)
+                            {
+                                cuts.Add(r.DotProduct(d) / d.DotProduct(d));
+                            }
+                            // So do the edges that cross it.
+                            var denominator = d.X * f.Y - d.Y * f.X;
+                            if (Math.Abs(denominator) > 1e-12)
+                            {
+                                double t = (r.X * f.Y - r.Y * f.X) / denominator, u = (r.X * d.Y - r.Y * d.X) / denominator;
+                                if (u >= 0 && u <= 1)
+                                {
+                                    cuts.Add(t);
+                                }
+                            }
+                        }
+                    }
+
+                    var ts = cuts.Where(t => t >= 0 && t <= 1).OrderBy(t => t).ToList();
+                    var side = new XYZ(-d.Y, d.X, 0).Normalize() * (tolerance * 10);
+                    for (var k = 1; k < ts.Count; k++)
+                    {
+                        XYZ p = a + d * ts[k - 1], q = a + d * ts[k], mid = (p + q) / 2;
+                        if (p.DistanceTo(q) < tolerance || !polygons.Any(o => InPolygon(o, mid + side)) ||
+                            polygons.Any(o => InPolygon(o, mid - side)) ||
+                            segments.Any(o => o.GetEndPoint(0).DistanceTo(p) < tolerance && o.GetEndPoint(1).DistanceTo(q) < tolerance))
+                        {
+                            continue;
+                        }
+
+                        segments.Add(Line.CreateBound(p, q));
+                    }
+                }
+            }
+
+            // The pieces joined end to start, from the first round to where it closes.
+            var result = new List<XYZ>();
+            var current = segments.FirstOrDefault();
+            while (current != null && result.Count < segments.Count)
+            {
+                result.Add(current.GetEndPoint(0));
+                var end = current.GetEndPoint(1);
+                current = segments.FirstOrDefault(o => o.GetEndPoint(0).DistanceTo(end) < tolerance);
+                if (current != null && current.GetEndPoint(0).DistanceTo(result[0]) < tolerance)
+                {
+                    break;
+                }
+            }
+
+            for (var i = 0; i < result.Count && result.Count > 3;)
+            {
+                if (RENLATIA.Common.RevitEx.XcXYZEx.IsCollinear(result[(i + result.Count - 1) % result.Count], result[i], result[(i + 1) % result.Count]))
+                {
+                    result.RemoveAt(i);
+                }
+                else
+                {
+                    i++;
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        ///     点是否在多边形内（XY 平面）
+        /// </summary>
+        private static bool InPolygon(List<XYZ> polygon, XYZ point)
+        {
+            var inside = false;
+            for (int i = 0, j = polygon.Count - 1; i < polygon.Count; j = i++)
+            {
+                XYZ a = polygon[i], b = polygon[j];
+                if ((a.Y > point.Y) != (b.Y > point.Y) && point.X < (b.X - a.X) * (point.Y - a.Y) / (b.Y - a.Y) + a.X)
+                {
+                    inside = !inside;
+                }
+            }
+
+            return inside;
         }
     }
 }

@@ -80,5 +80,12 @@ namespace CADImport
         public void GetExtents()
         {
         }
+
+        /// <summary>
+        /// Draws the drawing on the graphics. Plain stand-in: nothing is drawn, as with its painters.
+        /// </summary>
+        public void Render(System.Drawing.Graphics graphics, System.Windows.Forms.AnchorStyles anchor)
+        {
+        }
     }
 }

@@ -28,5 +28,12 @@ namespace RENLATIA.Common.Model
         /// 各根纵筋
         /// </summary>
         public List<XcLongBarInfo> LongBarInfos { get; set; }
+        /// <summary>
+        /// 钢筋信息：根数、级别与直径，如“4二级22”；没有钢筋时为空
+        /// </summary>
+        public string GetRebarInfo()
+        {
+            return LongBarInfos.Count == 0 ? string.Empty : $"{LongBarInfos.Count}{Level}{Diameter}";
+        }
     }
 }

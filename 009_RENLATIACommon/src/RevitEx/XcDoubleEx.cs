@@ -95,5 +95,22 @@ namespace RENLATIA.Common.RevitEx
         {
             return a.IsAlmostEqual(b);
         }
+        /// <summary>
+        /// 保留小数点后指定位数（四舍五入）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double GetValue(this double p_Value, int num)
+        {
+            return p_Value.Round(num);
+        }
+
+        /// <summary>
+        /// 毫米转换为内部单位（英尺）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double Convert2Inch(this double value)
+        {
+            return value.MmToFeet();
+        }
     }
 }

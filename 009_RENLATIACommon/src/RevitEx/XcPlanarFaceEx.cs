@@ -90,5 +90,17 @@ namespace RENLATIA.Common.RevitEx
                 return false;
             }
         }
+        /// <summary>
+        /// 平面三角化后的顶点：平面的边界顶点
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static System.Collections.Generic.List<XYZ> TriangulationMesh(this PlanarFace planarFace)
+        {
+            var points = new System.Collections.Generic.List<XYZ>();
+            foreach (EdgeArray loop in planarFace.EdgeLoops)
+                foreach (Edge edge in loop)
+                    points.Add(edge.AsCurve().GetEndPoint(0));
+            return points;
+        }
     }
 }

@@ -213,5 +213,62 @@ namespace RENLATIA.Common.RevitEx
         {
             return points.Distinct(new XcComparer.XcXyzComparer());
         }
+        /// <summary>
+        /// 各坐标由毫米转换为内部单位（英尺）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ Convert2Inch(this XYZ p)
+        {
+            return new XYZ(p.X.Convert2Inch(), p.Y.Convert2Inch(), p.Z.Convert2Inch());
+        }
+
+        /// <summary>
+        /// 各坐标加上指定值
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ Add(this XYZ p, double x, double y, double z)
+        {
+            return new XYZ(p.X + x, p.Y + y, p.Z + z);
+        }
+
+        /// <summary>
+        /// 以X,Y最小点为原点量取的点，放回实际位置
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static XYZ LowPt(this XYZ p, double minX, double minY)
+        {
+            return new XYZ(p.X + minX, p.Y + minY, p.Z);
+        }
+
+        /// <summary>
+        /// 按逆时针方向排列的多边形顶点：顺时针（有向面积为负）时倒序
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<XYZ> GetCounterClockwise(this List<XYZ> points)
+        {
+            double area = 0;
+            for (int i = 0; i < points.Count; i++)
+            {
+                XYZ a = points[i], b = points[(i + 1) % points.Count];
+                area += a.X * b.Y - b.X * a.Y;
+            }
+            var result = new List<XYZ>(points);
+            if (area < 0)
+                result.Reverse();
+            return result;
+        }
+
+        /// <summary>
+        /// 保持顺序，从X,Y最大的点（X最大，相同时Y最大）开始
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<XYZ> ResortXYZ(this List<XYZ> points)
+        {
+            if (points.Count == 0)
+                return new List<XYZ>();
+            XYZ first = points.OrderByDescending(o => o.X.GetValue(4)).ThenByDescending(o => o.Y).First();
+            int start = points.IndexOf(first);
+            return points.Skip(start).Concat(points.Take(start)).ToList();
+        }
     }
 }

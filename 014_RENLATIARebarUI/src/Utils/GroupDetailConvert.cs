@@ -375,7 +375,7 @@ namespace RENLATIA.Rebar.UI.Utils
                 // middle groups 20, and LJ 18.
                 jjbar.Add(new XcLongBarInfo()
                 {
-                    Location = XcXYZHelper.Convert(_item),
+                    Location = XcXYZEx.Convert(_item),
                     Level = "二级",
                     Diameter = 22,
                 });
