@@ -45,7 +45,8 @@ namespace RENLATIA.Rebar.App.Tests
         {
             var host = new Host();
             host.Start(Manifest);
-            Assert.Equal(Result.Succeeded, host.Run("RENLATIA.Rebar.App.XcWallConvertColumn", new Document(), out _));
+            // A new document's view has no level to pick walls on: the command ends Failed.
+            Assert.Equal(Result.Failed, host.Run("RENLATIA.Rebar.App.XcWallConvertColumn", new Document(), out _));
 
             var document = new Document("Model");
             var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(document) };
