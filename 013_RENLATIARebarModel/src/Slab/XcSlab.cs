@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Model.Geometry;
@@ -81,6 +83,15 @@ namespace RENLATIA.Rebar.Model.Slab
         public XcSlab(Element elem) : base(elem)
         {
             Slab = elem as Floor;
+            // The cover is the slab's 保护层厚度, 25 where it has none; the solid's faces up and down
+            // are its top and bottom; its openings are those cut through it.
+            Cover = elem.LookupParameter("保护层厚度")?.HasValue == true ? elem.LookupParameter("保护层厚度").AsInteger() : 25;
+            ElemSolid = elem.GetSolid();
+            TopFace = ElemSolid?.Faces.OfType<PlanarFace>().FirstOrDefault(o => o.FaceNormal.IsAlmostEqualTo(XYZ.BasisZ));
+            BottomFace = ElemSolid?.Faces.OfType<PlanarFace>().FirstOrDefault(o => o.FaceNormal.IsAlmostEqualTo(XYZ.BasisZ.Negate()));
+            SlabCaveCurves = new FilteredElementCollector(Doc).OfClass(typeof(Opening)).Cast<Opening>().Where(o => o.Host?.Id == Id)
+                .SelectMany(o => o.BoundaryCurves.Cast<Curve>()).ToList();
+            HasRoundCave = SlabCaveCurves.Any(o => o is Arc);
         }
     }
 }
