@@ -3,6 +3,8 @@ using System.Windows.Controls;
 using Arthas.Controls.Metro;
 using RENLATIA.Common;
 using RENLATIA.Common.Extensions;
+using RENLATIA.Common.UIHelper;
+using RENLATIA.Rebar.Utils;
 using MessageBox = System.Windows.MessageBox;
 
 namespace RENLATIA.Rebar.UI.View
@@ -45,14 +47,30 @@ namespace RENLATIA.Rebar.UI.View
         }
 
         /// <summary>
-        /// Only IsTwoSideToSupport is read from the form, and an indeterminate check counts as
-        /// false. The other members keep whatever the caller assigned.
+        /// Reads the bar text and the two lengths; where one is missing it warns and stays open.
+        /// Then the check boxes.
         /// </summary>
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-
+            RebarInfo = txtRebarInfo.Text;
+            if (RebarBaseUtil.RevitBarInfo(RebarInfo) == null)
+            {
+                this.ShowMessageWarnning("请补全钢筋信息");
+                return;
+            }
+            if (!int.TryParse(txtExtendLeft.Text, out int left) || !int.TryParse(txtExtendRight.Text, out int right))
+            {
+                this.ShowMessageWarnning("请补全伸出长度");
+                return;
+            }
+            ExtendLeft = left;
+            ExtendRight = right;
             IsTwoSideToSupport = IsTwoSide.IsChecked == true;
-            
+            IsCreateUpRebar = cbUpRebar.IsChecked == true;
+            IsCreateDownRebar = cbDownRebar.IsChecked == true;
+            IsCreateRebar = IsCreatRebar.IsChecked == true;
+            IsHide = cbHide.IsChecked == true;
+            DialogResult = true;
             this.Close();
         }
     }
