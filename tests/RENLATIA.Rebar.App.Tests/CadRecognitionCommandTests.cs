@@ -20,35 +20,13 @@ namespace RENLATIA.Rebar.App.Tests
     /// The CAD recognition commands, from the window's outputs to the parameters and the rows of
     /// the document's database: beam marks, beam hooping, slab bars.
     /// </summary>
-    public class CadRecognitionCommandTests : IDisposable
+    public class CadRecognitionCommandTests : SavedModel
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-cad-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
         private readonly Level level;
 
         public CadRecognitionCommandTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
             level = Add(new Level(doc) { Name = "1F" });
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
-        }
-
-        private T Add<T>(T element) where T : Element
-        {
-            using (var t = new Transaction(doc, "add"))
-            {
-                t.Start();
-                doc.Add(element);
-                t.Commit();
-            }
-            return element;
         }
 
         private FamilyInstance Beam(double y)

@@ -15,18 +15,14 @@ namespace RENLATIA.Rebar.App.Tests
     /// <summary>
     /// The commands that delete bars (with or without their rows) and show or hide groups of bars.
     /// </summary>
-    public class DeleteAndShowHideRebarTests : IDisposable
+    public class DeleteAndShowHideRebarTests : SavedModel
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-commands-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
         private readonly Wall wall;
         private readonly Wall otherWall;
         private readonly Bar[] bars;
 
         public DeleteAndShowHideRebarTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
             using (var transaction = new Transaction(doc, "bars"))
             {
                 transaction.Start();
@@ -44,13 +40,6 @@ namespace RENLATIA.Rebar.App.Tests
             bar.SetHostId(doc, host.Id);
             bar.AddParameter("钢筋类型").Set(kind);
             return bar;
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
         }
 
         private string[] RowUniqueIds() => new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).GetAllRebars().Select(o => o.RebarUniqeId).ToArray();
