@@ -40,6 +40,8 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // it builds the insert for rebar_beam_info.
                 IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
                     "@NumberName", xcUIBaseBeam.NumberName,
+                    "@UpLongBar", xcUIBaseBeam.UpLongBar,
+                    "@DownLongBar", xcUIBaseBeam.DownLongBar,
                     "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst?.ToString(),
                     "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast?.ToString(),
                     "@AdjustBottomFirst", xcUIBaseBeam.AdjustBottomFirst?.ToString(),
@@ -87,6 +89,15 @@ namespace RENLATIA.Rebar.UI.ElemData
             }
 
             return num;
+        }
+
+        /// <summary>
+        /// 获取图元：该 ElemId 的行，没有时为 null
+        /// </summary>
+        public override XcUIBaseElem GetModel(int id)
+        {
+            var dataTable = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], "ElemId= " + id));
+            return dataTable.IsEmpty() ? null : dataTable.ToModel<XcUIBaseBeam>();
         }
 
         /// <summary>
