@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -11,6 +10,7 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.SelectFilters;
+using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Count.Bll;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Slab;
@@ -67,7 +67,7 @@ namespace RENLATIA.Rebar.App
         public Result CreateCornerRebar(XcSlab slab, List<XYZ> directions, RalvoZaInfo rebarInfo, int arrarLenth, bool isCreateRebar, bool isHide)
         {
             RalvoZaGeo geo = rebarInfo.RebarGeos[0];
-            double offset = (slab.Cover + geo.Diameter / 2.0) / 304.8, length = arrarLenth / 304.8;
+            double offset = XcRebarDataUtilitys.Feet(slab.Cover + geo.Diameter / 2.0), length = XcRebarDataUtilitys.Feet(arrarLenth);
             List<Curve> outline = Outline(slab);
             var datas = new List<XcBaseRebarData>();
             for (int i = 0; i < outline.Count; i++)
@@ -82,12 +82,8 @@ namespace RENLATIA.Rebar.App
                 {
                     if (directions.Any(o => XcPublicUtilitys.CheckDirection(o, along)))
                     {
-                        datas.Add(new RalvoZaDataForCurve
-                        {
-                            Name = "板角钢筋", HostId = slab.Id, BarType = geo, RebarProfile = { Line.CreateBound(corner, corner + along * length) },
-                            Normal = (across - along * across.DotProduct(along)).Normalize(), Count = (int)Math.Ceiling((double)arrarLenth / geo.Spacing) + 1,
-                            ArrayLength = length, IsBarsOnNormalSide = true, IsIncludeFirstBar = true, IsIncludeLastBar = true
-                        });
+                        datas.Add(XcRebarDataUtilitys.CreateSpacedBars("板角钢筋", geo, slab.Id, corner, corner + along * length,
+                            (across - along * across.DotProduct(along)).Normalize(), length));
                     }
                 }
             }

@@ -8,6 +8,7 @@ using Autodesk.Revit.UI;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Rebar.UI.View;
@@ -76,7 +77,7 @@ namespace RENLATIA.Rebar.App
             bool isCreateUpRebar, bool isCreateDownRebar, bool isCreateRebar, bool isHide)
         {
             RalvoZaGeo geo = RebarBaseUtil.RevitBarInfo(rebarInfo);
-            double offset = (slab.Cover + geo.Diameter / 2.0) / 304.8, spacing = (geo.Spacing > 0 ? geo.Spacing : geo.Diameter + 30) / 304.8;
+            double offset = XcRebarDataUtilitys.Feet(slab.Cover + geo.Diameter / 2.0), spacing = XcRebarDataUtilitys.Feet(geo.Spacing > 0 ? geo.Spacing : geo.Diameter + 30);
             double top = slab.TopFace.Origin.Z - offset, bottom = slab.BottomFace.Origin.Z + offset;
             var layers = new[] { (top, isCreateUpRebar ? bottom - top : 0), (bottom, isCreateDownRebar ? top - bottom : 0) };
             List<Curve> outline = Xc3dFloorCornerRebar.Outline(slab);
@@ -86,7 +87,7 @@ namespace RENLATIA.Rebar.App
                 XYZ n = edge is Line line ? Outward(slab.SlabCaveCurves, line, outline.Sum(o => o.Length)) : XYZ.BasisZ;
                 for (int i = 0; i < geo.Number; i++)
                 {
-                    double distance = offset + spacing * i, left = extendLeft / 304.8, right = extendRight / 304.8;
+                    double distance = offset + spacing * i, left = XcRebarDataUtilitys.Feet(extendLeft), right = XcRebarDataUtilitys.Feet(extendRight);
                     if (edge is Line straight && isTwoSideToSupport)
                     {
                         List<double> hits = Hits(outline, edge.GetEndPoint(0) + n * distance, straight.Direction);
@@ -99,7 +100,7 @@ namespace RENLATIA.Rebar.App
                         {
                             Name = "洞口加强筋", HostId = slab.Id, BarType = geo, Count = 1, Normal = n,
                             RebarProfile = edge is Arc arc
-                                ? new List<Curve> { Arc.Create(At(arc.Center, z), arc.Radius + distance, arc.StartAngle, arc.EndAngle, arc.XDirection, arc.YDirection) }
+                                ? new List<Curve> { Arc.Create(XcRebarDataUtilitys.At(arc.Center, z), arc.Radius + distance, arc.StartAngle, arc.EndAngle, arc.XDirection, arc.YDirection) }
                                 : UBar(((Line)edge).Move(n, distance).Extend(left, right), z, leg)
                         });
                     }
@@ -114,7 +115,7 @@ namespace RENLATIA.Rebar.App
         /// </summary>
         private static List<Curve> UBar(Line line, double z, double leg)
         {
-            XYZ start = At(line.GetEndPoint(0), z), end = At(line.GetEndPoint(1), z);
+            XYZ start = XcRebarDataUtilitys.At(line.GetEndPoint(0), z), end = XcRebarDataUtilitys.At(line.GetEndPoint(1), z);
             var profile = new List<Curve> { Line.CreateBound(start, end) };
             if (leg != 0)
             {
@@ -122,14 +123,6 @@ namespace RENLATIA.Rebar.App
                 profile.Add(Line.CreateBound(end, end + XYZ.BasisZ * leg));
             }
             return profile;
-        }
-
-        /// <summary>
-        /// The point at height z.
-        /// </summary>
-        private static XYZ At(XYZ point, double z)
-        {
-            return new XYZ(point.X, point.Y, z);
         }
 
         /// <summary>
@@ -151,7 +144,7 @@ namespace RENLATIA.Rebar.App
         /// </summary>
         private static List<double> Hits(List<Curve> outline, XYZ point, XYZ direction)
         {
-            XYZ origin = At(point, outline[0].GetEndPoint(0).Z);
+            XYZ origin = XcRebarDataUtilitys.At(point, outline[0].GetEndPoint(0).Z);
             var hits = new List<double>();
             foreach (Curve curve in outline)
             {

@@ -18,28 +18,17 @@ namespace RENLATIA.Rebar.App.Tests
     /// 布置钢筋 (RalvoZaLay) below its window: the walls, columns, beams and slabs of the chosen
     /// levels get their bars from their bar text, recorded in the model's database.
     /// </summary>
-    public class RalvoZaLayTests : IDisposable
+    public class RalvoZaLayTests : SavedModel
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-lay-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
         private readonly string connection;
         private readonly Level level;
         private readonly Level upper;
 
         public RalvoZaLayTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
             connection = XcRevitGlobleData.GetDBConnectString(doc);
             level = Make(() => Level.Create(doc, 0));
             upper = Make(() => Level.Create(doc, F(3000)));
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
         }
 
         private static double F(double mm) => mm / 304.8;

@@ -19,16 +19,12 @@ namespace RENLATIA.Rebar.App.Tests
     /// The wall-to-column command: the junction of the picked walls drawn in its window, and a
     /// column of that outline placed on the level and recorded with its bar layout.
     /// </summary>
-    public class WallConvertColumnTests : IDisposable
+    public class WallConvertColumnTests : SavedModel
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-wallcolumn-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
         private readonly Level level;
 
         public WallConvertColumnTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
             using (var transaction = new Transaction(doc, "model"))
             {
                 transaction.Start();
@@ -37,13 +33,6 @@ namespace RENLATIA.Rebar.App.Tests
                 doc.Add(new FamilySymbol(doc) { Name = "矩形柱", Category = Category.GetCategory(doc, BuiltInCategory.OST_StructuralColumns) });
                 transaction.Commit();
             }
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
         }
 
         /// <summary>A wall on the level, 10 ft high, over the plan box between the two corners.</summary>
