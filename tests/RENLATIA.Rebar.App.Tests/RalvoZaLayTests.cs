@@ -158,8 +158,8 @@ namespace RENLATIA.Rebar.App.Tests
 
             Assert.Equal(Result.Succeeded, Lay(new RalvoZaLay()));
 
-            // X bars spread over 2970 mm along Y, Y bars over 3970 mm along X; no top Y text, no top Y bars.
-            Assert.Equal(new[] { "16x8@198 *1", "21x10@149 *1", "28x10@147 *1" }, BarSets(floor));
+            // X bars spread over 2950 mm along Y, Y bars over 3950 mm along X (25 mm cover); no top Y text, no top Y bars.
+            Assert.Equal(new[] { "16x8@197 *1", "21x10@148 *1", "28x10@146 *1" }, BarSets(floor));
             Assert.Equal(new[] { "底部X方向钢筋 21x10@150 *1", "底部Y方向钢筋 28x10@150 *1", "顶部X方向钢筋 16x8@200 *1" }, Rows(floor));
         }
 

@@ -12,9 +12,9 @@ namespace RENLATIA.Rebar.Core.SlabService
     public class XcSlabRebarNormalService
     {
         /// <summary>
-        /// 板的保护层厚度（毫米），板的数据未给出时所用
+        /// 板的保护层厚度（毫米），板的数据未给出时所用（与楼板模型 XcSlab 的缺省值相同）
         /// </summary>
-        public const int DefaultCover = 15;
+        public const int DefaultCover = 25;
 
         /// <summary>
         /// 板的钢筋名称
