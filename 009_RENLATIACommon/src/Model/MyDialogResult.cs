@@ -21,6 +21,11 @@ namespace RENLATIA.Common.Model
         No,
 
         /// <summary>
+        /// Applied to all storeys, not only the current one.
+        /// </summary>
+        To,
+
+        /// <summary>
         /// The window was left to draw in the model (the polygon slab's "绘制线").
         /// </summary>
         Left,

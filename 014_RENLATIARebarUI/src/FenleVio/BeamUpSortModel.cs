@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using RENLATIA.Rebar.UI.Model.DataModel;
 
 namespace RENLATIA.Rebar.UI.FenleVio
@@ -22,6 +23,30 @@ namespace RENLATIA.Rebar.UI.FenleVio
         /// 根数
         /// </summary>
         public IEnumerable<BeamUpSortSetting> LogRebarNumber { get => logRebarNumber; set => logRebarNumber=value; }
+        /// <summary>
+        /// The rows of top-bar order, one a bar row of the beam.
+        /// </summary>
+        public List<BeamUpSortSetting> BeamUpSortSettingList { get; set; } = new List<BeamUpSortSetting>();
+        /// <summary>
+        /// The most rows the order may have.
+        /// </summary>
+        public int MaxlogRebarNum { get; set; }
+        /// <summary>
+        /// 1: the bars of the whole beam are ordered; 2: the bars are ordered vertically.
+        /// </summary>
+        public int BeamSortType { get; set; }
+        /// <summary>
+        /// The spacings between bar rows, comma-separated.
+        /// </summary>
+        public string BeamLogSpace { get; set; }
+        /// <summary>
+        /// 1: one span; 2: three spans; 3: many spans (picks the sample image).
+        /// </summary>
+        public int BeamType { get; set; }
+        /// <summary>
+        /// Set once the order window was confirmed.
+        /// </summary>
+        public bool IsSetTure { get; set; }
         #endregion
         #region 构造函数
         /// <summary>
@@ -33,5 +58,18 @@ namespace RENLATIA.Rebar.UI.FenleVio
 
         }
         #endregion
+
+        /// <summary>
+        /// The order as text, kept as the row's value: each row's number, then its sections'
+        /// orders by section position, e.g. "1:1,2,2,1;2:1,1,1,1".
+        /// </summary>
+        public string GetUpBeamOrderString()
+        {
+            var text = string.Join(";", BeamUpSortSettingList.Select(row => row.LogRebarNumber + ":" +
+                string.Join(",", (row.UpSortCutingSettings ?? new List<UpSortCutingSetting>())
+                    .OrderBy(s => s.SectionPosition).Select(s => s.SectionOrder))));
+            Value = text;
+            return text;
+        }
     }
 }

@@ -21,6 +21,28 @@ namespace RENLATIA.Rebar.UI.FenleVio
      
         }
 
+        /// <summary>
+        /// An empty model, e.g. a window's copy of another.
+        /// </summary>
+        public PopupImageModel()
+        {
+        }
+
+        /// <summary>
+        /// Whether the window's edits may be committed.
+        /// </summary>
+        public bool AllowCommit { get; set; }
+
+        /// <summary>
+        /// The element's stirrup values that the window edits.
+        /// </summary>
+        public RENLATIA.Rebar.UI.Model.GlobalSetObject.BeamAStirrupSetting EleData { get; set; }
+
+        /// <summary>
+        /// The drawing and the formula of the bar setting.
+        /// </summary>
+        public RENLATIA.Rebar.UI.Model.DataModel.RebarConstraintsItemModel Model { get; set; }
+
 
 
         /// <summary>

@@ -28,6 +28,41 @@ namespace RENLATIA.Rebar.UI.FenleVio
         }
 
         /// <summary>
+        /// A model with no setting yet: single spread, no spread text.
+        /// </summary>
+        public SlabSpreadRebarModel()
+        {
+        }
+
+        /// <summary>
+        /// How the bars spread over an opening: each as set, or all the same way.
+        /// </summary>
+        public enum SingleSpreadSetting
+        {
+            SingleSpread,
+            AllSpread,
+        }
+
+        /// <summary>
+        /// The spread setting, a <see cref="SingleSpreadSetting"/> as a number.
+        /// </summary>
+        public int AllSpreadProperty { get; set; }
+
+        /// <summary>
+        /// The spread text used when the bars do not all spread the same way.
+        /// </summary>
+        public string SingleSpreadProperty { get; set; }
+
+        /// <summary>
+        /// Sets the text shown for the setting: "全部横跨" when all bars spread, else the spread
+        /// text.
+        /// </summary>
+        public void AllSpreadPropertySetText()
+        {
+            TextValue = AllSpreadProperty == (int)SingleSpreadSetting.AllSpread ? "全部横跨" : SingleSpreadProperty;
+        }
+
+        /// <summary>
         /// 是否覆盖所有散筋
         /// </summary>
         private bool allSpreadRebarSame;

@@ -88,5 +88,13 @@ namespace RENLATIA.Rebar.UI.Model
                 valueIsChanged = value;
             }
         }
+
+        /// <summary>
+        /// A copy of the row's values, which the lap window's grid edits.
+        /// </summary>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

@@ -556,6 +556,54 @@ namespace RENLATIA.Rebar.UI.Model
         /// 公式编辑时间信息
         /// </summary>
         public FormulaEditorTimeInfo PopUpTimeInfo { get; set; }
+
+        /// <summary>
+        /// Y: every element takes the same value, so the key list is not edited.
+        /// </summary>
+        public YNType IsRadioChecked { get; set; } = YNType.N;
+
+        /// <summary>
+        /// Set once the key list was changed from its default.
+        /// </summary>
+        public bool IsChecked { get; set; }
+
+        /// <summary>
+        /// The keys of the list and whether each is chosen.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<PKeyValueAboutIsChecked> ListViewValue { get; set; } = new System.Collections.ObjectModel.ObservableCollection<PKeyValueAboutIsChecked>();
+
+        /// <summary>
+        /// A copy of the key list, its rows copied too, for a window to edit.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<PKeyValueAboutIsChecked> SetClone()
+        {
+            return new System.Collections.ObjectModel.ObservableCollection<PKeyValueAboutIsChecked>(
+                ListViewValue.Select(k => new PKeyValueAboutIsChecked { KeyF = k.KeyF, IsChecked = k.IsChecked }));
+        }
+
+        /// <summary>
+        /// One key of the list and whether it is chosen.
+        /// </summary>
+        public class PKeyValueAboutIsChecked
+        {
+            public string KeyF { get; set; }
+
+            public YNType IsChecked { get; set; }
+        }
+    }
+
+    /// <summary>
+    /// Checks on a popup's key list.
+    /// </summary>
+    public static class XcPopupBoxInfoEx
+    {
+        /// <summary>
+        /// True when the list holds a key of that text.
+        /// </summary>
+        public static bool ContainsKeyF(this IEnumerable<XcPopupBoxInfo.PKeyValueAboutIsChecked> keys, string keyF)
+        {
+            return keys.Any(k => k.KeyF == keyF);
+        }
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using Arthas.Controls.Metro;
 using System.Windows.Documents;
 using System.Collections.ObjectModel;
-using RENLATIA.Rebar.UI.constant;
 using System.Windows;
 using System.ComponentModel;
 

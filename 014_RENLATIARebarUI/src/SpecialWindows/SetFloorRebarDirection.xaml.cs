@@ -6,7 +6,6 @@ using System.Windows;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Utility;
 using RENLATIA.Rebar.Command.Rebar;
-using RENLATIA.Rebar.Model.Resource;
 
 namespace RENLATIA.Rebar.UI.SpecialWindows
 {
@@ -121,6 +120,19 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
 
             }
             this.Close();
+        }
+
+        /// <summary>
+        /// True when the axis's text is a number; else says which axis is wrong.
+        /// </summary>
+        private bool CheckLineAngleV2(string axis, string text)
+        {
+            if (double.TryParse(text, out _))
+            {
+                return true;
+            }
+            Common.Custom.MessageBox.ShowOKWindow($"{axis}方向输入有误!请重新输入.");
+            return false;
         }
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)

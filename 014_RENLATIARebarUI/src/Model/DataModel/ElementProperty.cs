@@ -29,6 +29,10 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
         /// 右支座
         /// </summary>
         public string Right { get; set; }
+        /// <summary>
+        /// The row's sections along the beam.
+        /// </summary>
+        public List<UpSortCutingSetting> UpSortCutingSettings { get; set; } = new List<UpSortCutingSetting>();
 
     }
 

@@ -1,0 +1,16 @@
+using System.ComponentModel;
+
+namespace RENLATIA.Rebar.UI.Model
+{
+    /// <summary>
+    /// The key texts a popup's key list may not take.
+    /// </summary>
+    public enum KeySetMayType
+    {
+        /// <summary>
+        /// No key.
+        /// </summary>
+        [Description("无")]
+        NONE,
+    }
+}
