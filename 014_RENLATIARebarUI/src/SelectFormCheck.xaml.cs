@@ -107,7 +107,7 @@ namespace RENLATIA.Rebar.UI
                         }
                         else
                         {
-                            this.ElemNodes = XcSelectorBll.BoxSelectElement((View)view, level);
+                            this.ElemNodes = XcSelectorBll.BoxSelectElement((Autodesk.Revit.DB.View)view, level);
                         }
                         break;
                     //视图方式选择

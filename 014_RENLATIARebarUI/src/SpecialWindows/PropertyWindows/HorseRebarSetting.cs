@@ -8,7 +8,7 @@ using System.Windows.Interop;
 using System.Collections;
 using namespaceFormulaParser;
 using System.Runtime.InteropServices;
-using RENLATIA.Rebar.UI.ElemData.BLL;
+using RENLATIA.Rebar.UI.ElemData.Bll;
 using RENLATIA.Rebar.UI.ElemData.Model.HorseSettings;
 
 namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
