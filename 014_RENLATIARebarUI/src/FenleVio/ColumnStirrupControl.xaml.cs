@@ -7,7 +7,7 @@ using System.Windows.Media;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI.XCDIS;
 using RENLATIA.Rebar.UI.StirrUps;
-using ColumnRebarVer;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.UI.FenleVio
 {

@@ -70,5 +70,20 @@ namespace RENLATIA.Rebar.UI.Model
         /// Both leg counts are chosen, so the drawings that fit them can be offered.
         /// </summary>
         public bool IsInit => BLimbCount > 0 && HLimbCount > 0;
+
+        /// <summary>
+        /// The rows of the stirrup detail.
+        /// </summary>
+        public List<RENLATIA.Rebar.UI.StirrUps.XcStirrupDetail> StirrupDetails { get; set; } = new List<RENLATIA.Rebar.UI.StirrUps.XcStirrupDetail>();
+
+        /// <summary>
+        /// The B side's stirrup drawing.
+        /// </summary>
+        public string BImage { get; set; }
+
+        /// <summary>
+        /// The H side's stirrup drawing.
+        /// </summary>
+        public string HImage { get; set; }
     }
 }
