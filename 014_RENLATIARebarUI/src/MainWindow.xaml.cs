@@ -14,6 +14,9 @@ using System.Windows.Input;
 using Arthas.Controls.Metro;
 using Autodesk.Revit.DB;
 using Xceed.Wpf.Toolkit.PropertyGrid;
+using MoreLinq;
+using RENLATIA.DBHelper;
+using RENLATIA.Common.RevitEx;
 using RENLATIA.Common;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.Model;
@@ -27,6 +30,7 @@ using ComboBox = System.Windows.Controls.ComboBox;
 using DataGrid = System.Windows.Controls.DataGrid;
 using TabControl = System.Windows.Controls.TabControl;
 using PropertyInfo = System.Reflection.PropertyInfo;
+using Binding = System.Windows.Data.Binding;
 
 namespace RENLATIA.Rebar.UI
 {
@@ -136,14 +140,14 @@ namespace RENLATIA.Rebar.UI
             try
             {
                 this.InitXcProjectInfo(projectSettingInfo.ProjectInfo); //项目设置
-                this.InitXcProportion(projectSettingInfo.GravesSetting); //绘制设置
-                this.InitXCHook(projectSettingInfo.HookSetting); //弯钩设置  
-                this.InitXcLoss(projectSettingInfo.XcLoss); //损耗设置
-                this.InitColumnWall(projectSettingInfo.XcCalProperty); //参数设置
+                this.InitXcProportion(projectSettingInfo.Proportion); //绘制设置
+                this.InitXCHook(projectSettingInfo.Hook); //弯钩设置  
+                this.InitXcLoss(projectSettingInfo.Loss); //损耗设置
+                this.InitColumnWall(projectSettingInfo.CalProperty); //参数设置
                 this.InitCalNode(projectSettingInfo.XcNodeSetting); //节点设置
                 this.InitCalStirrup(projectSettingInfo.XcColumnStirrup); //箍筋设置
                 this.InitLapSetting(projectSettingInfo.XcLapSettings); //钢筋搭接设置
-                this.InitFloorSetting(projectSettingInfo.xcFloorInfo); //楼层设置
+                this.InitFloorSetting(projectSettingInfo.FloorSettings); //楼层设置
             }
             catch (Exception e)
             {
@@ -274,19 +278,19 @@ namespace RENLATIA.Rebar.UI
             var collection2 = new ObservableCollection<WasteSetting>();
 
             // First throws when no wastage template has the project's Loss name.
-            TemplateSetting template = xcSettingInfo.LossSetting.waste
+            TemplateSetting template = xcSettingInfo.Loss.WasteTemplateSetting
                 .Where(s => s.Name == xcSettingInfo.ProjectInfo.Loss).First();
 
             // Rows are copied into a new collection. Cell edits change the template's row objects,
             // but adding or removing rows does not change the template's lists.
-            template.DiaWasteList.ForEach(d => collection2.Add(d));
+            template.WasteSettings.ForEach(d => collection2.Add(d));
 
             this.dg_wasteDiaSettings.ItemsSource = collection2;
 
             //其它
-            var collection3 = new ObservableCollection<WasteSetting>();
+            var collection3 = new ObservableCollection<OtherWasteSettings>();
 
-            template.OthWasteList.ForEach(d => collection3.Add(d));
+            template.OtherWasteSettings.ForEach(d => collection3.Add(d));
 
             this.dg_wasteOthSettings.ItemsSource = collection3;
         }
@@ -332,21 +336,21 @@ namespace RENLATIA.Rebar.UI
         private void InitCalNode(XcNodeSetting xcNodeSetting)
         {
             //柱和墙柱
-            this.InitXcNodeColumnAndWallColumn(xcNodeSetting.XcNodeColumnAndWallColumn);
+            this.InitXcNodeColumnAndWallColumn(xcNodeSetting.ColumnAndWallColumn);
             //剪力墙   
-            this.InitXcNodeCalWall(xcNodeSetting.XcNodeWall);
+            this.InitXcNodeCalWall(xcNodeSetting.Wall);
             //有框梁
-            this.InitXcNodeFramBeam(xcNodeSetting.XcNodeFramBeam);
+            this.InitXcNodeFramBeam(xcNodeSetting.FramBeam);
             //无框梁
-            this.InitXcNodeNoFramBeam(xcNodeSetting.XcNodeNoFramBeam);
+            this.InitXcNodeNoFramBeam(xcNodeSetting.NoFramBeam);
             //板
-            this.InitXcNodeSlab(xcNodeSetting.XcNodeSlab);
+            this.InitXcNodeSlab(xcNodeSetting.Slab);
             //独基础
-            this.InitXcNodeBase(xcNodeSetting.XcNodeBase);
+            this.InitXcNodeBase(xcNodeSetting.Base);
             //主梁
-            this.InitXcNodeBaseBeam(xcNodeSetting.xcNodeBaseBeam);
+            this.InitXcNodeBaseBeam(xcNodeSetting.BaseBeam);
             //次梁
-            this.InitXcNodeBaseNextBeam(xcNodeSetting.xcNodeBaseNextBeam);
+            this.InitXcNodeBaseNextBeam(xcNodeSetting.BaseNextBeam);
         }
 
         /// <summary>
@@ -720,11 +724,11 @@ namespace RENLATIA.Rebar.UI
             this.InitCalSetting(xcMatBaseSetting, new System.ComponentModel.DisplayNameAttribute("XcMatBaseSetting"), need3);
 
             //桩承台
-            XcCaissonBaseSetting XcCaissonBaseSetting =
+            XcCaissonBaseSetting xcCaissonBaseSetting =
                 xcCalBase.GetType().GetProperty("XcCaissonBaseSetting").GetValue(xcCalBase) as
                     XcCaissonBaseSetting;
 
-            this.InitCalSetting(XcCaissonBaseSetting, new System.ComponentModel.DisplayNameAttribute("XcCaissonBaseSetting"),
+            this.InitCalSetting(xcCaissonBaseSetting, new System.ComponentModel.DisplayNameAttribute("XcCaissonBaseSetting"),
                 need4);
 
             //柱墩钢筋
@@ -1203,9 +1207,9 @@ namespace RENLATIA.Rebar.UI
                 this.nd_Calwall.ImageUri = imageUri;
                 // The wall tab also makes sure its tag list has a selection, defaulting to the
                 // first entry.
-                if (this.nd_Calwall.NSettingTagItem.SelectedIndex == -1)
+                if (this.nd_Calwall.cb.SelectedIndex == -1)
                 {
-                    this.nd_Calwall.NSettingTagItem.SelectedIndex = 0;
+                    this.nd_Calwall.cb.SelectedIndex = 0;
                 }
             }
         }
@@ -1689,7 +1693,7 @@ namespace RENLATIA.Rebar.UI
         private void SaveNodeSettins(RichItemsControl richItemsControl, XcNodeItems listInfos,
             NodeSettingControl NsetingContro)
         {
-            var advancedListBox = (ListBox) richItemsControl.lb;
+            var advancedListBox = (ListBox) richItemsControl.itemsControl1;
             foreach (RichItemViewModel item in advancedListBox.Items)
             {
                 //获取简码对象
@@ -1942,7 +1946,7 @@ namespace RENLATIA.Rebar.UI
                 return;
             }
 
-            TheoryStirrupSetting theoryStirrupSettings = XcStirrupJsonHelper.ModifyTheoryStirrupSettingsByNumber(
+            XcColumnStirrup theoryStirrupSettings = XcStirrupJsonHelper.ModifyTheoryStirrupSettingsByNumber(
                 xcColumnStirrupItemssource.ToList(), old.Number
             );
             //杜绝修改内置箍筋属性
@@ -2293,6 +2297,13 @@ namespace RENLATIA.Rebar.UI
             var itemsSource =
                 (tabCtl_WastageSettings.FindChild(str) as System.Windows.Controls.DataGrid)
                 .ItemsSource as ObservableCollection<WasteSetting>;
+            // The other-waste grid holds named rows with no number: a blank row is added there.
+            if (itemsSource == null)
+            {
+                ((tabCtl_WastageSettings.FindChild(str) as System.Windows.Controls.DataGrid)
+                    .ItemsSource as ObservableCollection<OtherWasteSettings>)?.Add(new OtherWasteSettings());
+                return;
+            }
 
             // The new row number is the current maximum plus one, e.g. rows 1, 2 and 5 give 6. Max
             // throws on an empty collection.
@@ -2314,6 +2325,14 @@ namespace RENLATIA.Rebar.UI
             var collections =
                 (tabCtl_WastageSettings.FindChild(str) as System.Windows.Controls.DataGrid)
                 .ItemsSource as ObservableCollection<WasteSetting>;
+            // The other-waste grid has no row numbers: its last row goes, down to one row.
+            if (collections == null)
+            {
+                var others = (tabCtl_WastageSettings.FindChild(str) as System.Windows.Controls.DataGrid)
+                    .ItemsSource as ObservableCollection<OtherWasteSettings>;
+                if (others != null && others.Count >= 2) others.RemoveAt(others.Count - 1);
+                return;
+            }
 
             //截取行数减1
             if (collections.Count >= 2)
@@ -2658,10 +2677,10 @@ namespace RENLATIA.Rebar.UI
             this.SavePropertyValue(xcMatBaseSetting.GetType().GetProperties(), xcMatBaseSetting, xcBaseItemsSources);
 
             //桩承台
-            var XcCaissonBaseSetting = XcCalBase.GetType().GetProperty("XcCaissonBaseSetting")
+            var xcCaissonBaseSetting = XcCalBase.GetType().GetProperty("XcCaissonBaseSetting")
                 .GetValue(XcCalBase) as XcCaissonBaseSetting;
 
-            this.SavePropertyValue(XcCaissonBaseSetting.GetType().GetProperties(), XcCaissonBaseSetting, xcBaseItemsSources);
+            this.SavePropertyValue(xcCaissonBaseSetting.GetType().GetProperties(), xcCaissonBaseSetting, xcBaseItemsSources);
 
             //柱墩
             var xcColunmBaseSetting = XcCalBase.GetType().GetProperty("XcColunmBaseSetting")
@@ -3051,7 +3070,7 @@ namespace RENLATIA.Rebar.UI
 
             // A project setting whose new value names a wastage template switches both wastage
             // grids to that template. Any other value leaves them unchanged.
-            TemplateSetting template = xcSettingInfo.LossSetting.waste
+            TemplateSetting template = xcSettingInfo.Loss.WasteTemplateSetting
                 .FirstOrDefault(s => s.Name == proItem.Value.ToString());
             if (template == null)
             {
@@ -3061,9 +3080,9 @@ namespace RENLATIA.Rebar.UI
             //模板名称
             this.TemplateName.Text = template.Name;
             //直径
-            this.dg_wasteDiaSettings.ItemsSource = new ObservableCollection<WasteSetting>(template.DiaWasteList);
+            this.dg_wasteDiaSettings.ItemsSource = new ObservableCollection<WasteSetting>(template.WasteSettings);
             //其它
-            this.dg_wasteOthSettings.ItemsSource = new ObservableCollection<WasteSetting>(template.OthWasteList);
+            this.dg_wasteOthSettings.ItemsSource = new ObservableCollection<OtherWasteSettings>(template.OtherWasteSettings);
         }
 
 
@@ -3288,7 +3307,7 @@ namespace RENLATIA.Rebar.UI
                     new XcLapAnalysis
                     {
                         Id = i + 1,
-                        value = arr[i],
+                        Value = arr[i],
                         code = "30343",
                     }
                 );

@@ -18,6 +18,22 @@ namespace RENLATIA.Common.RevitEx
         }
 
         /// <summary>
+        /// 文档中的全部标高
+        /// </summary>
+        public static List<Level> GetLevels(this Document doc)
+        {
+            return doc.GetFilterElements<Level>();
+        }
+
+        /// <summary>
+        /// 文档中的全部楼板
+        /// </summary>
+        public static List<Floor> GetFloors(this Document doc)
+        {
+            return doc.GetFilterElements<Floor>();
+        }
+
+        /// <summary>
         /// 当前层：当前视图的标高，视图没有标高时为文档的第一个标高，文档没有标高时为 null
         /// </summary>
         public static Level GetCurrentLevel(this Document doc)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -21,6 +23,41 @@ namespace RENLATIA.Rebar.UI.FenleVio
             InitializeComponent();
         }
 
+        private ObservableCollection<XcColumnStirrup> stirrupSettings;
+
+        /// <summary>
+        /// The stirrup rows: setting them shows them in the grid.
+        /// </summary>
+        public ObservableCollection<XcColumnStirrup> StirrupSettings
+        {
+            get { return stirrupSettings; }
+            set
+            {
+                stirrupSettings = value;
+                this.gd_stirrup.ItemsSource = value;
+            }
+        }
+
+        /// <summary>
+        /// The row being edited, and its index in StirrupSettings.
+        /// </summary>
+        public XcColumnStirrup SelectedStirrupSettings { get; set; }
+
+        public int SelectedRow { get; set; }
+
+        /// <summary>
+        /// The rows, compared by Number: a row counts as in the set when a row of its Number is.
+        /// </summary>
+        public HashSet<XcColumnStirrup> SelectStirrups =>
+            new HashSet<XcColumnStirrup>(StirrupSettings ?? new ObservableCollection<XcColumnStirrup>(), new SameNumber());
+
+        private class SameNumber : IEqualityComparer<XcColumnStirrup>
+        {
+            public bool Equals(XcColumnStirrup x, XcColumnStirrup y) => x?.Number == y?.Number;
+
+            public int GetHashCode(XcColumnStirrup obj) => obj.Number;
+        }
+
         private void stirrupDatagrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
             // GetIndex is zero-based, so the first row is labelled "1". Headers are set again
@@ -41,7 +78,7 @@ namespace RENLATIA.Rebar.UI.FenleVio
             // data carries over.
             CollectionViewSource cv = new CollectionViewSource();
             cv.Source = data.StirrupDetails;
-            this.stirrupDatagrid.ItemsSource = cv.View;
+            this.gd_stirrup.ItemsSource = cv.View;
 
             // 绘制示例背景
             this.canvas.Children.Clear();

@@ -1,6 +1,8 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using System;
 using System.Windows;
+using System.Windows.Media.Imaging;
 using System.Windows.Controls;
 using RENLATIA.Rebar.UI.Model;
 
@@ -28,11 +30,11 @@ namespace RENLATIA.Rebar.UI.FenleVio
         private void comboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // SelectedIndex is -1 when the selection is cleared, and then nothing is refreshed.
-            int SelectedCount = this.Image_Combox.SelectedIndex;
+            int SelectedCount = this.cb.SelectedIndex;
             if (SelectedCount >= 0)
             {
                 this.InitSectionUi(this.unSaveSection);
-                this.Image_Combox.Items.Refresh();
+                this.cb.Items.Refresh();
             }
             else
             {
@@ -42,11 +44,45 @@ namespace RENLATIA.Rebar.UI.FenleVio
 
         public XcNodeInfo unSaveSection = null;
 
+        /// <summary>
+        /// The node settings of the member type this tab shows.
+        /// </summary>
+        public object Curritem { get; set; }
+
+        /// <summary>
+        /// The drawings of the node being shown, and the name of the node being edited.
+        /// </summary>
+        public XcNodeItems SourceNodeItemsData { get; set; }
+
+        public string NodeEditName { get; set; }
+
+        /// <summary>
+        /// The saved choices of the node, and the path of its drawing as saved.
+        /// </summary>
+        public XcNodeSetItemInfo NodeSetItemInfo { get; set; }
+
+        public string Nodexml { get; set; }
+
+        private Uri imageUri;
+
+        /// <summary>
+        /// The drawing shown: setting it shows the image at that address.
+        /// </summary>
+        public Uri ImageUri
+        {
+            get { return imageUri; }
+            set
+            {
+                imageUri = value;
+                this.imageViewer.Source = value == null ? null : new BitmapImage(value);
+            }
+        }
+
         private void InitSectionUi(XcNodeInfo section)
         {
             // The property grid edits this object directly.
             this.nodeData.SelectedObject = section;
-            this.tet_configure.Text = "配置：" + Image_Combox.Text;
+            this.tet_configure.Text = "配置：" + cb.Text;
         }
     }
 }

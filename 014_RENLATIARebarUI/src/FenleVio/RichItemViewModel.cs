@@ -10,7 +10,7 @@ namespace RENLATIA.Rebar.UI.FenleVio
     /// <summary>
     /// RichItemViewModel
     /// </summary>
-    public abstract class RichItemViewModel : INotifyPropertyChanged
+    public class RichItemViewModel : INotifyPropertyChanged
     {
         /// <summary>
         /// Rows bind Name as the label, Description as the tooltip, and Value and Type. A Type of
@@ -59,9 +59,40 @@ namespace RENLATIA.Rebar.UI.FenleVio
             this._type = type;
         }
 
+        /// <summary>
+        /// A row of a property grid: the property's type, its name and value, the category it is
+        /// grouped under, the name shown for it, its description and the editor that edits it.
+        /// </summary>
+        public RichItemViewModel(Type propertyType, string name, object value, string category, string displayName,
+            string description, Type editorType = null)
+            : this(category, name, value, description)
+        {
+            this.PropertyType = propertyType;
+            this.DisplayName = displayName;
+            this.EditorType = editorType;
+        }
+
         #endregion
 
         #region props
+
+        public Type PropertyType { get; }
+
+        public string DisplayName { get; }
+
+        public Type EditorType { get; }
+
+        /// <summary>
+        /// The number of the node drawing this row stands for.
+        /// </summary>
+        public object Id { get; set; }
+
+        /// <summary>
+        /// 简码说明, and where its text stands in the drawing ("x,y").
+        /// </summary>
+        public string Particulars { get; set; }
+
+        public string CodeTextPos { get; set; }
 
         public string Group
         {

@@ -20,6 +20,19 @@ namespace RENLATIA.Rebar.UI.Model
     public class XcCalWall : XcCalValueChange
     {
         /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcJoinBeam XcJoinBeam { get; set; } = new XcJoinBeam();
+        [System.ComponentModel.Browsable(false)]
+        public XcConcealedBeam XcConcealedBeam { get; set; } = new XcConcealedBeam();
+        [System.ComponentModel.Browsable(false)]
+        public XcMainWall XcMainWall { get; set; } = new XcMainWall();
+
+        /// <summary>
         /// Wall settings edited in a property grid. Categories appear in the order set by the
         /// CategoryOrder attributes, and each category numbers its PropertyOrder from 0. Each
         /// picker setting is a string whose choices come from the items source named in its

@@ -21,6 +21,23 @@ namespace RENLATIA.Rebar.UI.Model
     [Xceed.Wpf.Toolkit.PropertyGrid.Attributes.CategoryOrder("柱墩", 5)]
     public class XcCalBase : XcCalValueChange
     {
+        /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcDirectBaseSetting XcDirectBaseSetting { get; set; } = new XcDirectBaseSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcSeparateBaseSetting XcSeparateBaseSetting { get; set; } = new XcSeparateBaseSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcMatBaseSetting XcMatBaseSetting { get; set; } = new XcMatBaseSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcCaissonBaseSetting XcCaissonBaseSetting { get; set; } = new XcCaissonBaseSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcColunmBaseSetting XcColunmBaseSetting { get; set; } = new XcColunmBaseSetting();
+
 
         /// <summary>
         /// 参数配置，公共设置项的

@@ -21,6 +21,19 @@ namespace RENLATIA.Rebar.UI.Model
 
     public class XcCalColumnAndWallColumn : XcCalValueChange
     {
+        /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcConcealedColumn XcConcealedColumn { get; set; } = new XcConcealedColumn();
+        [System.ComponentModel.Browsable(false)]
+        public XcConstructionColumn XcConstructionColumn { get; set; } = new XcConstructionColumn();
+        [System.ComponentModel.Browsable(false)]
+        public XcStructuralColumn XcStructuralColumn { get; set; } = new XcStructuralColumn();
+
         public XcCalColumnAndWallColumn()
         {
             // Presets are applied only when the base class reports a change to "FaBurName".

@@ -14,6 +14,23 @@ namespace RENLATIA.Rebar.UI.Model {
     [CategoryOrder("悬挑端", 5)]
     public class XcCalFramBeam : DataModel.XcCalValueChange {
         /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcCantileverEndSetting xcCantileverEndSetting { get; set; } = new XcCantileverEndSetting();
+
+        /// <summary>
         /// 纵筋搭接接头错开百分率（不考虑架立筋）
         /// </summary>
         [Description("提供四种选择，修改此项会影响钢筋的搭接长度，选择0时按00G101计算。来源16G101-1第84页。")]

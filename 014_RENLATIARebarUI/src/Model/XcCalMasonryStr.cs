@@ -15,6 +15,19 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("过梁", 3)]
     public class XcCalMasonryStr : DataModel.XcCalValueChange
     {
+        /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcStructColumn XcStructColumn { get; set; } = new XcStructColumn();
+        [System.ComponentModel.Browsable(false)]
+        public XcCircleBeam XcCircleBeam { get; set; } = new XcCircleBeam();
+        [System.ComponentModel.Browsable(false)]
+        public XcReevesRebar XcReevesRebar { get; set; } = new XcReevesRebar();
+        [System.ComponentModel.Browsable(false)]
+        public XcOverBeam XcOverBeam { get; set; } = new XcOverBeam();
+
         #region 构造柱
         
         [DisplayName("构造柱纵筋露出长度")]

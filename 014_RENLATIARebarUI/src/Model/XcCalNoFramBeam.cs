@@ -21,6 +21,23 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("基础联系梁", 6)]
     public class XcCalNoFramBeam : DataModel.XcCalValueChange
     {
+        /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcCantileverEndSetting xcCantileverEndSetting { get; set; } = new XcCantileverEndSetting();
+
         #region 公共设置项
         // 1.
         /// <summary>

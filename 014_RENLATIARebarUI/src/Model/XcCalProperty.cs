@@ -13,35 +13,47 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         public bool ValueIsChanged = false;
 
+        /// <summary>
+        /// Whether the settings window is editing these options; the window clears it on opening.
+        /// </summary>
+        public bool IsSetting { get; set; }
+
+        /// <summary>
+        /// 钢筋等级、抗震等级：the settings table keeps them in columns of these names.
+        /// </summary>
+        public string RebarGrade { get; set; }
+
+        public string SeismicGrade { get; set; }
+
         [DisplayName("柱、墙柱")]
-        public XcCalColumnAndWallColumn ColumnAndWallColumn { get; set; }
+        public XcCalColumnAndWallColumn XcCalColumnAndWallColumn { get; set; }
 
         [DisplayName("砌体结构")]
-        public XcCalMasonryStr MasonryStructure { get; set; }
+        public XcCalMasonryStr XcCalMasonryStr { get; set; }
 
         [DisplayName("楼板")]
-        public XcCalSlab Slab { get; set; }
+        public XcCalSlab XcCalSlab { get; set; }
 
         [DisplayName("框架梁")]
-        public XcCalFramBeam FramBeam { get; set; }
+        public XcCalFramBeam XcCalFramBeam { get; set; }
 
         [DisplayName("剪力墙")]
-        public XcCalWall Wall { get; set; }
+        public XcCalWall XcCalWall { get; set; }
 
         [DisplayName("基础主梁、承台梁")]
-        public XcCalBaseMainBeam BaseMainBeam { get; set; }
+        public XcCalBaseMainBeam XcCalBaseMainBeam { get; set; }
 
         [DisplayName("基础次梁")]
-        public XcCalBaseNextBeam NextBeam { get; set; }
+        public XcCalBaseNextBeam XcCalBaseNextBeam { get; set; }
 
         [DisplayName("基础")]
-        public XcCalBase Base { get; set; }
+        public XcCalBase XcCalBase { get; set; }
 
         [DisplayName("非框架梁")]
-        public XcCalNoFramBeam NoFramBeam { get; set; }
+        public XcCalNoFramBeam XcCalNoFramBeam { get; set; }
 
         [DisplayName("连梁")]
-        public XcCalConnectBeam ConnectBeam { get; set; }
+        public XcCalConnectBeam XcCalConnectBeam { get; set; }
 
         [DisplayName("计算参数")]
         public DataModel.Setting.XcCalculatorPropertyInfo CalculatorProperty { get; set; } = new DataModel.Setting.XcCalculatorPropertyInfo();
@@ -68,16 +80,16 @@ namespace RENLATIA.Rebar.UI.Model
         public void SetValue()
         {
             ActiveSetting setting = ActiveSetting.GetSetting();
-            ColumnAndWallColumn.SetValue();
-            MasonryStructure.SetValue();
-            Slab.SetValue();
-            FramBeam.SetValue();
-            Wall.SetValue();
-            BaseMainBeam.SetValue();
-            NextBeam.SetValue();
-            Base.SetValue();
-            NoFramBeam.SetValue();
-            ConnectBeam.SetValue();
+            XcCalColumnAndWallColumn.SetValue();
+            XcCalMasonryStr.SetValue();
+            XcCalSlab.SetValue();
+            XcCalFramBeam.SetValue();
+            XcCalWall.SetValue();
+            XcCalBaseMainBeam.SetValue();
+            XcCalBaseNextBeam.SetValue();
+            XcCalBase.SetValue();
+            XcCalNoFramBeam.SetValue();
+            XcCalConnectBeam.SetValue();
             // Runs only after all ten children are reset. It is skipped when GetSetting returned
             // null.
             setting?.GetCalSetting();

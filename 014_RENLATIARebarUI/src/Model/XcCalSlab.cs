@@ -17,6 +17,19 @@ namespace RENLATIA.Rebar.UI.Model
     public class XcCalSlab : XcCalValueChange
     {
         /// <summary>
+        /// The setting groups the settings window lists for this member type (not rows of the
+        /// member type's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcPlatBarSetting XcPlatBarSetting { get; set; } = new XcPlatBarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcMinusRebarSetting XcMinusRebarSetting { get; set; } = new XcMinusRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcColunmHeadSetting XcColunmHeadSetting { get; set; } = new XcColunmHeadSetting();
+
+        /// <summary>
         /// 提供三种选项，还可输入格式：s（s为钢筋间距）或s-bhc（bhc为保护层）或s-[1,100]的整数。来源16G101-1第99页。
         /// </summary>
         [Description("提供三种选项，还可输入格式：s（s为钢筋间距）或s-bhc（bhc为保护层）或s-[1,100]的整数。来源16G101-1第99页。")]

@@ -85,5 +85,39 @@ namespace RENLATIA.Rebar.UI.Model
         /// The H side's stirrup drawing.
         /// </summary>
         public string HImage { get; set; }
+
+        /// <summary>
+        /// The row's key, HNum * 100 + BNum (the settings window sets it).
+        /// </summary>
+        public int Number { get; set; }
+
+        /// <summary>
+        /// The section's sides B and D (mm) the combination is for.
+        /// </summary>
+        public int B { get; set; }
+
+        public int D { get; set; }
+
+        /// <summary>
+        /// "内置" for a built-in row, "自定义" for one the user added.
+        /// </summary>
+        public string BelongTo { get; set; }
+
+        /// <summary>
+        /// The row's number in the settings; -1 for a row added in the window.
+        /// </summary>
+        public int Id { get; set; }
+
+        public int Dis { get; set; }
+
+        /// <summary>
+        /// Takes the identity of the saved row this edit replaces: its Id, BelongTo and Dis.
+        /// </summary>
+        public void UpdateTheoryStirrup(XcColumnStirrup saved)
+        {
+            this.Id = saved.Id;
+            this.BelongTo = saved.BelongTo;
+            this.Dis = saved.Dis;
+        }
     }
 }

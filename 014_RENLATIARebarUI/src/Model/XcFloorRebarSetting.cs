@@ -98,6 +98,10 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         public int LevelId { get; set; }
         /// <summary>
+        /// 所属楼层（标高）名称
+        /// </summary>
+        public string XcBStoreyName { get; set; }
+        /// <summary>
         /// 抗震等级
         /// </summary>
         [DisplayName("抗震等级")]

@@ -96,5 +96,21 @@ namespace RENLATIA.Rebar.UI.Model
         {
             return MemberwiseClone();
         }
+
+        /// <summary>
+        /// The colour of the border that marks the row as computed from sample data (none when
+        /// null), and that sample row.
+        /// </summary>
+        public string BorderBrush { get; set; }
+
+        public XcLapAnalysis SourceRow { get; set; }
+
+        /// <summary>
+        /// Takes away the row's marking border.
+        /// </summary>
+        public void ResetBorderBrush()
+        {
+            this.BorderBrush = null;
+        }
     }
 }

@@ -94,6 +94,26 @@ namespace RENLATIA.Rebar.UI.Model
         public string LaeArgument { get; set; }
 
         /// <summary>
+        /// 箍筋编号：the settings list's row of this drawing has it as its Id
+        /// </summary>
+        public int StirrupNum { get; set; }
+
+        /// <summary>
+        /// 简码说明
+        /// </summary>
+        public string Particulars { get; set; }
+
+        /// <summary>
+        /// 简码文字在图中的位置
+        /// </summary>
+        public System.Drawing.PointF CodeTextPos { get; set; }
+
+        /// <summary>
+        /// 节点图片的资源路径
+        /// </summary>
+        public string NodeImageSource { get; set; }
+
+        /// <summary>
         /// 参数代码对应的值；无此参数时为 null
         /// </summary>
         public string GetNodeValue(string key)

@@ -44,6 +44,11 @@ namespace RENLATIA.Rebar.UI.Model
         public XcNodeWall Wall { get; set; }
 
         /// <summary>
+        /// The saved choices of each node, by node name.
+        /// </summary>
+        public System.Collections.Generic.List<XcNodeSetItemInfo> XcNodeSetItemInfos { get; set; } = new System.Collections.Generic.List<XcNodeSetItemInfo>();
+
+        /// <summary>
         /// Every child property has to be assigned before this runs. A null child throws before
         /// GetNodeSetting is reached.
         /// </summary>

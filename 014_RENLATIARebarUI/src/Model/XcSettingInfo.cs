@@ -690,6 +690,53 @@ namespace RENLATIA.Rebar.UI.Model
         [System.ComponentModel.DisplayName("普通钢筋")]
         public List<KeyValuePair<string, double>> GeneralBar { get; set; }
 
+        /// <summary>
+        /// Whether the settings window is editing these options; the window clears it on opening.
+        /// </summary>
+        public bool IsSetting { get; set; }
+
+        /// <summary>
+        /// 绘制比例：the scale of the drawn bar plans.
+        /// </summary>
+        public double DrawingProportion { get; set; }
+
+        /// <summary>
+        /// 标注开关
+        /// </summary>
+        public bool HaveText { get; set; }
+
+        /// <summary>
+        /// 绘制线型
+        /// </summary>
+        public string LineType { get; set; }
+
+        /// <summary>
+        /// 保护层厚度 (mm): the window's stirrup ranges are a side less two of it.
+        /// </summary>
+        public double SafetyLayer { get; set; }
+
+        /// <summary>
+        /// 热轧：文字字体、大小、颜色、标注样式
+        /// </summary>
+        public string ColdRollFont { get; set; }
+
+        public double ColdRollSize { get; set; }
+
+        public string ColdRollColor { get; set; }
+
+        public string ColdRollOther { get; set; }
+
+        /// <summary>
+        /// 冷轧：文字字体、大小、颜色、标注样式
+        /// </summary>
+        public string TwiFont { get; set; }
+
+        public double TwiSize { get; set; }
+
+        public string TwiColor { get; set; }
+
+        public string TwiOther { get; set; }
+
     }
 
     /// <summary>
@@ -736,19 +783,19 @@ namespace RENLATIA.Rebar.UI.Model
         /// 箍筋设置
         /// </summary>
         [System.ComponentModel.DisplayName("箍筋设置")]
-        public List<XcColumnStirrup> ColumnStirrupTypes { get; set; }
+        public List<XcColumnStirrup> XcColumnStirrup { get; set; }
 
         /// <summary>
         /// 节点设置
         /// </summary>
         [System.ComponentModel.DisplayName("节点设置")]
-        public XcNodeSetting NodeSetting { get; set; }
+        public XcNodeSetting XcNodeSetting { get; set; }
 
         /// <summary>
         /// 搭接设置
         /// </summary>
         [System.ComponentModel.DisplayName("搭接设置")]
-        public List<XcLapSetting> LapSetting { get; set; }
+        public List<XcLapSetting> XcLapSettings { get; set; }
 
         /// <summary>
         /// 楼层设置
@@ -858,9 +905,9 @@ namespace RENLATIA.Rebar.UI.Model
                 Hook = new XcHook(),
                 Loss = new XcLoss(),
                 CalProperty = calProperty,
-                ColumnStirrupTypes = new List<XcColumnStirrup>(),
-                NodeSetting = new XcNodeSetting(),
-                LapSetting = new List<XcLapSetting>(),
+                XcColumnStirrup = new List<XcColumnStirrup>(),
+                XcNodeSetting = new XcNodeSetting(),
+                XcLapSettings = new List<XcLapSetting>(),
                 FloorSettings = floorSettings,
             };
 

@@ -22,6 +22,9 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
             set { SetValue(SelectedObjectProperty, value); }
         }
 
+        /// <summary>The rows to show in place of the selected object's properties.</summary>
+        public System.Collections.IEnumerable PropertiesSource { get; set; }
+
         public bool ShowSearchBox { get; set; }
 
         public bool ShowSortOptions { get; set; }

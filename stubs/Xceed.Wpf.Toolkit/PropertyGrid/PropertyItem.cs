@@ -9,6 +9,7 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
         {
             Instance = instance;
             PropertyDescriptor = descriptor;
+            DisplayName = descriptor.DisplayName;
         }
 
         public object Instance { get; private set; }

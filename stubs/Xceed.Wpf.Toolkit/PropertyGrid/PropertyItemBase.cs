@@ -5,5 +5,7 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
 {
     public abstract class PropertyItemBase : Control
     {
+        /// <summary>The name the row shows for its property.</summary>
+        public string DisplayName { get; set; }
     }
 }

@@ -8,8 +8,8 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
     public class HookSettingDataModel:INotifyPropertyChanged
     {
         private string hookName;
-        private double antiSeismic;
-        private double seismic;
+        private double drawCoefficient;
+        private double retain;
 
         public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
@@ -27,28 +27,28 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
 
 
         /// <summary>
-        /// 抗震
+        /// 绘制系数
         /// </summary>
-        public double AntiSeismic
+        public double DrawCoefficient
         {
-            get { return antiSeismic; }
+            get { return drawCoefficient; }
             set
             {
-                antiSeismic = value;
-                OnPropertyChanged("AntiSeismic");
+                drawCoefficient = value;
+                OnPropertyChanged("DrawCoefficient");
             }
         }
 
         /// <summary>
-        /// 非抗震
+        /// 预留
         /// </summary>
-        public double Seismic
+        public double Retain
         {
-            get { return seismic; }
+            get { return retain; }
             set
             {
-                seismic = value;
-                OnPropertyChanged("Seismic");
+                retain = value;
+                OnPropertyChanged("Retain");
             }
         }
 

@@ -28,6 +28,11 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
         }
 
         /// <summary>
+        /// Whether the settings window is editing these options; the window clears it on opening.
+        /// </summary>
+        public bool IsSetting { get; set; }
+
+        /// <summary>
         /// 设置默认值
         /// </summary>
         public virtual void SetValue()

@@ -90,6 +90,13 @@ namespace RENLATIA.Rebar.UI.Model.损耗设置
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>
+        /// The row's number in its grid, and its letter.
+        /// </summary>
+        public int Number { get; set; }
+
+        public int Letter { get; set; }
+
         public event PropertyChangedEventHandler PropertyChanged;
     }
 }

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using RENLATIA.Rebar.UI.FenleVio;
+
+namespace RENLATIA.Rebar.UI.Utils
+{
+    /// <summary>
+    /// Turns a settings object's properties into property-grid rows.
+    /// </summary>
+    public static class DataConverter
+    {
+        /// <summary>
+        /// Adds one row a property, in the given group: the property's name and value, the name
+        /// and description its attributes give (the name itself when none) and its editor.
+        /// Properties marked not browsable give no row.
+        /// </summary>
+        public static void BindingPropertyToUi(object obj, PropertyInfo[] properties, string group,
+            ObservableCollection<RichItemViewModel> items)
+        {
+            foreach (PropertyInfo property in properties)
+            {
+                if (property.GetCustomAttribute<BrowsableAttribute>()?.Browsable == false || property.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                string displayName = property.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? property.Name;
+                string description = property.GetCustomAttribute<DescriptionAttribute>()?.Description ?? "";
+                string editor = property.GetCustomAttribute<EditorAttribute>()?.EditorTypeName;
+                items.Add(new RichItemViewModel(property.PropertyType, property.Name, property.GetValue(obj), group,
+                    displayName, description, editor == null ? null : Type.GetType(editor)));
+            }
+        }
+    }
+}

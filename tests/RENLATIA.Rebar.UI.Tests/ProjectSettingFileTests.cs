@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.DB;
+using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.UI.Utils;
+using Xunit;
+
+namespace RENLATIA.Rebar.UI.Tests
+{
+    /// <summary>
+    /// The settings window saves the project settings to the project settings file and reads them
+    /// back from it when it opens or closes; its hook grid writes back into the hook settings.
+    /// </summary>
+    public class ProjectSettingFileTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "i15c-" + Guid.NewGuid().ToString("N"));
+        private readonly string file = FileUtils.ProjectSettingFile;
+
+        public ProjectSettingFileTests()
+        {
+            FileUtils.ProjectSettingFile = Path.Combine(folder, "Config", "ProjectSetting.json");
+        }
+
+        public void Dispose()
+        {
+            FileUtils.ProjectSettingFile = file;
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+
+        private static XcSettingInfo Settings()
+        {
+            var doc = new Document("Tower");
+            using (var t = new Transaction(doc, "levels"))
+            {
+                t.Start();
+                doc.Add(new Level(doc) { Name = "F1", Elevation = 0 });
+                doc.Add(new Level(doc) { Name = "F2", Elevation = 10 });
+                t.Commit();
+            }
+            return XcSettingInfo.ReLoad(doc, true);
+        }
+
+        [Fact]
+        public void SavedSettingsAreReadBackFromTheProjectSettingFile()
+        {
+            XcSettingInfo info = Settings();
+            info.ProjectInfo.Seismic = "一级抗震";
+            info.Proportion.DrawingProportion = 50;
+            info.Hook.Stirrup135 = new KeyValuePair<double, double>(11.9, 5);
+            info.XcColumnStirrup.Add(new XcColumnStirrup { Number = 403, HNum = 4, BNum = 3, BelongTo = "自定义" });
+            info.XcLapSettings.Add(new XcLapSetting { Group = "HRB400", Diameter = "12~25", WallColumnVerSizing = 9000 });
+            info.XcNodeSetting.XcNodeSetItemInfos.Add(new XcNodeSetItemInfo { NodeName = "柱顶", JoinNumber = 2 });
+
+            FileUtils.SaveProjectSettingJson(info);
+            XcSettingInfo read = FileUtils.ReadProjectSettingJson();
+
+            Assert.True(FileUtils.ProjectSettingFileIsExists());
+            Assert.NotSame(info, read);
+            Assert.Equal("一级抗震", read.ProjectInfo.Seismic);
+            Assert.Equal(50, read.Proportion.DrawingProportion);
+            Assert.Equal(new KeyValuePair<double, double>(11.9, 5), read.Hook.Stirrup135);
+            Assert.Equal(new[] { 403 }, read.XcColumnStirrup.Select(s => s.Number));
+            Assert.Equal("自定义", read.XcColumnStirrup[0].BelongTo);
+            Assert.Equal(9000, read.XcLapSettings.Single().WallColumnVerSizing);
+            Assert.Equal(2, read.XcNodeSetting.XcNodeSetItemInfos.Single(i => i.NodeName == "柱顶").JoinNumber);
+            Assert.Equal(new[] { "F1", "F2" }, read.FloorSettings.Select(f => f.Name));
+        }
+
+        [Fact]
+        public void BeforeAnySaveTheOpenDocumentsSettingsAreRead()
+        {
+            XcSettingInfo info = Settings();
+
+            Assert.False(FileUtils.ProjectSettingFileIsExists());
+            Assert.Same(info, FileUtils.ReadProjectSettingJson());
+        }
+
+        [Fact]
+        public void HookRowsEditedInTheGridGoBackToTheirHooks()
+        {
+            var hook = new XcHook();
+            List<RebarHelper.HookSettings> rows = RebarHelper.ConvertHookSetting(hook);
+            Assert.Equal(5, rows.Count);
+            Assert.Contains(rows, r => r.Key == "箍筋135度" && r.My == 10 && r.Yl == 3);
+
+            var edited = rows.Select(r => r.Key == "箍筋135度" ? new RebarHelper.HookSettings(4, 12, r.Key) : r).ToList();
+            RebarHelper.ConvertHookSetting(hook, edited);
+
+            Assert.Equal(new KeyValuePair<double, double>(12, 4), hook.Stirrup135);
+            Assert.Equal(new KeyValuePair<double, double>(7.5, 3.0), hook.Stirrup90);
+        }
+    }
+}
