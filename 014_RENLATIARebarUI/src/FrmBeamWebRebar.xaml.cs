@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common;
+using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.Model;
 using System;
 using System.Collections.Generic;
@@ -63,7 +64,7 @@ namespace RENLATIA.Rebar.UI
 
             //读梁配置数据
             string strSql = string.Format("SELECT * FROM  T_RalvoZaBeamWebGC");
-            CyraviaWSQLiteHelper dbHelper = new CyraviaWSQLiteHelper();
+            XcSQLiteHelper dbHelper = new XcSQLiteHelper(null);
             dt = dbHelper.ExecuteDataTable(strSql);
 
             foreach (DataRow dr in dt.Rows)

@@ -111,6 +111,29 @@ namespace RENLATIA.Rebar.UI.Model
         public int Dis { get; set; }
 
         /// <summary>
+        /// The names of the stirrup drawings that fit the leg counts, and the one chosen.
+        /// </summary>
+        public List<string> ImgInfor { get; set; } = new List<string>();
+
+        public XcChosenImage ChosenImg { get; set; } = new XcChosenImage();
+
+        /// <summary>
+        /// The option chosen for each side's leg count (0: as written).
+        /// </summary>
+        public int BSelect { get; set; }
+
+        public int HSelect { get; set; }
+
+        /// <summary>
+        /// Whether drawings were chosen for both sides, and each side's drawing form ("...mm").
+        /// </summary>
+        public bool Suit { get; set; }
+
+        public string BForm { get; set; }
+
+        public string HForm { get; set; }
+
+        /// <summary>
         /// Takes the identity of the saved row this edit replaces: its Id, BelongTo and Dis.
         /// </summary>
         public void UpdateTheoryStirrup(XcColumnStirrup saved)
@@ -119,5 +142,13 @@ namespace RENLATIA.Rebar.UI.Model
             this.BelongTo = saved.BelongTo;
             this.Dis = saved.Dis;
         }
+    }
+
+    /// <summary>
+    /// The stirrup drawing chosen for a row, by its name.
+    /// </summary>
+    public class XcChosenImage
+    {
+        public string AssetId { get; set; } = "";
     }
 }

@@ -9,9 +9,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.Command.Rebar;
-using RENLATIA.Rebar.UI.XmlHelper;
 using static RENLATIA.Rebar.UI.MainWindow;
-using RENLATIA.Rebar.Model.GlobalSetObject.Column;
 
 namespace RENLATIA.Rebar.UI.SpecialWindows
 {
@@ -42,37 +40,39 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             InitializeComponent();
             this._imageFolderDirectory = new System.IO.DirectoryInfo(imageFolder);
             InitImageListBox();
-            GetSuitImageToBH(stirrupSetting.BLimbCount, stirrupSetting.HLimbCount);
+            GetSuitImageToBH(stirrupSetting.BLimbCount.ToString(), stirrupSetting.HLimbCount.ToString());
             InitComboBox();
         }
 
         /// <summary>
         /// A limb count like "4*" gives two options, "4*" then "4". Index 0 is the starred form,
         /// and the selected index is stored as HSelect or BSelect. The last character is dropped
-        /// and the rest must parse as an unsigned 16-bit number.
+        /// and the rest must parse as an unsigned 16-bit number. A count without '*' is the one
+        /// option.
         /// </summary>
         private void InitComboBox()
         {
+            string hLimbCount = _stirrupSetting.HLimbCount.ToString(), bLimbCount = _stirrupSetting.BLimbCount.ToString();
             List<string> limbCount = new List<string>(); ;
-            if (_stirrupSetting.HLimbCount.IndexOf("*") != -1)
+            if (hLimbCount.IndexOf("*") != -1)
             {
-                string a = _stirrupSetting.HLimbCount.Substring(0, _stirrupSetting.HLimbCount.Length - 1);
-                limbCount.Add(_stirrupSetting.HLimbCount);
+                string a = hLimbCount.Substring(0, hLimbCount.Length - 1);
+                limbCount.Add(hLimbCount);
                 limbCount.Add($"{Convert.ToUInt16(a)}");
             }
+            else limbCount.Add(hLimbCount);
             this.HlimbCountComboBox.ItemsSource = limbCount;
             this.HlimbCountComboBox.SelectedIndex = 0;
 
             this._limbCountItemsSources = new List<string>();
             limbCount = new List<string>();
-            // BLimbCount is expected to contain '*'. With no '*' the list stays empty and
-            // limbCount[0] throws. An H count without '*' just leaves its combo empty.
-            if (_stirrupSetting.BLimbCount.IndexOf("*") != -1)
+            if (bLimbCount.IndexOf("*") != -1)
             {
-                string a = _stirrupSetting.BLimbCount.Substring(0, _stirrupSetting.BLimbCount.Length - 1);
-                limbCount.Add(_stirrupSetting.BLimbCount);
+                string a = bLimbCount.Substring(0, bLimbCount.Length - 1);
+                limbCount.Add(bLimbCount);
                 limbCount.Add($"{Convert.ToUInt16(a)}");
             }
+            else limbCount.Add(bLimbCount);
             this._limbCountItemsSources.Add(limbCount[0]);
             limbCount.RemoveAt(0);
             this._limbCountItemsSources.AddRange(limbCount);
