@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
+using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.Model.Geometry;
 using RENLATIA.Rebar.Model.Interface;
@@ -39,6 +40,11 @@ namespace RENLATIA.Rebar.Model
         public List<Line> lstSegmentLocalLine { get; set; }
 
         public string Category { get; set; }
+
+        /// <summary>
+        /// 地下室外墙的钢筋信息（地下室外墙命令给出，普通墙为空）
+        /// </summary>
+        public BasementWallRebar BasementWallRebar { get; set; }
         #endregion
 
 

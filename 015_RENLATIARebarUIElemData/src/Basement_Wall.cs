@@ -36,6 +36,11 @@ namespace RENLATIA.Rebar.UI.ElemData
         //墙体类型
         public EnumBasementWallType BsementWallType;
 
+        /// <summary>
+        /// 窗口中选的墙体类型文字（A 至 F，见 BsementWallType）；窗口未确定时为空
+        /// </summary>
+        public string ElemType;
+
         //布置钢筋
         public bool blnCreateRebar;
 

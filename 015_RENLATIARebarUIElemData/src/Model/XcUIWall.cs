@@ -15,11 +15,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
     public class XcUIWall : XcUIBaseElem
     {
         /// <summary>
-        /// Both constructors of this wall always throw ApplicationException.
+        /// The constructor with an element still throws ApplicationException.
         /// </summary>
         public XcUIWall()
         {
-            throw new ApplicationException();
         }
 
         public XcUIWall(Autodesk.Revit.DB.Element elem)

@@ -20,6 +20,9 @@ namespace RENLATIA.Rebar.Core
         /// <returns></returns>
         public static IXcWallService Instance(XcBaseWall baseWall)
         {
+            var basement = baseWall.BasementWallRebar?.BsementWallType;
+            if (basement == UI.ElemData.EnumBasementWallType.A || basement == UI.ElemData.EnumBasementWallType.C || basement == UI.ElemData.EnumBasementWallType.D)
+                return new WallService.CreateBsementWallACD(baseWall);
             throw new ApplicationException();
         }
 

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using RENLATIA.Common.Hooping;
-using RENLATIA.Common.Revit.Model.Element;
 using RENLATIA.Common.Revit.Model.Rebar;
 using System;
 using System.CodeDom;
-using RENLATIA.Common.Extension;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.UI.ElemData;
 
 namespace RENLATIA.Rebar.Core.WallService
 {
@@ -14,6 +13,10 @@ namespace RENLATIA.Rebar.Core.WallService
     /// </summary>
     public class CreateBsementWallACD : CreateBsementWallBase, IXcWallService
     {
+        public CreateBsementWallACD(XcBaseWall baseWall) : base(baseWall)
+        {
+        }
+
         #region 获取所有钢筋信息
 
         /// <summary>
@@ -50,24 +53,30 @@ namespace RENLATIA.Rebar.Core.WallService
         }
         private void GetVertRebarDataAC(ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            GetOuterRebarABC(rebarLineA, wallDirection, ref lstResult);
+            GetInnerRebarABC(rebarLineC, wallDirection, ref lstResult);
         }
         private void GetVertRebarDataD(ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            GetOuterRebarD(rebarLineA, wallDirection, ref lstResult);
+            GetInnerRebarD(rebarLineC, wallDirection, ref lstResult);
         }
         private void GetOuterRebarD(Line rebarLine, XYZ direction, ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            // Type D: the outer bar bends at the top across the wall to the inner face.
+            XYZ top = rebarLine.GetEndPoint(1);
+            AddRebar(lstResult, "外侧纵筋", Parameter.OuterRebar, direction, length - 2 * cover, rebarLine, Line.CreateBound(top, top - outerDirection * (width - 2 * cover)));
         }
         private void GetInnerRebarD(Line rebarLine, XYZ direction, ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            // Type D: the inner bar bends at the top across the wall to the outer face.
+            XYZ top = rebarLine.GetEndPoint(1);
+            AddRebar(lstResult, "内侧纵筋", Parameter.InnerRebar, direction, length - 2 * cover, rebarLine, Line.CreateBound(top, top + outerDirection * (width - 2 * cover)));
         }
 
         private void GetOuterRebarABC(Line rebarLine, XYZ direction, ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            AddRebar(lstResult, "外侧纵筋", Parameter.OuterRebar, direction, length - 2 * cover, rebarLine);
         }
 
         /// <summary>
@@ -75,14 +84,28 @@ namespace RENLATIA.Rebar.Core.WallService
         /// </summary>
         private void GetInnerRebarABC(Line rebarLine, XYZ direction, ref List<XcBaseRebarData> lstResult)
         {
-            throw new System.ApplicationException();
+            AddRebar(lstResult, "内侧纵筋", Parameter.InnerRebar, direction, length - 2 * cover, rebarLine);
         }
 
   
 
         public override List<XcBaseRebarData> GetRebarDatas()
         {
-            throw new System.ApplicationException();
+            // Types A and C run their vertical bars straight to the top, type D bends them across
+            // the top; the other bars are the same for all three.
+            var lstResult = new List<XcBaseRebarData>();
+            if (objBseWallRebar.BsementWallType == EnumBasementWallType.D)
+            {
+                GetVertRebarDataD(ref lstResult);
+            }
+            else
+            {
+                GetVertRebarDataAC(ref lstResult);
+            }
+            GetHorRebarData(lstResult);
+            GetLacingWireData(lstResult);
+            GetAttachAndTopRebarData(lstResult);
+            return lstResult;
         }
         #endregion 获取所有钢筋信息
     }

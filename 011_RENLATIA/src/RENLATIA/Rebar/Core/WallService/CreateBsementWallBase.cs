@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.RevitEx;
+using RENLATIA.Rebar.Model;
+using RENLATIA.Rebar.UI.ElemData;
+
+namespace RENLATIA.Rebar.Core.WallService
+{
+    /// <summary>
+    /// Base of the basement-wall bar services: the wall and its bar info, the outer (A) and inner
+    /// (C) vertical bar lines and bar parameters drawn from them, and the horizontal bars, ties,
+    /// strengthening and top bars. The wall runs along its location line from the base height of
+    /// its bar info (BottomHeight, mm) up its unconnected height, as thick as the info's Width
+    /// (mm); its outer face lies left of the line's direction seen from above, and the bars keep
+    /// the wall's cover from its faces.
+    /// </summary>
+    public abstract class CreateBsementWallBase
+    {
+        protected readonly XcBaseWall baseWall;
+
+        protected readonly BasementWallRebar objBseWallRebar;
+
+        /// <summary>
+        /// The bar parameters: a straight wall has one bar line, so one set.
+        /// </summary>
+        protected readonly XcWallFinalParameter xcWallFinalParameter = new XcWallFinalParameter();
+
+        /// <summary>
+        /// The outer (A) and inner (C) vertical bar lines at the wall's start, from its bottom to its
+        /// top, within the cover.
+        /// </summary>
+        protected readonly Line rebarLineA, rebarLineC;
+
+        /// <summary>
+        /// The middle of the wall's bottom at its start, the direction along the wall and the outward one.
+        /// </summary>
+        protected readonly XYZ origin, wallDirection, outerDirection;
+
+        /// <summary>
+        /// The wall's length, height, thickness and cover, in feet.
+        /// </summary>
+        protected readonly double length, height, width, cover;
+
+        protected CreateBsementWallBase(XcBaseWall baseWall)
+        {
+            this.baseWall = baseWall;
+            objBseWallRebar = baseWall.BasementWallRebar;
+            xcWallFinalParameter.LstParameters.Add(new XcFinalParameter(objBseWallRebar));
+            Curve line = ((LocationCurve)baseWall.Wall.Location).Curve;
+            double bottom = ((double)objBseWallRebar.BottomHeight).MmToFeet();
+            XYZ start = line.GetEndPoint(0), end = line.GetEndPoint(1);
+            origin = new XYZ(start.X, start.Y, bottom);
+            XYZ along = new XYZ(end.X, end.Y, bottom) - origin;
+            length = along.GetLength();
+            wallDirection = along.Normalize();
+            outerDirection = XYZ.BasisZ.CrossProduct(wallDirection);
+            height = baseWall.Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
+            width = ((double)objBseWallRebar.Width).MmToFeet();
+            cover = ((double)baseWall.Cover).MmToFeet();
+            rebarLineA = VerticalLine(1);
+            rebarLineC = VerticalLine(-1);
+        }
+
+        /// <summary>
+        /// The bar parameters of the wall's bar lines (the first set, for a straight wall).
+        /// </summary>
+        protected XcFinalParameter Parameter => xcWallFinalParameter.LstParameters[0];
+
+        /// <summary>
+        /// All the wall's bar data.
+        /// </summary>
+        public abstract List<XcBaseRebarData> GetRebarDatas();
+
+        /// <summary>
+        /// The angles the bar line turns: a wall's location line is one straight line, so none of
+        /// its bar lines turns, and every line takes the first parameter set.
+        /// </summary>
+        internal int EngineelJudgeDoubleAngle(Curve rebarLine)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// A point of the outer (side 1) or inner (side -1) bar face, a cover from the wall's start,
+        /// moved inset inward, at the elevation above the wall's bottom.
+        /// </summary>
+        protected XYZ FacePoint(int side, double inset, double elevation)
+        {
+            return origin + wallDirection * cover + outerDirection * side * (width / 2 - cover - inset) + XYZ.BasisZ * elevation;
+        }
+
+        private Line VerticalLine(int side)
+        {
+            return Line.CreateBound(FacePoint(side, 0, cover), FacePoint(side, 0, height - cover));
+        }
+
+        /// <summary>
+        /// Adds one bar set: bars along the profile, laid along the normal over arrayLength (see
+        /// GetCount). Nothing is added where the bar is null (its text is empty).
+        /// </summary>
+        protected void AddRebar(List<XcBaseRebarData> lstResult, string name, RalvoZaGeo bar, XYZ normal, double arrayLength, params Curve[] profile)
+        {
+            if (bar == null)
+            {
+                return;
+            }
+            var data = new RalvoZaDataForCurve
+            {
+                Name = name, HostId = baseWall.Id, BarType = bar, Normal = normal, Count = GetCount(bar, arrayLength), ArrayLength = arrayLength,
+                IsBarsOnNormalSide = true, IsIncludeFirstBar = true, IsIncludeLastBar = true
+            };
+            data.RebarProfile.AddRange(profile);
+            lstResult.Add(data);
+        }
+
+        /// <summary>
+        /// The bars over arrayLength: arrayLength / spacing + 1, rounded down; a bar text with no
+        /// spacing gives its count.
+        /// </summary>
+        protected static int GetCount(RalvoZaGeo bar, double arrayLength)
+        {
+            return bar.Spacing > 0 ? (int)Math.Floor(arrayLength * 304.8 / bar.Spacing + 1e-6) + 1 : bar.Number;
+        }
+
+        /// <summary>
+        /// Horizontal bars on both faces, inside the vertical bars, along the wall, laid from its
+        /// bottom to its top.
+        /// </summary>
+        protected void GetHorRebarData(List<XcBaseRebarData> lstResult)
+        {
+            foreach (int side in new[] { 1, -1 })
+            {
+                RalvoZaGeo vertical = side == 1 ? Parameter.OuterRebar : Parameter.InnerRebar;
+                double inset = ((double)(vertical?.Diameter ?? 0)).MmToFeet();
+                XYZ start = FacePoint(side, inset, cover);
+                AddRebar(lstResult, "水平筋", Parameter.HorRebar, XYZ.BasisZ, height - 2 * cover, Line.CreateBound(start, start + wallDirection * (length - 2 * cover)));
+            }
+        }
+
+        /// <summary>
+        /// Ties from the outer to the inner vertical bars, a row along the wall at each spacing from
+        /// the wall's bottom to its top.
+        /// </summary>
+        protected void GetLacingWireData(List<XcBaseRebarData> lstResult)
+        {
+            if (Parameter.LacingWire == null)
+            {
+                return;
+            }
+            int rows = GetCount(Parameter.LacingWire, height - 2 * cover);
+            double rowSpace = rows > 1 ? (height - 2 * cover) / (rows - 1) : 0;
+            for (int i = 0; i < rows; i++)
+            {
+                double elevation = cover + i * rowSpace;
+                AddRebar(lstResult, "拉钩筋", Parameter.LacingWire, wallDirection, length - 2 * cover, Line.CreateBound(FacePoint(1, 0, elevation), FacePoint(-1, 0, elevation)));
+            }
+        }
+
+        /// <summary>
+        /// Strengthening bars at the wall's bottom and top bars at its top: along the wall, laid from
+        /// the outer face to the inner one.
+        /// </summary>
+        protected void GetAttachAndTopRebarData(List<XcBaseRebarData> lstResult)
+        {
+            AddAlongWall(lstResult, "加固钢筋", Parameter.AttachRebar, cover);
+            AddAlongWall(lstResult, "顶筋", Parameter.TopRebar, height - cover);
+        }
+
+        private void AddAlongWall(List<XcBaseRebarData> lstResult, string name, RalvoZaGeo bar, double elevation)
+        {
+            XYZ start = FacePoint(1, 0, elevation);
+            AddRebar(lstResult, name, bar, -outerDirection, width - 2 * cover, Line.CreateBound(start, start + wallDirection * (length - 2 * cover)));
+        }
+    }
+}

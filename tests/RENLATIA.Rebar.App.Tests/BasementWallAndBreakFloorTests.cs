@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using RENLATIA.Common.Helper;
+using RENLATIA.DBHelper;
+using RENLATIA.Rebar.Count.Bll;
+using RENLATIA.Rebar.UI.ElemData;
+using Xunit;
+using Bar = Autodesk.Revit.DB.Structure.Rebar;
+
+namespace RENLATIA.Rebar.App.Tests
+{
+    /// <summary>
+    /// The basement-wall and break-floor commands below their windows: a wall and its bar texts in,
+    /// bars of their kinds and counts out, hosted and recorded.
+    /// </summary>
+    public class BasementWallAndBreakFloorTests : IDisposable
+    {
+        private const double Mm = 1 / 304.8;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-basement-" + Guid.NewGuid().ToString("N"));
+        private readonly Document doc;
+        private readonly string connection;
+
+        public BasementWallAndBreakFloorTests()
+        {
+            Directory.CreateDirectory(folder);
+            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt"), ActiveView = new View(new Document()) };
+            connection = XcRevitGlobleData.GetDBConnectString(doc);
+        }
+
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Directory.Delete(folder, true);
+        }
+
+        private T Make<T>(Func<T> make)
+        {
+            using (var transaction = new Transaction(doc, "model"))
+            {
+                transaction.Start();
+                T made = make();
+                transaction.Commit();
+                return made;
+            }
+        }
+
+        /// <summary>
+        /// A wall 3000 long along X, 300 thick and 3000 high on a level at -3000 (mm), its type's
+        /// function set; with a row of rebar_wall_info where the texts are given.
+        /// </summary>
+        private Wall AddWall(string verRebar = null, string horRebar = null, string pullBar = null, string other = null)
+        {
+            Wall wall = Make(() =>
+            {
+                var type = doc.Add(new WallType(doc));
+                type.AddParameter("功能").Set("外部");
+                var level = Level.Create(doc, -3000 * Mm);
+                var made = doc.Add(new Wall(doc) { Width = 300 * Mm, LevelId = level.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, -3000 * Mm), new XYZ(3000 * Mm, 0, -3000 * Mm))) });
+                made.WallType = type;
+                made.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(3000 * Mm);
+                made.GeometryObjects.Add(new Solid(new XYZ(0, -150 * Mm, -3000 * Mm), new XYZ(3000 * Mm, 150 * Mm, 0)));
+                return made;
+            });
+            if (verRebar != null)
+            {
+                new XcWallInfoBll(connection);
+                new XcSQLiteHelper(connection).ExecuteNonQuery($"INSERT INTO rebar_wall_info (ElemId, VerRebar, HorRebar, PullBar, OtherStirrup) VALUES ({wall.Id.IntegerValue}, '{verRebar}', '{horRebar}', '{pullBar}', '{other}')");
+            }
+            return wall;
+        }
+
+        private List<Bar> Bars() => new FilteredElementCollector(doc).OfClass(typeof(Bar)).Cast<Bar>().ToList();
+
+        /// <summary>The recorded rows: each kind with the bar counts of its sets, in order.</summary>
+        private string Kinds() =>
+            string.Join(" ", new RalvoZaBll(connection).GetAllRebars().GroupBy(o => o.RebarName).Select(g => g.Key + ":" + string.Join(",", g.Select(o => o.RebarCount))));
+
+        private static string Points(Curve curve) => string.Join(" ", new[] { curve.GetEndPoint(0), curve.GetEndPoint(1) }.Select(p => $"({Math.Round(p.X / Mm)},{Math.Round(p.Y / Mm)},{Math.Round(p.Z / Mm)})"));
+
+        [Theory]
+        [InlineData("A", false, "(0,150,-3000) (0,150,0)")]
+        [InlineData("D", true, "(0,150,-3000) (0,150,0)|(0,150,0) (0,-150,0)")]
+        public void BasementWallBarsComeFromItsTextsWidthAndBaseHeight(string type, bool hide, string outerBar)
+        {
+            Wall wall = AddWall("C14@200", "C12@200", "A6@600", "2xC16");
+            var command = new Xc3dRebarBasementWall();
+            BasementWallRebar info = command.GetBasementWallRebar(doc, wall);
+            info.ElemType = type;
+            info.blnHideRebar = hide;
+
+            Assert.Equal(Result.Succeeded, command.CreateBasementWallRebar(doc, wall, info));
+
+            List<Bar> bars = Bars();
+            Assert.Equal("外侧纵筋:16 内侧纵筋:16 水平筋:16,16 拉钩筋:6,6,6,6,6,6 加固钢筋:2", Kinds());
+            Assert.All(bars, o => Assert.Equal(wall.Id, o.GetHostId()));
+            Assert.All(bars, o => Assert.Equal(hide, o.IsHidden(doc.ActiveView)));
+            var rows = new RalvoZaBll(connection).GetAllRebars();
+            Assert.Equal(bars.Select(o => o.UniqueId).OrderBy(o => o), rows.Select(o => o.RebarUniqeId).OrderBy(o => o));
+            Bar outer = bars.Single(o => o.UniqueId == rows.First(r => r.RebarName == "外侧纵筋").RebarUniqeId);
+            Assert.Equal(outerBar, string.Join("|", outer.GetCenterlineCurves(false, true, true).Select(Points)));
+            Assert.Equal(14, ((Autodesk.Revit.DB.Structure.RebarBarType)doc.GetElement(outer.GetTypeId())).BarDiameter / Mm, 6);
+        }
+
+        [Fact]
+        public void BasementWallCommandEndsWithoutBarsWhereThePickIsCancelledOrTheWallHasNoText()
+        {
+            Wall wall = AddWall();
+            var uiDoc = new UIDocument(doc);
+            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = uiDoc };
+            string message = null;
+
+            Assert.Equal(Result.Cancelled, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            uiDoc.Selection.PendingPicks.Enqueue(new Reference(wall));
+            Assert.Equal(Result.Failed, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.NotEmpty(message);
+            Assert.Empty(Bars());
+        }
+    }
+}
