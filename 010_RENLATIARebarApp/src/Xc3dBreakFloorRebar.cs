@@ -1,13 +1,25 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.CompilerServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
+using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Common.Revit.SelectFilters;
+using RENLATIA.Rebar.Core.BreakFloor;
 using RENLATIA.Rebar.Factory;
+using RENLATIA.Rebar.Model.BreakFloor;
 using RENLATIA.Rebar.UI.ElemData;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Rebar.UI.View;
 using Floor = Autodesk.Revit.DB.Floor;
+using RalvoZaGeo = RENLATIA.Common.Revit.Model.Rebar.RalvoZaGeo;
+using WallGeo = RENLATIA.Rebar.Core.BreakFloor.RalvoZaGeo;
 
 namespace RENLATIA.Rebar.App
 {
@@ -16,7 +28,68 @@ namespace RENLATIA.Rebar.App
     /// </summary>
     public static class FloorFunction
     {
+        /// <summary>
+        /// The horizontal direction across the wall toward the middle of the upper floor.
+        /// </summary>
+        public static XYZ GetBreakFloorDirection(Wall wall, Element upFloor)
+        {
+            Curve line = ((LocationCurve)wall.Location).Curve;
+            XYZ normal = XYZ.BasisZ.CrossProduct((line.GetEndPoint(1) - line.GetEndPoint(0)).Normalize());
+            BoundingBoxXYZ box = upFloor.get_BoundingBox(null);
+            return ((box.Min + box.Max) / 2 - line.GetEndPoint(0)).DotProduct(normal) < 0 ? -normal : normal;
+        }
+
+        /// <summary>
+        /// The break-floor inputs of the wall between the floors, from their geometry and the wall's
+        /// bar texts: the vertical bars' spacing serves the wall and the floors, bars along the
+        /// wall number its length over the spacing plus one, a floor's spread bars its length over
+        /// the spacing plus one; ties go across the wall within its cover, vertical bars up its
+        /// height, floor bars over the floor's length. Spread bars are laid back toward the wall,
+        /// the others on their normal side; the floors' bars are staggered by one spacing.
+        /// </summary>
+        public static XcBaseOneWallRebar GetOneWallRebar(Document doc, Wall wall, Element upFloor, Element downFloor, XcUIWall wallRebar)
+        {
+            XYZ direction = GetBreakFloorDirection(wall, upFloor);
+            var wallInfo = new XcWallInfo(doc, wall, direction);
+            var upFloorInfo = new XcFloorInfo(doc, upFloor, direction);
+            var downFloorInfo = new XcFloorInfo(doc, downFloor, direction);
+            double space = new RalvoZaGeo(wallRebar.VerRebar, wallRebar.VerRebar).Spacing / 304.8;
+            string alongWall = Count(wallInfo.wallLength, space);
+            return new XcBaseOneWallRebar
+            {
+                BreakFloorDirection = direction, midWall = wall, wallGemotry = wallInfo,
+                upFloor = upFloor, downFloor = downFloor, UpFloorGemotry = upFloorInfo, DownFloorGemotry = downFloorInfo,
+                VerticalRebar = wallRebar.VerRebar, SpreadRebar = wallRebar.HorRebar, TieRebar = wallRebar.PullBar,
+                WallStrirrupReabrNum = alongWall, WallDownLongitudinalSpace = Text(space), WallUpLongitudinalSpace = Text(space),
+                WallRebarXLength = Text(wallInfo.wallWidth - 2 * wallInfo.Cover), WallRebarZLength = Text(wallInfo.wallHeight),
+                UpFloorDownXLength = Text(space), UpFloorUpLongitudinalRebarNum = alongWall, UpFloorUpSpreadRebarNum = Count(upFloorInfo.FloorLength, space),
+                UpFloorUpLongitudinalLengthX = Text(upFloorInfo.FloorLength), DownFloorUpLongitudinalRebarNum = alongWall,
+                DownFloorUpSpreadRebarNum = Count(downFloorInfo.FloorLength, space), DownFloorUpSpreadLengthX = Text(downFloorInfo.FloorLength),
+                WallDownRebarOnNormalSide = true, WallUpRebarOnNormalSide = true, UpFloorUpLongitudinalRebarNormalSide = true, DownFloorUpLongitudinalRebarNormalSide = true,
+                AlterRebarLength = space
+            };
+        }
+
+        /// <summary>
+        /// The wall's geometry as the break-floor services read it: its axes (across it toward the
+        /// upper floor, along it, up), the middles of its start's bottom and top, its thickness and
+        /// its cover on both faces; no beam, so no offsets.
+        /// </summary>
+        public static WallGeo GetRebarGeo(XcWallInfo wallInfo, XYZ breakFloorDirection)
+        {
+            return new WallGeo
+            {
+                VectorX = breakFloorDirection, VectorY = wallInfo.wallDirection, VectorZ = wallInfo.verticalDirection,
+                BottomCenterPoint = (wallInfo.sLeftDownPoint + wallInfo.sRightDownPoint) / 2, TopCenterPoint = (wallInfo.sUpLeftPoint + wallInfo.sUpRightPoint) / 2,
+                Thickness = wallInfo.wallWidth, Bcleft = wallInfo.Cover, Bcright = wallInfo.Cover, DisToBeamBottomX = XYZ.Zero, DisToBeamTopX = XYZ.Zero
+            };
+        }
+
+        private static string Count(double length, double space) => ((int)(length / space + 1e-6) + 1).ToString(CultureInfo.CurrentCulture);
+
+        private static string Text(double value) => value.ToString("R", CultureInfo.CurrentCulture);
     }
+
     /// <summary>
     /// Command that places slab break bars and opens its own transactions.
     /// </summary>
@@ -24,5 +97,89 @@ namespace RENLATIA.Rebar.App
     [Transaction(TransactionMode.Manual)]
     public class Xc3dBreakFloorRebar : XcBaseApp
     {
+        /// <summary>
+        /// The user picks the wall, the upper floor and the lower floor; the window gives the floor
+        /// type, the corners and whether the bars are hidden; CreateBreakFloorRebar makes the bars.
+        /// Esc or a closed window ends Cancelled.
+        /// </summary>
+        public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            base.Execute(commandData, ref message, elements);
+            Wall wall;
+            Element upFloor, downFloor;
+            try
+            {
+                wall = (Wall)_doc.GetElement(_uiDoc.Selection.PickObject(ObjectType.Element, new XcSelFilter(o => o is Wall), "选择墙"));
+                upFloor = _doc.GetElement(_uiDoc.Selection.PickObject(ObjectType.Element, new XcSelFilter(o => o is Floor), "选择上层楼板"));
+                downFloor = _doc.GetElement(_uiDoc.Selection.PickObject(ObjectType.Element, new XcSelFilter(o => o is Floor), "选择下层楼板"));
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return Result.Cancelled;
+            }
+            var corners = new XcBaseFourWallRebar();
+            BreakFloorType? floorType = ShowWindow(corners, out bool hide);
+            if (floorType == null)
+            {
+                return Result.Cancelled;
+            }
+            Result result = CreateBreakFloorRebar(_doc, wall, upFloor, downFloor, floorType.Value, corners, hide);
+            if (result == Result.Failed)
+            {
+                message = "墙没有竖向分布筋，请先设置墙的配筋";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The window's floor type (a normal floor is one wall, two floors the four-wall service),
+        /// with its corners and hiding; null where it was closed without OK.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static BreakFloorType? ShowWindow(XcBaseFourWallRebar corners, out bool hide)
+        {
+            var form = new FrmBreakFloorRebar();
+            form.ShowDialog();
+            hide = form.IsHide;
+            corners.IsLeftUp = form.IsLeftUP;
+            corners.IsRightUp = form.IsRightUp;
+            corners.IsLeftDown = form.IsLeftDown;
+            corners.IsRightDown = form.IsRightDown;
+            return form.normalFloorType ? BreakFloorType.OneWall : form.twoFloorType ? BreakFloorType.FourWall : (BreakFloorType?)null;
+        }
+
+        /// <summary>
+        /// Makes the break-floor bars: the wall's row of rebar_wall_info gives the bar texts,
+        /// FloorFunction the inputs and the wall's geometry, the service of the floor type (the
+        /// four-wall one with the corners) the bar data, made into bars on the wall and the floors
+        /// (hidden where asked) and recorded. Ends Failed where the wall has no vertical bar text
+        /// with a spacing.
+        /// </summary>
+        public Result CreateBreakFloorRebar(Document doc, Wall wall, Element upFloor, Element downFloor, BreakFloorType floorType, XcBaseFourWallRebar corners, bool hide)
+        {
+            var wallRebar = new XcWallInfoBll(XcRevitGlobleData.GetDBConnectString(doc)).GetModel(wall.Id.IntegerValue) as XcUIWall;
+            if (wallRebar == null || new RalvoZaGeo(wallRebar.VerRebar, wallRebar.VerRebar).Spacing <= 0)
+            {
+                return Result.Failed;
+            }
+            XcBaseOneWallRebar oneWall = FloorFunction.GetOneWallRebar(doc, wall, upFloor, downFloor, wallRebar);
+            WallGeo geo = FloorFunction.GetRebarGeo(oneWall.wallGemotry, oneWall.BreakFloorDirection);
+            List<XcBaseRebarData> datas;
+            if (floorType == BreakFloorType.FourWall)
+            {
+                corners.oneWallRebar = oneWall;
+                var service = new XcFourWallBreakFloorService(geo, corners);
+                service.GetRebarParameter(geo, oneWall);
+                datas = service.GetDatas();
+            }
+            else
+            {
+                var service = new XcOneWallBreakFloorService(geo, oneWall);
+                service.GetRebarParameter(geo, oneWall);
+                datas = service.GetDatas();
+            }
+            XcRebarDataCreator.Create(doc, "板断筋", datas, hide);
+            return Result.Succeeded;
+        }
     }
 }

@@ -42,7 +42,8 @@ namespace RENLATIA.Rebar.Model
         public string Category { get; set; }
 
         /// <summary>
-        /// 地下室外墙的钢筋信息（地下室外墙命令给出，普通墙为空）
+        /// The bar info of a basement outer wall, which the basement-wall command gives; null for
+        /// other walls.
         /// </summary>
         public BasementWallRebar BasementWallRebar { get; set; }
         #endregion

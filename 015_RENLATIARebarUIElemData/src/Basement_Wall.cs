@@ -37,7 +37,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         public EnumBasementWallType BsementWallType;
 
         /// <summary>
-        /// 窗口中选的墙体类型文字（A 至 F，见 BsementWallType）；窗口未确定时为空
+        /// The wall type chosen in the window (a letter of BsementWallType); null until the window
+        /// is closed with OK.
         /// </summary>
         public string ElemType;
 

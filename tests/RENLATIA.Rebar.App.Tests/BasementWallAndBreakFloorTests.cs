@@ -106,8 +106,40 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(14, ((Autodesk.Revit.DB.Structure.RebarBarType)doc.GetElement(outer.GetTypeId())).BarDiameter / Mm, 6);
         }
 
+        /// <summary>A floor of the box between the corners (mm).</summary>
+        private Floor AddFloor(double x0, double y0, double z0, double x1, double y1, double z1) => Make(() =>
+        {
+            var floor = doc.Add(new Floor(doc));
+            floor.GeometryObjects.Add(new Solid(new XYZ(x0 * Mm, y0 * Mm, z0 * Mm), new XYZ(x1 * Mm, y1 * Mm, z1 * Mm)));
+            return floor;
+        });
+
+        private Element Host(string kind) => doc.GetElement(new ElementId(new RalvoZaBll(connection).GetAllRebars().First(o => o.RebarName == kind).HostId));
+
+        [Theory]
+        [InlineData(false, "竖向筋:16")]
+        [InlineData(true, "竖向筋:16,16")]
+        public void BreakFloorBarsComeFromTheWallsTextsAndTheFloorsLengths(bool fourWall, string verticalBars)
+        {
+            Wall wall = AddWall("C12@200", "C8@200", "A6@600");
+            Floor upFloor = AddFloor(0, 150, -200, 3000, 4150, 0);
+            Floor downFloor = AddFloor(0, -2150, -1700, 3000, -150, -1500);
+            var corners = new RENLATIA.Rebar.Model.BreakFloor.XcBaseFourWallRebar { IsLeftDown = true, IsRightUp = true };
+            var floorType = fourWall ? RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.FourWall : RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.OneWall;
+
+            Assert.Equal(Result.Succeeded, new Xc3dBreakFloorRebar().CreateBreakFloorRebar(doc, wall, upFloor, downFloor, floorType, corners, false));
+
+            Assert.Equal(verticalBars + " 拉筋:16 上板上层纵筋:16 上板下层纵筋:16 上板上层分布筋:21 上板下层分布筋:21 下板上层纵筋:16 下板下层纵筋:16 下板上层分布筋:11 下板下层分布筋:11", Kinds());
+            Assert.Equal(new Element[] { wall, wall, upFloor, downFloor }, new[] { "竖向筋", "拉筋", "上板下层分布筋", "下板上层纵筋" }.Select(Host));
+            // The left bars and the ties start half a spacing along the wall from its start, on its
+            // face away from the upper floor.
+            Bar[] wallBars = Bars().Where(o => o.GetHostId() == wall.Id).ToArray();
+            Assert.Equal("(100,-150,-3000) (100,-150,0)", Points(wallBars[0].GetCenterlineCurves(false, true, true).Single()));
+            Assert.Equal("(100,-150,-3000) (100,150,-3000)", Points(wallBars.Last().GetCenterlineCurves(false, true, true).Single()));
+        }
+
         [Fact]
-        public void BasementWallCommandEndsWithoutBarsWhereThePickIsCancelledOrTheWallHasNoText()
+        public void CommandsEndWithoutBarsWhereThePickIsCancelledOrTheWallHasNoText()
         {
             Wall wall = AddWall();
             var uiDoc = new UIDocument(doc);
@@ -115,9 +147,12 @@ namespace RENLATIA.Rebar.App.Tests
             string message = null;
 
             Assert.Equal(Result.Cancelled, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, new Xc3dBreakFloorRebar().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
             uiDoc.Selection.PendingPicks.Enqueue(new Reference(wall));
             Assert.Equal(Result.Failed, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
             Assert.NotEmpty(message);
+            Floor floor = AddFloor(0, 150, -200, 3000, 4150, 0);
+            Assert.Equal(Result.Failed, new Xc3dBreakFloorRebar().CreateBreakFloorRebar(doc, wall, floor, floor, RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.OneWall, null, false));
             Assert.Empty(Bars());
         }
     }

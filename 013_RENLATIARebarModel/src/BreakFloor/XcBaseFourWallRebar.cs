@@ -16,5 +16,14 @@ namespace RENLATIA.Rebar.Model.BreakFloor
         public XcBaseOneWallRebar twoWallRebar { get; set; }
         public XcBaseOneWallRebar threeWallRebar { get; set; }
         public XcBaseOneWallRebar fourWallRebar { get; set; }
+
+        /// <summary>
+        /// The wall corners whose vertical bars are made: left and right of the wall, below and
+        /// above it.
+        /// </summary>
+        public bool IsLeftUp { get; set; }
+        public bool IsRightUp { get; set; }
+        public bool IsLeftDown { get; set; }
+        public bool IsRightDown { get; set; }
     }
 }

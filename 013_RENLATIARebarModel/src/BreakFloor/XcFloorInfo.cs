@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENLATIA.Rebar.Model.BreakFloor
 {
@@ -10,9 +11,16 @@ namespace RENLATIA.Rebar.Model.BreakFloor
     /// </summary>
     public class XcFloorInfo
     {
+        /// <summary>
+        /// The floor's length along BreakFloorDirection (its top face's edge most nearly along it),
+        /// its thickness (the height of its box) and its cover (the top face's).
+        /// </summary>
         public XcFloorInfo(Document doc, Element Floor, XYZ BreakFloorDirection, bool IsFourWall = false)
         {
-            throw new ApplicationException();
+            FloorLength = GetFloorLength(GetFloorLine(GetFloorVertex(doc, Floor)), BreakFloorDirection).Length;
+            BoundingBoxXYZ box = Floor.get_BoundingBox(null);
+            FloorThick = box.Max.Z - box.Min.Z;
+            Cover = (doc.GetElement(Floor.get_Parameter(BuiltInParameter.CLEAR_COVER_TOP)?.AsElementId()) as RebarCoverType)?.CoverDistance ?? 0;
         }
 
         /// <summary>
@@ -26,7 +34,7 @@ namespace RENLATIA.Rebar.Model.BreakFloor
 
         public static List<Line> GetFaceLine(Document doc, Element element, XYZ faceDir)
         {
-            throw new ApplicationException();
+            return XcPartBreakFloorFunction.GetFaceLine(doc, element, faceDir);
         }
 
         private XYZ GetMaxPoint(Line upMaxLine, XYZ breakFloorDirection)
@@ -34,19 +42,28 @@ namespace RENLATIA.Rebar.Model.BreakFloor
             throw new ApplicationException();
         }
 
+        /// <summary>
+        /// The corners of the floor's top face, in their order round it.
+        /// </summary>
         public List<XYZ> GetFloorVertex(Document doc, Element ele)
         {
-            throw new ApplicationException();
+            return GetFaceLine(doc, ele, XYZ.BasisZ).Select(o => o.GetEndPoint(0)).ToList();
         }
 
+        /// <summary>
+        /// The lines from each point to the next, the last back to the first.
+        /// </summary>
         public List<Line> GetFloorLine(List<XYZ> points)
         {
-            throw new ApplicationException();
+            return points.Select((o, i) => Line.CreateBound(o, points[(i + 1) % points.Count])).ToList();
         }
 
+        /// <summary>
+        /// The line most nearly along wallOrientation.
+        /// </summary>
         public Line GetFloorLength(List<Line> lines, XYZ wallOrientation)
         {
-            throw new ApplicationException();
+            return lines.OrderByDescending(o => Math.Abs(o.Direction.DotProduct(wallOrientation))).First();
         }
         public double FloorLength { get; set; }
         public double FloorThick { get; set; }

@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENLATIA.Rebar.Model.BreakFloor
 {
@@ -26,9 +27,14 @@ namespace RENLATIA.Rebar.Model.BreakFloor
             throw new ApplicationException();
         }
 
+        /// <summary>
+        /// The edges of the element's solid faces whose outward normal is faceDir.
+        /// </summary>
         public static List<Line> GetFaceLine(Document doc, Element element, XYZ faceDir)
         {
-            throw new ApplicationException();
+            return element.get_Geometry(new Options()).OfType<Solid>().SelectMany(o => o.Faces.OfType<PlanarFace>())
+                .Where(o => o.FaceNormal.IsAlmostEqualTo(faceDir, 1e-6))
+                .SelectMany(o => o.EdgeLoops.Cast<EdgeArray>().SelectMany(e => e.Cast<Edge>())).Select(o => o.AsCurve()).OfType<Line>().ToList();
         }
 
         public static Line GetWallFourPoints(List<Line> lines, XYZ wallLineDirection)
@@ -36,9 +42,12 @@ namespace RENLATIA.Rebar.Model.BreakFloor
             throw new ApplicationException();
         }
 
+        /// <summary>
+        /// The wall's unconnected height.
+        /// </summary>
         public static double GetWallHeight(Element element, Document doc)
         {
-            throw new ApplicationException();
+            return element.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
         }
 
     }

@@ -5,5 +5,8 @@ namespace Autodesk.Revit.DB.Structure
     public class RebarCoverType : ElementType
     {
         public RebarCoverType(Document document) : base(document) { }
+
+        /// <summary>The cover distance, in feet.</summary>
+        public double CoverDistance { get; set; }
     }
 }

@@ -1,12 +1,9 @@
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Revit.Service;
-using RENLATIA.Common.Revit.Wrapper;
 using RENLATIA.Common.Revit.Model.Rebar;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
 
-using RENLATIA.Common.Core.Service;
-using RENLATIA.Rebar.UI.Manager;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI;
 
@@ -287,5 +284,114 @@ namespace RENLATIA.Rebar.Core.BreakFloor
             XYZ startPoint = downFloorUpLongitudinalStartPoint + rebargeo.VectorZ * (this.downFloorUpSpreadRebarNum - 1) * upFloorDownXLength;
             this.downFloorDownLongitudinalStartPoint = startPoint;
         }
+
+        #region 钢筋数据
+
+        /// <summary>
+        /// One bar set on the host: straight bars of the bar text from start along barDirection,
+        /// count of them laid along arrayDirection at the spacing, on its side where onNormalSide.
+        /// None where the count or the length is not positive.
+        /// </summary>
+        protected List<XcBaseRebarData> GetRebars(string name, Element host, string barText, XYZ start, XYZ barDirection, double length, XYZ arrayDirection, int count, double spacing, bool onNormalSide)
+        {
+            var results = new List<XcBaseRebarData>();
+            if (count > 0 && length > 0)
+            {
+                var data = new RalvoZaDataForCurve
+                {
+                    Name = name, HostId = host.Id, BarType = new RENLATIA.Common.Revit.Model.Rebar.RalvoZaGeo(barText, barText), Normal = arrayDirection,
+                    Count = count, ArrayLength = (count - 1) * spacing, IsBarsOnNormalSide = onNormalSide, IsIncludeFirstBar = true, IsIncludeLastBar = true
+                };
+                data.RebarProfile.Add(Line.CreateBound(start, start + barDirection * length));
+                results.Add(data);
+            }
+            return results;
+        }
+
+        /// <summary>
+        /// Vertical bars of the wall from the start point up, along the wall at the spacing.
+        /// </summary>
+        protected List<XcBaseRebarData> GetWallVerticalRebar(XYZ start, double space, bool onNormalSide)
+        {
+            return GetRebars("竖向筋", baseOneWallRebar.midWall, baseOneWallRebar.VerticalRebar, start, wallLeftLongitudinalDirectionX, wallRebarZLength,
+                wallLeftLongitudinalDirectionY, wallStrirrupReabrNum, space, onNormalSide);
+        }
+
+        /// <summary>
+        /// The wall's left vertical bars (放坡墙左边竖向筋).
+        /// </summary>
+        protected List<XcBaseRebarData> GetLeftVerticalRebar()
+        {
+            return GetWallVerticalRebar(wallStirrupLeftDownStartPoint, wallDownLongitudinalSpace, wallDownRebarOnNormalSide);
+        }
+
+        /// <summary>
+        /// The wall's ties (放坡墙拉筋): across the wall, along it at the lower spacing.
+        /// </summary>
+        protected List<XcBaseRebarData> GetTieRebar()
+        {
+            return GetRebars("拉筋", baseOneWallRebar.midWall, baseOneWallRebar.TieRebar, wallStirrupLeftDownStartPoint, wallStirrupRebarXDirection, wallRebarXLength,
+                wallLeftLongitudinalDirectionY, wallStrirrupReabrNum, wallDownLongitudinalSpace, wallDownRebarOnNormalSide);
+        }
+
+        /// <summary>
+        /// A floor's longitudinal bars: across the wall (VectorX) into the floor, along the wall at
+        /// the floors' spacing.
+        /// </summary>
+        private List<XcBaseRebarData> GetFloorLongitudinalRebar(string name, Element floor, XYZ start, double length, int count, bool onNormalSide)
+        {
+            return GetRebars(name, floor, baseOneWallRebar.VerticalRebar, start, rebargeo.VectorX, length, rebargeo.VectorY, count, upFloorDownXLength, onNormalSide);
+        }
+
+        /// <summary>
+        /// A floor's spread bars: along the wall over its longitudinal bars, laid across the wall
+        /// at the floors' spacing.
+        /// </summary>
+        private List<XcBaseRebarData> GetFloorSpreadRebar(string name, Element floor, XYZ start, int longitudinalCount, int count, bool onNormalSide)
+        {
+            return GetRebars(name, floor, baseOneWallRebar.SpreadRebar, start, rebargeo.VectorY, (longitudinalCount - 1) * upFloorDownXLength, rebargeo.VectorX, count, upFloorDownXLength, onNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetUpFloorUpVerticalRebar()
+        {
+            return GetFloorLongitudinalRebar("上板上层纵筋", baseOneWallRebar.upFloor, upFloorUpLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetUpFloorDownVerticalRebar()
+        {
+            return GetFloorLongitudinalRebar("上板下层纵筋", baseOneWallRebar.upFloor, upFloorDownLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetUpFloorUpSpreadRebar()
+        {
+            return GetFloorSpreadRebar("上板上层分布筋", baseOneWallRebar.upFloor, upFloorUpSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetUpFloorDownSpreadRebar()
+        {
+            return GetFloorSpreadRebar("上板下层分布筋", baseOneWallRebar.upFloor, upFloorDownSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetDownFloorUpVerticalRebar()
+        {
+            return GetFloorLongitudinalRebar("下板上层纵筋", baseOneWallRebar.downFloor, downFloorUpLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetDownFloorDownVerticalRebar()
+        {
+            return GetFloorLongitudinalRebar("下板下层纵筋", baseOneWallRebar.downFloor, downFloorDownLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetDownFloorUpSpreadRebar()
+        {
+            return GetFloorSpreadRebar("下板上层分布筋", baseOneWallRebar.downFloor, downFloorUpSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
+        }
+
+        protected List<XcBaseRebarData> GetDownFloorDownSpreadRebar()
+        {
+            return GetFloorSpreadRebar("下板下层分布筋", baseOneWallRebar.downFloor, downFloorDownSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
+        }
+
+        #endregion
     }
 }

@@ -1,13 +1,9 @@
 using Autodesk.Revit.DB.Structure;
-using RENLATIA.Common.Revit.Service;
-using RENLATIA.Common.Revit.Wrapper;
 using System.Collections.Generic;
 using RENLATIA.Common.Revit.Model.Rebar;
 using Autodesk.Revit.DB;
 
 
-using RENLATIA.Common.Core.Service;
-using RENLATIA.Rebar.UI.Manager;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI;
 using RENLATIA.Rebar.Model.BreakFloor;
