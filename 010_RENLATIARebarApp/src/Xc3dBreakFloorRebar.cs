@@ -11,6 +11,7 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.SelectFilters;
+using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Core.BreakFloor;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.BreakFloor;
@@ -18,7 +19,6 @@ using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.UI.View;
 using Floor = Autodesk.Revit.DB.Floor;
-using RalvoZaGeo = RENLATIA.Common.Revit.Model.Rebar.RalvoZaGeo;
 using WallGeo = RENLATIA.Rebar.Core.BreakFloor.RalvoZaGeo;
 
 namespace RENLATIA.Rebar.App
@@ -41,11 +41,12 @@ namespace RENLATIA.Rebar.App
 
         /// <summary>
         /// The break-floor inputs of the wall between the floors, from their geometry and the wall's
-        /// bar texts: the vertical bars' spacing serves the wall and the floors, bars along the
-        /// wall number its length over the spacing plus one, a floor's spread bars its length over
-        /// the spacing plus one; ties go across the wall within its cover, vertical bars up its
-        /// height, floor bars over the floor's length. Spread bars are laid back toward the wall,
-        /// the others on their normal side; the floors' bars are staggered by one spacing.
+        /// bar texts: the vertical bars' spacing serves the wall and the floors; the bars along the
+        /// wall and a floor's spread bars are as many as that spacing gives over the wall's length
+        /// and over the floor's (XcRebarDataUtilitys.GetCount); ties go across the wall within its
+        /// cover, vertical bars up its height, floor bars over the floor's length. Spread bars are
+        /// laid back toward the wall, the others on their normal side; the floors' bars are
+        /// staggered by one spacing.
         /// </summary>
         public static XcBaseOneWallRebar GetOneWallRebar(Document doc, Wall wall, Element upFloor, Element downFloor, XcUIWall wallRebar)
         {
@@ -53,7 +54,7 @@ namespace RENLATIA.Rebar.App
             var wallInfo = new XcWallInfo(doc, wall, direction);
             var upFloorInfo = new XcFloorInfo(doc, upFloor, direction);
             var downFloorInfo = new XcFloorInfo(doc, downFloor, direction);
-            double space = new RalvoZaGeo(wallRebar.VerRebar, wallRebar.VerRebar).Spacing / 304.8;
+            double space = XcRebarDataUtilitys.Feet(XcRebarDataUtilitys.GetSpacedRebarGeo(wallRebar.VerRebar).Spacing);
             string alongWall = Count(wallInfo.wallLength, space);
             return new XcBaseOneWallRebar
             {
@@ -85,7 +86,7 @@ namespace RENLATIA.Rebar.App
             };
         }
 
-        private static string Count(double length, double space) => ((int)(length / space + 1e-6) + 1).ToString(CultureInfo.CurrentCulture);
+        private static string Count(double length, double space) => XcRebarDataUtilitys.GetCount(length, space).ToString(CultureInfo.CurrentCulture);
 
         private static string Text(double value) => value.ToString("R", CultureInfo.CurrentCulture);
     }
@@ -152,13 +153,13 @@ namespace RENLATIA.Rebar.App
         /// Makes the break-floor bars: the wall's row of rebar_wall_info gives the bar texts,
         /// FloorFunction the inputs and the wall's geometry, the service of the floor type (the
         /// four-wall one with the corners) the bar data, made into bars on the wall and the floors
-        /// (hidden where asked) and recorded. Ends Failed where the wall has no vertical bar text
-        /// with a spacing.
+        /// (hidden where asked) and recorded (Xc3dFloorCornerRebar.CreateRebars). Ends Failed where
+        /// the wall has no vertical bar text with a spacing.
         /// </summary>
         public Result CreateBreakFloorRebar(Document doc, Wall wall, Element upFloor, Element downFloor, BreakFloorType floorType, XcBaseFourWallRebar corners, bool hide)
         {
             var wallRebar = new XcWallInfoBll(XcRevitGlobleData.GetDBConnectString(doc)).GetModel(wall.Id.IntegerValue) as XcUIWall;
-            if (wallRebar == null || new RalvoZaGeo(wallRebar.VerRebar, wallRebar.VerRebar).Spacing <= 0)
+            if (XcRebarDataUtilitys.GetSpacedRebarGeo(wallRebar?.VerRebar) == null)
             {
                 return Result.Failed;
             }
@@ -178,8 +179,7 @@ namespace RENLATIA.Rebar.App
                 service.GetRebarParameter(geo, oneWall);
                 datas = service.GetDatas();
             }
-            XcRebarDataCreator.Create(doc, "板断筋", datas, hide);
-            return Result.Succeeded;
+            return Xc3dFloorCornerRebar.CreateRebars(doc, datas, true, hide);
         }
     }
 }

@@ -13,7 +13,6 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.SelectFilters;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Core;
-using RENLATIA.Rebar.Core.WallService;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
@@ -90,15 +89,14 @@ namespace RENLATIA.Rebar.App
 
         /// <summary>
         /// Makes the wall's bars: the wall service of its type (ElemType) gives the bar data, which
-        /// become bars hosted on the wall (hidden where blnHideRebar), their rows recorded.
+        /// become bars hosted on the wall (hidden where blnHideRebar), their rows recorded
+        /// (Xc3dFloorCornerRebar.CreateRebars).
         /// </summary>
         public Result CreateBasementWallRebar(Document doc, Wall wall, BasementWallRebar basementWallRebar)
         {
             basementWallRebar.BsementWallType = (EnumBasementWallType)Enum.Parse(typeof(EnumBasementWallType), basementWallRebar.ElemType);
             var baseWall = new XcBaseWall(wall) { BasementWallRebar = basementWallRebar };
-            var service = (CreateBsementWallBase)XcWallServiceFactory.Instance(baseWall);
-            XcRebarDataCreator.Create(doc, "地下室外墙", service.GetRebarDatas(), basementWallRebar.blnHideRebar);
-            return Result.Succeeded;
+            return Xc3dFloorCornerRebar.CreateRebars(doc, XcWallServiceFactory.Instance(baseWall).GetRebarDatas(), true, basementWallRebar.blnHideRebar);
         }
 
         /// <summary>

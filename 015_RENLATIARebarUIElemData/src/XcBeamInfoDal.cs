@@ -40,10 +40,12 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // it builds the insert for rebar_beam_info.
                 IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
                     "@NumberName", xcUIBaseBeam.NumberName,
-                    "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst.ToString(),
-                    "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast.ToString(),
-                    "@AdjustBottomFirst", xcUIBaseBeam.AdjustBottomFirst.ToString(),
-                    "@AdjustBottomLast", xcUIBaseBeam.AdjustBottomLast.ToString(),
+                    "@UpLongBar", xcUIBaseBeam.UpLongBar,
+                    "@DownLongBar", xcUIBaseBeam.DownLongBar,
+                    "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst?.ToString(),
+                    "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast?.ToString(),
+                    "@AdjustBottomFirst", xcUIBaseBeam.AdjustBottomFirst?.ToString(),
+                    "@AdjustBottomLast", xcUIBaseBeam.AdjustBottomLast?.ToString(),
                     "@BendingWeb", xcUIBaseBeam.BendingWeb.ToString1(),
                     "@TorsionalReinforcement", xcUIBaseBeam.TorsionalReinforcement.ToString1(),
                     "@Stirrup", xcUIBaseBeam.Stirrup,
@@ -87,6 +89,15 @@ namespace RENLATIA.Rebar.UI.ElemData
             }
 
             return num;
+        }
+
+        /// <summary>
+        /// 获取图元：该 ElemId 的行，没有时为 null
+        /// </summary>
+        public override XcUIBaseElem GetModel(int id)
+        {
+            var dataTable = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], "ElemId= " + id));
+            return dataTable.IsEmpty() ? null : dataTable.ToModel<XcUIBaseBeam>();
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -17,36 +16,15 @@ namespace RENLATIA.Rebar.App.Tests
     /// The basement-wall and break-floor commands below their windows: a wall and its bar texts in,
     /// bars of their kinds and counts out, hosted and recorded.
     /// </summary>
-    public class BasementWallAndBreakFloorTests : IDisposable
+    public class BasementWallAndBreakFloorTests : SavedModel
     {
         private const double Mm = 1 / 304.8;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-basement-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
         private readonly string connection;
 
         public BasementWallAndBreakFloorTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt"), ActiveView = new View(new Document()) };
+            doc.ActiveView = new View(new Document());
             connection = XcRevitGlobleData.GetDBConnectString(doc);
-        }
-
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
-        }
-
-        private T Make<T>(Func<T> make)
-        {
-            using (var transaction = new Transaction(doc, "model"))
-            {
-                transaction.Start();
-                T made = make();
-                transaction.Commit();
-                return made;
-            }
         }
 
         /// <summary>
@@ -55,17 +33,13 @@ namespace RENLATIA.Rebar.App.Tests
         /// </summary>
         private Wall AddWall(string verRebar = null, string horRebar = null, string pullBar = null, string other = null)
         {
-            Wall wall = Make(() =>
-            {
-                var type = doc.Add(new WallType(doc));
-                type.AddParameter("功能").Set("外部");
-                var level = Level.Create(doc, -3000 * Mm);
-                var made = doc.Add(new Wall(doc) { Width = 300 * Mm, LevelId = level.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, -3000 * Mm), new XYZ(3000 * Mm, 0, -3000 * Mm))) });
-                made.WallType = type;
-                made.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(3000 * Mm);
-                made.GeometryObjects.Add(new Solid(new XYZ(0, -150 * Mm, -3000 * Mm), new XYZ(3000 * Mm, 150 * Mm, 0)));
-                return made;
-            });
+            WallType type = Add(new WallType(doc));
+            type.AddParameter("功能").Set("外部");
+            Level level = Add(new Level(doc) { Elevation = -3000 * Mm });
+            Wall wall = Add(new Wall(doc) { Width = 300 * Mm, LevelId = level.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, -3000 * Mm), new XYZ(3000 * Mm, 0, -3000 * Mm))) });
+            wall.WallType = type;
+            wall.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(3000 * Mm);
+            wall.GeometryObjects.Add(new Solid(new XYZ(0, -150 * Mm, -3000 * Mm), new XYZ(3000 * Mm, 150 * Mm, 0)));
             if (verRebar != null)
             {
                 new XcWallInfoBll(connection);
@@ -87,7 +61,7 @@ namespace RENLATIA.Rebar.App.Tests
         [InlineData("D", true, "(0,150,-3000) (0,150,0)|(0,150,0) (0,-150,0)")]
         public void BasementWallBarsComeFromItsTextsWidthAndBaseHeight(string type, bool hide, string outerBar)
         {
-            Wall wall = AddWall("C14@200", "C12@200", "A6@600", "2xC16");
+            Wall wall = AddWall("C14@200", "C12@200", "A6@600", "2C16");
             var command = new Xc3dRebarBasementWall();
             BasementWallRebar info = command.GetBasementWallRebar(doc, wall);
             info.ElemType = type;
@@ -107,12 +81,12 @@ namespace RENLATIA.Rebar.App.Tests
         }
 
         /// <summary>A floor of the box between the corners (mm).</summary>
-        private Floor AddFloor(double x0, double y0, double z0, double x1, double y1, double z1) => Make(() =>
+        private Floor AddFloor(double x0, double y0, double z0, double x1, double y1, double z1)
         {
-            var floor = doc.Add(new Floor(doc));
+            Floor floor = Add(new Floor(doc));
             floor.GeometryObjects.Add(new Solid(new XYZ(x0 * Mm, y0 * Mm, z0 * Mm), new XYZ(x1 * Mm, y1 * Mm, z1 * Mm)));
             return floor;
-        });
+        }
 
         private Element Host(string kind) => doc.GetElement(new ElementId(new RalvoZaBll(connection).GetAllRebars().First(o => o.RebarName == kind).HostId));
 

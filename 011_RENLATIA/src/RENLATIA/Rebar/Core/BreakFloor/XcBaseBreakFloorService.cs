@@ -290,19 +290,16 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         /// <summary>
         /// One bar set on the host: straight bars of the bar text from start along barDirection,
         /// count of them laid along arrayDirection at the spacing, on its side where onNormalSide.
-        /// None where the count or the length is not positive.
+        /// None where the text is no bar or the count or the length is not positive.
         /// </summary>
         protected List<XcBaseRebarData> GetRebars(string name, Element host, string barText, XYZ start, XYZ barDirection, double length, XYZ arrayDirection, int count, double spacing, bool onNormalSide)
         {
             var results = new List<XcBaseRebarData>();
-            if (count > 0 && length > 0)
+            var barType = XcRebarDataUtilitys.GetRebarGeo(barText);
+            if (barType != null && count > 0 && length > 0)
             {
-                var data = new RalvoZaDataForCurve
-                {
-                    Name = name, HostId = host.Id, BarType = new RENLATIA.Common.Revit.Model.Rebar.RalvoZaGeo(barText, barText), Normal = arrayDirection,
-                    Count = count, ArrayLength = (count - 1) * spacing, IsBarsOnNormalSide = onNormalSide, IsIncludeFirstBar = true, IsIncludeLastBar = true
-                };
-                data.RebarProfile.Add(Line.CreateBound(start, start + barDirection * length));
+                var data = XcRebarDataUtilitys.CreateBars(name, barType, host.Id, start, start + barDirection * length, arrayDirection, count, (count - 1) * spacing);
+                data.IsBarsOnNormalSide = onNormalSide;
                 results.Add(data);
             }
             return results;
@@ -352,45 +349,23 @@ namespace RENLATIA.Rebar.Core.BreakFloor
             return GetRebars(name, floor, baseOneWallRebar.SpreadRebar, start, rebargeo.VectorY, (longitudinalCount - 1) * upFloorDownXLength, rebargeo.VectorX, count, upFloorDownXLength, onNormalSide);
         }
 
-        protected List<XcBaseRebarData> GetUpFloorUpVerticalRebar()
-        {
-            return GetFloorLongitudinalRebar("上板上层纵筋", baseOneWallRebar.upFloor, upFloorUpLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetUpFloorDownVerticalRebar()
-        {
-            return GetFloorLongitudinalRebar("上板下层纵筋", baseOneWallRebar.upFloor, upFloorDownLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetUpFloorUpSpreadRebar()
-        {
-            return GetFloorSpreadRebar("上板上层分布筋", baseOneWallRebar.upFloor, upFloorUpSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetUpFloorDownSpreadRebar()
-        {
-            return GetFloorSpreadRebar("上板下层分布筋", baseOneWallRebar.upFloor, upFloorDownSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetDownFloorUpVerticalRebar()
-        {
-            return GetFloorLongitudinalRebar("下板上层纵筋", baseOneWallRebar.downFloor, downFloorUpLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetDownFloorDownVerticalRebar()
-        {
-            return GetFloorLongitudinalRebar("下板下层纵筋", baseOneWallRebar.downFloor, downFloorDownLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetDownFloorUpSpreadRebar()
-        {
-            return GetFloorSpreadRebar("下板上层分布筋", baseOneWallRebar.downFloor, downFloorUpSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
-        }
-
-        protected List<XcBaseRebarData> GetDownFloorDownSpreadRebar()
-        {
-            return GetFloorSpreadRebar("下板下层分布筋", baseOneWallRebar.downFloor, downFloorDownSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
-        }
+        // The upper and lower floors' longitudinal and spread bars, in their upper and lower layers.
+        protected List<XcBaseRebarData> GetUpFloorUpVerticalRebar() =>
+            GetFloorLongitudinalRebar("上板上层纵筋", baseOneWallRebar.upFloor, upFloorUpLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
+        protected List<XcBaseRebarData> GetUpFloorDownVerticalRebar() =>
+            GetFloorLongitudinalRebar("上板下层纵筋", baseOneWallRebar.upFloor, upFloorDownLongitudinalStartPoint, upFloorUpLongitudinalLengthX, upFloorUpLongitudinalRebarNum, upFloorUpLongitudinalRebarNormalSide);
+        protected List<XcBaseRebarData> GetUpFloorUpSpreadRebar() =>
+            GetFloorSpreadRebar("上板上层分布筋", baseOneWallRebar.upFloor, upFloorUpSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
+        protected List<XcBaseRebarData> GetUpFloorDownSpreadRebar() =>
+            GetFloorSpreadRebar("上板下层分布筋", baseOneWallRebar.upFloor, upFloorDownSpreadStartPoint, upFloorUpLongitudinalRebarNum, upFloorUpSpreadRebarNum, upFloorUpSpread9NumRebarNormalSide);
+        protected List<XcBaseRebarData> GetDownFloorUpVerticalRebar() =>
+            GetFloorLongitudinalRebar("下板上层纵筋", baseOneWallRebar.downFloor, downFloorUpLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
+        protected List<XcBaseRebarData> GetDownFloorDownVerticalRebar() =>
+            GetFloorLongitudinalRebar("下板下层纵筋", baseOneWallRebar.downFloor, downFloorDownLongitudinalStartPoint, downFloorUpSpreadLengthX, downFloorUpLongitudinalRebarNum, downFloorUpLongitudinalRebarNormalSide);
+        protected List<XcBaseRebarData> GetDownFloorUpSpreadRebar() =>
+            GetFloorSpreadRebar("下板上层分布筋", baseOneWallRebar.downFloor, downFloorUpSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
+        protected List<XcBaseRebarData> GetDownFloorDownSpreadRebar() =>
+            GetFloorSpreadRebar("下板下层分布筋", baseOneWallRebar.downFloor, downFloorDownSpreadStartPoint, downFloorUpLongitudinalRebarNum, downFloorUpSpreadRebarNum, downFloorupSpreadRebarNormalSide);
 
         #endregion
     }

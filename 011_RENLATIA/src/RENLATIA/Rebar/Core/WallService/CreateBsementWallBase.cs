@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.ElemData;
 
@@ -49,7 +47,7 @@ namespace RENLATIA.Rebar.Core.WallService
             objBseWallRebar = baseWall.BasementWallRebar;
             xcWallFinalParameter.LstParameters.Add(new XcFinalParameter(objBseWallRebar));
             Curve line = ((LocationCurve)baseWall.Wall.Location).Curve;
-            double bottom = ((double)objBseWallRebar.BottomHeight).MmToFeet();
+            double bottom = XcRebarDataUtilitys.Feet(objBseWallRebar.BottomHeight);
             XYZ start = line.GetEndPoint(0), end = line.GetEndPoint(1);
             origin = new XYZ(start.X, start.Y, bottom);
             XYZ along = new XYZ(end.X, end.Y, bottom) - origin;
@@ -57,8 +55,8 @@ namespace RENLATIA.Rebar.Core.WallService
             wallDirection = along.Normalize();
             outerDirection = XYZ.BasisZ.CrossProduct(wallDirection);
             height = baseWall.Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
-            width = ((double)objBseWallRebar.Width).MmToFeet();
-            cover = ((double)baseWall.Cover).MmToFeet();
+            width = XcRebarDataUtilitys.Feet(objBseWallRebar.Width);
+            cover = XcRebarDataUtilitys.Feet(baseWall.Cover);
             rebarLineA = VerticalLine(1);
             rebarLineC = VerticalLine(-1);
         }
@@ -97,31 +95,20 @@ namespace RENLATIA.Rebar.Core.WallService
         }
 
         /// <summary>
-        /// Adds one bar set: bars along the profile, laid along the normal over arrayLength (see
-        /// GetCount). Nothing is added where the bar is null (its text is empty).
+        /// Adds one bar set: bars along the line (and the curves after it), laid along the normal
+        /// over arrayLength, as many as the bar's spacing gives (XcRebarDataUtilitys.GetCount) or,
+        /// with no spacing, its count. Nothing is added where the bar is null (its text is empty).
         /// </summary>
-        protected void AddRebar(List<XcBaseRebarData> lstResult, string name, RalvoZaGeo bar, XYZ normal, double arrayLength, params Curve[] profile)
+        protected void AddRebar(List<XcBaseRebarData> lstResult, string name, RalvoZaGeo bar, XYZ normal, double arrayLength, Line line, params Curve[] more)
         {
             if (bar == null)
             {
                 return;
             }
-            var data = new RalvoZaDataForCurve
-            {
-                Name = name, HostId = baseWall.Id, BarType = bar, Normal = normal, Count = GetCount(bar, arrayLength), ArrayLength = arrayLength,
-                IsBarsOnNormalSide = true, IsIncludeFirstBar = true, IsIncludeLastBar = true
-            };
-            data.RebarProfile.AddRange(profile);
+            int count = bar.Spacing > 0 ? XcRebarDataUtilitys.GetCount(arrayLength, XcRebarDataUtilitys.Feet(bar.Spacing)) : bar.Number;
+            RalvoZaDataForShape data = XcRebarDataUtilitys.CreateBars(name, bar, baseWall.Id, line.GetEndPoint(0), line.GetEndPoint(1), normal, count, arrayLength);
+            data.RebarProfile.AddRange(more);
             lstResult.Add(data);
-        }
-
-        /// <summary>
-        /// The bars over arrayLength: arrayLength / spacing + 1, rounded down; a bar text with no
-        /// spacing gives its count.
-        /// </summary>
-        protected static int GetCount(RalvoZaGeo bar, double arrayLength)
-        {
-            return bar.Spacing > 0 ? (int)Math.Floor(arrayLength * 304.8 / bar.Spacing + 1e-6) + 1 : bar.Number;
         }
 
         /// <summary>
@@ -133,7 +120,7 @@ namespace RENLATIA.Rebar.Core.WallService
             foreach (int side in new[] { 1, -1 })
             {
                 RalvoZaGeo vertical = side == 1 ? Parameter.OuterRebar : Parameter.InnerRebar;
-                double inset = ((double)(vertical?.Diameter ?? 0)).MmToFeet();
+                double inset = XcRebarDataUtilitys.Feet(vertical?.Diameter ?? 0);
                 XYZ start = FacePoint(side, inset, cover);
                 AddRebar(lstResult, "水平筋", Parameter.HorRebar, XYZ.BasisZ, height - 2 * cover, Line.CreateBound(start, start + wallDirection * (length - 2 * cover)));
             }
@@ -149,7 +136,7 @@ namespace RENLATIA.Rebar.Core.WallService
             {
                 return;
             }
-            int rows = GetCount(Parameter.LacingWire, height - 2 * cover);
+            int rows = XcRebarDataUtilitys.GetCount(height - 2 * cover, XcRebarDataUtilitys.Feet(Parameter.LacingWire.Spacing));
             double rowSpace = rows > 1 ? (height - 2 * cover) / (rows - 1) : 0;
             for (int i = 0; i < rows; i++)
             {

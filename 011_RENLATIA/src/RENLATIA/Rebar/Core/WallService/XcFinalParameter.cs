@@ -5,7 +5,7 @@ namespace RENLATIA.Rebar.Core.WallService
 {
     /// <summary>
     /// The bar parameters of one bar line of a basement wall: the bars read from the bar texts of
-    /// its bar info, null where a text is empty.
+    /// its bar info, null where a text is no bar.
     /// </summary>
     public class XcFinalParameter
     {
@@ -51,7 +51,7 @@ namespace RENLATIA.Rebar.Core.WallService
 
         private static RalvoZaGeo Read(string text)
         {
-            return string.IsNullOrWhiteSpace(text) ? null : new RalvoZaGeo(text.Trim(), text);
+            return XcRebarDataUtilitys.GetRebarGeo(text);
         }
     }
 }
