@@ -28,15 +28,16 @@ namespace RENLATIA.Rebar.App.Tests
         }
 
         /// <summary>
-        /// A wall 3000 long along X, 300 thick and 3000 high on a level at -3000 (mm), its type's
-        /// function set; with a row of rebar_wall_info where the texts are given.
+        /// A wall 3000 long along X, 300 thick and 3000 high on a level at -3000 (mm; its location
+        /// line drawn at 0), its type's function set; with a row of rebar_wall_info where the texts
+        /// are given.
         /// </summary>
         private Wall AddWall(string verRebar = null, string horRebar = null, string pullBar = null, string other = null)
         {
             WallType type = Add(new WallType(doc));
             type.AddParameter("功能").Set("外部");
             Level level = Add(new Level(doc) { Elevation = -3000 * Mm });
-            Wall wall = Add(new Wall(doc) { Width = 300 * Mm, LevelId = level.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, -3000 * Mm), new XYZ(3000 * Mm, 0, -3000 * Mm))) });
+            Wall wall = Add(new Wall(doc) { Width = 300 * Mm, LevelId = level.Id, Location = new LocationCurve(Line.CreateBound(XYZ.Zero, new XYZ(3000 * Mm, 0, 0))) });
             wall.WallType = type;
             wall.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(3000 * Mm);
             wall.GeometryObjects.Add(new Solid(new XYZ(0, -150 * Mm, -3000 * Mm), new XYZ(3000 * Mm, 150 * Mm, 0)));
@@ -57,8 +58,8 @@ namespace RENLATIA.Rebar.App.Tests
         private static string Points(Curve curve) => string.Join(" ", new[] { curve.GetEndPoint(0), curve.GetEndPoint(1) }.Select(p => $"({Math.Round(p.X / Mm)},{Math.Round(p.Y / Mm)},{Math.Round(p.Z / Mm)})"));
 
         [Theory]
-        [InlineData("A", false, "(0,150,-3000) (0,150,0)")]
-        [InlineData("D", true, "(0,150,-3000) (0,150,0)|(0,150,0) (0,-150,0)")]
+        [InlineData("A", false, "(15,135,-2985) (15,135,-15)")]
+        [InlineData("D", true, "(15,135,-2985) (15,135,-15)|(15,135,-15) (15,-135,-15)")]
         public void BasementWallBarsComeFromItsTextsWidthAndBaseHeight(string type, bool hide, string outerBar)
         {
             Wall wall = AddWall("C14@200", "C12@200", "A6@600", "2C16");

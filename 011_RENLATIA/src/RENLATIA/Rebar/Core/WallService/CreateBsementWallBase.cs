@@ -12,7 +12,7 @@ namespace RENLATIA.Rebar.Core.WallService
     /// strengthening and top bars. The wall runs along its location line from the base height of
     /// its bar info (BottomHeight, mm) up its unconnected height, as thick as the info's Width
     /// (mm); its outer face lies left of the line's direction seen from above, and the bars keep
-    /// the wall's cover from its faces.
+    /// the wall's cover (XcWallRebarNormalService.DefaultCover where it gives none) from its faces.
     /// </summary>
     public abstract class CreateBsementWallBase
     {
@@ -56,7 +56,7 @@ namespace RENLATIA.Rebar.Core.WallService
             outerDirection = XYZ.BasisZ.CrossProduct(wallDirection);
             height = baseWall.Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
             width = XcRebarDataUtilitys.Feet(objBseWallRebar.Width);
-            cover = XcRebarDataUtilitys.Feet(baseWall.Cover);
+            cover = XcRebarDataUtilitys.Feet(baseWall.Cover > 0 ? baseWall.Cover : XcWallRebarNormalService.DefaultCover);
             rebarLineA = VerticalLine(1);
             rebarLineC = VerticalLine(-1);
         }
