@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
+using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.Model.Geometry;
 using RENLATIA.Rebar.Model.Interface;
@@ -45,6 +46,12 @@ namespace RENLATIA.Rebar.Model
         public List<Line> lstSegmentLocalLine { get; set; }
 
         public string Category { get; set; }
+
+        /// <summary>
+        /// The bar info of a basement outer wall, which the basement-wall command gives; null for
+        /// other walls.
+        /// </summary>
+        public BasementWallRebar BasementWallRebar { get; set; }
         #endregion
 
 

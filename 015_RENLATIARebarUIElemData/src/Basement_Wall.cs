@@ -36,6 +36,12 @@ namespace RENLATIA.Rebar.UI.ElemData
         //墙体类型
         public EnumBasementWallType BsementWallType;
 
+        /// <summary>
+        /// The wall type chosen in the window (a letter of BsementWallType); null until the window
+        /// is closed with OK.
+        /// </summary>
+        public string ElemType;
+
         //布置钢筋
         public bool blnCreateRebar;
 
