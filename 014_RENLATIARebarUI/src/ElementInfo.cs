@@ -64,5 +64,15 @@ namespace RENLATIA.Rebar.UI
 		/// Whether the row is kept for the editor; only such rows are offered there.
 		/// </summary>
 		public bool IsReserve { get; set; }
+
+		/// <summary>
+		/// A single element (one upright bar), whose bar rows need no order.
+		/// </summary>
+		public bool IsSingleElem { get; set; }
+
+		/// <summary>
+		/// The ChildId of the tree nodes the element belongs with.
+		/// </summary>
+		public Guid ChildId { get; set; }
 	}
 }

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
+using System.Windows.Media;
 using static lorraNex.RevitUITool.XCWPFHelper;
 
 namespace RENLATIA.Rebar.UI {
@@ -42,6 +43,14 @@ namespace RENLATIA.Rebar.UI {
             Canvas.SetLeft(lbl1, (left + 300));
             Canvas.SetTop(lbl1,(top+5));
             canvas.Children.Add(lbl1);
+        }
+        /// <summary>
+        /// The nearest T up the visual tree from obj, obj itself first; null past the root.
+        /// </summary>
+        public T GetParentObjectEx<T>(DependencyObject obj) where T : DependencyObject {
+            while (obj != null && !(obj is T))
+                obj = VisualTreeHelper.GetParent(obj);
+            return obj as T;
         }
         /// <summary>
         /// Empty on purpose; derived windows override these handlers.

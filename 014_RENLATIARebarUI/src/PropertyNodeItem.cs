@@ -30,6 +30,24 @@ namespace RENLATIA.Rebar.UI
         public List<PropertyNodeItem> Children { get; set; } = new List<PropertyNodeItem>();
 
         /// <summary>
+        /// The node's element type, which its bar rows' ElemType must match.
+        /// </summary>
+        public string ElemType { get; set; }
+
+        /// <summary>
+        /// A single element (one upright bar): its rows need no order.
+        /// </summary>
+        public bool IsSingleElem { get; set; }
+
+        /// <summary>
+        /// Nodes and element rows of one ChildId belong together: deleting a node drops the nodes of
+        /// its ChildId once no element row carries it.
+        /// </summary>
+        public Guid ChildId { get; set; }
+
+        public bool IsChecked { get; set; }
+
+        /// <summary>
         /// The children moved out of Children, so the tree starts with its nodes folded.
         /// </summary>
         public List<PropertyNodeItem> ChildrenItems { get; set; }

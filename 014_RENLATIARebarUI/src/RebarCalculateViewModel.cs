@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common;
@@ -27,6 +29,16 @@ namespace RENLATIA.Rebar.UI
         public SerializableDictionary<string, string> DicParams { get; set; }
 
         public bool IsCustomsRebar { get; set; }
+
+        /// <summary>
+        /// The shape's id in the shape set; its canvases carry it as Tag.
+        /// </summary>
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// The shape's parameters in the order of their text positions on the canvas.
+        /// </summary>
+        public List<RebarParameter> ParameterList { get; set; }
 
         /// <summary>
         /// Weight in kg of a bar of this shape, length in mm: the unit weight 0.00617·d² kg/m of the

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using SqlSugar;
 using System.Xml.Serialization;
 
 namespace RENLATIA.Rebar.UI
@@ -80,5 +82,21 @@ namespace RENLATIA.Rebar.UI
         /// 钢筋计算公式序列化【保存跟钢筋的数据集】
         /// </summary>
         public RebarCalculate BarCalculate { get; set; }
+
+        /// <summary>
+        /// The picked shape's file, as the shape label shows it.
+        /// </summary>
+        public string ShapeFile { get; set; }
+
+        /// <summary>
+        /// The picked shape's number (its id in the shape set).
+        /// </summary>
+        public string LabShapeNum { get; set; }
+
+        /// <summary>
+        /// The shape's parameters with the values typed on its canvas, kept as JSON.
+        /// </summary>
+        [SugarColumn(IsJson = true)]
+        public List<RebarParameter> ParameterList { get; set; } = new List<RebarParameter>();
     }
 }

@@ -33,6 +33,11 @@ namespace RENLATIA.Rebar.UI
             }
         }
 
+        /// <summary>
+        /// The id whose canvas shows the labels that this view's text boxes fill.
+        /// </summary>
+        public System.Guid Id { get; set; }
+
         public ObservableCollection<ElementInfo> ElemList { get => _elemList; set => _elemList = value; }
         public ObservableCollection<PropertyNodeItem> NodeItemList { get => _nodeItemList; set => _nodeItemList = value; }
 

@@ -89,7 +89,7 @@ namespace RENLATIA.Rebar.UI
             // to update is the one whose Tag equals the text box's Tag, that is, the parameter
             // key.
             var canvas = this.GetVisualChild<Canvas>(this, v => v.Tag.ToString() == _viewModel.Id.ToString());
-            var labelList = this.GetVisualChildCollection<Label>(canvas);
+            var labelList = Utils.XcWpfUIUtils.GetChildObjects<Label>(canvas, null);
             var label = labelList.FirstOrDefault(a => a.Tag.ToString() == key);
             label.Content = textBox.Text;
         }
@@ -148,7 +148,7 @@ namespace RENLATIA.Rebar.UI
 
             // Hides every canvas first, then shows only those for entries of the selected element
             // type.
-            foreach (var canvas in VisualTreeHelperEx.FindVisualChildren<Canvas>(CanvasPanel))
+            foreach (var canvas in Utils.XcWpfUIUtils.GetChildObjects<Canvas>(CanvasPanel, null))
                 canvas.Visibility = Visibility.Collapsed;
             foreach (var item in rebarInfoDatas.OrderBy(a => a.OrderNum))
             {
@@ -169,12 +169,12 @@ namespace RENLATIA.Rebar.UI
             // ordered by OrderNum, then the first entry of each child with that name. A name is
             // included only when at least one non-single child has entries.
             var sortedRebarInfo = new List<RebarinfoViewModel>();
-            foreach (var elemType in selectedItem.Childs.Select(a => a.Name).Distinct())
+            foreach (var elemType in selectedItem.Children.Select(a => a.Name).Distinct())
             {
                 var rebarInfos = new List<RebarinfoViewModel>();
                 var nullRebarInfos = new List<RebarinfoViewModel>();
 
-                foreach (var child in selectedItem.Childs.Where(a => a.Name == elemType))
+                foreach (var child in selectedItem.Children.Where(a => a.Name == elemType))
                 {
                     if (RebarData.ElemInfoDatas.FirstOrDefault(a => a.Id == child.Id && a.IsSingleElem == false) != null)
                         rebarInfos.AddRange(RebarData.RebarInfoDatas.Where(a => a.ElemId == child.Id));
@@ -199,7 +199,7 @@ namespace RENLATIA.Rebar.UI
                 // Numbers the entries 1 to n by their position in sortedRebarInfo, so three
                 // entries become 1, 2 and 3. The result is the same however many children there
                 // are.
-                foreach (var child in selectedItem.Childs)
+                foreach (var child in selectedItem.Children)
                     for (int i = 0; i < sortedRebarInfo.Count; i++)
                     {
                         var item = sortedRebarInfo[i];
@@ -224,14 +224,14 @@ namespace RENLATIA.Rebar.UI
 
             if (canvas == null)
                 return;
-            var labelList = this.GetVisualChildCollection<Label>(canvas);
-            var textBoxList = this.GetVisualChildCollection<TextBox>(canvas);
+            var labelList = Utils.XcWpfUIUtils.GetChildObjects<Label>(canvas, null);
+            var textBoxList = Utils.XcWpfUIUtils.GetChildObjects<TextBox>(canvas, null);
 
             foreach (var param in rebarInfo.ParameterList)
             {
                 // Each parameter takes the text of the box whose Tag equals its key, so every key
                 // needs a matching box on the canvas.
-                param.Value = UiConvert.ToStr(textBoxList.FirstOrDefault(a => a.Tag.ToString() == param.Key).Text);
+                param.Value = RENLATIA.Common.XcObjectEx.ToStr(textBoxList.FirstOrDefault(a => a.Tag.ToString() == param.Key).Text);
             }
             foreach (var label in labelList)
             {
@@ -374,7 +374,7 @@ namespace RENLATIA.Rebar.UI
             _viewModel = textBox.DataContext as RebarMainViewModel;
             var key = textBox.Tag as string;
             var canvas = this.GetVisualChild<Canvas>(this, v => v.Tag.ToString() == _viewModel.Id.ToString());
-            var labelList = this.GetVisualChildCollection<Label>(canvas);
+            var labelList = Utils.XcWpfUIUtils.GetChildObjects<Label>(canvas, null);
             var label = labelList.FirstOrDefault(a => a.Tag.ToString() == key);
             label.Content = textBox.Text;
         }
@@ -402,7 +402,7 @@ namespace RENLATIA.Rebar.UI
             this.LblShapeNum.Content = rebarShape.SelectedRebarCal.Id.ToString();
             var rebarMain = this.GetParentObjectEx<RebarMainWindow>(label);
 
-            var textBoxs = rebarMain.GetVisualChildCollection<TextBox>();
+            var textBoxs = Utils.XcWpfUIUtils.GetChildObjects<TextBox>(rebarMain, null);
             // Replays TextChanged for every text box so each label takes its box's text. The
             // handler does not read its event args, so any routed event can be passed.
             foreach (var textBox in textBoxs)
@@ -436,7 +436,7 @@ namespace RENLATIA.Rebar.UI
             this.LblShapeNum.Content = rebarShape.SelectedRebarCal.Id.ToString();
             var rebarMain = this.GetParentObjectEx<RebarMainWindow>(label);
 
-            var textBoxs = rebarMain.GetVisualChildCollection<TextBox>();
+            var textBoxs = Utils.XcWpfUIUtils.GetChildObjects<TextBox>(rebarMain, null);
             foreach (var textBox in textBoxs)
                 this.TextBox_TextChanged(textBox, new TextChangedEventArgs(PreviewMouseDownEvent, System.Windows.Controls.UndoAction.None));
 
@@ -469,7 +469,7 @@ namespace RENLATIA.Rebar.UI
                 return;
             }
             var strElements = new List<String>();
-            foreach (var child in selectedItem.Childs)
+            foreach (var child in selectedItem.Children)
             {
                 string str = "\t";
                 str += SecretHelper.AESAppEncrypt(child.Id.ToString(), SecretHelper.Key);
@@ -505,16 +505,16 @@ namespace RENLATIA.Rebar.UI
             this.DeleteItem(selectedItem.Id);
             var childItems = new List<PropertyNodeItem>();
             // The children are copied first because the loop removes them from
-            // selectedItem.Childs, and a collection must not change while foreach enumerates it.
-            childItems.AddRange(selectedItem.Childs);
+            // selectedItem.Children, and a collection must not change while foreach enumerates it.
+            childItems.AddRange(selectedItem.Children);
             if (childItems.Any())
             {
                 foreach (var childItem in childItems)
                 {
                     this.DeleteItem(childItem.Id);
-                    selectedItem.Childs.Remove(childItem);
+                    selectedItem.Children.Remove(childItem);
                 }
-                selectedItem.Childs.Clear();
+                selectedItem.Children.Clear();
                 selectedItem.IsChecked = false;
 
                 TvElemType.Items.Refresh();

@@ -5,11 +5,43 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using RENLATIA.Common;
 using System.Xml;
 using System.Xml.Serialization;
 
 namespace RENLATIA.Rebar.UI
 {
+    /// <summary>
+    /// The shape set (钢筋形状集): lists the bar-shape library's shapes; OK with a shape
+    /// selected closes it with the shape as SelectedRebarCal.
+    /// </summary>
+    public partial class RebarShapeWindow : Arthas.Controls.Metro.MetroWindow
+    {
+        public RebarShapeWindow()
+        {
+            InitializeComponent();
+            LstShapes.ItemsSource = DBSugar._db.Queryable<RebarShapeName>().ToList();
+        }
+
+        /// <summary>
+        /// The picked shape; null until OK.
+        /// </summary>
+        public RebarShapeName SelectedRebarCal { get; private set; }
+
+        private void BtnOk_Click(object sender, RoutedEventArgs e)
+        {
+            if (LstShapes.SelectedItem == null)
+                return;
+            SelectedRebarCal = (RebarShapeName)LstShapes.SelectedItem;
+            DialogResult = true;
+        }
+
+        private void BtnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = false;
+        }
+    }
+
     /// <summary>
     /// Dictionary that XmlSerializer writes as one
     /// &lt;item&gt;&lt;key&gt;…&lt;/key&gt;&lt;value&gt;…&lt;/value&gt;&lt;/item&gt; element per

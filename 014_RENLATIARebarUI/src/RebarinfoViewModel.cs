@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using RENLATIA.Common.Utility;
 
 namespace RENLATIA.Rebar.UI
 {
@@ -38,6 +40,26 @@ namespace RENLATIA.Rebar.UI
         public string RebarType { get => _rebarType; set => SetProperty(ref _rebarType, value); }
         public int OrderNum { get => _orderNum; set => SetProperty(ref _orderNum, value); }
         public RebarCalculateViewModel BarCalculate { get => _barCalculate; set => _barCalculate = value; }
+
+        /// <summary>
+        /// The element type of the row's element; the tree shows the canvases of its selected type.
+        /// </summary>
+        public string ElemType { get; set; }
+
+        public string ShapeFile { get; set; }
+
+        public string LabShapeNum { get; set; }
+
+        public List<RebarParameter> ParameterList { get; set; }
+
+        /// <summary>
+        /// The stored row of this view: the properties of the same names (the bar calculation,
+        /// of another type, is left out).
+        /// </summary>
+        public RebarInfo ToRebarInfo()
+        {
+            return AutoMapperHelper.CopyMapper<RebarInfo>(this);
+        }
         /// <summary>
         /// BarCalculate must be set before this is called. Length may be null and is passed through
         /// unchanged.

@@ -1,6 +1,7 @@
 // Part of the replacement of the SqlSugar ORM (not served): maps an entity class to its SQLite
 // table (named after the class, one column for each public property of a plain type, the
-// property "Id" as key), makes the table on first use and reads, writes and deletes rows.
+// property "Id" as key; a property marked SugarColumn IsJson as JSON text), makes the table on
+// first use and reads, writes and deletes rows.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -8,6 +9,7 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using Newtonsoft.Json;
 
 namespace SqlSugar
 {
@@ -24,7 +26,7 @@ namespace SqlSugar
         {
             Name = type.Name;
             Columns = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && IsPlain(p.PropertyType))
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && (IsPlain(p.PropertyType) || IsJson(p)))
                 .ToList();
             Key = Columns.FirstOrDefault(p => p.Name == "Id");
             _connectionString = connectionString;
@@ -35,6 +37,15 @@ namespace SqlSugar
             t = Nullable.GetUnderlyingType(t) ?? t;
             return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(Guid)
                 || t == typeof(decimal) || t == typeof(DateTime);
+        }
+
+        private static bool IsJson(PropertyInfo p) => p.GetCustomAttribute<SugarColumn>()?.IsJson == true;
+
+        /// <summary>The value the column keeps for the row: the property's value, as JSON text for a JSON column.</summary>
+        public object GetValue(PropertyInfo column, object row)
+        {
+            var value = column.GetValue(row);
+            return IsJson(column) && value != null ? JsonConvert.SerializeObject(value) : value;
         }
 
         private static string SqlType(Type t)
@@ -97,7 +108,11 @@ namespace SqlSugar
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
                         var col = Columns.FirstOrDefault(c => c.Name == reader.GetName(i));
-                        col?.SetValue(row, FromDb(reader.GetValue(i), col.PropertyType));
+                        var value = reader.GetValue(i);
+                        if (col != null && IsJson(col))
+                            col.SetValue(row, value is DBNull ? null : JsonConvert.DeserializeObject(value.ToString(), col.PropertyType));
+                        else
+                            col?.SetValue(row, FromDb(value, col.PropertyType));
                     }
                     rows.Add(row);
                 }

@@ -1,4 +1,6 @@
-// Stand-in of SqlSugar's insertable (the SqlSugar ORM is not served): writes new rows.
+// Stand-in of SqlSugar's insertable (the SqlSugar ORM is not served): writes new rows; a Guid
+// key left empty gets a new Guid first, as SqlSugar gives it.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -18,9 +20,12 @@ namespace SqlSugar
         /// <summary>Inserts the rows; returns how many were written.</summary>
         public int ExecuteCommand()
         {
+            if (_table.Key?.PropertyType == typeof(Guid))
+                foreach (var row in _rows.Where(r => (Guid)_table.Key.GetValue(r) == Guid.Empty))
+                    _table.Key.SetValue(row, Guid.NewGuid());
             string sql = "INSERT INTO [" + _table.Name + "] (" + string.Join(", ", _table.Columns.Select(c => "[" + c.Name + "]"))
                 + ") VALUES (" + string.Join(", ", _table.Columns.Select(c => "?")) + ")";
-            return _table.Execute(sql, _rows.Select(r => _table.Columns.Select(c => c.GetValue(r)).ToArray()));
+            return _table.Execute(sql, _rows.Select(r => _table.Columns.Select(c => _table.GetValue(c, r)).ToArray()));
         }
     }
 }

@@ -59,7 +59,7 @@ namespace SqlSugar
                 var cols = _table.Columns.Where(c => c != key).ToList();
                 string sql = "UPDATE [" + _table.Name + "] SET " + string.Join(", ", cols.Select(c => "[" + c.Name + "] = ?")) + " WHERE [Id] = ?";
                 var rows = (_rows ?? new List<T>()).Where(r => _conditions.All(c => c(r)));
-                return _table.Execute(sql, rows.Select(r => cols.Select(c => c.GetValue(r)).Concat(new[] { key.GetValue(r) }).ToArray()));
+                return _table.Execute(sql, rows.Select(r => cols.Select(c => _table.GetValue(c, r)).Concat(new[] { key.GetValue(r) }).ToArray()));
             }
             var ids = _table.ReadAll<T>().Where(r => _conditions.All(c => c(r))).Select(r => key.GetValue(r)).ToList();
             string setSql = "UPDATE [" + _table.Name + "] SET " + string.Join(", ", _sets.Select(s => "[" + s.Key + "] = ?")) + " WHERE [Id] = ?";

@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using RENLATIA.Common;
-using SqlSugar;
 using Xunit;
 
 namespace RENLATIA.Rebar.UI.Tests
@@ -10,24 +8,9 @@ namespace RENLATIA.Rebar.UI.Tests
     /// <summary>
     /// The bar-shape library editor's rows, kept through DBSugar in a temporary database.
     /// </summary>
-    public class BarShapeLibraryTests : IDisposable
+    [Collection("DBSugar")]
+    public class BarShapeLibraryTests : BarShapeLibraryDatabase
     {
-        private readonly string dbPath = Path.Combine(Path.GetTempPath(), "renlatia-sugar-" + Guid.NewGuid().ToString("N") + ".db3");
-        private readonly SqlSugarClient oldDb = DBSugar._db;
-
-        public BarShapeLibraryTests()
-        {
-            DBSugar._db = new SqlSugarClient(new ConnectionConfig { ConnectionString = "Data Source=" + dbPath, DbType = DbType.Sqlite, IsAutoCloseConnection = true });
-        }
-
-        public void Dispose()
-        {
-            DBSugar._db = oldDb;
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            File.Delete(dbPath);
-        }
-
         [Fact]
         public void ElementRowsAreInsertedUpdatedWhereAConditionHoldsAndDeleted()
         {
