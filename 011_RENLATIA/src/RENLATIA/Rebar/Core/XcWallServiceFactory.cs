@@ -20,8 +20,10 @@ namespace RENLATIA.Rebar.Core
         /// <returns></returns>
         public static IXcWallService Instance(XcBaseWall baseWall)
         {
-            // 地下室外墙（A、C、D 类）由 WallService.CreateBsementWallACD 布筋：在这里按墙的类型选它。
-            // 其余的墙用普通墙服务。
+            // 地下室外墙（A、C、D 类）由 WallService.CreateBsementWallACD 布筋。其余的墙用普通墙服务。
+            var basement = baseWall.BasementWallRebar?.BsementWallType;
+            if (basement == UI.ElemData.EnumBasementWallType.A || basement == UI.ElemData.EnumBasementWallType.C || basement == UI.ElemData.EnumBasementWallType.D)
+                return new WallService.CreateBsementWallACD(baseWall);
             return new XcWallRebarNormalService(baseWall);
         }
 
