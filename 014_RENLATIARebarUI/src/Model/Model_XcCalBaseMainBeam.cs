@@ -15,23 +15,8 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("下部钢筋", 2)]
     [CategoryOrder("侧面钢筋-吊筋", 3)]
     [CategoryOrder("箍筋-拉筋", 4)]
-    public class XcCalBaseMainBeam : DataModel.XcCalValueChange
+    public class XcCalBaseMainBeam : XcCalBeamGroups
     {
-        /// <summary>
-        /// The setting groups the settings window lists for this member type (not rows of the
-        /// member type's own grid).
-        /// </summary>
-        [System.ComponentModel.Browsable(false)]
-        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
-
         #region 公共设置项
 
         /// <summary>

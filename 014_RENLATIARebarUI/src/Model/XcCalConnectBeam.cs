@@ -6,23 +6,8 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 连梁
     /// </summary>
-    public class XcCalConnectBeam : DataModel.XcCalValueChange
+    public class XcCalConnectBeam : XcCalBeamGroups
     {
-        /// <summary>
-        /// The setting groups the settings window lists for this member type (not rows of the
-        /// member type's own grid).
-        /// </summary>
-        [System.ComponentModel.Browsable(false)]
-        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
-
         /// <summary>
         /// None of the five groups is created here; each stays null until the caller assigns it.
         /// </summary>

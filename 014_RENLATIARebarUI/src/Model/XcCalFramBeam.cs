@@ -12,21 +12,11 @@ namespace RENLATIA.Rebar.UI.Model {
     [CategoryOrder("侧面钢筋-吊筋", 3)]
     [CategoryOrder("箍筋-拉筋", 4)]
     [CategoryOrder("悬挑端", 5)]
-    public class XcCalFramBeam : DataModel.XcCalValueChange {
+    public class XcCalFramBeam : XcCalBeamGroups {
         /// <summary>
-        /// The setting groups the settings window lists for this member type (not rows of the
-        /// member type's own grid).
+        /// The cantilever-end group the settings window lists beside the beam groups (not a row
+        /// of the beam's own grid).
         /// </summary>
-        [System.ComponentModel.Browsable(false)]
-        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
-        [System.ComponentModel.Browsable(false)]
-        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
         [System.ComponentModel.Browsable(false)]
         public XcCantileverEndSetting xcCantileverEndSetting { get; set; } = new XcCantileverEndSetting();
 

@@ -1,5 +1,23 @@
 namespace RENLATIA.Rebar.UI.Model
 {
+    /// <summary>
+    /// The setting groups the settings window lists for every beam type (not rows of the beam
+    /// type's own grid).
+    /// </summary>
+    public class XcCalBeamGroups : DataModel.XcCalValueChange
+    {
+        [System.ComponentModel.Browsable(false)]
+        public XcCommonRebarSetting XcCommonRebarSetting { get; set; } = new XcCommonRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcUpBarRebarSetting XcUpBarRebarSetting { get; set; } = new XcUpBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcLowBarRebarSetting XcLowBarRebarSetting { get; set; } = new XcLowBarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcSidebarRebarSetting xcSidebarRebarSetting { get; set; } = new XcSidebarRebarSetting();
+        [System.ComponentModel.Browsable(false)]
+        public XcGirdleReinforceSetting xcGirdleReinforceSetting { get; set; } = new XcGirdleReinforceSetting();
+    }
+
     // The groups of a member type's calculation settings that the settings window lists, one
     // property-grid group each. The window reads a group's public properties as its rows; these
     // groups carry none of their own yet, so each shows as an empty group.

@@ -4,9 +4,10 @@ using System.Collections.Generic;
 namespace RENLATIA.Rebar.UI.Model
 {
     /// <summary>
-    /// The candidate drawings for one node, plus the name used to look them up.
+    /// The candidate drawings for one node, plus the name used to look them up; the node shown
+    /// and its setting numbers are those of its saved choices.
     /// </summary>
-    public class XcNodeItems : IEnumerable<XcNodeInfo>
+    public class XcNodeItems : XcNodeSetItemInfo, IEnumerable<XcNodeInfo>
     {
         public XcNodeItems()
         {
@@ -29,26 +30,6 @@ namespace RENLATIA.Rebar.UI.Model
         /// 节点信息
         /// </summary>
         public List<XcNodeInfo> NodeInfos { get; set; }
-
-        /// <summary>
-        /// 当前展示的节点名称
-        /// </summary>
-        public string NodeName { get; set; }
-
-        /// <summary>
-        /// 节点的设置编号：连接、单头单节点、变截面、最内层截面、端头与箍筋
-        /// </summary>
-        public int JoinNumber { get; set; }
-
-        public int SingleNumber { get; set; }
-
-        public int XsectionNumber { get; set; }
-
-        public int InnerNumber { get; set; }
-
-        public int HeadNumber { get; set; }
-
-        public int StirrupNum { get; set; }
 
         /// <summary>
         /// The node's drawings in order; none while NodeInfos is unset.
