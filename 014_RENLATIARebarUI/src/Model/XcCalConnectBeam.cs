@@ -6,7 +6,7 @@ namespace RENLATIA.Rebar.UI.Model
     /// <summary>
     /// 连梁
     /// </summary>
-    public class XcCalConnectBeam : DataModel.XcCalValueChange
+    public class XcCalConnectBeam : XcCalBeamGroups
     {
         /// <summary>
         /// None of the five groups is created here; each stays null until the caller assigns it.

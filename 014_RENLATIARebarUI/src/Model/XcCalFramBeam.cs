@@ -12,7 +12,14 @@ namespace RENLATIA.Rebar.UI.Model {
     [CategoryOrder("侧面钢筋-吊筋", 3)]
     [CategoryOrder("箍筋-拉筋", 4)]
     [CategoryOrder("悬挑端", 5)]
-    public class XcCalFramBeam : DataModel.XcCalValueChange {
+    public class XcCalFramBeam : XcCalBeamGroups {
+        /// <summary>
+        /// The cantilever-end group the settings window lists beside the beam groups (not a row
+        /// of the beam's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCantileverEndSetting xcCantileverEndSetting { get; set; } = new XcCantileverEndSetting();
+
         /// <summary>
         /// 纵筋搭接接头错开百分率（不考虑架立筋）
         /// </summary>

@@ -19,8 +19,15 @@ namespace RENLATIA.Rebar.UI.Model
     [CategoryOrder("箍筋-拉筋", 4)]
     [CategoryOrder("悬挑端", 5)]
     [CategoryOrder("基础联系梁", 6)]
-    public class XcCalNoFramBeam : DataModel.XcCalValueChange
+    public class XcCalNoFramBeam : XcCalBeamGroups
     {
+        /// <summary>
+        /// The cantilever-end group the settings window lists beside the beam groups (not a row
+        /// of the beam's own grid).
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public XcCantileverEndSetting xcCantileverEndSetting { get; set; } = new XcCantileverEndSetting();
+
         #region 公共设置项
         // 1.
         /// <summary>

@@ -85,5 +85,70 @@ namespace RENLATIA.Rebar.UI.Model
         /// The H side's stirrup drawing.
         /// </summary>
         public string HImage { get; set; }
+
+        /// <summary>
+        /// The row's key, HNum * 100 + BNum (the settings window sets it).
+        /// </summary>
+        public int Number { get; set; }
+
+        /// <summary>
+        /// The section's sides B and D (mm) the combination is for.
+        /// </summary>
+        public int B { get; set; }
+
+        public int D { get; set; }
+
+        /// <summary>
+        /// "内置" for a built-in row, "自定义" for one the user added.
+        /// </summary>
+        public string BelongTo { get; set; }
+
+        /// <summary>
+        /// The row's number in the settings; -1 for a row added in the window.
+        /// </summary>
+        public int Id { get; set; }
+
+        public int Dis { get; set; }
+
+        /// <summary>
+        /// The names of the stirrup drawings that fit the leg counts, and the one chosen.
+        /// </summary>
+        public List<string> ImgInfor { get; set; } = new List<string>();
+
+        public XcChosenImage ChosenImg { get; set; } = new XcChosenImage();
+
+        /// <summary>
+        /// The option chosen for each side's leg count (0: as written).
+        /// </summary>
+        public int BSelect { get; set; }
+
+        public int HSelect { get; set; }
+
+        /// <summary>
+        /// Whether drawings were chosen for both sides, and each side's drawing form ("...mm").
+        /// </summary>
+        public bool Suit { get; set; }
+
+        public string BForm { get; set; }
+
+        public string HForm { get; set; }
+
+        /// <summary>
+        /// Takes the identity of the saved row this edit replaces: its Id, BelongTo and Dis.
+        /// </summary>
+        public void UpdateTheoryStirrup(XcColumnStirrup saved)
+        {
+            this.Id = saved.Id;
+            this.BelongTo = saved.BelongTo;
+            this.Dis = saved.Dis;
+        }
+    }
+
+    /// <summary>
+    /// The stirrup drawing chosen for a row, by its name.
+    /// </summary>
+    public class XcChosenImage
+    {
+        public string AssetId { get; set; } = "";
     }
 }

@@ -1,11 +1,13 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace RENLATIA.Rebar.UI.Model
 {
     /// <summary>
-    /// The candidate drawings for one node, plus the name used to look them up.
+    /// The candidate drawings for one node, plus the name used to look them up; the node shown
+    /// and its setting numbers are those of its saved choices.
     /// </summary>
-    public class XcNodeItems
+    public class XcNodeItems : XcNodeSetItemInfo, IEnumerable<XcNodeInfo>
     {
         public XcNodeItems()
         {
@@ -28,5 +30,18 @@ namespace RENLATIA.Rebar.UI.Model
         /// 节点信息
         /// </summary>
         public List<XcNodeInfo> NodeInfos { get; set; }
+
+        /// <summary>
+        /// The node's drawings in order; none while NodeInfos is unset.
+        /// </summary>
+        public IEnumerator<XcNodeInfo> GetEnumerator()
+        {
+            return (NodeInfos ?? new List<XcNodeInfo>()).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
     }
 }
