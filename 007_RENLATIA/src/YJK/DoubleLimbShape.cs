@@ -3,41 +3,14 @@ using RENLATIA.SydeTro.Section;
 namespace RENLATIA.YJK
 {
     /// <summary>
-    /// A section of two limbs (the S-shaped I-steel sections): a main limb (height, width) and a
-    /// secondary limb (height, width) of thickness 厚1, in nCount pieces, mirrored when nMirror is
-    /// not 0; the larger bands also carry their flange widths and the second thickness 厚2.
+    /// A section of two limbs (the S-shaped I-steel sections), drawn as an L outline: the main limb
+    /// (its height, thickness 厚1) stands and the secondary limb (its width, thickness 厚2) lies.
+    /// The shapes of the smaller bands have one thickness, 厚1.
     /// </summary>
     class DoubleLimbShape : SectionL
     {
-        public int Count { get; }
-        public int Mirror { get; }
-        public double 主肢高 { get; }
-        public double 主肢宽 { get; }
-        public double 次肢高 { get; }
-        public double 次肢宽 { get; }
-        public double 厚1 { get; }
-        public double 翼缘宽1 { get; }
-        public double 翼缘宽2 { get; }
-        public double 厚2 { get; }
-
-        public DoubleLimbShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1)
-            : this(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1, 0, 0, thickness1)
+        public DoubleLimbShape(double mainHeight, double secondWidth, double thickness1, double thickness2)
         {
-        }
-
-        public DoubleLimbShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1, double flangeWidth1, double flangeWidth2, double thickness2)
-        {
-            Count = nCount;
-            Mirror = nMirror;
-            主肢高 = mainHeight;
-            主肢宽 = mainWidth;
-            次肢高 = secondHeight;
-            次肢宽 = secondWidth;
-            厚1 = thickness1;
-            翼缘宽1 = flangeWidth1;
-            翼缘宽2 = flangeWidth2;
-            厚2 = thickness2;
-            // The L outline: the main limb stands, the secondary limb lies.
             Hwidth = mainHeight;
             Bwidth = thickness1;
             Dwidth = secondWidth;
@@ -51,7 +24,7 @@ namespace RENLATIA.YJK
     class _375D_2XCShape : DoubleLimbShape
     {
         public _375D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1, double flangeWidth1, double flangeWidth2, double thickness2)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1, flangeWidth1, flangeWidth2, thickness2)
+            : base(mainHeight, secondWidth, thickness1, thickness2)
         {
         }
     }
@@ -62,7 +35,7 @@ namespace RENLATIA.YJK
     class _225D_2XCShape : DoubleLimbShape
     {
         public _225D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1, double flangeWidth1, double flangeWidth2, double thickness2)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1, flangeWidth1, flangeWidth2, thickness2)
+            : base(mainHeight, secondWidth, thickness1, thickness2)
         {
         }
     }
@@ -73,7 +46,7 @@ namespace RENLATIA.YJK
     class _125D_2XCShape : DoubleLimbShape
     {
         public _125D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1)
+            : base(mainHeight, secondWidth, thickness1, thickness1)
         {
         }
     }
@@ -84,7 +57,7 @@ namespace RENLATIA.YJK
     class _090D_2XCShape : DoubleLimbShape
     {
         public _090D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1)
+            : base(mainHeight, secondWidth, thickness1, thickness1)
         {
         }
     }
@@ -95,7 +68,7 @@ namespace RENLATIA.YJK
     class _080D_2XCShape : DoubleLimbShape
     {
         public _080D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1)
+            : base(mainHeight, secondWidth, thickness1, thickness1)
         {
         }
     }
@@ -106,7 +79,7 @@ namespace RENLATIA.YJK
     class _063D_2XCShape : DoubleLimbShape
     {
         public _063D_2XCShape(int nCount, int nMirror, double mainHeight, double mainWidth, double secondHeight, double secondWidth, double thickness1)
-            : base(nCount, nMirror, mainHeight, mainWidth, secondHeight, secondWidth, thickness1)
+            : base(mainHeight, secondWidth, thickness1, thickness1)
         {
         }
     }

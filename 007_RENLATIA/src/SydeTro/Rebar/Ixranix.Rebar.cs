@@ -651,16 +651,14 @@ namespace RENLATIA.SydeTro.Rebar
 
 		#region 按规则构造对象
 		/// <summary>
-		/// 按规则构造对象: the smallest and largest D values bound the diameters; every value is
-		/// kept in Dims for the rule's other readers.
+		/// 按规则构造对象: the smallest and largest D values bound the diameters; the other values
+		/// of the rule are not used.
 		/// </summary>
 		/// <param name="dims">规则值</param>
 		public RebarCollection(params RebarDim[] dims)
 			: this()
 		{
 			HoldInitLock = true;
-
-			Dims.AddRange(dims);
 
 			var ds = dims.Where(d => d.Type == DimType.D).Select(d => d.Value).ToList();
 			if (ds.Count > 0)
@@ -672,11 +670,6 @@ namespace RENLATIA.SydeTro.Rebar
 			HoldInitLock = false;
 		}
 		#endregion
-
-		/// <summary>
-		/// 规则值
-		/// </summary>
-		public List<RebarDim> Dims { get; set; } = new List<RebarDim>();
 
 		private List<RebarDiamter> _rebarList = new List<RebarDiamter>();//钢筋直径允许值类(辅助提升效率)
 

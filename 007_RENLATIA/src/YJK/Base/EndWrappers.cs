@@ -5,9 +5,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End2Wrapper : ElementWrapper
     {
-        public End2Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -15,9 +12,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End3Wrapper : ElementWrapper
     {
-        public End3Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -25,9 +19,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End4Wrapper : ElementWrapper
     {
-        public End4Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -35,9 +26,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End5Wrapper : ElementWrapper
     {
-        public End5Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -45,9 +33,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End6Wrapper : ElementWrapper
     {
-        public End6Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -55,9 +40,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End7Wrapper : ElementWrapper
     {
-        public End7Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -65,9 +47,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End8Wrapper : ElementWrapper
     {
-        public End8Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -75,9 +54,6 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class End9Wrapper : ElementWrapper
     {
-        public End9Wrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 
     /// <summary>
@@ -85,8 +61,5 @@ namespace RENLATIA.YJK.Base
     /// </summary>
     internal class EndCountsWrapper : ElementWrapper
     {
-        public EndCountsWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version)
-        {
-        }
     }
 }
