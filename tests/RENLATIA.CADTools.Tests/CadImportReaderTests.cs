@@ -8,7 +8,7 @@ namespace RENLATIA.CADTools.Tests
 {
     /// <summary>
     /// A command picks a linked drawing, picks a layer on it and reads that layer's texts and
-    /// lines where the import places them.
+    /// lines where the import places them; no layer or a missing file gives nothing.
     /// </summary>
     public class CadImportReaderTests
     {
@@ -46,6 +46,18 @@ namespace RENLATIA.CADTools.Tests
                 var lines = XcCadUtils.GetDwgLineLayerInfo(path, new List<string> { "COLU" }, transform);
                 Assert.Equal(4, lines.Count);
                 Assert.True(lines[1].GetEndPoint(1).IsAlmostEqualTo(new XYZ(102, 2, 0)));
+            }
+        }
+
+        [Fact]
+        public void AnyChosenLayerIsReadAndAMissingFileOrNoLayerGiveNothing()
+        {
+            using (var drawing = new LinkedCadDrawing().Polyline("A", false, 0, 0, 5, 5).Write())
+            {
+                // Layer A's open line of two points gives its segment there and back.
+                Assert.Equal(2, XcCadUtils.GetDwgLineLayerInfo(drawing.Path, new List<string> { "A" }, Transform.Identity).Count);
+                Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(drawing.Path, new List<string>(), Transform.Identity));
+                Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(drawing.Path + ".none", new List<string> { "A" }, Transform.Identity));
             }
         }
     }

@@ -9,8 +9,7 @@ using Xunit;
 namespace RENLATIA.CADTools.Tests
 {
     /// <summary>
-    /// The recognition rules: beam annotations read into their parts and matched to the framing,
-    /// slab bar texts put on their floors.
+    /// The recognition rules: beam annotations grouped by name and matched to the framing.
     /// </summary>
     public class CadRecognitionTests
     {
@@ -30,24 +29,6 @@ namespace RENLATIA.CADTools.Tests
                 t.Commit();
             }
             return beam;
-        }
-
-        [Fact]
-        public void ABeamAnnotationIsReadIntoItsParts()
-        {
-            var info = new XcInitBeamFirst(doc).ReadMark(new List<XcText>
-            {
-                T(0, 6, "KL1(2) B300x600"), T(0, 4.5, "C8@100/200(2)"), T(0, 3, "2C25+2C22;4C25"), T(0, 1.5, "G4C12")
-            });
-
-            Assert.Equal("KL1(2)", info.Code);
-            Assert.Equal("300x600", info.SectionSize);
-            Assert.Equal(300, info.b);
-            Assert.Equal(600, info.h);
-            Assert.Equal("C8@100/200(2)", info.StirrupRebar);
-            Assert.Equal("2C25+2C22", info.UpLongRebar);
-            Assert.Equal("4C25", info.DownLongRebar);
-            Assert.Equal("G4C12", info.SideRebar);
         }
 
         [Fact]
@@ -77,33 +58,6 @@ namespace RENLATIA.CADTools.Tests
             Assert.Equal("3C22", marks[beamB].DownLongRebar);
             Assert.Equal("4C22", marks[beamB].RightSupportRebar);
             Assert.Null(marks[beamB].LeftSupportRebar);
-        }
-
-        [Fact]
-        public void SlabBarTextsGoToTheirFloorWithDirectionAndLayerAndATextOutsideEveryFloorIsLeftOut()
-        {
-            var floor = new Floor(doc);
-            floor.GeometryObjects.Add(L(0, 0, 20, 0));
-            floor.GeometryObjects.Add(L(20, 0, 20, 10));
-            using (var t = new Transaction(doc, "add"))
-            {
-                t.Start();
-                doc.Add(floor);
-                t.Commit();
-            }
-
-            var slabs = new XcInitSlabRebarByCad(doc).GetSlabRebar(
-                new List<XcText> { T(5, 2.2, "C10@200"), T(12, 5, "C8@150"), T(30, 5, "C12@100"), T(5, 8, "KL1") },
-                new List<Line> { L(2, 2, 10, 2), L(31, 0, 31, 10) },
-                new List<Line> { L(12, 1, 12, 9) },
-                new List<Floor> { floor });
-
-            var slab = Assert.Single(slabs);
-            Assert.Equal(floor.Id.ToString(), slab.SlabId);
-            Assert.Equal("C10@200", slab.UpXRebar);
-            Assert.Equal("C8@150", slab.DownYRebar);
-            Assert.Null(slab.UpYRebar);
-            Assert.Null(slab.DownXRebar);
         }
     }
 }

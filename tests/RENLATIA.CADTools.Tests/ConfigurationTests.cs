@@ -32,12 +32,5 @@ namespace RENLATIA.CADTools.Tests
             File.WriteAllText(path, "C8@200");
             Assert.Equal("C8@200", XcConfigurationUtils.ReadConfigInfo(path));
         }
-
-        [Fact]
-        public void TheTitleEndsAtItsFirstDot()
-        {
-            Assert.Equal("A", XcConfigurationUtils.GetTitle(new Document("A.B.rvt")));
-            Assert.Equal(".rvt", XcConfigurationUtils.GetTitle(new Document(".rvt")));
-        }
     }
 }

@@ -40,10 +40,17 @@ namespace RENLATIA.CADTools.Tests
 
         private static string N(double value) => value.ToString(CultureInfo.InvariantCulture);
 
+        /// <summary>Writes the drawing to its path.</summary>
+        public LinkedCadDrawing Write()
+        {
+            File.WriteAllLines(Path, new[] { "0", "SECTION", "2", "ENTITIES" }.Concat(records).Concat(new[] { "0", "ENDSEC", "0", "EOF" }));
+            return this;
+        }
+
         /// <summary>Writes the drawing and links it into the document, placed by the transform.</summary>
         public ImportInstance Link(Document doc, Transform transform)
         {
-            File.WriteAllLines(Path, new[] { "0", "SECTION", "2", "ENTITIES" }.Concat(records).Concat(new[] { "0", "ENDSEC", "0", "EOF" }));
+            Write();
             using (var transaction = new Transaction(doc, "link"))
             {
                 transaction.Start();

@@ -5,7 +5,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Helper;
 using RENLATIA.DBHelper;
-using RENLATIA.Rebar.Count.Bll;
 using RENLATIA.Rebar.UI.ElemData;
 using Xunit;
 using Bar = Autodesk.Revit.DB.Structure.Rebar;
@@ -49,11 +48,9 @@ namespace RENLATIA.Rebar.App.Tests
             return wall;
         }
 
-        private List<Bar> Bars() => new FilteredElementCollector(doc).OfClass(typeof(Bar)).Cast<Bar>().ToList();
-
         /// <summary>The recorded rows: each kind with the bar counts of its sets, in order.</summary>
         private string Kinds() =>
-            string.Join(" ", new RalvoZaBll(connection).GetAllRebars().GroupBy(o => o.RebarName).Select(g => g.Key + ":" + string.Join(",", g.Select(o => o.RebarCount))));
+            string.Join(" ", Rows().GroupBy(o => o.RebarName).Select(g => g.Key + ":" + string.Join(",", g.Select(o => o.RebarCount))));
 
         private static string Points(Curve curve) => string.Join(" ", new[] { curve.GetEndPoint(0), curve.GetEndPoint(1) }.Select(p => $"({Math.Round(p.X / Mm)},{Math.Round(p.Y / Mm)},{Math.Round(p.Z / Mm)})"));
 
@@ -74,7 +71,7 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal("外侧纵筋:16 内侧纵筋:16 水平筋:16,16 拉钩筋:6,6,6,6,6,6 加固钢筋:2", Kinds());
             Assert.All(bars, o => Assert.Equal(wall.Id, o.GetHostId()));
             Assert.All(bars, o => Assert.Equal(hide, o.IsHidden(doc.ActiveView)));
-            var rows = new RalvoZaBll(connection).GetAllRebars();
+            var rows = Rows();
             Assert.Equal(bars.Select(o => o.UniqueId).OrderBy(o => o), rows.Select(o => o.RebarUniqeId).OrderBy(o => o));
             Bar outer = bars.Single(o => o.UniqueId == rows.First(r => r.RebarName == "外侧纵筋").RebarUniqeId);
             Assert.Equal(outerBar, string.Join("|", outer.GetCenterlineCurves(false, true, true).Select(Points)));
@@ -89,7 +86,7 @@ namespace RENLATIA.Rebar.App.Tests
             return floor;
         }
 
-        private Element Host(string kind) => doc.GetElement(new ElementId(new RalvoZaBll(connection).GetAllRebars().First(o => o.RebarName == kind).HostId));
+        private Element Host(string kind) => doc.GetElement(new ElementId(Rows().First(o => o.RebarName == kind).HostId));
 
         [Theory]
         [InlineData(false, "竖向筋:16")]
@@ -117,14 +114,10 @@ namespace RENLATIA.Rebar.App.Tests
         public void CommandsEndWithoutBarsWhereThePickIsCancelledOrTheWallHasNoText()
         {
             Wall wall = AddWall();
-            var uiDoc = new UIDocument(doc);
-            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = uiDoc };
-            string message = null;
 
-            Assert.Equal(Result.Cancelled, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
-            Assert.Equal(Result.Cancelled, new Xc3dBreakFloorRebar().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
-            uiDoc.Selection.PendingPicks.Enqueue(new Reference(wall));
-            Assert.Equal(Result.Failed, new Xc3dRebarBasementWall().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, Run(new Xc3dRebarBasementWall(), out _));
+            Assert.Equal(Result.Cancelled, Run(new Xc3dBreakFloorRebar(), out _));
+            Assert.Equal(Result.Failed, Run(new Xc3dRebarBasementWall(), out string message, wall));
             Assert.NotEmpty(message);
             Floor floor = AddFloor(0, 150, -200, 3000, 4150, 0);
             Assert.Equal(Result.Failed, new Xc3dBreakFloorRebar().CreateBreakFloorRebar(doc, wall, floor, floor, RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.OneWall, null, false));

@@ -42,7 +42,7 @@ namespace RENLATIA.Rebar.App.Tests
             return Add(beam);
         }
 
-        private DataTable Rows(string sql) => new XcSQLiteHelper(XcRevitGlobleData.GetDBConnectString(doc)).ExecuteDataTable(sql);
+        private DataTable Table(string sql) => new XcSQLiteHelper(XcRevitGlobleData.GetDBConnectString(doc)).ExecuteDataTable(sql);
 
         [Fact]
         public void BeamMarksGiveEachBeamItsNumberAndItsRowAndNoMarkFails()
@@ -66,9 +66,9 @@ namespace RENLATIA.Rebar.App.Tests
 
                 Assert.Equal("KL1(2)", beamA.LookupParameter("梁编号").AsString());
                 Assert.Equal("KL2(1)", beamB.LookupParameter("梁编号").AsString());
-                var rows = Rows("SELECT ElemId, NumberName, Stirrup, BendingWeb FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>()
+                var rows = Table("SELECT ElemId, NumberName, UpLongBar, DownLongBar, Stirrup, BendingWeb FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>()
                     .Select(r => string.Join("|", r.ItemArray)).ToArray();
-                Assert.Equal(new[] { beamA.Id + "|KL1(2)|C8@100/200(2)|G4C12", beamB.Id + "|KL2(1)|C10@200(2)|" }, rows);
+                Assert.Equal(new[] { beamA.Id + "|KL1(2)|2C25+2C22|4C25|C8@100/200(2)|G4C12", beamB.Id + "|KL2(1)|||C10@200(2)|" }, rows);
             }
         }
 
@@ -93,7 +93,7 @@ namespace RENLATIA.Rebar.App.Tests
 
             Assert.Equal(new[] { "24", "8", "100", "4" }, new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" }.Select(n => beam.LookupParameter(n).AsString()));
             Assert.Null(other.LookupParameter("Rebar_Qua").AsString());
-            var rows = Rows("SELECT NumberName, Stirrup FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            var rows = Table("SELECT NumberName, Stirrup FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
             Assert.Equal(new[] { "KL1|C8@100(4)", "KL2|" }, rows);
         }
 
@@ -121,7 +121,7 @@ namespace RENLATIA.Rebar.App.Tests
                     new List<string> { "SLAB-TEXT" }, new List<string> { "SLAB-TOP" }, new List<string> { "SLAB-BOT" }, new List<string>(), ref message));
 
                 // The text at x 60 lies outside both floors and is left out.
-                var rows = Rows("SELECT ElemId, Level, UpXRebar, UpYRebar, DownXRebar, DownYRebar FROM rebar_slab_info ORDER BY ElemId").Rows.Cast<DataRow>()
+                var rows = Table("SELECT ElemId, Level, UpXRebar, UpYRebar, DownXRebar, DownYRebar FROM rebar_slab_info ORDER BY ElemId").Rows.Cast<DataRow>()
                     .Select(r => string.Join("|", r.ItemArray)).ToArray();
                 Assert.Equal(new[] { left.Id + "|1F|C10@200|||C8@150", right.Id + "|1F||||C12@100" }, rows);
             }
@@ -130,11 +130,8 @@ namespace RENLATIA.Rebar.App.Tests
         [Fact]
         public void EscOnTheDrawingPickCancelsTheCommands()
         {
-            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
-            string message = null;
-
-            Assert.Equal(Result.Cancelled, new XcDiscemBeamMark().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
-            Assert.Equal(Result.Cancelled, new XcDiscemSlab().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, Run(new XcDiscemBeamMark(), out _));
+            Assert.Equal(Result.Cancelled, Run(new XcDiscemSlab(), out _));
         }
     }
 }

@@ -23,14 +23,9 @@ namespace RENLATIA.Rebar.App.Tests
 
         public DeleteAndShowHideRebarTests()
         {
-            using (var transaction = new Transaction(doc, "bars"))
-            {
-                transaction.Start();
-                wall = doc.Add(new Wall(doc));
-                otherWall = doc.Add(new Wall(doc));
-                bars = new[] { AddBar(wall, "水平筋"), AddBar(wall, "竖向筋"), AddBar(otherWall, "水平筋") };
-                transaction.Commit();
-            }
+            wall = Add(new Wall(doc));
+            otherWall = Add(new Wall(doc));
+            bars = Make(() => new[] { AddBar(wall, "水平筋"), AddBar(wall, "竖向筋"), AddBar(otherWall, "水平筋") });
             new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).Insert(null, bars.Select(o => new RalvoZaDB { HostId = o.GetHostId().IntegerValue, RebarUniqeId = o.UniqueId }).ToList());
         }
 
@@ -42,7 +37,7 @@ namespace RENLATIA.Rebar.App.Tests
             return bar;
         }
 
-        private string[] RowUniqueIds() => new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).GetAllRebars().Select(o => o.RebarUniqeId).ToArray();
+        private string[] RowUniqueIds() => Rows().Select(o => o.RebarUniqeId).ToArray();
 
         [Fact]
         public void DeleteRemovesThePickedBarsAndTheBarsOfPickedHostsWithTheirRows()
@@ -66,10 +61,7 @@ namespace RENLATIA.Rebar.App.Tests
         [Fact]
         public void DeleteWithNothingPickedEndsCancelledAndLeavesTheBars()
         {
-            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
-            string message = null;
-
-            Assert.Equal(Result.Cancelled, new XcDeleteRebar().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, Run(new XcDeleteRebar(), out _));
             Assert.Equal(Result.Cancelled, new XcDeleteRebar().DeleteRebars(doc, new List<ElementId> { doc.ActiveView.Id }, true));
             Assert.All(bars, o => Assert.True(o.IsValidObject));
         }

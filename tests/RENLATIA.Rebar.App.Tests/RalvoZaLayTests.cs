@@ -6,7 +6,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Helper;
-using RENLATIA.Rebar.Count.Bll;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using Xunit;
@@ -32,17 +31,6 @@ namespace RENLATIA.Rebar.App.Tests
         }
 
         private static double F(double mm) => mm / 304.8;
-
-        private T Make<T>(Func<T> make)
-        {
-            using (var transaction = new Transaction(doc, "model"))
-            {
-                transaction.Start();
-                T made = make();
-                transaction.Commit();
-                return made;
-            }
-        }
 
         /// <summary>A 3000 mm long, 3000 mm high, 200 mm thick wall along X on the level, with the given bar texts.</summary>
         private Wall AddWall(Level on, params string[] texts)
@@ -84,7 +72,7 @@ namespace RENLATIA.Rebar.App.Tests
 
         private Result Lay(RalvoZaLay command, bool isDeleteDB = false) => command.LayRebar(doc, new List<Level> { level }, isDeleteDB, false);
 
-        private List<Bar> Bars(Element host) => new FilteredElementCollector(doc).OfClass(typeof(Bar)).Cast<Bar>().Where(o => o.GetHostId() == host.Id).ToList();
+        private List<Bar> Bars(Element host) => Bars().Where(o => o.GetHostId() == host.Id).ToList();
 
         /// <summary>Each bar set as "count x diameter @ spacing" (mm), with how many such sets.</summary>
         private string[] BarSets(Element host) => Bars(host)
@@ -92,7 +80,7 @@ namespace RENLATIA.Rebar.App.Tests
             .GroupBy(o => o).Select(g => g.Key + " *" + g.Count()).OrderBy(o => o).ToArray();
 
         /// <summary>Each row of the host as "name count x diameter @ spacing", with how many such rows.</summary>
-        private string[] Rows(Element host) => new RalvoZaBll(connection).GetAllRebars().Where(o => o.HostId == host.Id.IntegerValue)
+        private string[] Rows(Element host) => Rows().Where(o => o.HostId == host.Id.IntegerValue)
             .Select(o => $"{o.RebarName} {o.RebarCount}x{o.RebarDiameter}@{o.RebarSpace}")
             .GroupBy(o => o).Select(g => g.Key + " *" + g.Count()).OrderBy(o => o).ToArray();
 
@@ -174,8 +162,8 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(Result.Succeeded, Lay(command));
 
             Assert.Equal(new[] { "墙 " + bare.Id, "柱 " + column.Id }, command.NoRebarElems.Select(o => o.CategoryName + " " + o.ElemId));
-            Assert.Empty(new FilteredElementCollector(doc).OfClass(typeof(Bar)));
-            Assert.Empty(new RalvoZaBll(connection).GetAllRebars());
+            Assert.Empty(Bars());
+            Assert.Empty(Rows());
             Assert.Empty(Bars(above));
         }
 

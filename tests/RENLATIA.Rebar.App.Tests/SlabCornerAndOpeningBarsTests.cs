@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using RENLATIA.Common.Helper;
-using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
-using RENLATIA.Rebar.Count.Bll;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Slab;
 using Xunit;
@@ -42,10 +39,6 @@ namespace RENLATIA.Rebar.App.Tests
 
         private XcSlab Slab() => (XcSlab)new XcSlabFactory().Create(floor);
 
-        private Bar[] Bars() => new FilteredElementCollector(doc).OfClass(typeof(Bar)).Cast<Bar>().ToArray();
-
-        private List<RalvoZaDB> Rows() => new RalvoZaBll(XcRevitGlobleData.GetDBConnectString(doc)).GetAllRebars();
-
         /// <summary>A bar's centre line as its points in whole millimetres.</summary>
         private static string Points(Bar bar)
         {
@@ -65,8 +58,8 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(2, directions.Count);
             Assert.Equal(Result.Succeeded, new Xc3dFloorCornerRebar().CreateCornerRebar(slab, directions, info, 1200, true, true));
 
-            Bar[] bars = Bars();
-            Assert.Equal(8, bars.Length);
+            List<Bar> bars = Bars();
+            Assert.Equal(8, bars.Count);
             Assert.All(bars, o => Assert.Equal(new object[] { floor.Id, 9, 1200.0, true }, new object[] { o.GetHostId(), o.NumberOfBarPositions, Math.Round(o.ArrayLength * 304.8, 6), o.IsHidden(doc.ActiveView) }));
             // Cover and half a diameter in from the corner and the top; laid towards the other edge.
             Bar alongX = bars.Single(o => Points(o) == "30,30,-30 1230,30,-30");
@@ -76,7 +69,7 @@ namespace RENLATIA.Rebar.App.Tests
 
             // Only the directions left in the list; without creating, only the rows.
             new Xc3dFloorCornerRebar().CreateCornerRebar(slab, new List<XYZ> { XYZ.BasisX }, info, 1200, false, false);
-            Assert.Equal(8, Bars().Length);
+            Assert.Equal(8, Bars().Count);
             Assert.Equal(12, Rows().Count);
         }
 
@@ -88,8 +81,8 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(Result.Succeeded, new Xc3dHoleStrenthen().CreateHoleRebar(Slab(), "2C12@100", 300, 500, false, true, false, true, false));
 
             // 4 edges, 2 layers, 2 bars each: 31 and 131 mm out from the edge, top at -31, bottom at -89.
-            Bar[] bars = Bars();
-            Assert.Equal(16, bars.Length);
+            List<Bar> bars = Bars();
+            Assert.Equal(16, bars.Count);
             Assert.All(bars, o => Assert.Equal(floor.Id, o.GetHostId()));
             string[] paths = bars.Select(Points).ToArray();
             Assert.Contains("1700,1469,-89 1700,1469,-31 3500,1469,-31 3500,1469,-89", paths);
@@ -120,11 +113,7 @@ namespace RENLATIA.Rebar.App.Tests
         [Fact]
         public void FloorWithoutAnOpeningEndsFailedBeforeTheWindow()
         {
-            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
-            application.ActiveUIDocument.Selection.PendingPicks.Enqueue(new Reference(floor));
-            string message = null;
-
-            Assert.Equal(Result.Failed, new Xc3dHoleStrenthen().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Failed, Run(new Xc3dHoleStrenthen(), out string message, floor));
             Assert.Equal("所选楼板没有洞口", message);
             Assert.Empty(Bars());
         }

@@ -25,27 +25,17 @@ namespace RENLATIA.Rebar.App.Tests
 
         public WallConvertColumnTests()
         {
-            using (var transaction = new Transaction(doc, "model"))
-            {
-                transaction.Start();
-                level = Level.Create(doc, 10);
-                doc.ActiveView.LevelId = level.Id;
-                doc.Add(new FamilySymbol(doc) { Name = "矩形柱", Category = Category.GetCategory(doc, BuiltInCategory.OST_StructuralColumns) });
-                transaction.Commit();
-            }
+            level = Make(() => Level.Create(doc, 10));
+            doc.ActiveView.LevelId = level.Id;
+            Add(new FamilySymbol(doc) { Name = "矩形柱", Category = Category.GetCategory(doc, BuiltInCategory.OST_StructuralColumns) });
         }
 
         /// <summary>A wall on the level, 10 ft high, over the plan box between the two corners.</summary>
         private Wall AddWall(Level on, double x0, double y0, double x1, double y1)
         {
-            using (var transaction = new Transaction(doc, "wall"))
-            {
-                transaction.Start();
-                var wall = doc.Add(new Wall(doc) { LevelId = on.Id });
-                wall.GeometryObjects.Add(new Solid(new XYZ(x0, y0, 10), new XYZ(x1, y1, 20)));
-                transaction.Commit();
-                return wall;
-            }
+            var wall = Add(new Wall(doc) { LevelId = on.Id });
+            wall.GeometryObjects.Add(new Solid(new XYZ(x0, y0, 10), new XYZ(x1, y1, 20)));
+            return wall;
         }
 
         [Theory]
@@ -81,19 +71,9 @@ namespace RENLATIA.Rebar.App.Tests
         [Fact]
         public void WithNoWallPickedOnTheViewsLevelTheCommandEndsCancelledAndPlacesNothing()
         {
-            Level other;
-            using (var transaction = new Transaction(doc, "level"))
-            {
-                transaction.Start();
-                other = Level.Create(doc, 20);
-                transaction.Commit();
-            }
-            var uiDocument = new UIDocument(doc);
-            uiDocument.Selection.PendingPicks.Enqueue(new Reference(AddWall(other, 0, 0, 6, 1)));
-            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = uiDocument };
-            string message = null;
+            Level other = Make(() => Level.Create(doc, 20));
 
-            Assert.Equal(Result.Cancelled, new XcWallConvertColumn().Execute(new ExternalCommandData(application), ref message, new ElementSet()));
+            Assert.Equal(Result.Cancelled, Run(new XcWallConvertColumn(), out _, AddWall(other, 0, 0, 6, 1)));
             Assert.Empty(new FilteredElementCollector(doc).OfClass(typeof(FamilyInstance)));
         }
     }

@@ -10,8 +10,9 @@ using Xunit;
 namespace RENLATIA.Rebar.UI.Tests
 {
     /// <summary>
-    /// The settings window saves the project settings to the project settings file and reads them
-    /// back from it when it opens or closes; its hook grid writes back into the hook settings.
+    /// The settings of a project hold one floor per level; the settings window saves them to the
+    /// project settings file and reads them back from it when it opens or closes; its hook grid
+    /// writes back into the hook settings.
     /// </summary>
     public class ProjectSettingFileTests : IDisposable
     {
@@ -29,17 +30,31 @@ namespace RENLATIA.Rebar.UI.Tests
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
 
-        private static XcSettingInfo Settings()
+        /// <summary>The settings of a new document with the levels F1 at 0, F2 at 10 and, where asked, F3 at 22.</summary>
+        private static XcSettingInfo Settings(bool third = false)
         {
             var doc = new Document("Tower");
             using (var t = new Transaction(doc, "levels"))
             {
                 t.Start();
+                if (third) doc.Add(new Level(doc) { Name = "F3", Elevation = 22 });
                 doc.Add(new Level(doc) { Name = "F1", Elevation = 0 });
                 doc.Add(new Level(doc) { Name = "F2", Elevation = 10 });
                 t.Commit();
             }
             return XcSettingInfo.ReLoad(doc, true);
+        }
+
+        [Fact]
+        public void FloorsFollowTheLevelsWithTheStoreyHeightToTheNextLevel()
+        {
+            XcSettingInfo info = Settings(true);
+
+            Assert.Equal("Tower", info.ProjectInfo.ProjectName);
+            Assert.Equal(new[] { "F1", "F2", "F3" }, info.FloorSettings.Select(o => o.Name));
+            Assert.Equal(new[] { 1, 2, 3 }, info.FloorSettings.Select(o => o.Num));
+            Assert.Equal(new[] { 10.0, 12.0, 0.0 }, info.FloorSettings.Select(o => o.Stroey));
+            Assert.Same(info.CalProperty.CalculatorProperty, info.FloorSettings[0].Column.CalculatorProperty);
         }
 
         [Fact]

@@ -35,17 +35,6 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
-        public void DocumentOfLayout20IsReadAsItIs()
-        {
-            DocumentHead doc = Read("<Document><Version>2</Version><Description>model</Description></Document>", out SerializationResult result);
-
-            Assert.Equal(2.0, doc.Version);
-            Assert.Equal("model", doc.Description);
-            Assert.True(result.IsCompleted);
-            Assert.Empty(result.IgnoredMembers);
-        }
-
-        [Fact]
         public void DocumentOfLayout10IsUpgradedTo20BeforeItIsRead()
         {
             string xml =

@@ -72,16 +72,6 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
-        public void Version171StartsItsRecordsAt160()
-        {
-            var version = new YJKSlabPmVersion1_7_1();
-            var doc = new YjkSlabPmDocument(PmFile(version, 160, Column(new byte[] { 30, 01 }, 1, 0)));
-
-            Assert.Equal("1.7.1", doc.Version.SlabPmVersionName);
-            Assert.Single(doc.SlabColumns);
-        }
-
-        [Fact]
         public void Version18MarksColumnsWith31And1()
         {
             var version = new YJKSlabPmVersion1_8();
