@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
@@ -11,8 +9,8 @@ using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
+using RENLATIA.Rebar.UI.ElemData.Model;
 
 namespace RENLATIA.CADTools
 {
@@ -39,36 +37,29 @@ namespace RENLATIA.CADTools
 
         /// <summary>
         /// 由表中的行设置楼板的面筋与底筋：每块有板编号的楼板取编号相同（按楼层时楼层也相同）的行，
-        /// 其四向钢筋写入该楼板在 rebar_slab_info 中的行（没有时新增）
+        /// 其板编号、楼层与四向钢筋由 XcSlabInfoDal.Insert 记入该楼板在 rebar_slab_info 中的行
         /// </summary>
         /// <param name="slabRebarList">表中的行</param>
         /// <param name="setSlabRebarType">按板编号或按楼层</param>
         /// <returns>记入的楼板数</returns>
         public int SetSlabRebar(List<XcSlab> slabRebarList, SetSlabRebarType setSlabRebarType)
         {
-            var sqls = new List<XcSqlAndParameter>();
-            int count = 0;
+            var slabs = new List<XcUIBaseElem>();
             foreach (var floor in FloorUtils.GetFloorInDoc(_doc))
             {
                 var slabNum = floor.LookupParameter("板编号")?.AsString();
                 if (string.IsNullOrEmpty(slabNum)) continue;
+                var level = _doc.GetElement(floor.LevelId)?.Name;
                 var row = slabRebarList.FirstOrDefault(o => o.SlabNum == slabNum
-                    && (setSlabRebarType == SetSlabRebarType.BySlabNum || LevelText(o.Level) == LevelText(_doc.GetElement(floor.LevelId)?.Name)));
+                    && (setSlabRebarType == SetSlabRebarType.BySlabNum || LevelText(o.Level) == LevelText(level)));
                 if (row == null) continue;
-                IDataParameter[] Parameters() => new IDataParameter[]
+                slabs.Add(new XcUISlab
                 {
-                    new SQLiteParameter("@ElemId", floor.Id.IntegerValue), new SQLiteParameter("@Name", slabNum),
-                    new SQLiteParameter("@UpXRebar", row.UpXRebar), new SQLiteParameter("@UpYRebar", row.UpYRebar),
-                    new SQLiteParameter("@DownXRebar", row.DownXRebar), new SQLiteParameter("@DownYRebar", row.DownYRebar)
-                };
-                sqls.Add(new XcSqlAndParameter("UPDATE rebar_slab_info SET UpXRebar=@UpXRebar,UpYRebar=@UpYRebar," +
-                    "DownXRebar=@DownXRebar,DownYRebar=@DownYRebar WHERE ElemId=@ElemId", Parameters()));
-                sqls.Add(new XcSqlAndParameter("INSERT INTO rebar_slab_info (ElemId,Name,UpXRebar,UpYRebar,DownXRebar,DownYRebar) " +
-                    "SELECT @ElemId,@Name,@UpXRebar,@UpYRebar,@DownXRebar,@DownYRebar WHERE NOT EXISTS (SELECT 1 FROM rebar_slab_info WHERE ElemId=@ElemId)", Parameters()));
-                count++;
+                    ElemId = floor.Id.IntegerValue, NumberName = slabNum, Level = level,
+                    UpXRebar = row.UpXRebar, UpYRebar = row.UpYRebar, DownXRebar = row.DownXRebar, DownYRebar = row.DownYRebar
+                });
             }
-            if (sqls.Count > 0 && new XcSlabInfoBll(XcRevitGlobleData.GetDBConnectString(_doc)).ExecuteSqlTran(sqls) == 0) return 0;
-            return count;
+            return slabs.Count == 0 ? 0 : new XcSlabInfoDal(XcRevitGlobleData.GetDBConnectString(_doc)).Insert(slabs);
         }
     }
 }

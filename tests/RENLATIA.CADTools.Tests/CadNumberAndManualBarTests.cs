@@ -189,7 +189,7 @@ namespace RENLATIA.CADTools.Tests
             var bll = new XcSlabInfoBll(XcRevitGlobleData.GetDBConnectString(doc));
             var lowerRow = (XcUISlab)bll.GetModel(lower.Id.IntegerValue);
             var upperRow = (XcUISlab)bll.GetModel(upper.Id.IntegerValue);
-            Assert.Equal(new[] { "LB1", "C12@100", null }, new[] { lowerRow.Name, lowerRow.UpXRebar, lowerRow.DownYRebar });
+            Assert.Equal(new[] { "LB1", "C12@100", null }, new[] { lowerRow.NumberName, lowerRow.UpXRebar, lowerRow.DownYRebar });
             Assert.Equal(new[] { "C8@200", "C10@150" }, new[] { upperRow.UpXRebar, upperRow.DownYRebar });
         }
     }

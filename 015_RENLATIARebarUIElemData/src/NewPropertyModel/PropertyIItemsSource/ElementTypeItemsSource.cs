@@ -1,80 +1,57 @@
-using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 namespace RENLATIA.Rebar.UI.ElemData.NewPropertyModel.PropertyIItemsSource
 {
     /// <summary>
     /// 柱帽类别
     /// </summary>
-    public class ColumnCapTypeItemsSource : IItemsSource
+    public class ColumnCapTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public ColumnCapTypeItemsSource() : base("柱帽")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("柱帽", "柱帽");
-            return ret;
         }
     }
     /// <summary>
     /// 承台类别
     /// </summary>
-    public class CushionCapTypeItemsSource : IItemsSource
+    public class CushionCapTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public CushionCapTypeItemsSource() : base("承台")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("承台", "承台");
-            return ret;
         }
     }
     /// <summary>
     /// 独立基础类别
     /// </summary>
-    public class IndependentTypeItemsSource : IItemsSource
+    public class IndependentTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public IndependentTypeItemsSource() : base("独立基础")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("独立基础", "独立基础");
-            return ret;
         }
     }
     /// <summary>
     /// 桩类别
     /// </summary>
-    public class PileTypeItemsSource : IItemsSource
+    public class PileTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public PileTypeItemsSource() : base("桩")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("桩", "桩");
-            return ret;
         }
     }
     /// <summary>
     /// 条形基础类别
     /// </summary>
-    public class StripFoundationTypeItemsSource : IItemsSource
+    public class StripFoundationTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public StripFoundationTypeItemsSource() : base("条形基础")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("条形基础", "条形基础");
-            return ret;
         }
     }
     /// <summary>
     /// 楼梯类别
     /// </summary>
-    public class StairsTypeItemsSource : IItemsSource
+    public class StairsTypeItemsSource : XcTextItemsSource
     {
-        public ItemCollection GetValues()
+        public StairsTypeItemsSource() : base("AT", "BT", "CT", "DT", "ET")
         {
-            ItemCollection ret = new ItemCollection();
-            ret.Add("AT", "AT");
-            ret.Add("BT", "BT");
-            ret.Add("CT", "CT");
-            ret.Add("DT", "DT");
-            ret.Add("ET", "ET");
-            return ret;
         }
     }
 }
