@@ -120,12 +120,11 @@ namespace RENLATIA.CADTools
             }
             foreach (var group in groups)
             {
-                var leader = leaders.Select(o => new[] { o.GetEndPoint(0), o.GetEndPoint(1) })
-                    .Where(o => group.Value.Any(t => t.Position.DistanceTo(o[1]) <= MaxMarkDistance / 4))
-                    .OrderBy(o => group.Value.Min(t => t.Position.DistanceTo(o[1]))).FirstOrDefault()
-                    ?? leaders.Select(o => new[] { o.GetEndPoint(1), o.GetEndPoint(0) })
+                // A leader as [its end at the beam, its end at the texts]; its end 1 is tried at the texts first.
+                XYZ[] Leader(int atBeam, int atTexts) => leaders.Select(o => new[] { o.GetEndPoint(atBeam), o.GetEndPoint(atTexts) })
                     .Where(o => group.Value.Any(t => t.Position.DistanceTo(o[1]) <= MaxMarkDistance / 4))
                     .OrderBy(o => group.Value.Min(t => t.Position.DistanceTo(o[1]))).FirstOrDefault();
+                var leader = Leader(0, 1) ?? Leader(1, 0);
                 var beam = NearestBeam(beams, leader?[0] ?? group.Key.Position);
                 if (beam == null || result.ContainsKey(beam)) continue;
                 var info = ReadMark(group.Value);
