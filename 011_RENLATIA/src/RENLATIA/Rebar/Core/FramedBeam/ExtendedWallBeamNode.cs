@@ -5,6 +5,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.Utilities;
 
 namespace RENLATIA.Rebar.Core.FramedBeam
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.Utilities;
 
 namespace RENLATIA.Rebar.Core.FramedBeam
 {

@@ -1,7 +1,7 @@
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.Model;
 
-namespace RENLATIA.Rebar.Core
+namespace RENLATIA.Rebar.Utilities
 {
     /// <summary>
     /// 节点规则读取构件数值的工具
