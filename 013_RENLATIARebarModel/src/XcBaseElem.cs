@@ -38,10 +38,6 @@ namespace RENLATIA.Rebar.Model
         /// </summary>
         public string Seismic { get; set; }
         /// <summary>
-        /// 元素的标识
-        /// </summary>
-        public string Uid => Id?.ToString();
-        /// <summary>
         /// 元素本身
         /// </summary>
         public Element Value => Doc != null && Id != null ? Doc.GetElement(Id) : null;

@@ -109,25 +109,6 @@ namespace RENLATIA.Rebar.Core
 
 
         /// <summary>
-        /// 把一根钢筋存入构件的节点钢筋信息（同名替换）
-        /// </summary>
-        protected void AddOrUpdateSNodeRebarInfo(string uid, RalvoZaDataForShape data)
-        {
-            if (data != null)
-            {
-                XgRebarLibHelper.AddOrUpdateSNodeRebarInfo(uid, data);
-            }
-        }
-
-        /// <summary>
-        /// 删除构件的节点钢筋信息
-        /// </summary>
-        protected void DeleteSNodeRebarInfo(XcBaseElem baseElem)
-        {
-            XgRebarLibHelper.DeleteSNodeRebarInfo(baseElem.Uid);
-        }
-
-        /// <summary>
         /// 说明文字按行加序号：第一行 "1、"，第二行 "2、"……；空行不计
         /// </summary>
         /// <param name="notes">以换行分隔的说明</param>
