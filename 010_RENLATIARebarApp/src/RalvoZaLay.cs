@@ -24,6 +24,7 @@ using RENLATIA.Rebar.UI.ViewModel;
 using RENLATIA.Rebar.Utils;
 using Line = Autodesk.Revit.DB.Line;
 using System.Windows.Forms;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App
 {
@@ -46,7 +47,7 @@ namespace RENLATIA.Rebar.App
         public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
             base.Execute(commandData, ref message, elements);
-            List<Level> levels = new FilteredElementCollector(_doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(o => o.Elevation).ToList();
+            List<Level> levels = _doc.GetLevels().OrderBy(o => o.Elevation).ToList();
             var window = new FrmRebarLevelSel(levels);
             window.ShowDialog();
             if (window.LstResultLevel == null || window.LstResultLevel.Count == 0)
@@ -93,8 +94,7 @@ namespace RENLATIA.Rebar.App
                         }
                         if (isDeleteDB)
                         {
-                            doc.Delete(new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.Rebar)).Cast<Autodesk.Revit.DB.Structure.Rebar>()
-                                .Where(o => o.GetHostId() == elem.Id).Select(o => o.Id).ToList());
+                            doc.Delete(XcDeleteRebar.GetHostedRebars(doc, elem.Id).Select(o => o.Id).ToList());
                             replacedHosts.Add(new XcDelRebarDataModel { HostID = elem.Id.IntegerValue });
                         }
                         foreach (XcBaseRebarData data in datas)

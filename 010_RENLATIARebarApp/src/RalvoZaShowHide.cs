@@ -6,6 +6,7 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Revit;
 using RENLATIA.Rebar.UI.View;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App
 {
@@ -34,7 +35,7 @@ namespace RENLATIA.Rebar.App
         /// </summary>
         public static List<Autodesk.Revit.DB.Structure.Rebar> GetRebars(Document doc)
         {
-            return new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.Rebar)).Cast<Autodesk.Revit.DB.Structure.Rebar>().ToList();
+            return doc.GetFilterElements<Autodesk.Revit.DB.Structure.Rebar>();
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Rebar.UI.View;
 using Floor = Autodesk.Revit.DB.Floor;
 using WallGeo = RENLATIA.Rebar.Core.BreakFloor.RalvoZaGeo;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App
 {
@@ -54,7 +55,7 @@ namespace RENLATIA.Rebar.App
             var wallInfo = new XcWallInfo(doc, wall, direction);
             var upFloorInfo = new XcFloorInfo(doc, upFloor, direction);
             var downFloorInfo = new XcFloorInfo(doc, downFloor, direction);
-            double space = XcRebarDataUtilitys.Feet(XcRebarDataUtilitys.GetSpacedRebarGeo(wallRebar.VerRebar).Spacing);
+            double space = XcRebarDataUtilitys.GetSpacedRebarGeo(wallRebar.VerRebar).Spacing.MmToFeet();
             string alongWall = Count(wallInfo.wallLength, space);
             return new XcBaseOneWallRebar
             {

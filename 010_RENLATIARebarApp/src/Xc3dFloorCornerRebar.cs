@@ -16,6 +16,7 @@ using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Slab;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.View;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App
 {
@@ -67,7 +68,7 @@ namespace RENLATIA.Rebar.App
         public Result CreateCornerRebar(XcSlab slab, List<XYZ> directions, RalvoZaInfo rebarInfo, int arrarLenth, bool isCreateRebar, bool isHide)
         {
             RalvoZaGeo geo = rebarInfo.RebarGeos[0];
-            double offset = XcRebarDataUtilitys.Feet(slab.Cover + geo.Diameter / 2.0), length = XcRebarDataUtilitys.Feet(arrarLenth);
+            double offset = (slab.Cover + geo.Diameter / 2.0).MmToFeet(), length = arrarLenth.MmToFeet();
             List<Curve> outline = Outline(slab);
             var datas = new List<XcBaseRebarData>();
             for (int i = 0; i < outline.Count; i++)

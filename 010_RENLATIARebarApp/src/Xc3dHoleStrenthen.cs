@@ -77,7 +77,7 @@ namespace RENLATIA.Rebar.App
             bool isCreateUpRebar, bool isCreateDownRebar, bool isCreateRebar, bool isHide)
         {
             RalvoZaGeo geo = RebarBaseUtil.RevitBarInfo(rebarInfo);
-            double offset = XcRebarDataUtilitys.Feet(slab.Cover + geo.Diameter / 2.0), spacing = XcRebarDataUtilitys.Feet(geo.Spacing > 0 ? geo.Spacing : geo.Diameter + 30);
+            double offset = (slab.Cover + geo.Diameter / 2.0).MmToFeet(), spacing = (geo.Spacing > 0 ? geo.Spacing : geo.Diameter + 30).MmToFeet();
             double top = slab.TopFace.Origin.Z - offset, bottom = slab.BottomFace.Origin.Z + offset;
             var layers = new[] { (top, isCreateUpRebar ? bottom - top : 0), (bottom, isCreateDownRebar ? top - bottom : 0) };
             List<Curve> outline = Xc3dFloorCornerRebar.Outline(slab);
@@ -87,7 +87,7 @@ namespace RENLATIA.Rebar.App
                 XYZ n = edge is Line line ? Outward(slab.SlabCaveCurves, line, outline.Sum(o => o.Length)) : XYZ.BasisZ;
                 for (int i = 0; i < geo.Number; i++)
                 {
-                    double distance = offset + spacing * i, left = XcRebarDataUtilitys.Feet(extendLeft), right = XcRebarDataUtilitys.Feet(extendRight);
+                    double distance = offset + spacing * i, left = extendLeft.MmToFeet(), right = extendRight.MmToFeet();
                     if (edge is Line straight && isTwoSideToSupport)
                     {
                         List<double> hits = Hits(outline, edge.GetEndPoint(0) + n * distance, straight.Direction);
@@ -100,7 +100,7 @@ namespace RENLATIA.Rebar.App
                         {
                             Name = "洞口加强筋", HostId = slab.Id, BarType = geo, Count = 1, Normal = n,
                             RebarProfile = edge is Arc arc
-                                ? new List<Curve> { Arc.Create(XcRebarDataUtilitys.At(arc.Center, z), arc.Radius + distance, arc.StartAngle, arc.EndAngle, arc.XDirection, arc.YDirection) }
+                                ? new List<Curve> { Arc.Create(arc.Center.SetValueOfZ(z), arc.Radius + distance, arc.StartAngle, arc.EndAngle, arc.XDirection, arc.YDirection) }
                                 : UBar(((Line)edge).Move(n, distance).Extend(left, right), z, leg)
                         });
                     }
@@ -115,7 +115,7 @@ namespace RENLATIA.Rebar.App
         /// </summary>
         private static List<Curve> UBar(Line line, double z, double leg)
         {
-            XYZ start = XcRebarDataUtilitys.At(line.GetEndPoint(0), z), end = XcRebarDataUtilitys.At(line.GetEndPoint(1), z);
+            XYZ start = line.GetEndPoint(0).SetValueOfZ(z), end = line.GetEndPoint(1).SetValueOfZ(z);
             var profile = new List<Curve> { Line.CreateBound(start, end) };
             if (leg != 0)
             {
@@ -144,7 +144,7 @@ namespace RENLATIA.Rebar.App
         /// </summary>
         private static List<double> Hits(List<Curve> outline, XYZ point, XYZ direction)
         {
-            XYZ origin = XcRebarDataUtilitys.At(point, outline[0].GetEndPoint(0).Z);
+            XYZ origin = point.SetValueOfZ(outline[0].GetEndPoint(0).Z);
             var hits = new List<double>();
             foreach (Curve curve in outline)
             {

@@ -15,6 +15,7 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.SelectFilters;
 using RENLATIA.Rebar.Count.Bll;
 using RENLATIA.Rebar.Factory;
+using RENLATIA.Common.RevitEx;
 using Line = Autodesk.Revit.DB.Line;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -86,9 +87,9 @@ namespace RENLATIA.Rebar.App
         /// <summary>
         /// The bars the element hosts.
         /// </summary>
-        private static List<Autodesk.Revit.DB.Structure.Rebar> GetHostedRebars(Document doc, ElementId hostId)
+        internal static List<Autodesk.Revit.DB.Structure.Rebar> GetHostedRebars(Document doc, ElementId hostId)
         {
-            return new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.Rebar)).Cast<Autodesk.Revit.DB.Structure.Rebar>().Where(o => o.GetHostId() == hostId).ToList();
+            return doc.GetFilterElements<Autodesk.Revit.DB.Structure.Rebar>().Where(o => o.GetHostId() == hostId).ToList();
         }
     }
 }

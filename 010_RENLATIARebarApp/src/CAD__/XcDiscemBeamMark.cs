@@ -11,6 +11,7 @@ using RENLATIA.CADTools.UI;
 using RENLATIA.Common.Helper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App.CAD识别
 {
@@ -35,7 +36,7 @@ namespace RENLATIA.Rebar.App.CAD识别
 		/// </summary>
 		private Result ChooseLayers(ImportInstance import, ref string message)
 		{
-			var levels = new FilteredElementCollector(_doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(o => o.Elevation).ToList();
+			var levels = _doc.GetLevels().OrderBy(o => o.Elevation).ToList();
 			var window = new XcSelectBeamCadLayer(levels) { ToolTips = "识别梁标注 梁原位标注配置", MMthSetLayerVisible = new XcInitBeamFirst(_doc).ShowLayer };
 			if (window.ShowDialog() != true || window.SelectedLevelList == null)
 			{

@@ -11,6 +11,7 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.App.CAD识别
 {
@@ -25,7 +26,7 @@ namespace RENLATIA.Rebar.App.CAD识别
 		public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
 		{
 			base.Execute(commandData, ref message, elements);
-			var levels = new FilteredElementCollector(_doc).OfClass(typeof(Level)).Cast<Level>().OrderBy(o => o.Elevation).ToList();
+			var levels = _doc.GetLevels().OrderBy(o => o.Elevation).ToList();
 			if (levels.Count == 0)
 			{
 				message = "文档中没有标高";

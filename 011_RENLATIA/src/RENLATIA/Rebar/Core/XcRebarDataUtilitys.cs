@@ -34,22 +34,6 @@ namespace RENLATIA.Rebar.Core
         }
 
         /// <summary>
-        /// 毫米换为内部单位
-        /// </summary>
-        public static double Feet(double mm)
-        {
-            return mm.MmToFeet();
-        }
-
-        /// <summary>
-        /// 点移到标高 z
-        /// </summary>
-        public static XYZ At(XYZ point, double z)
-        {
-            return new XYZ(point.X, point.Y, z);
-        }
-
-        /// <summary>
         /// 长度内按间距布置的根数，两端各一根：长度 / 间距向上取整再加一（整除时不多一根）
         /// </summary>
         public static int GetCount(double length, double spacing)
@@ -72,7 +56,7 @@ namespace RENLATIA.Rebar.Core
         public static RalvoZaDataForShape CreateSpacedBars(string name, RalvoZaGeo barType, ElementId hostId, XYZ start, XYZ end,
             XYZ normal, double arrayLength)
         {
-            return CreateBars(name, barType, hostId, start, end, normal, GetCount(arrayLength, Feet(barType.Spacing)), arrayLength);
+            return CreateBars(name, barType, hostId, start, end, normal, GetCount(arrayLength, barType.Spacing.MmToFeet()), arrayLength);
         }
 
         /// <summary>
@@ -84,7 +68,7 @@ namespace RENLATIA.Rebar.Core
         {
             var points = new List<XYZ> { corner, corner + xVec, corner + xVec + yVec, corner + yVec };
             List<Curve> loop = points.Select((p, i) => (Curve)Line.CreateBound(p, points[(i + 1) % points.Count])).ToList();
-            return CreateRebarData(name, barType, hostId, loop, xVec.CrossProduct(yVec).Normalize(), GetCount(arrayLength, Feet(barType.Spacing)), arrayLength);
+            return CreateRebarData(name, barType, hostId, loop, xVec.CrossProduct(yVec).Normalize(), GetCount(arrayLength, barType.Spacing.MmToFeet()), arrayLength);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using RENLATIA.Rebar.Model;
 
 using RENLATIA.Rebar.Core.Base;
 using RENLATIA.Utilitys;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core
 {
@@ -90,12 +91,12 @@ namespace RENLATIA.Rebar.Core
                 return new List<XcBaseRebarData>();
             }
             XcWallParameterInfo info = GetWallInfo();
-            double horDiameter = XcRebarDataUtilitys.Feet(GetRebarGeo(HorRebarParameter)?.Diameter ?? 0);
-            double offset = info.Width / 2 - info.Cover - horDiameter - XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            double horDiameter = (GetRebarGeo(HorRebarParameter)?.Diameter ?? 0).MmToFeet();
+            double offset = info.Width / 2 - info.Cover - horDiameter - barType.Diameter.MmToFeet() / 2;
             XYZ start = _wall.LocationLine.GetEndPoint(0) + info.Demission * info.Cover;
             double length = _wall.LocationLine.Length - 2 * info.Cover;
             return new[] { offset, -offset }.Select(o => (XcBaseRebarData)XcRebarDataUtilitys.CreateSpacedBars(VerRebarParameter, barType, _wall.Id,
-                    XcRebarDataUtilitys.At(start + Side(info) * o, info.BottomZ + info.Cover), XcRebarDataUtilitys.At(start + Side(info) * o, info.TopZ - info.Cover), info.Demission, length))
+                    (start + Side(info) * o).SetValueOfZ(info.BottomZ + info.Cover), (start + Side(info) * o).SetValueOfZ(info.TopZ - info.Cover), info.Demission, length))
                 .ToList();
         }
 
@@ -172,14 +173,14 @@ namespace RENLATIA.Rebar.Core
         protected RalvoZaDataForShape GerHorizontalRebar(XcWallParameterInfo objWallInfo, int idxSide, RalvoZaGeo barType, ref List<XcBaseRebarData> p_lstAddRebar, double space, List<RalvoZaGeo> lstRebar = null)
         {
             // 最外一排，沿墙长通长（两端留保护层），从墙底到墙顶按间距 space（毫米）布置
-            double offset = (objWallInfo.Width / 2 - objWallInfo.Cover - XcRebarDataUtilitys.Feet(barType.Diameter) / 2) * (idxSide == 0 ? 1 : -1);
+            double offset = (objWallInfo.Width / 2 - objWallInfo.Cover - barType.Diameter.MmToFeet() / 2) * (idxSide == 0 ? 1 : -1);
             XYZ side = Side(objWallInfo) * offset;
             double z = objWallInfo.BottomZ + objWallInfo.Cover;
             double height = objWallInfo.TopZ - objWallInfo.BottomZ - 2 * objWallInfo.Cover;
-            XYZ start = XcRebarDataUtilitys.At(_wall.LocationLine.GetEndPoint(0) + objWallInfo.Demission * objWallInfo.Cover + side, z);
-            XYZ end = XcRebarDataUtilitys.At(_wall.LocationLine.GetEndPoint(1) - objWallInfo.Demission * objWallInfo.Cover + side, z);
+            XYZ start = (_wall.LocationLine.GetEndPoint(0) + objWallInfo.Demission * objWallInfo.Cover + side).SetValueOfZ(z);
+            XYZ end = (_wall.LocationLine.GetEndPoint(1) - objWallInfo.Demission * objWallInfo.Cover + side).SetValueOfZ(z);
             return XcRebarDataUtilitys.CreateBars(HorRebarParameter, barType, _wall.Id, start, end, XYZ.BasisZ,
-                XcRebarDataUtilitys.GetCount(height, XcRebarDataUtilitys.Feet(space)), height);
+                XcRebarDataUtilitys.GetCount(height, space.MmToFeet()), height);
         }
 
         /// <summary>
@@ -243,16 +244,16 @@ namespace RENLATIA.Rebar.Core
             }
             XcWallParameterInfo info = GetWallInfo();
             Match vertical = Regex.Match(GetRebarText(PullBarParameter), @"@\s*\d+\s*[xX*×]\s*(\d+)");
-            double verSpace = XcRebarDataUtilitys.Feet(vertical.Success ? int.Parse(vertical.Groups[1].Value) : barType.Spacing);
-            double offset = info.Width / 2 - info.Cover - XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            double verSpace = (vertical.Success ? int.Parse(vertical.Groups[1].Value) : barType.Spacing).MmToFeet();
+            double offset = info.Width / 2 - info.Cover - barType.Diameter.MmToFeet() / 2;
             double height = info.TopZ - info.BottomZ - 2 * info.Cover;
             int rows = XcRebarDataUtilitys.GetCount(height, verSpace);
             XYZ start = _wall.LocationLine.GetEndPoint(0) + info.Demission * info.Cover;
             for (int i = 0; i < rows; i++)
             {
                 double z = info.BottomZ + info.Cover + (rows > 1 ? height * i / (rows - 1) : 0);
-                result.Add(XcRebarDataUtilitys.CreateSpacedBars(PullBarParameter, barType, _wall.Id, XcRebarDataUtilitys.At(start - Side(info) * offset, z),
-                    XcRebarDataUtilitys.At(start + Side(info) * offset, z), info.Demission, _wall.LocationLine.Length - 2 * info.Cover));
+                result.Add(XcRebarDataUtilitys.CreateSpacedBars(PullBarParameter, barType, _wall.Id, (start - Side(info) * offset).SetValueOfZ(z),
+                    (start + Side(info) * offset).SetValueOfZ(z), info.Demission, _wall.LocationLine.Length - 2 * info.Cover));
             }
             return result;
         }
@@ -267,7 +268,7 @@ namespace RENLATIA.Rebar.Core
                 BottomZ = _wall.Gemotry.BottomOfWall,
                 TopZ = _wall.Gemotry.TopOfWall,
                 Width = _wall.Wall.Width,
-                Cover = XcRebarDataUtilitys.Feet(_wall.Cover > 0 ? _wall.Cover : DefaultCover),
+                Cover = (_wall.Cover > 0 ? _wall.Cover : DefaultCover).MmToFeet(),
                 Demission = (_wall.LocationLine.GetEndPoint(1) - _wall.LocationLine.GetEndPoint(0)).Normalize()
             };
         }

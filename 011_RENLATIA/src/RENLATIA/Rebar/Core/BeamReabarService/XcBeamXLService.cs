@@ -5,6 +5,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.Model.Beam;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core.BeamReabarService
 {
@@ -105,10 +106,10 @@ namespace RENLATIA.Rebar.Core.BeamReabarService
             XcBeamGeometry geometry = _beam.Geometry;
             double bottom = geometry.RealStartPoint.Z - geometry.H + Cover + StirrupDiameter;
             double space = (geometry.H - 2 * (Cover + StirrupDiameter)) / (perSide + 1);
-            double offset = geometry.B / 2 - Cover - StirrupDiameter - XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            double offset = geometry.B / 2 - Cover - StirrupDiameter - barType.Diameter.MmToFeet() / 2;
             return new[] { offset, -offset }.Select(o => XcRebarDataUtilitys.CreateBars(name, barType, _beam.Id,
-                XcRebarDataUtilitys.At(geometry.RealStartPoint + geometry.Direction * Cover + geometry.DirectionOfY * o, bottom + space),
-                XcRebarDataUtilitys.At(geometry.RealEndPoint - geometry.Direction * Cover + geometry.DirectionOfY * o, bottom + space),
+                (geometry.RealStartPoint + geometry.Direction * Cover + geometry.DirectionOfY * o).SetValueOfZ(bottom + space),
+                (geometry.RealEndPoint - geometry.Direction * Cover + geometry.DirectionOfY * o).SetValueOfZ(bottom + space),
                 XYZ.BasisZ, perSide, space * (perSide - 1))).ToList();
         }
 
@@ -136,21 +137,21 @@ namespace RENLATIA.Rebar.Core.BeamReabarService
                 return new List<RalvoZaDataForShape>();
             }
             XcBeamGeometry geometry = _beam.Geometry;
-            double inset = Cover + StirrupDiameter + XcRebarDataUtilitys.Feet(barType.Diameter) / 2;
+            double inset = Cover + StirrupDiameter + barType.Diameter.MmToFeet() / 2;
             double z = top ? geometry.RealStartPoint.Z - inset : geometry.RealStartPoint.Z - geometry.H + inset;
             double width = geometry.B - 2 * inset;
             XYZ side = geometry.DirectionOfY * (barType.Number > 1 ? width / 2 : 0);
             return new List<RalvoZaDataForShape>
             {
-                XcRebarDataUtilitys.CreateBars(name, barType, _beam.Id, XcRebarDataUtilitys.At(geometry.RealStartPoint + geometry.Direction * Cover - side, z),
-                    XcRebarDataUtilitys.At(geometry.RealEndPoint - geometry.Direction * Cover - side, z), geometry.DirectionOfY, barType.Number, width)
+                XcRebarDataUtilitys.CreateBars(name, barType, _beam.Id, (geometry.RealStartPoint + geometry.Direction * Cover - side).SetValueOfZ(z),
+                    (geometry.RealEndPoint - geometry.Direction * Cover - side).SetValueOfZ(z), geometry.DirectionOfY, barType.Number, width)
             };
         }
 
         /// <summary>
         /// 保护层厚度（内部单位）：梁的数据给出的，否则 DefaultCover
         /// </summary>
-        private double Cover => XcRebarDataUtilitys.Feet(_beam.UiBeam?.Cover > 0 ? _beam.UiBeam.Cover : DefaultCover);
+        private double Cover => (_beam.UiBeam?.Cover > 0 ? _beam.UiBeam.Cover : DefaultCover).MmToFeet();
 
         /// <summary>
         /// 梁的箍筋；没有箍筋文字或没有间距时为 null
@@ -160,7 +161,7 @@ namespace RENLATIA.Rebar.Core.BeamReabarService
         /// <summary>
         /// 箍筋直径（内部单位），没有箍筋时为 0
         /// </summary>
-        private double StirrupDiameter => XcRebarDataUtilitys.Feet(Stirrup?.Diameter ?? 0);
+        private double StirrupDiameter => (Stirrup?.Diameter ?? 0).MmToFeet();
 
         private void CheckRulues(RalvoZaGeo rebarInfo, double xVecOffset, int i, RalvoZaDataForShape beamRebar)
         {

@@ -5,6 +5,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Column;
 using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core.ColumnService
 {
@@ -38,7 +39,7 @@ namespace RENLATIA.Rebar.Core.ColumnService
             _column = column;
             _columnInfo = columnInfo;
             _box = column.Column?.get_BoundingBox(null);
-            _cover = XcRebarDataUtilitys.Feet(columnInfo?.Cover > 0 ? columnInfo.Cover : DefaultCover);
+            _cover = (columnInfo?.Cover > 0 ? columnInfo.Cover : DefaultCover).MmToFeet();
             _mainBar = XcRebarDataUtilitys.GetRebarGeo(columnInfo?.MainBar);
             _stirrup = XcRebarDataUtilitys.GetSpacedRebarGeo(columnInfo?.Stirrup);
         }
@@ -62,7 +63,7 @@ namespace RENLATIA.Rebar.Core.ColumnService
             {
                 return result;
             }
-            double inset = _cover + StirrupDiameter + XcRebarDataUtilitys.Feet(_mainBar.Diameter) / 2;
+            double inset = _cover + StirrupDiameter + _mainBar.Diameter.MmToFeet() / 2;
             XYZ min = _box.Min + new XYZ(inset, inset, _cover);
             XYZ max = _box.Max - new XYZ(inset, inset, _cover);
             double b = max.X - min.X, h = max.Y - min.Y;
@@ -107,7 +108,7 @@ namespace RENLATIA.Rebar.Core.ColumnService
         /// <summary>
         /// 箍筋直径（内部单位），没有箍筋时为 0
         /// </summary>
-        private double StirrupDiameter => XcRebarDataUtilitys.Feet(_stirrup?.Diameter ?? 0);
+        private double StirrupDiameter => (_stirrup?.Diameter ?? 0).MmToFeet();
 
         /// <summary>
         /// 一组纵筋：从 bottom 竖直到标高 top，count 根沿 normal 均布在 arrayLength 内

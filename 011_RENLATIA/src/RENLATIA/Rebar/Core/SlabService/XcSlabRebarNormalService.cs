@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model.Slab;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core.SlabService
 {
@@ -42,7 +43,7 @@ namespace RENLATIA.Rebar.Core.SlabService
             {
                 return result;
             }
-            double cover = XcRebarDataUtilitys.Feet(_slab.XcUISlabInfo.Cover > 0 ? _slab.XcUISlabInfo.Cover : DefaultCover);
+            double cover = (_slab.XcUISlabInfo.Cover > 0 ? _slab.XcUISlabInfo.Cover : DefaultCover).MmToFeet();
             AddLayer(result, box, cover, _slab.XcUISlabInfo.DownXRebar, _slab.XcUISlabInfo.DownYRebar, DownXName, DownYName, box.Min.Z + cover, 1);
             AddLayer(result, box, cover, _slab.XcUISlabInfo.UpXRebar, _slab.XcUISlabInfo.UpYRebar, UpXName, UpYName, box.Max.Z - cover, -1);
             return result;
@@ -55,7 +56,7 @@ namespace RENLATIA.Rebar.Core.SlabService
             double face, int inward)
         {
             RalvoZaGeo xBar = XcRebarDataUtilitys.GetSpacedRebarGeo(xText), yBar = XcRebarDataUtilitys.GetSpacedRebarGeo(yText);
-            double xDiameter = XcRebarDataUtilitys.Feet(xBar?.Diameter ?? 0);
+            double xDiameter = (xBar?.Diameter ?? 0).MmToFeet();
             XYZ min = box.Min + new XYZ(cover, cover, 0), max = box.Max - new XYZ(cover, cover, 0);
             if (xBar != null)
             {
@@ -65,7 +66,7 @@ namespace RENLATIA.Rebar.Core.SlabService
             }
             if (yBar != null)
             {
-                double z = face + inward * (xDiameter + XcRebarDataUtilitys.Feet(yBar.Diameter) / 2);
+                double z = face + inward * (xDiameter + yBar.Diameter.MmToFeet() / 2);
                 result.Add(XcRebarDataUtilitys.CreateSpacedBars(yName, yBar, _slab.Id, new XYZ(min.X, min.Y, z), new XYZ(min.X, max.Y, z),
                     XYZ.BasisX, max.X - min.X));
             }

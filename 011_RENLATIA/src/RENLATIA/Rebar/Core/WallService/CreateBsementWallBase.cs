@@ -3,6 +3,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.ElemData;
+using RENLATIA.Common.RevitEx;
 
 namespace RENLATIA.Rebar.Core.WallService
 {
@@ -47,7 +48,7 @@ namespace RENLATIA.Rebar.Core.WallService
             objBseWallRebar = baseWall.BasementWallRebar;
             xcWallFinalParameter.LstParameters.Add(new XcFinalParameter(objBseWallRebar));
             Curve line = ((LocationCurve)baseWall.Wall.Location).Curve;
-            double bottom = XcRebarDataUtilitys.Feet(objBseWallRebar.BottomHeight);
+            double bottom = objBseWallRebar.BottomHeight.MmToFeet();
             XYZ start = line.GetEndPoint(0), end = line.GetEndPoint(1);
             origin = new XYZ(start.X, start.Y, bottom);
             XYZ along = new XYZ(end.X, end.Y, bottom) - origin;
@@ -55,8 +56,8 @@ namespace RENLATIA.Rebar.Core.WallService
             wallDirection = along.Normalize();
             outerDirection = XYZ.BasisZ.CrossProduct(wallDirection);
             height = baseWall.Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
-            width = XcRebarDataUtilitys.Feet(objBseWallRebar.Width);
-            cover = XcRebarDataUtilitys.Feet(baseWall.Cover > 0 ? baseWall.Cover : XcWallRebarNormalService.DefaultCover);
+            width = objBseWallRebar.Width.MmToFeet();
+            cover = (baseWall.Cover > 0 ? baseWall.Cover : XcWallRebarNormalService.DefaultCover).MmToFeet();
             rebarLineA = VerticalLine(1);
             rebarLineC = VerticalLine(-1);
         }
@@ -105,7 +106,7 @@ namespace RENLATIA.Rebar.Core.WallService
             {
                 return;
             }
-            int count = bar.Spacing > 0 ? XcRebarDataUtilitys.GetCount(arrayLength, XcRebarDataUtilitys.Feet(bar.Spacing)) : bar.Number;
+            int count = bar.Spacing > 0 ? XcRebarDataUtilitys.GetCount(arrayLength, bar.Spacing.MmToFeet()) : bar.Number;
             RalvoZaDataForShape data = XcRebarDataUtilitys.CreateBars(name, bar, baseWall.Id, line.GetEndPoint(0), line.GetEndPoint(1), normal, count, arrayLength);
             data.RebarProfile.AddRange(more);
             lstResult.Add(data);
@@ -120,7 +121,7 @@ namespace RENLATIA.Rebar.Core.WallService
             foreach (int side in new[] { 1, -1 })
             {
                 RalvoZaGeo vertical = side == 1 ? Parameter.OuterRebar : Parameter.InnerRebar;
-                double inset = XcRebarDataUtilitys.Feet(vertical?.Diameter ?? 0);
+                double inset = (vertical?.Diameter ?? 0).MmToFeet();
                 XYZ start = FacePoint(side, inset, cover);
                 AddRebar(lstResult, "水平筋", Parameter.HorRebar, XYZ.BasisZ, height - 2 * cover, Line.CreateBound(start, start + wallDirection * (length - 2 * cover)));
             }
@@ -136,7 +137,7 @@ namespace RENLATIA.Rebar.Core.WallService
             {
                 return;
             }
-            int rows = XcRebarDataUtilitys.GetCount(height - 2 * cover, XcRebarDataUtilitys.Feet(Parameter.LacingWire.Spacing));
+            int rows = XcRebarDataUtilitys.GetCount(height - 2 * cover, Parameter.LacingWire.Spacing.MmToFeet());
             double rowSpace = rows > 1 ? (height - 2 * cover) / (rows - 1) : 0;
             for (int i = 0; i < rows; i++)
             {
