@@ -63,6 +63,8 @@ namespace RENLATIA.Rebar.App.Tests
                 Assert.Equal(Result.Failed, command.DiscemBeamMark(doc, import, new List<string> { "NONE" }, new List<string>(), new List<string> { "1F" }, ref message));
                 Assert.NotNull(message);
                 Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string>(), new List<string> { "1F" }, ref message));
+                // Recognised again, each beam keeps one row.
+                Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string>(), new List<string> { "1F" }, ref message));
 
                 Assert.Equal("KL1(2)", beamA.LookupParameter("梁编号").AsString());
                 Assert.Equal("KL2(1)", beamB.LookupParameter("梁编号").AsString());

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -12,6 +14,7 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.DBHelper;
 
 namespace RENLATIA.Rebar.App.CAD识别
 {
@@ -69,7 +72,11 @@ namespace RENLATIA.Rebar.App.CAD识别
 				}
 				transaction.Commit();
 			}
-			new XcBeamInfoDal(XcRevitGlobleData.GetDBConnectString(doc)).Insert(marks.Select(o => (XcUIBaseElem)new XcUIBaseBeam
+			var dal = new XcBeamInfoDal(XcRevitGlobleData.GetDBConnectString(doc));
+			// A beam recognised again replaces its earlier row, which GetModel would otherwise read.
+			dal.ExecuteSqlTran(marks.Select(o => new XcSqlAndParameter("DELETE FROM rebar_beam_info WHERE ElemId = @ElemId",
+				new IDataParameter[] { new SQLiteParameter("@ElemId", o.Key.Id.IntegerValue) })).ToList());
+			dal.Insert(marks.Select(o => (XcUIBaseElem)new XcUIBaseBeam
 			{
 				ElemId = o.Key.Id.IntegerValue,
 				NumberName = o.Value.Code,
