@@ -5,14 +5,5 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     public class FrmModifyWallColumnController
     {
-        public FrmModifyWallColumnController(FrmModifyWallColumn window)
-        {
-            Window = window;
-        }
-
-        /// <summary>
-        /// 所控制的窗口
-        /// </summary>
-        public FrmModifyWallColumn Window { get; }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
+using RENLATIA.Common.Revit.SelectFilters;
 
 namespace RENLATIA.Rebar.UI
 {
@@ -16,25 +17,8 @@ namespace RENLATIA.Rebar.UI
         public static List<Element> SelectElements(string prompt, ElementFilter filter)
         {
             var uiDoc = RevitHelper.ActiveUIDocument;
-            return uiDoc.Selection.PickObjects(ObjectType.Element, new ElementFilterSelection(filter), prompt)
+            return uiDoc.Selection.PickObjects(ObjectType.Element, new XcSelFilter(e => filter == null || filter.PassesFilter(e)), prompt)
                 .Select(r => uiDoc.Document.GetElement(r)).ToList();
-        }
-
-        /// <summary>
-        /// Lets the picks pass the elements an element filter passes.
-        /// </summary>
-        private class ElementFilterSelection : ISelectionFilter
-        {
-            private readonly ElementFilter filter;
-
-            public ElementFilterSelection(ElementFilter filter)
-            {
-                this.filter = filter;
-            }
-
-            public bool AllowElement(Element elem) => filter == null || filter.PassesFilter(elem);
-
-            public bool AllowReference(Reference reference, XYZ position) => true;
         }
     }
 }

@@ -71,11 +71,6 @@ namespace RENLATIA.Rebar.UI.Model
         public List<KeyValuePair<string, string>> Factors => Properties;
 
         /// <summary>
-        /// 参数（同 Parameters）
-        /// </summary>
-        public List<KeyValuePair<string, string>> XcNodeParaList => Properties;
-
-        /// <summary>
         /// 参数值，按参数顺序
         /// </summary>
         public List<XcNodeValueSet> ValueSetList => Properties.Select(o => new XcNodeValueSet { Name = o.Key, Set = o.Value }).ToList();

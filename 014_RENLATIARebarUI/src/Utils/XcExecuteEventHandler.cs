@@ -1,5 +1,6 @@
 using System;
 using Autodesk.Revit.UI;
+using RENLATIA.Rebar.UI.View;
 
 namespace RENLATIA.Rebar.Utils
 {
@@ -7,23 +8,15 @@ namespace RENLATIA.Rebar.Utils
     /// External event handler whose work is set before each raise: the host runs the invoker that
     /// SetInvoker gave last.
     /// </summary>
-    public class XcExecuteEventHandler : IExternalEventHandler
+    public class XcExecuteEventHandler : ExecuteEventHandler
     {
-        private Action<UIApplication> _invoker;
+        public XcExecuteEventHandler() : base(nameof(XcExecuteEventHandler))
+        {
+        }
 
         public void SetInvoker(Action<UIApplication> invoker)
         {
-            _invoker = invoker;
-        }
-
-        public void Execute(UIApplication app)
-        {
-            _invoker?.Invoke(app);
-        }
-
-        public string GetName()
-        {
-            return nameof(XcExecuteEventHandler);
+            ExecuteAction = invoker;
         }
     }
 }

@@ -5,21 +5,5 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
     /// </summary>
     public class XcCalPropertyBeamModel : XcCalValueChange
     {
-        /// <summary>
-        /// 框架梁
-        /// </summary>
-        public XcCalFramBeam FramBeam
-        {
-            get;
-            set;
-        }
-        /// <summary>
-        /// 非框架梁
-        /// </summary>
-        public XcCalNoFramBeam NoFramBeam
-        {
-            get;
-            set;
-        }
     }
 }

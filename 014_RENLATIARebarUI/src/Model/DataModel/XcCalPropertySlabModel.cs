@@ -5,13 +5,5 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
     /// </summary>
     public class XcCalPropertySlabModel : XcCalValueChange
     {
-        /// <summary>
-        /// 楼板
-        /// </summary>
-        public XcCalSlab Slab
-        {
-            get;
-            set;
-        }
     }
 }

@@ -5,13 +5,5 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
     /// </summary>
     public class XcNodePropertySlabModel : XcNodeValueChange
     {
-        /// <summary>
-        /// 楼板
-        /// </summary>
-        public XcNodeSlab Slab
-        {
-            get;
-            set;
-        }
     }
 }
