@@ -5,8 +5,8 @@ namespace RENLATIA.Rebar.App
 {
     /// <summary>
     /// Base of the add-in's commands: Revit calls Execute, which keeps the application, the active
-    /// document and its model in the fields the commands read, and hands the document to the
-    /// session state the windows read.
+    /// document and its model in the fields the commands read, and hands the document and the
+    /// application to the session state the windows read.
     /// </summary>
     public abstract class XcBaseApp : IExternalCommand
     {
@@ -20,6 +20,7 @@ namespace RENLATIA.Rebar.App
             _uiDoc = _uiApp.ActiveUIDocument;
             _doc = _uiDoc?.Document;
             RENLATIA.Common.Helper.XcRevitGlobleData.Document = _doc;
+            RENLATIA.Rebar.UI.WpfProperties.TheAppliction = _uiApp;
             return Result.Succeeded;
         }
 

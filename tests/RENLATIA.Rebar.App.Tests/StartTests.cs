@@ -55,6 +55,7 @@ namespace RENLATIA.Rebar.App.Tests
             command.Execute(new ExternalCommandData(application), ref message, new ElementSet());
             Assert.Same(document, typeof(XcBaseApp).GetField("_doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(command));
             Assert.Same(document, RENLATIA.Common.Helper.XcRevitGlobleData.Document);
+            Assert.Same(application, RENLATIA.Rebar.UI.WpfProperties.TheAppliction);
         }
     }
 }
