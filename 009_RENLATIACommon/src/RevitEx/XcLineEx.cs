@@ -116,7 +116,6 @@ namespace RENLATIA.Common.RevitEx
             return line.GetEndPoint(1);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 曲线的近似点（由起点至终点的细分点）
         /// </summary>
@@ -125,6 +124,7 @@ namespace RENLATIA.Common.RevitEx
             return curve.Tessellate();
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static XYZ Start(this Curve line)
         {
             return line.GetEndPoint(0);

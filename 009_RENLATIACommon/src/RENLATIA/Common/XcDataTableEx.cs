@@ -73,7 +73,7 @@ namespace RENLATIA.Common
         /// </summary>
         public static string ToString1(this object value)
         {
-            return value == null ? string.Empty : value.ToString();
+            return value.ToStr();
         }
 
         public static bool IsNullOrWhiteSpace(this string text)

@@ -12,13 +12,5 @@ namespace RENLATIA.Common
         {
             Log4NetHelper.LogInfo(message);
         }
-
-        /// <summary>
-        /// 写入异常信息
-        /// </summary>
-        public static void ExceptionLog(string message)
-        {
-            Log4NetHelper.LogError(message);
-        }
     }
 }

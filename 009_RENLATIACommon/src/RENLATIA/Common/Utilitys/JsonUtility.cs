@@ -12,14 +12,6 @@ namespace RENLATIA.Common.Utilitys
         private static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto };
 
         /// <summary>
-        /// 钢筋数据转为 JSON
-        /// </summary>
-        public static string GetObjSerialize(List<XcBaseRebarData> datas)
-        {
-            return JsonConvert.SerializeObject(datas, Settings);
-        }
-
-        /// <summary>
         /// JSON 转为钢筋数据；空文本时为空表
         /// </summary>
         public static List<XcBaseRebarData> GetObjDeserialize(string json)

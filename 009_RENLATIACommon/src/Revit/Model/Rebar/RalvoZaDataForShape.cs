@@ -57,23 +57,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		/// </summary>
 		public int UseStirrupOrTieRebar { get; set; }
 
-		/// <summary>
-		/// 钢筋编号（节点规则把支座信息拼在后面）
-		/// </summary>
-		public string HwNum { get; set; }
-
-		/// <summary>
-		/// 钢筋显示名称（节点规则以 "+" 追加信息）
-		/// </summary>
-		public string BarName { get; set; }
-
-		/// <summary>
-		/// 起点、终点搭接长度
-		/// </summary>
-		public double LapS { get; set; }
-
-		public double LapE { get; set; }
-
 		#endregion
 		#region 成员方法
 

@@ -229,14 +229,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
             return model;
         }
         #endregion
-        /// <summary>
-        /// 复制一份钢筋数据（浅复制：点、向量、弯钩等对象与原数据共用）
-        /// </summary>
-        public object Clone()
-        {
-            return MemberwiseClone();
-        }
-
         #region 生成钢筋所用的支持函数
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RebarHookType GetHookType(Document doc, RalvoZaHook hook)

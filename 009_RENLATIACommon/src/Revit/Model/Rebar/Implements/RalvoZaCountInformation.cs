@@ -10,14 +10,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar.Implements
         private static readonly Dictionary<int, RebarCountTaskCollection> _collections = new Dictionary<int, RebarCountTaskCollection>();
 
         /// <summary>
-        /// 保存主体构件的统计集合
-        /// </summary>
-        public static void SetRebarCountTaskCollection(int hostId, RebarCountTaskCollection collection)
-        {
-            _collections[hostId] = collection;
-        }
-
-        /// <summary>
         /// 主体构件的统计集合，未统计时为 null
         /// </summary>
         public static RebarCountTaskCollection GetRebarCountTaskCollection(int hostId)
