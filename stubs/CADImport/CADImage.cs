@@ -53,9 +53,7 @@ namespace CADImport
         public enum FindMethod
         {
             /// <summary>The whole name, case-sensitively.</summary>
-            CompleteMatch,
-            /// <summary>A part of the name, case-sensitively.</summary>
-            PartialMatch
+            CompleteMatch
         }
 
         /// <summary>The entities of a kind, by its name as the drawing file writes it (LINE, LWPOLYLINE, TEXT ...), in any case.</summary>

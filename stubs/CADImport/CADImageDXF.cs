@@ -21,7 +21,7 @@ namespace CADImport
             LoadFromFile(fileName);
         }
 
-        public void LoadFromFile(string fileName)
+        private void LoadFromFile(string fileName)
         {
             string[] lines = File.ReadAllLines(fileName);
             var records = new List<List<KeyValuePair<int, string>>>();

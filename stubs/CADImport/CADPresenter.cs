@@ -7,7 +7,6 @@ namespace CADImport
         /// <summary>Whether an entity is drawn.</summary>
         public enum CADViewMode
         {
-            None,
             Draw
         }
 

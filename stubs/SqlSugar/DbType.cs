@@ -4,10 +4,6 @@ namespace SqlSugar
 {
     public enum DbType
     {
-        MySql = 0,
-        SqlServer = 1,
-        Sqlite = 2,
-        Oracle = 3,
-        PostgreSQL = 4
+        Sqlite = 2
     }
 }

@@ -28,12 +28,8 @@ namespace SqlSugar
         /// <summary>The first row, or null when none holds the conditions.</summary>
         public T First() => ToList().FirstOrDefault();
 
-        public T First(Expression<Func<T, bool>> condition) => Where(condition).First();
-
         public bool Any() => ToList().Any();
 
         public bool Any(Expression<Func<T, bool>> condition) => Where(condition).Any();
-
-        public int Count() => ToList().Count;
     }
 }

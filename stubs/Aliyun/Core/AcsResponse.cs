@@ -3,8 +3,6 @@ namespace Aliyun.Acs.Core
 {
     public abstract class AcsResponse
     {
-        public string Code { get; set; }
-
         public string Message { get; set; }
     }
 }

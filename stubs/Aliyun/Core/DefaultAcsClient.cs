@@ -15,7 +15,7 @@ namespace Aliyun.Acs.Core
         /// <summary>Sends nothing: the answer says the request was not sent.</summary>
         public T GetAcsResponse<T>(AcsRequest<T> request) where T : AcsResponse, new()
         {
-            return new T { Code = "NotSent", Message = "SMS service not available in region " + this.profile.RegionId };
+            return new T { Message = "SMS service not available in region " + this.profile.RegionId };
         }
     }
 }

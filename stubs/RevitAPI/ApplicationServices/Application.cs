@@ -4,9 +4,6 @@ namespace Autodesk.Revit.ApplicationServices
     public class Application
     {
         public string VersionNumber { get; set; } = "2019";
-        public string VersionName => "Autodesk Revit " + VersionNumber;
-        public string Language { get; set; } = "Chinese_Simplified";
-        public string Username { get; set; } = string.Empty;
 
         public Autodesk.Revit.Creation.Application Create { get; } = new Autodesk.Revit.Creation.Application();
 

@@ -3,7 +3,6 @@ namespace Autodesk.Revit.Attributes
 {
     public enum RegenerationOption
     {
-        Automatic,
         Manual
     }
 }

@@ -3,8 +3,6 @@ namespace Autodesk.Revit.Attributes
 {
     public enum TransactionMode
     {
-        Automatic,
-        Manual,
-        ReadOnly
+        Manual
     }
 }

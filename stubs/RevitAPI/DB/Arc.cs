@@ -28,9 +28,6 @@ namespace Autodesk.Revit.DB
         public static Arc Create(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis) =>
             new Arc(center, radius, startAngle, endAngle, xAxis, yAxis);
 
-        public static Arc Create(Plane plane, double radius, double startAngle, double endAngle) =>
-            new Arc(plane.Origin, radius, startAngle, endAngle, plane.XVec, plane.YVec);
-
         /// <summary>The arc from end0 to end1 through pointOnArc.</summary>
         public static Arc Create(XYZ end0, XYZ end1, XYZ pointOnArc)
         {

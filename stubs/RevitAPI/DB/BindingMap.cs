@@ -9,10 +9,7 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<KeyValuePair<Definition, Binding>> items = new List<KeyValuePair<Definition, Binding>>();
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Contains(Definition key) => items.Any(p => p.Key.Name == key.Name);
-        public Binding get_Item(Definition key) => items.FirstOrDefault(p => p.Key.Name == key.Name).Value;
 
         /// <summary>False where the definition is bound already.</summary>
         public bool Insert(Definition key, Binding item, BuiltInParameterGroup parameterGroup)

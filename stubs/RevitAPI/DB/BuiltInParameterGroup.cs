@@ -4,8 +4,6 @@ namespace Autodesk.Revit.DB
     public enum BuiltInParameterGroup
     {
         INVALID = -1,
-        PG_DATA = -5000100,
-        PG_TEXT = -5000123,
-        PG_GEOMETRY = -5000200
+        PG_DATA = -5000100
     }
 }

@@ -15,7 +15,6 @@ namespace Autodesk.Revit.DB
         private readonly System.Collections.Generic.Dictionary<GraphicsStyleType, int> lineWeights = new System.Collections.Generic.Dictionary<GraphicsStyleType, int>();
 
         public void SetLineWeight(int lineWeight, GraphicsStyleType graphicsStyleType) => lineWeights[graphicsStyleType] = lineWeight;
-        public int? GetLineWeight(GraphicsStyleType graphicsStyleType) => lineWeights.TryGetValue(graphicsStyleType, out int weight) ? weight : (int?)null;
 
         /// <summary>The style of a subcategory made in the document; null for the built-in categories here.</summary>
         public GraphicsStyle GetGraphicsStyle(GraphicsStyleType graphicsStyleType) => Styles.TryGetValue(graphicsStyleType, out var style) ? style : null;

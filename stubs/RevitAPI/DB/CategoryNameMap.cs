@@ -9,8 +9,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly Dictionary<string, Category> items = new Dictionary<string, Category>();
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Contains(string key) => items.ContainsKey(key);
         public Category get_Item(string key) => items.TryGetValue(key, out var category) ? category : null;
         public bool Insert(string key, Category item)

@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Category> items = new List<Category>();
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Contains(Category item) => items.Exists(c => c.Id == item.Id);
 
         public bool Insert(Category item)

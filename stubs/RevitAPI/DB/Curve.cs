@@ -7,7 +7,6 @@ namespace Autodesk.Revit.DB
     {
         public bool IsBound { get; protected set; } = true;
         public abstract double Length { get; }
-        public double ApproximateLength => Length;
 
         public abstract XYZ GetEndPoint(int index);
 
@@ -17,8 +16,6 @@ namespace Autodesk.Revit.DB
         protected abstract XYZ PointAt(double normalizedParameter);
         public abstract Curve CreateTransformed(Transform transform);
         public abstract Curve CreateReversed();
-
-        public double GetEndParameter(int index) => index == 0 ? 0 : Length;
 
         /// <summary>Points along the curve from start to end: a line gives its two ends, other curves 16 equal steps.</summary>
         public System.Collections.Generic.IList<XYZ> Tessellate()

@@ -10,9 +10,7 @@ namespace Autodesk.Revit.DB
         private readonly List<Curve> items = new List<Curve>();
 
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(Curve curve) => items.Add(curve);
-        public Curve get_Item(int index) => items[index];
 
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }

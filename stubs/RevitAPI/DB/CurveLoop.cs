@@ -10,7 +10,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Curve> curves = new List<Curve>();
 
         public void Append(Curve curve) => curves.Add(curve);
-        public int NumberOfCurves() => curves.Count;
 
         public IEnumerator<Curve> GetEnumerator() => curves.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

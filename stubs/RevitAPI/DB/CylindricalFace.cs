@@ -21,8 +21,6 @@ namespace Autodesk.Revit.DB
 
         public XYZ Origin { get; }
         public XYZ Axis { get; }
-        /// <summary>0 gives the X radius vector, 1 the Y radius vector.</summary>
-        public XYZ get_Radius(int index) => index == 0 ? xRadius : yRadius;
 
         public override XYZ Evaluate(UV @params) => Origin + xRadius * Math.Cos(@params.U) + yRadius * Math.Sin(@params.U) + Axis * @params.V;
 

@@ -12,7 +12,6 @@ namespace Autodesk.Revit.DB
 
         internal DefinitionGroups(DefinitionFile file) { this.file = file; }
 
-        public int Size => Items.Count;
         public bool IsEmpty => Items.Count == 0;
         public DefinitionGroup get_Item(string name) => Items.FirstOrDefault(g => g.Name == name);
 

@@ -13,8 +13,6 @@ namespace Autodesk.Revit.DB
 
         internal Definitions(DefinitionGroup group) { this.group = group; }
 
-        public int Size => Items.Count;
-        public bool IsEmpty => Items.Count == 0;
         public Definition get_Item(string name) => Items.FirstOrDefault(d => d.Name == name);
 
         public Definition Create(ExternalDefinitionCreationOptions options)

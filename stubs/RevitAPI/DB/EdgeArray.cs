@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Edge> items = new List<Edge>();
 
-        public int Size => items.Count;
-        public Edge get_Item(int index) => items[index];
         public void Append(Edge item) => items.Add(item);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }

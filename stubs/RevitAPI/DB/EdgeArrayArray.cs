@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<EdgeArray> items = new List<EdgeArray>();
 
-        public int Size => items.Count;
-        public EdgeArray get_Item(int index) => items[index];
         public void Append(EdgeArray item) => items.Add(item);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }

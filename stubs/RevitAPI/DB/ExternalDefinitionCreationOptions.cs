@@ -9,7 +9,6 @@ namespace Autodesk.Revit.DB
         public ParameterType Type { get; set; }
         public string Description { get; set; } = string.Empty;
         public bool Visible { get; set; } = true;
-        public bool UserModifiable { get; set; } = true;
         public System.Guid GUID { get; set; } = System.Guid.NewGuid();
     }
 }

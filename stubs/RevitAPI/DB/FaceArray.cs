@@ -8,9 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Face> items = new List<Face>();
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
-        public Face get_Item(int index) => items[index];
         public void Append(Face item) => items.Add(item);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }

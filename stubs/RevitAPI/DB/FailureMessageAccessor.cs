@@ -5,14 +5,8 @@ namespace Autodesk.Revit.DB
     {
         private readonly FailureSeverity severity;
 
-        public FailureMessageAccessor(FailureSeverity severity, string description)
-        {
-            this.severity = severity;
-            Description = description;
-        }
+        public FailureMessageAccessor(FailureSeverity severity) { this.severity = severity; }
 
-        public string Description { get; }
         public FailureSeverity GetSeverity() => severity;
-        public string GetDescriptionText() => Description;
     }
 }

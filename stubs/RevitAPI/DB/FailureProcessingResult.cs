@@ -3,9 +3,6 @@ namespace Autodesk.Revit.DB
 {
     public enum FailureProcessingResult
     {
-        Continue,
-        ProceedWithRollBack,
-        ProceedWithCommit,
-        WaitForUserInput
+        Continue
     }
 }

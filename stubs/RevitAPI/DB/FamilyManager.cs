@@ -25,15 +25,11 @@ namespace Autodesk.Revit.DB
         {
             if (get_Parameter(parameterName) != null)
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The parameter name is already in use.");
-            var parameter = new FamilyParameter(new InternalDefinition(parameterName, parameterType, parameterGroup), isInstance);
+            var parameter = new FamilyParameter(new InternalDefinition(parameterName, parameterType, parameterGroup));
             Parameters.Items.Add(parameter);
             return parameter;
         }
 
         public void Set(FamilyParameter familyParameter, int value) => values[familyParameter] = value;
-
-        public void Set(FamilyParameter familyParameter, double value) => values[familyParameter] = value;
-
-        public void Set(FamilyParameter familyParameter, string value) => values[familyParameter] = value;
     }
 }

@@ -4,13 +4,8 @@ namespace Autodesk.Revit.DB
     /// <summary>A parameter of a family document.</summary>
     public class FamilyParameter
     {
-        internal FamilyParameter(Definition definition, bool isInstance)
-        {
-            Definition = definition;
-            IsInstance = isInstance;
-        }
+        internal FamilyParameter(Definition definition) { Definition = definition; }
 
         public Definition Definition { get; }
-        public bool IsInstance { get; }
     }
 }

@@ -9,9 +9,6 @@ namespace Autodesk.Revit.DB
     {
         internal List<FamilyParameter> Items { get; } = new List<FamilyParameter>();
 
-        public int Size => Items.Count;
-        public bool IsEmpty => Items.Count == 0;
-
         public FamilyParameterSetIterator ForwardIterator() => new FamilyParameterSetIterator(Items);
 
         public IEnumerator GetEnumerator() => Items.GetEnumerator();

@@ -16,13 +16,6 @@ namespace Autodesk.Revit.DB
             elements = document.Elements.ToList();
         }
 
-        public FilteredElementCollector(Document document, ElementId viewId) : this(document) { }
-
-        public FilteredElementCollector(Document document, ICollection<ElementId> elementIds)
-        {
-            elements = elementIds.Select(document.GetElement).Where(e => e != null).ToList();
-        }
-
         public FilteredElementCollector OfClass(Type type)
         {
             elements = elements.Where(type.IsInstanceOfType);
@@ -46,12 +39,6 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector WhereElementIsNotElementType()
         {
             elements = elements.Where(e => !(e is ElementType));
-            return this;
-        }
-
-        public FilteredElementCollector WhereElementIsElementType()
-        {
-            elements = elements.Where(e => e is ElementType);
             return this;
         }
 

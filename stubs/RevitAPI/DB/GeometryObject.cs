@@ -4,6 +4,5 @@ namespace Autodesk.Revit.DB
     public abstract class GeometryObject
     {
         public ElementId GraphicsStyleId { get; set; } = ElementId.InvalidElementId;
-        public bool IsElementGeometry { get; set; }
     }
 }

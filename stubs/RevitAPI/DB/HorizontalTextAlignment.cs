@@ -3,8 +3,6 @@ namespace Autodesk.Revit.DB
 {
     public enum HorizontalTextAlignment
     {
-        Left = 64,
-        Center = 128,
-        Right = 256
+        Left = 64
     }
 }

@@ -9,7 +9,6 @@ namespace Autodesk.Revit.DB
         private readonly List<IntersectionResult> items = new List<IntersectionResult>();
 
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public IntersectionResult get_Item(int index) => items[index];
         public void Append(IntersectionResult item) => items.Add(item);
         public IEnumerator GetEnumerator() => items.GetEnumerator();

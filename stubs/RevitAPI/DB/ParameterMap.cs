@@ -11,10 +11,6 @@ namespace Autodesk.Revit.DB
 
         internal ParameterMap(Dictionary<string, Parameter> items) { this.items = items; }
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
-        public bool Contains(string key) => items.ContainsKey(key);
-
         /// <summary>The parameter of that name, or null.</summary>
         public Parameter get_Item(string key) => items.TryGetValue(key, out var parameter) ? parameter : null;
 

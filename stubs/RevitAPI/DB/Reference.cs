@@ -9,7 +9,6 @@ namespace Autodesk.Revit.DB
         }
 
         public ElementId ElementId { get; }
-        public XYZ GlobalPoint { get; set; }
 
         /// <summary>A reference to one geometry object of the element, as a pick on it gives.</summary>
         public Reference(Element element, GeometryObject geometryObject) : this(element)

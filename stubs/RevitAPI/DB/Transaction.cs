@@ -11,8 +11,6 @@ namespace Autodesk.Revit.DB
         private readonly Document document;
         private readonly Stack<Action> undo = new Stack<Action>();
 
-        public Transaction(Document document) : this(document, string.Empty) { }
-
         public Transaction(Document document, string name)
         {
             this.document = document;
@@ -22,9 +20,7 @@ namespace Autodesk.Revit.DB
         public string Name { get; }
         private TransactionStatus status = TransactionStatus.Uninitialized;
 
-        public TransactionStatus GetStatus() => status;
         public bool HasStarted() => status == TransactionStatus.Started;
-        public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
 
         public TransactionStatus Start()
         {
@@ -33,8 +29,6 @@ namespace Autodesk.Revit.DB
             document.OpenTransaction = this;
             return status = TransactionStatus.Started;
         }
-
-        public TransactionStatus Start(string name) => Start();
 
         public TransactionStatus Commit()
         {

@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
         Uninitialized,
         Started,
         RolledBack,
-        Committed,
-        Pending,
-        Error
+        Committed
     }
 }

@@ -6,11 +6,6 @@ namespace Autodesk.Revit.DB
     /// <summary>An affine transform: the images of the three basis vectors and the origin.</summary>
     public class Transform
     {
-        public Transform(Transform source)
-        {
-            BasisX = source.BasisX; BasisY = source.BasisY; BasisZ = source.BasisZ; Origin = source.Origin;
-        }
-
         private Transform() { }
 
         public XYZ BasisX { get; set; } = XYZ.BasisX;
@@ -50,27 +45,5 @@ namespace Autodesk.Revit.DB
         };
 
         public static Transform operator *(Transform left, Transform right) => left.Multiply(right);
-
-        public double Determinant => BasisX.TripleProduct(BasisY, BasisZ);
-
-        public Transform Inverse
-        {
-            get
-            {
-                double det = Determinant;
-                // The rows of the inverse of the basis matrix are the cross products over the determinant.
-                XYZ r0 = BasisY.CrossProduct(BasisZ) / det, r1 = BasisZ.CrossProduct(BasisX) / det, r2 = BasisX.CrossProduct(BasisY) / det;
-                var inverse = new Transform
-                {
-                    BasisX = new XYZ(r0.X, r1.X, r2.X),
-                    BasisY = new XYZ(r0.Y, r1.Y, r2.Y),
-                    BasisZ = new XYZ(r0.Z, r1.Z, r2.Z)
-                };
-                inverse.Origin = -inverse.OfVector(Origin);
-                return inverse;
-            }
-        }
-
-        public bool IsIdentity => Origin.IsZeroLength() && BasisX.IsAlmostEqualTo(XYZ.BasisX) && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
     }
 }

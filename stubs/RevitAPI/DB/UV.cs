@@ -5,17 +5,13 @@ namespace Autodesk.Revit.DB
 {
     public class UV
     {
-        public UV() { }
         public UV(double u, double v) { U = u; V = v; }
 
         public double U { get; }
         public double V { get; }
-        public static UV Zero => new UV(0, 0);
 
         public double GetLength() => Math.Sqrt(U * U + V * V);
         public double DistanceTo(UV source) => (this - source).GetLength();
-        public UV Normalize() => GetLength() == 0 ? Zero : new UV(U / GetLength(), V / GetLength());
-        public bool IsAlmostEqualTo(UV source) => DistanceTo(source) <= 1e-9;
 
         public static UV operator +(UV left, UV right) => new UV(left.U + right.U, left.V + right.V);
         public static UV operator -(UV left, UV right) => new UV(left.U - right.U, left.V - right.V);

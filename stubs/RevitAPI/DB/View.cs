@@ -20,8 +20,6 @@ namespace Autodesk.Revit.DB
             if (hide) hiddenCategories.Add(categoryId); else hiddenCategories.Remove(categoryId);
         }
 
-        public bool GetCategoryHidden(ElementId categoryId) => hiddenCategories.Contains(categoryId);
-
         private readonly HashSet<ElementId> hiddenElements = new HashSet<ElementId>();
 
         public void HideElements(ICollection<ElementId> elementIds)

@@ -4,8 +4,6 @@ namespace Autodesk.Revit.DB
     public enum ViewDetailLevel
     {
         Undefined,
-        Coarse,
-        Medium,
-        Fine
+        Coarse
     }
 }

@@ -27,7 +27,6 @@ namespace Autodesk.Revit.DB
         public double DotProduct(XYZ source) => X * source.X + Y * source.Y + Z * source.Z;
         public XYZ CrossProduct(XYZ source) =>
             new XYZ(Y * source.Z - Z * source.Y, Z * source.X - X * source.Z, X * source.Y - Y * source.X);
-        public double TripleProduct(XYZ middle, XYZ right) => DotProduct(middle.CrossProduct(right));
         public double DistanceTo(XYZ source) => (this - source).GetLength();
         public XYZ Add(XYZ source) => this + source;
         public XYZ Subtract(XYZ source) => this - source;
@@ -35,7 +34,6 @@ namespace Autodesk.Revit.DB
         public XYZ Divide(double value) => this / value;
         public XYZ Negate() => -this;
         public bool IsZeroLength() => GetLength() < 1e-9;
-        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < 1e-9;
         public bool IsAlmostEqualTo(XYZ source) => IsAlmostEqualTo(source, 1e-9);
         public bool IsAlmostEqualTo(XYZ source, double tolerance) => DistanceTo(source) <= tolerance;
 

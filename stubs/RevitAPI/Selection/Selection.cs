@@ -15,12 +15,9 @@ namespace Autodesk.Revit.UI.Selection
 
         public Queue<Reference> PendingPicks { get; } = new Queue<Reference>();
 
-        public ICollection<ElementId> GetElementIds() => new List<ElementId>(selected);
         public void SetElementIds(ICollection<ElementId> elementIds) => selected = new List<ElementId>(elementIds);
 
-        public Reference PickObject(ObjectType objectType) => PickObject(objectType, null, string.Empty);
         public Reference PickObject(ObjectType objectType, string statusPrompt) => PickObject(objectType, null, statusPrompt);
-        public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter) => PickObject(objectType, selectionFilter, string.Empty);
 
         public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt)
         {
@@ -33,9 +30,7 @@ namespace Autodesk.Revit.UI.Selection
             throw new Autodesk.Revit.Exceptions.OperationCanceledException("The user cancelled the pick.");
         }
 
-        public IList<Reference> PickObjects(ObjectType objectType) => PickObjects(objectType, null, string.Empty);
         public IList<Reference> PickObjects(ObjectType objectType, string statusPrompt) => PickObjects(objectType, null, statusPrompt);
-        public IList<Reference> PickObjects(ObjectType objectType, ISelectionFilter selectionFilter) => PickObjects(objectType, selectionFilter, string.Empty);
 
         public IList<Reference> PickObjects(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt)
         {

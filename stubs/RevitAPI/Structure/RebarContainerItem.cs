@@ -13,15 +13,11 @@ namespace Autodesk.Revit.DB.Structure
         internal Rebar Bar { get; }
 
         public ElementId BarTypeId => Bar.GetTypeId();
-        public XYZ Normal => Bar.Normal;
-        public RebarLayoutRule LayoutRule => Bar.LayoutRule;
         public int NumberOfBarPositions => Bar.NumberOfBarPositions;
         public double ArrayLength => Bar.ArrayLength;
 
         public IList<Curve> GetCenterlineCurves(bool adjustForSelfIntersection, bool suppressHooks, bool suppressBendRadius) =>
             Bar.GetCenterlineCurves(adjustForSelfIntersection, suppressHooks, suppressBendRadius);
-
-        public ElementId GetHookTypeId(int end) => Bar.GetHookTypeId(end);
 
         public void SetLayoutAsFixedNumber(int numberOfBarPositions, double arrayLength, bool barsOnNormalSide, bool includeFirstBar, bool includeLastBar) =>
             Bar.SetLayoutAsFixedNumber(numberOfBarPositions, arrayLength, barsOnNormalSide, includeFirstBar, includeLastBar);

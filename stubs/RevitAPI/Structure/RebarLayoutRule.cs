@@ -5,8 +5,6 @@ namespace Autodesk.Revit.DB.Structure
     {
         Single,
         FixedNumber,
-        MaximumSpacing,
-        NumberWithSpacing,
-        MinimumClearSpacing
+        NumberWithSpacing
     }
 }

@@ -3,11 +3,6 @@ namespace Autodesk.Revit.UI
 {
     public enum DockPosition
     {
-        Floating,
-        Left,
-        Right,
-        Top,
-        Bottom,
-        Tabbed
+        Bottom
     }
 }

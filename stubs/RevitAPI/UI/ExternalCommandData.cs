@@ -8,6 +8,5 @@ namespace Autodesk.Revit.UI
         public ExternalCommandData(UIApplication application) { Application = application; }
 
         public UIApplication Application { get; }
-        public View View => Application.ActiveUIDocument?.Document.ActiveView;
     }
 }

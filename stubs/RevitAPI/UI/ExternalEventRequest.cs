@@ -4,8 +4,6 @@ namespace Autodesk.Revit.UI
     public enum ExternalEventRequest
     {
         Accepted,
-        Pending,
-        Denied,
-        TimedOut
+        Pending
     }
 }

@@ -6,7 +6,5 @@ namespace Autodesk.Revit.UI
         public string Name { get; protected set; }
         public string ItemText { get; set; }
         public string ToolTip { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
     }
 }

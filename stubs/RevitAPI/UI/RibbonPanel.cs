@@ -23,7 +23,6 @@ namespace Autodesk.Revit.UI
             return button;
         }
 
-        public void AddSeparator() { }
         public IList<RibbonItem> GetItems() => items;
     }
 }

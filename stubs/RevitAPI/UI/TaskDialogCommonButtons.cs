@@ -4,12 +4,10 @@ namespace Autodesk.Revit.UI
     [System.Flags]
     public enum TaskDialogCommonButtons
     {
-        None = 0,
         Ok = 1,
         Yes = 2,
         No = 4,
         Cancel = 8,
-        Retry = 16,
-        Close = 32
+        Retry = 16
     }
 }

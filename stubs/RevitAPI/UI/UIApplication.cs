@@ -7,6 +7,5 @@ namespace Autodesk.Revit.UI
 
         public Autodesk.Revit.ApplicationServices.Application Application { get; }
         public UIDocument ActiveUIDocument { get; set; }
-        public System.IntPtr MainWindowHandle { get; set; } = System.IntPtr.Zero;
     }
 }

@@ -23,8 +23,6 @@ namespace Autodesk.Revit.UI
             set => Document.ActiveView = value;
         }
 
-        public void RefreshActiveView() { }
-
         /// <summary>The views open in the UI: here the active view alone.</summary>
         public System.Collections.Generic.IList<UIView> GetOpenUIViews()
         {

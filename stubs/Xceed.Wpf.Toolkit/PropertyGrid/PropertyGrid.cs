@@ -25,12 +25,6 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
         /// <summary>The rows to show in place of the selected object's properties.</summary>
         public System.Collections.IEnumerable PropertiesSource { get; set; }
 
-        public bool ShowSearchBox { get; set; }
-
-        public bool ShowSortOptions { get; set; }
-
-        public bool ShowTitle { get; set; }
-
         public event PropertyValueChangedEventHandler PropertyValueChanged
         {
             add { AddHandler(PropertyValueChangedEvent, value); }

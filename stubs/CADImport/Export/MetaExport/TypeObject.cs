@@ -1,17 +1,10 @@
 // Stand-in of the CAD import library's EMF+ object kind (the library is not served): only what the project calls.
 namespace CADImport.Export.MetaExport
 {
-    /// <summary>The EMF+ object types, counted from 0 (the file stores them counted from 1).</summary>
+    /// <summary>The EMF+ object types that the project names, counted from 0 (the file stores them counted from 1).</summary>
     public enum TypeObject
     {
         Brush,
-        Pen,
-        Path,
-        Region,
-        Image,
-        Font,
-        StringFormat,
-        ImageAttributes,
-        CustomLineCap
+        Pen
     }
 }

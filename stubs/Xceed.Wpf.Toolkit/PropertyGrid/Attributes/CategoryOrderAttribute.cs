@@ -6,14 +6,9 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid.Attributes
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
     public class CategoryOrderAttribute : Attribute
     {
+        /// <summary>The grid stand-in groups nothing, so the category and its place are not kept.</summary>
         public CategoryOrderAttribute(string categoryName, int order)
         {
-            CategoryValue = categoryName;
-            Order = order;
         }
-
-        public string CategoryValue { get; private set; }
-
-        public int Order { get; private set; }
     }
 }
