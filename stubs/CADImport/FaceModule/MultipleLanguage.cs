@@ -10,11 +10,8 @@ namespace CADImport.FaceModule
     /// </summary>
     public class MultipleLanguage
     {
-        private readonly Type formType;
-
         public MultipleLanguage(Type formType)
         {
-            this.formType = formType;
             Path = string.Empty;
             Language = string.Empty;
         }

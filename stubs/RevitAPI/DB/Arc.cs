@@ -52,8 +52,5 @@ namespace Autodesk.Revit.DB
 
         public override Curve CreateTransformed(Transform transform) =>
             new Arc(transform.OfPoint(Center), Radius, StartAngle, EndAngle, transform.OfVector(XDirection), transform.OfVector(YDirection));
-
-        public override Curve CreateReversed() =>
-            new Arc(Center, Radius, -EndAngle, -StartAngle, XDirection, -YDirection);
     }
 }

@@ -15,7 +15,6 @@ namespace Autodesk.Revit.DB
 
         protected abstract XYZ PointAt(double normalizedParameter);
         public abstract Curve CreateTransformed(Transform transform);
-        public abstract Curve CreateReversed();
 
         /// <summary>Points along the curve from start to end: a line gives its two ends, other curves 16 equal steps.</summary>
         public System.Collections.Generic.IList<XYZ> Tessellate()

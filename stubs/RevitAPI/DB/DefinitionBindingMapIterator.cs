@@ -11,7 +11,6 @@ namespace Autodesk.Revit.DB
         internal DefinitionBindingMapIterator(IEnumerable<KeyValuePair<Definition, Binding>> items) { this.items = new List<KeyValuePair<Definition, Binding>>(items); }
 
         public bool MoveNext() => ++index < items.Count;
-        public void Reset() => index = -1;
         public Definition Key => items[index].Key;
         public object Current => items[index].Value;
     }

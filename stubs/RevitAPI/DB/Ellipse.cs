@@ -54,8 +54,5 @@ namespace Autodesk.Revit.DB
 
         public override Curve CreateTransformed(Transform transform) =>
             new Ellipse(transform.OfPoint(Center), RadiusX, RadiusY, transform.OfVector(XDirection), transform.OfVector(YDirection), StartParameter, EndParameter);
-
-        public override Curve CreateReversed() =>
-            new Ellipse(Center, RadiusX, RadiusY, XDirection, -YDirection, -EndParameter, -StartParameter);
     }
 }

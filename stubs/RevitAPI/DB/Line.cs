@@ -38,8 +38,6 @@ namespace Autodesk.Revit.DB
         public override Curve CreateTransformed(Transform transform) =>
             new Line(transform.OfPoint(start), transform.OfPoint(end), IsBound);
 
-        public override Curve CreateReversed() => new Line(end, start, IsBound);
-
         /// <summary>The line moved by offsetDist along Direction x referenceVector (outwards for a
         /// counter-clockwise loop about referenceVector).</summary>
         public Curve CreateOffset(double offsetDist, XYZ referenceVector) =>

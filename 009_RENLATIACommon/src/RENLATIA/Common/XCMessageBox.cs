@@ -17,7 +17,7 @@ namespace RENLATIA.Common
         /// </summary>
         public static bool Confirm(string message)
         {
-            return MessageBox.Show(message, "提示", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+            return Custom.MessageBox.ShowYESNOWindow(message);
         }
 
         public static MessageBoxResult Show(string message, string title)
