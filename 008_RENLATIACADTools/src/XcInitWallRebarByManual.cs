@@ -55,7 +55,7 @@ namespace RENLATIA.CADTools
         }
 
         /// <summary>
-        /// 手动墙编号：每行按墙厚（相差不到 0.5 mm）与墙编号找墙（仅当前层时还须“标高”为当前层），
+        /// 手动墙编号：每行按墙厚（相差不到 0.5 mm）与墙编号找墙（仅当前层时还须在当前层），
         /// 给它们分布筋与拉筋；同厚而无编号的墙（各层）一并取该行的编号与标高调整。每行一个事务
         /// </summary>
         /// <param name="wallRebarInfoList">表中的行</param>
@@ -82,10 +82,10 @@ namespace RENLATIA.CADTools
                                                       // A wall matches when its number is equal and its
                                                       // thickness is within 0.5 mm of the entered value.
                                                       // For example, 200 matches 199.6 to 200.4. In
-                                                      // current-storey mode, its "标高" value must also
+                                                      // current-storey mode, its level's name must also
                                                       // equal the storey name.
                                                       return isUpdateCurrentLevel
-                                                                           ? o.LookupParameter("标高").AsValueString() == currentLevel
+                                                                           ? _doc.GetElement(o.LevelId)?.Name == currentLevel
                                                                              && o.LookupParameter("墙编号")
                                                                                  .AsString() == wallRebarInfo.WallNum
                                                                              && Math.Abs(tempWidth - wallWidth) <

@@ -40,8 +40,11 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // it builds the insert for rebar_beam_info.
                 IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", xcUIBaseBeam.ElemId,
                     "@NumberName", xcUIBaseBeam.NumberName,
+                    "@SectionSize", xcUIBaseBeam.SectionSize,
                     "@UpLongBar", xcUIBaseBeam.UpLongBar,
                     "@DownLongBar", xcUIBaseBeam.DownLongBar,
+                    "@LeftSupportBar", xcUIBaseBeam.LeftSupportBar,
+                    "@RightSupportBar", xcUIBaseBeam.RightSupportBar,
                     "@AdjustTopFirst", xcUIBaseBeam.AdjustTopFirst?.ToString(),
                     "@AdjustTopLast", xcUIBaseBeam.AdjustTopLast?.ToString(),
                     "@AdjustBottomFirst", xcUIBaseBeam.AdjustBottomFirst?.ToString(),

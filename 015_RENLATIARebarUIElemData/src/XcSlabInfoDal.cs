@@ -50,8 +50,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         }
 
         /// <summary>
-        /// 往数据库中记入楼板的编号、标高与顶层、底层 X、Y 向钢筋：楼板已有行时改写这几列，没有时新增一行；
-        /// 返回记入的块数
+        /// 往数据库中记入楼板的编号、标高与顶层、底层 X、Y 向钢筋：楼板已有行时只改写其中给出（不为 null）的列，
+        /// 没有时新增一行；返回记入的块数
         /// </summary>
         public override int Insert(List<XcUIBaseElem> lstModel)
         {
@@ -64,7 +64,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                     "@UpXRebar", slab.UpXRebar,
                     "@UpYRebar", slab.UpYRebar,
                     "@DownXRebar", slab.DownXRebar,
-                    "@DownYRebar", slab.DownYRebar);
+                    "@DownYRebar", slab.DownYRebar).Where(o => o.Value != System.DBNull.Value).ToArray();
                 var updated = ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateUpdateBpFiller("rebar_slab_info", parameters, "ElemId = @ElemId", true), Parameters = parameters } });
                 num += updated > 0 ? updated : ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateBpFiller("rebar_slab_info", parameters), Parameters = parameters } });
             }

@@ -150,6 +150,12 @@ namespace RENLATIA.CADTools.Tests
             Assert.Null(unnumbered.LookupParameter("水平分布筋").AsString());
             Assert.Equal(50, unnumbered.LookupParameter("顶部标高调整(mm)").AsInteger());
             Assert.Null(thicker.LookupParameter("墙编号").AsString());
+
+            // On the current level only: the walls numbered Q1 now lie on 1F and 2F.
+            new XcInitWallRebarByManual(doc).SetWallNumByManual(new List<XcWallRebarInfo> { new XcWallRebarInfo("Q1", null, "C12@150", null) { WallWidth = "200" } }, true, "1F");
+
+            Assert.Equal("C12@150", numbered.LookupParameter("垂直分布筋").AsString());
+            Assert.Null(unnumbered.LookupParameter("垂直分布筋").AsString());
         }
 
         [Fact]
@@ -183,13 +189,13 @@ namespace RENLATIA.CADTools.Tests
             var service = new XcInitSlabRebarByManual(doc);
 
             Assert.Equal(2, service.SetSlabRebar(new List<XcSlab> { new XcSlab { SlabNum = "LB1", UpXRebar = "C8@200", DownYRebar = "C10@150" } }, SetSlabRebarType.BySlabNum));
-            // By level, only the 1F floor's row is written again.
+            // By level, only the 1F floor's row is written again, and only the bars the row gives.
             Assert.Equal(1, service.SetSlabRebar(new List<XcSlab> { new XcSlab { SlabNum = "LB1", Level = "1F", UpXRebar = "C12@100" } }, SetSlabRebarType.BySlabLevel));
 
             var bll = new XcSlabInfoBll(XcRevitGlobleData.GetDBConnectString(doc));
             var lowerRow = (XcUISlab)bll.GetModel(lower.Id.IntegerValue);
             var upperRow = (XcUISlab)bll.GetModel(upper.Id.IntegerValue);
-            Assert.Equal(new[] { "LB1", "C12@100", null }, new[] { lowerRow.NumberName, lowerRow.UpXRebar, lowerRow.DownYRebar });
+            Assert.Equal(new[] { "LB1", "C12@100", "C10@150" }, new[] { lowerRow.NumberName, lowerRow.UpXRebar, lowerRow.DownYRebar });
             Assert.Equal(new[] { "C8@200", "C10@150" }, new[] { upperRow.UpXRebar, upperRow.DownYRebar });
         }
     }

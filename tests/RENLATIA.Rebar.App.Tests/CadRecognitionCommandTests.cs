@@ -53,7 +53,8 @@ namespace RENLATIA.Rebar.App.Tests
                 .Text("BEAM-TEXT", 5, 6, "KL1(2) B300x600").Text("BEAM-TEXT", 5, 4.5, "C8@100/200(2)")
                 .Text("BEAM-TEXT", 5, 3, "2C25+2C22;4C25").Text("BEAM-TEXT", 5, 1.5, "G4C12")
                 .Polyline("BEAM-TEXT", false, 5, 0, 5, 1)
-                .Text("BEAM-TEXT", 5, 26, "KL2(1)").Text("BEAM-TEXT", 5, 24.5, "C10@200(2)"))
+                .Text("BEAM-TEXT", 5, 26, "KL2(1)").Text("BEAM-TEXT", 5, 24.5, "C10@200(2)")
+                .Text("BEAM-SUPPORT", 1, -1, "4C25").Text("BEAM-SUPPORT", 19, -1, "6C25"))
             {
                 // The drawing is placed 10 ft to the right, where the beams are.
                 var import = drawing.Link(doc, Transform.CreateTranslation(new XYZ(10, 0, 0)));
@@ -62,15 +63,15 @@ namespace RENLATIA.Rebar.App.Tests
 
                 Assert.Equal(Result.Failed, command.DiscemBeamMark(doc, import, new List<string> { "NONE" }, new List<string>(), new List<string> { "1F" }, ref message));
                 Assert.NotNull(message);
-                Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string>(), new List<string> { "1F" }, ref message));
+                Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string> { "BEAM-SUPPORT" }, new List<string> { "1F" }, ref message));
                 // Recognised again, each beam keeps one row.
-                Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string>(), new List<string> { "1F" }, ref message));
+                Assert.Equal(Result.Succeeded, command.DiscemBeamMark(doc, import, new List<string> { "BEAM-TEXT" }, new List<string> { "BEAM-SUPPORT" }, new List<string> { "1F" }, ref message));
 
                 Assert.Equal("KL1(2)", beamA.LookupParameter("梁编号").AsString());
                 Assert.Equal("KL2(1)", beamB.LookupParameter("梁编号").AsString());
-                var rows = Table("SELECT ElemId, NumberName, UpLongBar, DownLongBar, Stirrup, BendingWeb FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>()
+                var rows = Table("SELECT ElemId, NumberName, SectionSize, UpLongBar, DownLongBar, LeftSupportBar, RightSupportBar, Stirrup, BendingWeb FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>()
                     .Select(r => string.Join("|", r.ItemArray)).ToArray();
-                Assert.Equal(new[] { beamA.Id + "|KL1(2)|2C25+2C22|4C25|C8@100/200(2)|G4C12", beamB.Id + "|KL2(1)|||C10@200(2)|" }, rows);
+                Assert.Equal(new[] { beamA.Id + "|KL1(2)|300x600|2C25+2C22|4C25|4C25|6C25|C8@100/200(2)|G4C12", beamB.Id + "|KL2(1)||||||C10@200(2)|" }, rows);
             }
         }
 
@@ -78,6 +79,7 @@ namespace RENLATIA.Rebar.App.Tests
         public void HoopingWritesTheHoopParametersAndTheStirrupOfTheChosenLevel()
         {
             var beam = Beam(0);
+            var unedited = Beam(15);
             var other = Beam(30);
             other.LevelId = Add(new Level(doc) { Name = "2F" }).Id;
             foreach (var name in new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" })
@@ -86,17 +88,20 @@ namespace RENLATIA.Rebar.App.Tests
                 other.AddParameter(name);
             }
             var connection = XcRevitGlobleData.GetDBConnectString(doc);
-            new XcBeamInfoDal(connection).Insert(new List<XcUIBaseElem> { new XcUIBaseBeam { ElemId = beam.Id.IntegerValue, NumberName = "KL1" }, new XcUIBaseBeam { ElemId = other.Id.IntegerValue, NumberName = "KL2" } });
-            var hoops = XcUIBaseBeam.Get(doc, null, true, null, new List<int> { beam.Id.IntegerValue, other.Id.IntegerValue })
-                .Select(o => new XcBeamHoopingRebarInfo(o) { Num = 24, Note = "8", Space = "100", Leg = 4, HoopingInfo = "C8@100(4)" }).ToList();
+            new XcBeamInfoDal(connection).Insert(new List<XcUIBaseElem> { new XcUIBaseBeam { ElemId = beam.Id.IntegerValue, NumberName = "KL1" },
+                new XcUIBaseBeam { ElemId = unedited.Id.IntegerValue, NumberName = "KL3", Stirrup = "C8@100/200(2)" }, new XcUIBaseBeam { ElemId = other.Id.IntegerValue, NumberName = "KL2" } });
+            var hoops = XcUIBaseBeam.Get(doc, null, true, null, new List<int> { beam.Id.IntegerValue, unedited.Id.IntegerValue, other.Id.IntegerValue })
+                .Select(o => new XcBeamHoopingRebarInfo(o) { Num = 24, Note = "8", Space = "100", Leg = 4 }).ToList();
+            hoops[0].HoopingInfo = "C8@100(4)";
 
-            // Only the beam of the current level is saved when the all-levels option is off.
-            Assert.Equal(1, new XcSetBeamRebarHooping().SaveRebar(doc, hoops, false, level));
+            // Only the beams of the current level are saved when the all-levels option is off; the
+            // row left as loaded keeps its stirrup.
+            Assert.Equal(2, new XcSetBeamRebarHooping().SaveRebar(doc, hoops, false, level));
 
             Assert.Equal(new[] { "24", "8", "100", "4" }, new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" }.Select(n => beam.LookupParameter(n).AsString()));
             Assert.Null(other.LookupParameter("Rebar_Qua").AsString());
             var rows = Table("SELECT NumberName, Stirrup FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
-            Assert.Equal(new[] { "KL1|C8@100(4)", "KL2|" }, rows);
+            Assert.Equal(new[] { "KL1|C8@100(4)", "KL3|C8@100/200(2)", "KL2|" }, rows);
         }
 
         [Fact]
@@ -121,6 +126,9 @@ namespace RENLATIA.Rebar.App.Tests
 
                 Assert.Equal(Result.Succeeded, new XcDiscemSlab().DiscemSlab(new UIDocument(doc), import,
                     new List<string> { "SLAB-TEXT" }, new List<string> { "SLAB-TOP" }, new List<string> { "SLAB-BOT" }, new List<string>(), ref message));
+                // A second run, of the negative bars, leaves the bottom bars of the first.
+                Assert.Equal(Result.Succeeded, new XcDiscemSlab().DiscemSlab(new UIDocument(doc), import,
+                    new List<string> { "SLAB-TEXT" }, new List<string>(), new List<string>(), new List<string> { "SLAB-TOP" }, ref message));
 
                 // The text at x 60 lies outside both floors and is left out.
                 var rows = Table("SELECT ElemId, Level, UpXRebar, UpYRebar, DownXRebar, DownYRebar FROM rebar_slab_info ORDER BY ElemId").Rows.Cast<DataRow>()

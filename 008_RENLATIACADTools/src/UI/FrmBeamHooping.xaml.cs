@@ -69,6 +69,7 @@ namespace RENLATIA.CADTools.UI
             Level currentLevel = doc.ActiveView.GenLevel as Level;
             if (CbLevels.SelectedValue == null)
                 return;
+            LoadDataByLevel(currentLevel);
         }
 
         /// <summary>
@@ -173,6 +174,9 @@ namespace RENLATIA.CADTools.UI
             var lstSelect = lstGrid.SelectedItems;
             if (lstSelect == null || lstSelect.Count == 0)
                 return;
+            // Revit takes parameter changes only inside a transaction.
+            Transaction transaction = new Transaction(doc, "设置配筋");
+            transaction.Start();
             foreach(var item in lstSelect)
             {
                 XcBeamHoopingRebarInfo model = item as XcBeamHoopingRebarInfo;
@@ -180,7 +184,7 @@ namespace RENLATIA.CADTools.UI
                     continue;
                 if (model.BeamHooping == null)
                 {
-                    var side2 = model.GetSideBar(model.BeamHooping, model.BeamHooping.NumberName);
+                    var side2 = model.GetSideBar(model.BeamHooping, model.BeamNo);
                     if (side2 != null)
                     {
                         side2.SetParamValue("Rebar_Qua", model.Num.ToString());
@@ -198,6 +202,7 @@ namespace RENLATIA.CADTools.UI
                     model.BeamHooping.SetParamValue("Rebar_Leg_Quan", model.Leg);
                 }
             }
+            transaction.Commit();
         }
 
         private void lstGrid_MouseDoubleClick(object sender, MouseButtonEventArgs e)
@@ -212,12 +217,18 @@ namespace RENLATIA.CADTools.UI
 
         private void BtnConfirm_Click(object sender, RoutedEventArgs e)
         {
-            Level currentLevel = doc.ActiveView.GenLevel as Level;
+            Level currentLevel = ChosenLevel();
             // The second argument is true when the current-level option is off, i.e. for all
             // levels.
             SaveRebar(lstBeam, RdbCurrentLevel.IsChecked == false, currentLevel);
             this.Close();
         }
+
+        /// <summary>
+        /// 层下拉框所选的标高：列表中的梁即该层的梁
+        /// </summary>
+        private Level ChosenLevel() => new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>()
+            .FirstOrDefault(o => o.Name == CbLevels.SelectedValue as string);
 
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
@@ -226,7 +237,7 @@ namespace RENLATIA.CADTools.UI
 
         private void BtnAdd_Click(object sender, RoutedEventArgs e)
         {
-            Level currentLevel = doc.ActiveView.GenLevel as Level;
+            Level currentLevel = ChosenLevel();
             // Saves and closes before the section-line dialog opens modally on the same list.
             SaveRebar(lstBeam, RdbCurrentLevel.IsChecked == false, currentLevel);
             this.Close();

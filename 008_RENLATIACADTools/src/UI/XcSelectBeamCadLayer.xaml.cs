@@ -22,8 +22,13 @@ namespace RENLATIA.CADTools.UI
         public XcSelectBeamCadLayer(List<Level> pLstAllLevel)
         {
             InitializeComponent();
-            pLstAllLevel.ForEach(o => LisBRefLevels.Items.Add(o.Name));
+            _lstAllLevel = pLstAllLevel;
         }
+
+        /// <summary>
+        /// 可选的楼层；选中的楼层在 LisBRefLevels 中
+        /// </summary>
+        private readonly List<Level> _lstAllLevel;
         public List<string> SelectedLevelList;
         public string ToolTips;
         private int _selType;
@@ -84,6 +89,19 @@ namespace RENLATIA.CADTools.UI
                 LisbBeamSpecialRebInfoLayers.Items.Remove(LisbBeamSpecialRebInfoLayers.SelectedItem);
             }
         }
+
+        /// <summary>
+        /// 在楼层对话框中勾选楼层，确定后所选楼层替换列表中的楼层
+        /// </summary>
+        private void BtnChooseLevel_Click(object sender, RoutedEventArgs e)
+        {
+            var selectLevel = new XcSelectLevelForm(_lstAllLevel, LisBRefLevels.Items.Cast<object>().Select(o => o.ToString()).ToList());
+            selectLevel.ShowDialog();
+            if (selectLevel.CheckedIndexs == null) return;
+            LisBRefLevels.Items.Clear();
+            selectLevel.CheckedIndexs.ForEach(i => LisBRefLevels.Items.Add(_lstAllLevel[i].Name));
+        }
+
         public void AddItem(string pStrName)
         {
             if (!LisbBeamCenterRebInfoLayers.Items.Contains(pStrName))

@@ -186,11 +186,10 @@ namespace RENLATIA.CADTools.UI
 
                             for (int i = 0; i < tempList.Count; i++)
                             {
-                                // Matching is by slab number only, across all storeys. An entry of
-                                // another storey with the same number takes the new values, and no
-                                // new entry is added.
+                                // Matching is by slab number and storey, so an entry of another
+                                // storey with the same number keeps its values.
                                 XcSlab model = _slabRebarListByLevel.Where(o => o != null)
-                                                                    .FirstOrDefault(m => m != null && m.SlabNum == tempList[i].SlabNum);
+                                                                    .FirstOrDefault(m => m != null && m.SlabNum == tempList[i].SlabNum && m.Level == tempList[i].Level);
                                 if (model == null)
                                 {
                                     _slabRebarListByLevel.Add(tempList[i]);
@@ -296,7 +295,7 @@ namespace RENLATIA.CADTools.UI
             ObservableCollection<XcSlab> ObservableCollectionslabLevel =null;
 
             // Seeding runs only while the list is empty. It adds one entry per distinct, non-empty
-            // slab number found on the model's floors. The seeded entries carry no Level.
+            // slab number found on the model's floors, for each level that has floors of that number.
             if (_slabRebarListByLevel.Count == 0)
             {
                 List<Floor> floorList = FloorUtils.GetFloorInDoc(_doc);
@@ -310,10 +309,14 @@ namespace RENLATIA.CADTools.UI
                 panNumList.Sort((x, y) => DataManageHelper.ComparePanNum(x, y));
                 foreach (string t in panNumList)
                 {
-                    _slabRebarListByLevel.Add(new XcSlab()
+                    foreach (string level in floorList.Where(o => o.LookupParameter("板编号").AsString() == t).Select(o => _doc.GetElement(o.LevelId)?.Name).Distinct())
                     {
-                        SlabNum = t
-                    });
+                        _slabRebarListByLevel.Add(new XcSlab()
+                        {
+                            SlabNum = t,
+                            Level = level
+                        });
+                    }
                 }
             }
 

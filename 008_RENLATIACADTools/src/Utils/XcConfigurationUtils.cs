@@ -106,7 +106,7 @@ namespace RENLATIA.CADTools.Utils
                 // The path stays "" for an unsaved document.
                 curSaveFilePath = Path.Combine(projectFolderPath, "Rebar", "表单信息", level,  fileNameConverted);
             }
-            Directory.CreateDirectory(curSaveFilePath.MidStrEx("", "."));
+            Directory.CreateDirectory(Path.GetDirectoryName(curSaveFilePath));
             return curSaveFilePath;
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using MoreLinq;
+using RENLATIA.Common.Helper;
 using RENLATIA.DBHelper;
 using Formatting = Newtonsoft.Json.Formatting;
 
@@ -32,11 +33,12 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         public Level ElementLevel { get; set; }
 
         /// <summary>
-        ///     由文档中的梁（图元 Id 为 ids）读出梁模型：图元、编号（梁编号）、标高与梁线。
+        ///     由文档中的梁（图元 Id 为 ids）读出梁模型：图元、编号（梁编号）、标高、梁线与其在 rebar_beam_info 中的箍筋。
         ///     level 不为空且 allLevels 为 false 时只取该标高的梁，numberPrefix 不为空时只取编号以其开头的梁。
         /// </summary>
         public static IList<XcUIBaseBeam> Get(Document doc, Level level, bool allLevels, string numberPrefix, List<int> ids)
         {
+            var dal = new XcBeamInfoDal(XcRevitGlobleData.GetDBConnectString(doc));
             return ids.Select(id => doc.GetElement(new ElementId(id))).Where(o => o != null)
                 .Where(o => allLevels || level == null || o.LevelId == level.Id)
                 .Select(o => new XcUIBaseBeam
@@ -46,7 +48,8 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
                     NumberName = o.LookupParameter("梁编号")?.AsString() ?? string.Empty,
                     ElementLevel = doc.GetElement(o.LevelId) as Level,
                     Level = (doc.GetElement(o.LevelId) as Level)?.Name,
-                    CoveredRangeLine = (o.Location as LocationCurve)?.Curve as Line
+                    CoveredRangeLine = (o.Location as LocationCurve)?.Curve as Line,
+                    Stirrup = (dal.GetModel(o.Id.IntegerValue) as XcUIBaseBeam)?.Stirrup
                 })
                 .Where(o => string.IsNullOrEmpty(numberPrefix) || o.NumberName.StartsWith(numberPrefix)).ToList();
         }
