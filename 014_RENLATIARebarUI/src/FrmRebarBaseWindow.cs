@@ -26,7 +26,9 @@ namespace RENLATIA.Rebar.UI {
         }
 
         protected void CreateControl(Canvas canvas, RebarCalculateViewModel rebarCalculate ,string text,double left,double top) {
-            Label lblCCD = new Label() { Content = _.L( text), Height =30, Width = 217 }; Canvas.SetLeft(lblCCD, left); Canvas.SetTop(lblCCD, top + 8);
+            // The labels carry Tags too: a window reads every label's Tag on the canvas and shows a
+            // box's text in the label of its key.
+            Label lblCCD = new Label() { Content = _.L( text), Height =30, Width = 217, Tag = text }; Canvas.SetLeft(lblCCD, left); Canvas.SetTop(lblCCD, top + 8);
             canvas.Children.Add(lblCCD);
             // Tag keeps the untranslated key so handlers can tell which field raised an event.
             TextBox tbCCD = new TextBox { Height = this._textHeight, Width = this._textWidth, Tag = text }; Canvas.SetLeft(tbCCD, (left + 200)); Canvas.SetTop(tbCCD, (top + 5));
@@ -38,7 +40,7 @@ namespace RENLATIA.Rebar.UI {
 
             var lbl1 = new Label {
                 Height = 30, Width = 37,
-                Content = "mm",
+                Content = "mm", Tag = "mm",
             };
             Canvas.SetLeft(lbl1, (left + 300));
             Canvas.SetTop(lbl1,(top+5));

@@ -34,7 +34,8 @@ namespace RENLATIA.Rebar.UI
         }
 
         /// <summary>
-        /// The id whose canvas shows the labels that this view's text boxes fill.
+        /// The selected tree node: the element that 添加钢筋 adds its bar rows to, and the Tag of the
+        /// canvas whose labels TextBox_TextChanged fills.
         /// </summary>
         public System.Guid Id { get; set; }
 
@@ -48,9 +49,15 @@ namespace RENLATIA.Rebar.UI
             OpenRebarShapeWindowCommand = new DelegateCommand(OpenRebarShapeWindowCommandExecute);
         }
         
+        /// <summary>
+        /// Opens the shape set (钢筋形状集), the library's shapes, as the shape labels do.
+        /// </summary>
         private void OpenRebarShapeWindowCommandExecute(object parameter)
         {
-            
+            RebarShapeWindow rebarShape = new RebarShapeWindow();
+            rebarShape.Title = "钢筋形状集";
+            rebarShape.TxtTitleShow.Text = "钢筋形状集";
+            rebarShape.ShowDialog();
         }
 
         /// <summary>
@@ -101,6 +108,16 @@ namespace RENLATIA.Rebar.UI
         /// <param name="parameter"></param>
         private void SaveCommandExecute(object parameter)
         {
+            Save();
+            MessageBox.Show("修改成功！");
+        }
+
+        /// <summary>
+        /// Copies the edited rows into the full set and writes that back as the library's RebarInfo
+        /// rows; returns the rows changed.
+        /// </summary>
+        public int Save()
+        {
             // Rows are matched on Id. Only name, type, category and lap category are copied, and
             // each edited row is compared against every stored row.
             foreach (var item in Rebarinfos)
@@ -116,10 +133,9 @@ namespace RENLATIA.Rebar.UI
                     }
                 }
             }
-            // The whole AllRebardatas list is updated in one call, including rows that were not
-            // edited.
-            DBSugar._db.Updateable(AllRebardatas).ExecuteCommand();
-            MessageBox.Show("修改成功！");
+            // The whole AllRebardatas list is written back as RebarInfo rows in one call, including
+            // rows that were not edited.
+            return DBSugar._db.Updateable(AllRebardatas.Select(a => a.ToRebarInfo()).ToList()).ExecuteCommand();
         }
 
     }

@@ -1,12 +1,15 @@
 using Arthas.Controls.Metro;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 
 namespace RENLATIA.Rebar.UI
 {
@@ -19,11 +22,20 @@ namespace RENLATIA.Rebar.UI
         /// </summary>
         private static RebarMainWindow _rebarMainWindow;
         /// <summary>
+        /// The library's shapes, whose canvases CanvasTmp holds.
+        /// </summary>
+        private List<RENLATIA.Common.RebarShapeName> _shapes = new List<RENLATIA.Common.RebarShapeName>();
+        /// <summary>
         /// 私有化构造函数(以单例模式)
         /// </summary>
         private RebarMainWindow()
         {
+            // The tree and the grid read RebarData's lists, so the library is read into them before
+            // they are bound.
+            RebarData.Load();
             InitializeComponent();
+            _viewModel = new RebarMainViewModel { AllRebardatas = RebarData.RebarInfoDatas, Rebarinfos = new ObservableCollection<RebarinfoViewModel>(RebarData.RebarInfoDatas) };
+            this.DataContext = _viewModel;
         }
         /// <summary>
         /// 获取(唯一)弹窗实例
@@ -70,8 +82,28 @@ namespace RENLATIA.Rebar.UI
             return child;
         }
 
+        /// <summary>
+        /// 钢筋信息表加载后，为每条钢筋信息和每个钢筋形状创建画布
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
         private void DgridRebarInfo_Loaded(object sender, RoutedEventArgs e)
         {
+            // Each bar row gets its canvas in CanvasPanel and each shape of the library its canvas
+            // in CanvasTmp, tagged with their ids and hidden until the tree or a shape pick shows
+            // them; each canvas draws itself once loaded.
+            _shapes = RENLATIA.Common.DBSugar._db.Queryable<RENLATIA.Common.RebarShapeName>().ToList();
+            foreach (var item in RebarData.RebarInfoDatas)
+                CanvasPanel.Children.Add(this.NewCanvas(item.Id));
+            foreach (var shape in _shapes)
+                CanvasTmp.Children.Add(this.NewCanvas(shape.Id));
+        }
+
+        private Canvas NewCanvas(Guid id)
+        {
+            var canvas = new Canvas { Tag = id, Visibility = Visibility.Collapsed };
+            canvas.Loaded += Canvas_Loaded;
+            return canvas;
         }
 
         /// <summary>
@@ -138,6 +170,8 @@ namespace RENLATIA.Rebar.UI
             var selectedItem = TvElemType.SelectedItem as PropertyNodeItem;
             if (selectedItem == null)
                 return;
+            // The element that 添加钢筋 adds its bar rows to.
+            _viewModel.Id = selectedItem.Id;
 
             // Column 0 is visible by default and collapsed only for single-element nodes, which
             // are not ordered.
@@ -448,8 +482,28 @@ namespace RENLATIA.Rebar.UI
 
         }
 
+        /// <summary>
+        /// 画布加载后，绘制钢筋形状及其参数文本框
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
         private void Canvas_Loaded(object sender, RoutedEventArgs e)
         {
+            // A bar row's canvas shows the row's shape (LabShapeNum), a shape's canvas the shape:
+            // the row's picture file, then a text box for each of the row's parameters at the
+            // shape's text positions, or the five standard fields where there are none.
+            var canvas = (Canvas)sender;
+            var row = RebarData.RebarInfoDatas.FirstOrDefault(a => a.Id.ToString() == canvas.Tag.ToString());
+            var shape = _shapes.FirstOrDefault(a => a.Id.ToString() == (row?.LabShapeNum ?? canvas.Tag.ToString()));
+            var rc = new RebarCalculateViewModel { Id = shape?.Id ?? Guid.Empty, ShapeNum = row?.LabShapeNum, ParameterList = row?.ParameterList?.ToList() ?? new List<RebarParameter>() };
+            var img = new Image { Margin = new Thickness(10) };
+            if (File.Exists(row?.ShapeFile))
+                img.Source = new BitmapImage(new Uri(Path.GetFullPath(row.ShapeFile)));
+            canvas.Children.Add(img);
+            if (rc.ParameterList.Any())
+                this.GetTextPoints(shape?.TextPos, canvas, img, rc);
+            else
+                this.AddControl(canvas, rc);
         }
 
         /// <summary>
@@ -556,6 +610,9 @@ namespace RENLATIA.Rebar.UI
         /// <param name="e"></param>
         private void BtnSave_Click(object sender, RoutedEventArgs e)
         {
+            // The selected row takes its canvas values, then every bar row is written back.
+            this.UpateCanvas();
+            _viewModel.SaveCommand.Execute(null);
             this.DialogResult = true;
             this.Close();
             _rebarMainWindow = null;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
+using RENLATIA.Common;
 using Xunit;
 
 namespace RENLATIA.Rebar.UI.Tests
@@ -12,6 +14,34 @@ namespace RENLATIA.Rebar.UI.Tests
     [Collection("DBSugar")]
     public class BarShapeEditorRowsTests : BarShapeLibraryDatabase
     {
+        [Fact]
+        public void OnOpeningTheLibraryIsReadIntoTheTreeAndTheRowsAndSaveWritesTheEditedRow()
+        {
+            // A node with a child node and an element of its type, the element with bars of two shapes.
+            var node = new PropertyNodeItem { Id = Guid.NewGuid(), Name = "柱" };
+            DBSugar._db.Insertable(new List<PropertyNodeItem> { node, new PropertyNodeItem { Id = Guid.NewGuid(), ParentId = node.Id, Name = "节点" } }).ExecuteCommand();
+            var elem = new ElementInfo { Id = Guid.NewGuid(), ElemTypeId = node.Id, ElemName = "KZ1", Order = 1 };
+            DBSugar._db.Insertable(elem).ExecuteCommand();
+            RebarInfoService.Add(new RebarInfo { ElemId = elem.Id, RebarName = "纵筋", LabShapeNum = "1", OrderNum = 1 });
+            RebarInfoService.Add(new RebarInfo { ElemId = elem.Id, RebarName = "箍筋", LabShapeNum = "2", OrderNum = 2 });
+
+            // RebarMainWindow's constructor.
+            RebarData.Load();
+            var top = Assert.Single(RebarData.PropertyTreeNode);
+            Assert.Equal(new[] { "节点", "KZ1" }, top.Children.Select(a => a.Name));
+            Assert.Equal(elem.Id, top.Children[1].Id);
+            Assert.Equal(elem.Id, Assert.Single(RebarData.ElemInfoDatas).Id);
+            var rows = RebarData.RebarInfoDatas.Where(a => a.ElemId == elem.Id).OrderBy(a => a.OrderNum).ToList();
+            Assert.Equal(new[] { "1", "2" }, rows.Select(a => a.LabShapeNum));
+
+            // BtnSave_Click: the edited row's name goes into the full set, which is written back.
+            var viewModel = new RebarMainViewModel { AllRebardatas = RebarData.RebarInfoDatas, Rebarinfos = new ObservableCollection<RebarinfoViewModel> { new RebarinfoViewModel { Id = rows[0].Id, RebarName = "加强筋" } } };
+            Assert.Equal(2, viewModel.Save());
+            var saved = RebarInfoService.Where(a => a.ElemId == elem.Id).OrderBy(a => a.OrderNum).ToList();
+            Assert.Equal(new[] { "加强筋", "箍筋" }, saved.Select(a => a.RebarName));
+            Assert.Equal("1", saved[0].LabShapeNum);
+        }
+
         [Fact]
         public void APickedShapeBecomesARowAndACopyOfItTheNextRowWithTheSameShape()
         {

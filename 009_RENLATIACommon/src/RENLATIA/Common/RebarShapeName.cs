@@ -18,5 +18,11 @@ namespace RENLATIA.Common
         /// The shape's name, e.g. "L形".
         /// </summary>
         public string ShapeName { get; set; }
+
+        /// <summary>
+        /// Where the shape's parameter texts stand on its picture: "#"-separated left and top
+        /// pairs in hundredths, in the order of the parameters.
+        /// </summary>
+        public string TextPos { get; set; }
     }
 }
