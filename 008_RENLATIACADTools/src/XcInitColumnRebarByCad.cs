@@ -2,7 +2,11 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 using Autodesk.Revit.UI;
 using RENLATIA.CADTools.Model;
+using RENLATIA.CADTools.UI;
+using RENLATIA.CADTools.Utils;
+using RENLATIA.Common.RevitEx;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENLATIA.CADTools
 {
@@ -24,10 +28,29 @@ namespace RENLATIA.CADTools
         /// <summary>
         /// 通过CAD获取二次结构柱配筋相关数据
         /// </summary>
-        /// <returns>通过CAD获取二次结构柱配筋相关数据</returns>
+        /// <remarks>
+        /// 选择一个导入的CAD，在 XcShowColumnRebarInfo 中读取其柱配筋表，确定时各层的柱按柱编号取表中的行。
+        /// </remarks>
+        /// <returns>通过CAD获取二次结构柱配筋相关数据；按 Esc 或退出窗口时为 null</returns>
         public Dictionary<Element, XcColumnTableInfo> GetColumnRebarInfoFirst()
         {
-            return null;
+            var doc = _uiApp.ActiveUIDocument.Document;
+            string path;
+            try
+            {
+                XcRevitApiUtil.PickCadImport(doc, out path, out _);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return null;
+            }
+            return ShowTable(doc, path);
+        }
+
+        private Dictionary<Element, XcColumnTableInfo> ShowTable(Document doc, string path)
+        {
+            var window = new XcShowColumnRebarInfo(path, _uiApp, doc.GetLevels().OrderBy(o => o.Elevation).ToList());
+            return window.ShowDialog() == true ? window.DicColumnRebarInfo : null;
         }
     }
 }

@@ -36,6 +36,9 @@ namespace RENLATIA.Rebar.App
             { "RENLATIA.Rebar.App.CAD识别.XcDiscemSlab", "识别板" },
             { "RENLATIA.Rebar.App.CAD识别.XcInitSlabNum", "板编号" },
             { "RENLATIA.Rebar.App.CAD识别.XcSetSlabRebarByManual", "手动板配筋" },
+            { "RENLATIA.Rebar.App.CAD识别.XcSetBeamRebarByTable", "梁配筋表" },
+            { "RENLATIA.Rebar.App.CAD识别.XcSetColumnRebarByTable", "柱配筋表" },
+            { "RENLATIA.Rebar.App.CAD识别.XcSetWallRebarByTable", "墙配筋表" },
         };
 
         private static readonly string[,] AuthorizeCommands =

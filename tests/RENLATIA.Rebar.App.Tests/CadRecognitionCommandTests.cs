@@ -134,6 +134,9 @@ namespace RENLATIA.Rebar.App.Tests
         {
             Assert.Equal(Result.Cancelled, Run(new XcDiscemBeamMark(), out _));
             Assert.Equal(Result.Cancelled, Run(new XcDiscemSlab(), out _));
+            Assert.Equal(Result.Cancelled, Run(new XcSetBeamRebarByTable(), out _));
+            Assert.Equal(Result.Cancelled, Run(new XcSetColumnRebarByTable(), out _));
+            Assert.Equal(Result.Cancelled, Run(new XcSetWallRebarByTable(), out _));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Autodesk.Revit.DB;
-using RENLATIA.CADTools.UI;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
 
@@ -26,10 +25,22 @@ namespace RENLATIA.CADTools.Read
         /// </summary>
         public void ExcuteReadContent(DataTable beamTable, DataTable columnTable, bool readBeam, bool readColumn)
         {
-            var texts = XcCadUtils.GetDwgdbTextLayerInfo(_path, XcSelectFile.GetLayerNames(_path), Transform.Identity);
-            var rows = ToRows(texts);
+            var rows = ToRows(ReadTexts());
             if (readBeam) new BeamTableHelper().Fill(rows, beamTable);
             if (readColumn) new ColumnTableHelper().Fill(rows, columnTable);
+        }
+
+        /// <summary>
+        /// 读取图纸全部图层的文字，填入墙表（列同 XcShowWallRebarInfo 的表格）
+        /// </summary>
+        public void ExcuteReadWallContent(DataTable wallTable)
+        {
+            new WallTableHelper().Fill(ToRows(ReadTexts()), wallTable);
+        }
+
+        private List<XcText> ReadTexts()
+        {
+            return XcCadUtils.GetDwgdbTextLayerInfo(_path, XcCadUtils.GetLayerNames(_path), Transform.Identity);
         }
 
         /// <summary>

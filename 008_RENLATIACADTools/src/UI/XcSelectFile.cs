@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using CADImport;
 using RENLATIA.CADTools.Utils;
 
 namespace RENLATIA.CADTools.UI
@@ -30,7 +29,7 @@ namespace RENLATIA.CADTools.UI
                 var dialog = new Microsoft.Win32.OpenFileDialog { Filter = "CAD(*.dxf;*.dwg)|*.dxf;*.dwg" };
                 if (dialog.ShowDialog(this) != true) return;
                 _tbPath.Text = dialog.FileName;
-                _lbLayers.ItemsSource = GetLayerNames(dialog.FileName);
+                _lbLayers.ItemsSource = XcCadUtils.GetLayerNames(dialog.FileName);
             };
             var ok = new Button { Content = "确定", Width = 60 };
             ok.Click += (s, e) =>
@@ -46,16 +45,6 @@ namespace RENLATIA.CADTools.UI
             panel.Children.Add(_lbLayers);
             panel.Children.Add(ok);
             Content = panel;
-        }
-
-        /// <summary>
-        /// 图纸中有图元的图层名，按名称排序
-        /// </summary>
-        public static List<string> GetLayerNames(string filePath)
-        {
-            var image = XcCadUtils.GetCadImage<CADImageDXF>(filePath);
-            if (image == null) return new List<string>();
-            return image.EntityCollection.Entities.Select(o => o.LayerName).Where(o => o != null).Distinct().OrderBy(o => o).ToList();
         }
     }
 }

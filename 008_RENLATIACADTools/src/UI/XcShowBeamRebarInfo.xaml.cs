@@ -349,6 +349,11 @@ namespace RENLATIA.CADTools.UI
 
         private void DgBeamTableInfo_Loaded(object sender, RoutedEventArgs e)
         {
+            // 打开时读取CAD中的配筋表，“读取CAD”重新读取
+            if (DataSource == null)
+            {
+                btnReadCad_Click(sender, e);
+            }
         }
 
         private void BtnClearAll_Click(object sender, RoutedEventArgs e)

@@ -307,6 +307,11 @@ namespace RENLATIA.CADTools.UI
 
         private void DgColTableInfo_Loaded(object sender, RoutedEventArgs e)
         {
+            // 打开时读取CAD中的配筋表，“读取CAD”重新读取
+            if (DataSource == null)
+            {
+                btnReadCad_Click(sender, e);
+            }
         }
 
         private void BtnClearAll_Click(object sender, RoutedEventArgs e)

@@ -485,6 +485,16 @@ namespace RENLATIA.CADTools.Utils
 
 
         /// <summary>
+        /// 图纸中有图元的图层名，按名称排序
+        /// </summary>
+        public static List<string> GetLayerNames(string filePath)
+        {
+            var image = GetCadImage<CADImageDXF>(filePath);
+            if (image == null) return new List<string>();
+            return image.EntityCollection.Entities.Select(o => o.LayerName).Where(o => o != null).Distinct().OrderBy(o => o).ToList();
+        }
+
+        /// <summary>
         /// 从CAD的Link上，获取它的CAD文件路径
         /// </summary>
         /// <param name="revitDoc"></param>
