@@ -23,6 +23,8 @@ namespace RENLATIA.Rebar.App
             { "RENLATIA.Rebar.App.Xc3dFloorCornerRebar", "板角钢筋" },
             { "RENLATIA.Rebar.App.Xc3dBreakFloorRebar", "板断筋" },
             { "RENLATIA.Rebar.App.Xc3dHoleStrenthen", "洞口加强筋" },
+            { "RENLATIA.Rebar.App.XcRebarSetting", "钢筋设置" },
+            { "RENLATIA.Rebar.App.XcAboutUs", "关于" },
         };
 
         private static readonly string[,] CadCommands =

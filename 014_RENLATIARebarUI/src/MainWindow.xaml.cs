@@ -103,7 +103,11 @@ namespace RENLATIA.Rebar.UI
         public MainWindow()
         {
             InitializeComponent();
-            // Settings are read from the project settings file every time the window is created.
+            // The document of the command that opened the window.
+            this.doc = RENLATIA.Common.Helper.XcRevitGlobleData.Document;
+            // Settings are read from the project settings file every time the window is created;
+            // before any save, from the document's settings, loaded here.
+            XcSettingInfo.Instance(this.doc);
             InitUIControlsData(FileUtils.ReadProjectSettingJson());
         }
 
@@ -116,6 +120,7 @@ namespace RENLATIA.Rebar.UI
             this.doc = doc;
             this.DataContext = this;
             InitializeComponent();
+            XcSettingInfo.Instance(doc);
             InitUIControlsData(FileUtils.ReadProjectSettingJson());
         }
 

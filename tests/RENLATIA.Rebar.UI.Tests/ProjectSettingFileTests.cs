@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.UI.Model.损耗设置;
 using RENLATIA.Rebar.UI.Utils;
 using Xunit;
 
@@ -18,15 +19,19 @@ namespace RENLATIA.Rebar.UI.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "i15c-" + Guid.NewGuid().ToString("N"));
         private readonly string file = FileUtils.ProjectSettingFile;
+        private readonly string lossTemplates = AppOptionManager.LossTemplateFile;
 
         public ProjectSettingFileTests()
         {
             FileUtils.ProjectSettingFile = Path.Combine(folder, "Config", "ProjectSetting.json");
+            // The shipped loss templates, copied beside the tests (the runner loads the assembly from a copy).
+            AppOptionManager.LossTemplateFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LossTemplates.json");
         }
 
         public void Dispose()
         {
             FileUtils.ProjectSettingFile = file;
+            AppOptionManager.LossTemplateFile = lossTemplates;
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
 
@@ -67,6 +72,7 @@ namespace RENLATIA.Rebar.UI.Tests
             info.XcColumnStirrup.Add(new XcColumnStirrup { Number = 403, HNum = 4, BNum = 3, BelongTo = "自定义" });
             info.XcLapSettings.Add(new XcLapSetting { Group = "HRB400", Diameter = "12~25", WallColumnVerSizing = 9000 });
             info.XcNodeSetting.XcNodeSetItemInfos.Add(new XcNodeSetItemInfo { NodeName = "柱顶", JoinNumber = 2 });
+            info.CalProperty.XcCalWall.LongBarLapMiss = "50%";
 
             FileUtils.SaveProjectSettingJson(info);
             XcSettingInfo read = FileUtils.ReadProjectSettingJson();
@@ -81,15 +87,29 @@ namespace RENLATIA.Rebar.UI.Tests
             Assert.Equal(9000, read.XcLapSettings.Single().WallColumnVerSizing);
             Assert.Equal(2, read.XcNodeSetting.XcNodeSetItemInfos.Single(i => i.NodeName == "柱顶").JoinNumber);
             Assert.Equal(new[] { "F1", "F2" }, read.FloorSettings.Select(f => f.Name));
+            Assert.Equal("50%", read.CalProperty.XcCalWall.LongBarLapMiss);
+            Assert.Equal(new[] { read.ProjectInfo.Loss }, read.Loss.WasteTemplateSetting.Select(t => t.Name));
         }
 
+        /// <summary>
+        /// The settings window opens on a document with no saved file: it loads the document's
+        /// settings (XcSettingInfo.Instance) and reads them, the project's wastage template and the
+        /// calculation groups included.
+        /// </summary>
         [Fact]
-        public void BeforeAnySaveTheOpenDocumentsSettingsAreRead()
+        public void OnOpeningBeforeAnySaveTheDocumentsSettingsAreLoadedAndRead()
         {
-            XcSettingInfo info = Settings();
+            XcSettingInfo info = XcSettingInfo.Instance(new Document("Tower"));
+            XcSettingInfo read = FileUtils.ReadProjectSettingJson();
 
             Assert.False(FileUtils.ProjectSettingFileIsExists());
-            Assert.Same(info, FileUtils.ReadProjectSettingJson());
+            Assert.Same(info, read);
+            TemplateSetting template = read.Loss.WasteTemplateSetting.Single(t => t.Name == read.ProjectInfo.Loss);
+            Assert.NotNull(template.WasteSettings);
+            Assert.NotNull(template.OtherWasteSettings);
+            XcCalProperty cal = read.CalProperty;
+            Assert.All(new object[] { cal.XcCalColumnAndWallColumn, cal.XcCalWall, cal.XcCalFramBeam, cal.XcCalNoFramBeam, cal.XcCalSlab,
+                cal.XcCalBase, cal.XcCalBaseMainBeam, cal.XcCalBaseNextBeam, cal.XcCalConnectBeam, cal.XcCalMasonryStr }, Assert.NotNull);
         }
 
         [Fact]

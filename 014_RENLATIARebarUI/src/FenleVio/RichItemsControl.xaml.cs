@@ -9,6 +9,12 @@ using System.Windows.Media;
 using System.Data;
 using RENLATIA.Common;
 using System.Runtime.CompilerServices;
+using System.Collections.ObjectModel;
+using RENLATIA.Rebar.UI.Model;
+using RENLATIA.Rebar.UI.Utils;
+using RENLATIA.Rebar.UI.SpecialWindows;
+using RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows;
+using RENLATIA.Rebar.UI.SpecialWindows.XcCalculateWindows;
 
 namespace RENLATIA.Rebar.UI.FenleVio
 {
@@ -226,16 +232,47 @@ namespace RENLATIA.Rebar.UI.FenleVio
             FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.CommandParameter = null);
         }
 
+        /// <summary>
+        /// 表达式：公式编辑器编辑本行的值，确定后写回本行的文本框
+        /// </summary>
         private void cal_btn_Click(object sender, RoutedEventArgs e)
         {
+            TextBox textBox = GetRowTextBox(sender);
+            FormulaEditModel model = new FormulaEditModel { ValueAdd = textBox.Text };
+            FormulaEdit formulaEdit = new FormulaEdit(model, textBox);
+            // 本行的值没有公式可选值；编辑器的确定需要可选值列表
+            formulaEdit.dataGrid.ItemsSource = new ObservableCollection<FormulaEditValue>();
+            if (formulaEdit.ShowDialog() == true)
+            {
+                textBox.Text = model.ValueAdd;
+            }
         }
 
+        /// <summary>
+        /// 节点：梁节点设置，选定的节点写入本行的文本框
+        /// </summary>
         private void node_btn_Click(object sender, RoutedEventArgs e)
         {
+            RichItemViewModel item = ((FrameworkElement)sender).DataContext as RichItemViewModel;
+            LLBaseNode node = new LLBaseNode(item.Name);
+            new BeamNodeSelect(GetRowTextBox(sender), Convert.ToInt32(item.Id), ref node, null).ShowDialog();
         }
 
+        /// <summary>
+        /// 搭接：项目的钢筋搭接设置，保存后本行的文本框为“已设置”
+        /// </summary>
         private void lap_btn_Click(object sender, RoutedEventArgs e)
         {
+            new LapSettingWindow(FileUtils.ReadProjectSettingJson().XcLapSettings, GetRowTextBox(sender)).ShowDialog();
+        }
+
+        /// <summary>
+        /// 按钮所在行的文本框
+        /// </summary>
+        private TextBox GetRowTextBox(object button)
+        {
+            Panel row = (Panel)((FrameworkElement)((FrameworkElement)button).Parent).Parent;
+            return row.Children.OfType<TextBox>().First();
         }
 
         /// <summary>

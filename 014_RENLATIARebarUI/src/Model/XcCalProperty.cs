@@ -26,34 +26,34 @@ namespace RENLATIA.Rebar.UI.Model
         public string SeismicGrade { get; set; }
 
         [DisplayName("柱、墙柱")]
-        public XcCalColumnAndWallColumn XcCalColumnAndWallColumn { get; set; }
+        public XcCalColumnAndWallColumn XcCalColumnAndWallColumn { get; set; } = new XcCalColumnAndWallColumn();
 
         [DisplayName("砌体结构")]
-        public XcCalMasonryStr XcCalMasonryStr { get; set; }
+        public XcCalMasonryStr XcCalMasonryStr { get; set; } = new XcCalMasonryStr();
 
         [DisplayName("楼板")]
-        public XcCalSlab XcCalSlab { get; set; }
+        public XcCalSlab XcCalSlab { get; set; } = new XcCalSlab();
 
         [DisplayName("框架梁")]
-        public XcCalFramBeam XcCalFramBeam { get; set; }
+        public XcCalFramBeam XcCalFramBeam { get; set; } = new XcCalFramBeam();
 
         [DisplayName("剪力墙")]
-        public XcCalWall XcCalWall { get; set; }
+        public XcCalWall XcCalWall { get; set; } = new XcCalWall();
 
         [DisplayName("基础主梁、承台梁")]
-        public XcCalBaseMainBeam XcCalBaseMainBeam { get; set; }
+        public XcCalBaseMainBeam XcCalBaseMainBeam { get; set; } = new XcCalBaseMainBeam();
 
         [DisplayName("基础次梁")]
-        public XcCalBaseNextBeam XcCalBaseNextBeam { get; set; }
+        public XcCalBaseNextBeam XcCalBaseNextBeam { get; set; } = new XcCalBaseNextBeam();
 
         [DisplayName("基础")]
-        public XcCalBase XcCalBase { get; set; }
+        public XcCalBase XcCalBase { get; set; } = new XcCalBase();
 
         [DisplayName("非框架梁")]
-        public XcCalNoFramBeam XcCalNoFramBeam { get; set; }
+        public XcCalNoFramBeam XcCalNoFramBeam { get; set; } = new XcCalNoFramBeam();
 
         [DisplayName("连梁")]
-        public XcCalConnectBeam XcCalConnectBeam { get; set; }
+        public XcCalConnectBeam XcCalConnectBeam { get; set; } = new XcCalConnectBeam();
 
         [DisplayName("计算参数")]
         public DataModel.Setting.XcCalculatorPropertyInfo CalculatorProperty { get; set; } = new DataModel.Setting.XcCalculatorPropertyInfo();

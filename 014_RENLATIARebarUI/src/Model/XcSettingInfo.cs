@@ -881,6 +881,9 @@ namespace RENLATIA.Rebar.UI.Model
         {
             var projectInfo = new XcProjectInfo(_doc);
             var calProperty = new XcCalProperty();
+            // The wastage rows of the project's template, from the program's loss templates.
+            var loss = new XcLoss { TemplateName = projectInfo.Loss };
+            loss.SetValue();
 
             // Levels are sorted by elevation, so Num (i + 1) counts upward from the lowest level
             // and each storey height uses its upper neighbour. A model with no levels gives an
@@ -903,7 +906,7 @@ namespace RENLATIA.Rebar.UI.Model
                 ProjectInfo = projectInfo,
                 Proportion = new XcProportion(),
                 Hook = new XcHook(),
-                Loss = new XcLoss(),
+                Loss = loss,
                 CalProperty = calProperty,
                 XcColumnStirrup = new List<XcColumnStirrup>(),
                 XcNodeSetting = new XcNodeSetting(),

@@ -30,7 +30,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
 
         public LapSettingWindow()
         {
-
+            InitializeComponent();
         }
 
         public LapSettingWindow(List<XcLapSetting> xcLapSetting, TextBox textBox = null)
