@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using CADImport;
@@ -107,7 +106,7 @@ namespace RENLATIA.Rebar.UI
         /// </summary>
         public void BtnDescrip()
         {
-            XCMessageBox.Show($"纵筋中心到截面边：{CoverMm}mm\n纵筋最大间距：{MaxSpacingMm}mm\n纵筋直径：{(DrawModel.Diameter > 0 ? DrawModel.Diameter + "mm" : "默认")}", "钢筋参数");
+            XCMessageBox.Show($"纵筋中心到截面边：{CoverMm}mm\n纵筋最大间距：{MaxSpacingMm}mm\n角筋直径：{(DrawModel.CornerDiameter > 0 ? DrawModel.CornerDiameter + "mm" : "默认")}\n中部筋直径：{(DrawModel.MiddleDiameter > 0 ? DrawModel.MiddleDiameter + "mm" : "默认")}", "钢筋参数");
         }
 
         /// <summary>
@@ -119,18 +118,15 @@ namespace RENLATIA.Rebar.UI
         }
 
         /// <summary>
-        /// 纵筋直径取纵筋框中最后的数字
+        /// 修改钢筋直径：窗口给出直径与角筋、中部筋或全部纵筋
         /// </summary>
         public void BtnUpdateDiameter()
         {
-            Match match = Regex.Match(window.txtZj.Text ?? string.Empty, @"(\d+)\s*$");
-            if (!match.Success)
+            FrmUpdateDiameter frm = new FrmUpdateDiameter();
+            if (frm.ShowDialog() == true)
             {
-                XCPrompt.MessageWarningNT("请在纵筋框中输入钢筋直径");
-                return;
+                Change(() => DrawModel.SetDiameter(frm.Diameter, frm.ZjType));
             }
-
-            Change(() => DrawModel.Diameter = int.Parse(match.Groups[1].Value));
         }
 
         /// <summary>

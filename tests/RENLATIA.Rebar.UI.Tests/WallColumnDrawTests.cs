@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.ViewModel.DrawCommon;
 using Xunit;
 
@@ -104,6 +105,27 @@ namespace RENLATIA.Rebar.UI.Tests
             model.PickStirrupBar(Mm(35, 35));
             Assert.Equal(4, model.Stirrups[1].Count);
             Assert.Equal(3, model.GetGroupDetail().Stirrups.Count);
+        }
+
+        [Fact]
+        public void AChangedDiameterGoesToTheCornerBarsTheMiddleBarsOrBoth()
+        {
+            var model = Section();
+            model.AutoMatch();
+
+            model.SetDiameter(25, XcZjRebarType.Jb);
+            var detail = model.GetGroupDetail();
+            Assert.All(detail.JJ.LongBarInfos, o => Assert.Equal(25, o.Diameter));
+            Assert.All(detail.BMJ.LongBarInfos, o => Assert.NotEqual(25, o.Diameter));
+
+            model.SetDiameter(16, XcZjRebarType.Zb);
+            detail = model.GetGroupDetail();
+            Assert.Equal(new[] { 25, 16 }, new[] { detail.JJ.Diameter, detail.BMJ.Diameter });
+            Assert.All(detail.BMJ.LongBarInfos, o => Assert.Equal(16, o.Diameter));
+
+            model.SetDiameter(20, XcZjRebarType.All);
+            detail = model.GetGroupDetail();
+            Assert.All(detail.JJ.LongBarInfos.Concat(detail.BMJ.LongBarInfos), o => Assert.Equal(20, o.Diameter));
         }
 
         private class XyzEquality : IEqualityComparer<XYZ>

@@ -68,9 +68,14 @@ namespace RENLATIA.Rebar.ViewModel.DrawCommon
         public double MaxSpacing { get; }
 
         /// <summary>
-        /// 纵筋直径（毫米）；0 时为详图的默认直径
+        /// 角筋直径（毫米）；0 时为详图的默认直径
         /// </summary>
-        public int Diameter { get; set; }
+        public int CornerDiameter { get; set; }
+
+        /// <summary>
+        /// 中部筋直径（毫米）；0 时为详图的默认直径
+        /// </summary>
+        public int MiddleDiameter { get; set; }
 
         /// <summary>
         /// 各面的纵筋线，按面的序号
@@ -101,6 +106,22 @@ namespace RENLATIA.Rebar.ViewModel.DrawCommon
         /// 纵筋线的角点（相邻两面纵筋线的交点），按面的序号
         /// </summary>
         public List<XYZ> Corners => RebarLines.Select(o => o.GetEndPoint(0)).ToList();
+
+        /// <summary>
+        /// 修改钢筋直径：角筋、中部筋或全部纵筋
+        /// </summary>
+        public void SetDiameter(int diameter, XcZjRebarType zjType)
+        {
+            if (zjType != XcZjRebarType.Zb)
+            {
+                CornerDiameter = diameter;
+            }
+
+            if (zjType != XcZjRebarType.Jb)
+            {
+                MiddleDiameter = diameter;
+            }
+        }
 
         /// <summary>
         /// 是否已选了拉筋的第一根纵筋
@@ -270,12 +291,12 @@ namespace RENLATIA.Rebar.ViewModel.DrawCommon
                 { "BMZj", Rebars.Where(o => !corners.Any(c => c.DistanceTo(o) < Tolerance)).ToList() }
             };
             XcColumnDetail detail = new GroupDetailConvert().ConvertToColDetail(dic);
-            if (Diameter > 0)
+            foreach (var (group, diameter) in new[] { (detail.JJ, CornerDiameter), (detail.BMJ, MiddleDiameter) })
             {
-                foreach (XcLongBaseInfo group in new[] { detail.JJ, detail.BMJ })
+                if (diameter > 0)
                 {
-                    group.Diameter = Diameter;
-                    group.LongBarInfos.ForEach(o => o.Diameter = Diameter);
+                    group.Diameter = diameter;
+                    group.LongBarInfos.ForEach(o => o.Diameter = diameter);
                 }
             }
 
