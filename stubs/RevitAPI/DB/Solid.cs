@@ -11,6 +11,9 @@ namespace Autodesk.Revit.DB
 
         public double Volume => (max.X - min.X) * (max.Y - min.Y) * (max.Z - min.Z);
 
+        /// <summary>The centre of the box.</summary>
+        public XYZ ComputeCentroid() => (min + max) / 2;
+
         public BoundingBoxXYZ GetBoundingBox() => new BoundingBoxXYZ { Min = min, Max = max };
 
         /// <summary>The six faces of the box, each with its outward normal.</summary>

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit.Model.Beam;
 using System.Runtime.CompilerServices;
 using System;
@@ -22,6 +24,13 @@ namespace RENLATIA.Common.Revit.Model.Rebar
 		/// Ordered, connected curves that make up the bar profile.
 		/// </summary>
 		public List<Curve> RebarProfile { get; set; }
+
+		/// <summary>
+		/// The points of the bar's centre line: the start of each RebarProfile curve and the end of the last.
+		/// </summary>
+		public List<XcXyz> CenterLineArray => RebarProfile.Select(o => o.GetEndPoint(0))
+			.Concat(RebarProfile.Skip(RebarProfile.Count - 1).Select(o => o.GetEndPoint(1)))
+			.Select(o => new XcXyz(o.X, o.Y, o.Z)).ToList();
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using RENLATIA.CADTools.Revit;
-using RENLATIA.CADTools.Revit.BaseElem.XCRevit;
 using RENLATIA.Common;
-using RENLATIA.Common.Revit.Model.Logger;
+using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
@@ -57,7 +55,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
         public override void Execute(XcBaseElem baseElem1, XcBaseElem baseElem2)
         {
             //修改构件数据：直接修改构件数据
-            var solid = XcRevitApp.GetBeamFilledRegion(baseElem2 as XcRevitRebarHost);
+            var solid = baseElem2?.Value?.GetSolid();
             // Without a filled region for the second element there is no centroid to measure from,
             // so no note is written.
             if (solid == null) return;
@@ -70,7 +68,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             // the stirrup data, converted from Revit's internal feet to millimetres and truncated.
             // For example, 10.0015 ft gives 3048.457 mm, which prints as 3048. The stirrup data
             // must be an RalvoZaDataForCurve with at least two center-line points.
-            var rebarInfoArr = $"左边支座锚入左墙内 {Environment.NewLine}右边支座锚入右墙内 {Environment.NewLine}跨度范围:{(int)(solid.ComputeCentroid().DistanceTo(XCRevit.ConvertToApiXyz(((RalvoZaDataForCurve)wt).CenterLineArray[1])) * 304.8)}";
+            var rebarInfoArr = $"左边支座锚入左墙内 {Environment.NewLine}右边支座锚入右墙内 {Environment.NewLine}跨度范围:{(int)(solid.ComputeCentroid().DistanceTo(((RalvoZaDataForCurve)wt).CenterLineArray[1].Convert()) * 304.8)}";
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:【箍筋信息】:{this._wt}");
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:【梁筋信息】:{this._zmc}");
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:通长筋区域:{rebarInfoArr}");
