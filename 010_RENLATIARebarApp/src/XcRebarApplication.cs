@@ -1,6 +1,8 @@
+using System;
 using System.IO;
 using System.Reflection;
 using Autodesk.Revit.UI;
+using RENLATIA.Rebar.UI.FenleVio;
 
 namespace RENLATIA.Rebar.App
 {
@@ -23,6 +25,8 @@ namespace RENLATIA.Rebar.App
             { "RENLATIA.Rebar.App.Xc3dFloorCornerRebar", "板角钢筋" },
             { "RENLATIA.Rebar.App.Xc3dBreakFloorRebar", "板断筋" },
             { "RENLATIA.Rebar.App.Xc3dHoleStrenthen", "洞口加强筋" },
+            { "RENLATIA.Rebar.App.XcProgramLog", "程序日志" },
+            { "RENLATIA.Rebar.App.XcShowDockableDialog", "钢筋明细" },
         };
 
         private static readonly string[,] CadCommands =
@@ -49,6 +53,13 @@ namespace RENLATIA.Rebar.App
             { "TransYJK.Main", "YJK导入" },
         };
 
+        /// <summary>
+        /// The bar pane (DockableDialog), registered at start-up and shown by XcShowDockableDialog.
+        /// </summary>
+        public static readonly DockablePaneId DockableDialogId = new DockablePaneId(new Guid("6F0D3A52-8B1E-4C7A-9E25-3D4B1C2A7E90"));
+
+        private const string WpfPage = "System.Windows.Controls.Page, PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35";
+
         public Result OnStartup(UIControlledApplication application)
         {
             string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -57,7 +68,21 @@ namespace RENLATIA.Rebar.App
             AddPanel(application, "CAD识别", Path.Combine(folder, "RENLATIA.Rebar.App.dll"), CadCommands);
             AddPanel(application, "授权", Path.Combine(folder, "RENLATIA.SoftAuthorize.UI.dll"), AuthorizeCommands);
             AddPanel(application, "YJK", Path.Combine(folder, "RENLATIA.SydeTro.dll"), YjkCommands);
+            // The pane is a WPF page: where WPF is missing (the host example under Mono) the add-in
+            // starts without it.
+            if (Type.GetType(WpfPage) != null)
+            {
+                RegisterDockableDialog(application);
+            }
             return Result.Succeeded;
+        }
+
+        /// <summary>
+        /// Registers the bar pane, the page its own provider; it follows the selection while Revit idles.
+        /// </summary>
+        private static void RegisterDockableDialog(UIControlledApplication application)
+        {
+            application.RegisterDockablePane(DockableDialogId, "钢筋明细", new DockableDialog(application));
         }
 
         public Result OnShutdown(UIControlledApplication application)

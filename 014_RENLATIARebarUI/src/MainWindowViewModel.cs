@@ -54,6 +54,8 @@ namespace RENLATIA.Rebar.UI
             // The helper has to be built before LoadLogItems, which reads through it.
             _connectString = RENLATIA.Common.Helper.XcRevitGlobleData.GetDBConnectString();
             _sqliteHelper = new XcSQLiteHelper(_connectString);
+            // A model's database that has no log table yet gets it empty.
+            RENLATIA.Rebar.UI.ElemData.XcElemDataTables.Ensure(_connectString);
 
             LoadLogItems();
         }

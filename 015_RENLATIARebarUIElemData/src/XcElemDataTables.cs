@@ -28,6 +28,12 @@ namespace RENLATIA.Rebar.UI.ElemData
             "二维坐标系构件长度系数)";
 
         /// <summary>
+        /// Program log rows (T_XcProgramlog): the columns the log window reads and marks. The review
+        /// system that shares the database writes the rows; the add-in writes none.
+        /// </summary>
+        private const string ProgramLog = "T_XcProgramlog (Id INTEGER PRIMARY KEY AUTOINCREMENT,ElemId,CreateDate,LogText,Category,State,Processed INTEGER DEFAULT 0)";
+
+        /// <summary>
         /// The element tables: the scalar members of the model each DAL reads a row into (the names
         /// its inserts and updates write), then the columns a DAL names that its model lacks.
         /// </summary>
@@ -59,7 +65,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                 }
             }
 
-            var tables = new List<string> { DBJingFa, HostProperty };
+            var tables = new List<string> { DBJingFa, HostProperty, ProgramLog };
             foreach (var table in ElemTables)
             {
                 var columns = table.Value.Item1.GetProperties()

@@ -1,5 +1,5 @@
-// The host example's entry: RevitHost MANIFEST [COMMAND-CLASS]. Prints the ribbon the add-in
-// made; given a command's full class name, runs it on a new document and prints its Result.
+// The host example's entry: RevitHost MANIFEST [COMMAND-CLASS]. Prints the ribbon and the dockable
+// panes the add-in made; given a command's full class name, runs it on a new document and prints its Result.
 using System;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -25,6 +25,8 @@ namespace RevitHost
                         Console.WriteLine("  [" + button.ItemText + "] " + button.ClassName
                             + (Host.FindCommand(button) == null ? "  (not built yet)" : string.Empty));
                 }
+            foreach (DockablePane pane in host.Ribbon.Panes)
+                Console.WriteLine("pane [" + pane.Title + "] " + pane.Id.Guid + ", docked " + pane.Data.InitialState.DockPosition);
             if (args.Length < 2) return 0;
             Result result = host.Run(args[1], new Document(), out string message);
             Console.WriteLine(args[1] + ": " + result + (string.IsNullOrEmpty(message) ? string.Empty : " " + message));

@@ -7,13 +7,15 @@ using Autodesk.Revit.UI;
 using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Rebar.Count.Bll;
+using RENLATIA.Rebar.UI.FenleVio;
 using Xunit;
 using Bar = Autodesk.Revit.DB.Structure.Rebar;
 
 namespace RENLATIA.Rebar.App.Tests
 {
     /// <summary>
-    /// The commands that delete bars (with or without their rows) and show or hide groups of bars.
+    /// The commands that delete bars (with or without their rows) and show or hide groups of bars;
+    /// the bar pane's rows of the selected element.
     /// </summary>
     public class DeleteAndShowHideRebarTests : SavedModel
     {
@@ -77,6 +79,20 @@ namespace RENLATIA.Rebar.App.Tests
 
             Assert.Equal(new[] { true, false, true }, bars.Select(o => o.IsHidden(view)));
             Assert.Equal(Result.Cancelled, new RalvoZaShowHide().SetRebarVisibility(doc, new Bar[0], new Bar[0]));
+        }
+
+        [Fact]
+        public void PaneListsTheRowsOfTheSelectedHostOrBarEachSelectingItsBar()
+        {
+            var application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
+            Make(() => doc.Delete(bars[1].Id));
+
+            // A host gives the rows of its bars still in the document, a bar its own row.
+            List<RalvoZaDB> rows = DockableDialogRows.GetRows(application, wall.Id);
+            Assert.Equal(new[] { bars[0].Id }, rows.Select(o => o.ElementID));
+            Assert.Equal(new[] { bars[2].Id }, DockableDialogRows.GetRows(application, bars[2].Id).Select(o => o.ElementID));
+            // A double-click selects the row's bar through the application the row carries.
+            Assert.Same(application, rows[0].Document);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(Result.Succeeded, host.Start(Manifest));
 
             string[] classes = host.Buttons.Select(b => b.ClassName).ToArray();
-            Assert.Equal(20, classes.Length);
+            Assert.Equal(22, classes.Length);
             Assert.Equal(classes.Length, classes.Distinct().Count());
             Assert.Contains("RENLATIA.Rebar.App.CAD识别.XcInitWallNum", classes);
             Assert.Contains("RENLATIA.SoftAuthorize.AuthorizeCommand", classes);

@@ -1,36 +1,41 @@
 using System;
 using System.IO;
 using System.Linq;
+using Autodesk.Revit.DB;
+using RENLATIA.Common.Helper;
 using RENLATIA.DBHelper;
+using RENLATIA.Rebar.UI.ElemData;
 using Xunit;
 
 namespace RENLATIA.Rebar.UI.Tests
 {
     /// <summary>
-    /// The program log list: rows of T_XcProgramlog in a temporary database, marked deleted or
-    /// processed from the list.
+    /// The program log window's source: the rows of T_XcProgramlog in the current document's
+    /// database (its table as the add-in makes it, its rows as the review system writes them),
+    /// marked deleted or processed from the list.
     /// </summary>
     public class ProgramLogTests : IDisposable
     {
-        private readonly string dbPath = Path.Combine(Path.GetTempPath(), "renlatia-ui-" + Guid.NewGuid().ToString("N") + ".db3");
-        private readonly string oldConnection = SqliteHelper.ConnectionString;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-ui-" + Guid.NewGuid().ToString("N"));
         private readonly XcSQLiteHelper helper;
 
         public ProgramLogTests()
         {
-            helper = new XcSQLiteHelper(dbPath);
-            helper.ExecuteNonQuery("CREATE TABLE T_XcProgramlog (Id INTEGER PRIMARY KEY AUTOINCREMENT, ElemId TEXT, CreateDate TEXT, LogText TEXT, Category TEXT, State TEXT, Processed INTEGER DEFAULT 0)");
+            Directory.CreateDirectory(folder);
+            XcRevitGlobleData.Document = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
+            string connection = XcRevitGlobleData.GetDBConnectString();
+            XcElemDataTables.Ensure(connection);
+            helper = new XcSQLiteHelper(connection);
             helper.ExecuteNonQuery("INSERT INTO T_XcProgramlog (ElemId, CreateDate, LogText, Category, State) VALUES ('101', '2024-05-01 08:00:00', '梁钢筋未生成', '钢筋布置', '未处理')");
             helper.ExecuteNonQuery("INSERT INTO T_XcProgramlog (ElemId, CreateDate, LogText, Category, State) VALUES ('102', '2024-05-02 09:30:00', '板钢筋已修改', '批量修改', '已处理')");
-            SqliteHelper.ConnectionString = "Data Source=" + dbPath;
         }
 
         public void Dispose()
         {
-            SqliteHelper.ConnectionString = oldConnection;
+            XcRevitGlobleData.Document = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            File.Delete(dbPath);
+            Directory.Delete(folder, true);
         }
 
         [Fact]

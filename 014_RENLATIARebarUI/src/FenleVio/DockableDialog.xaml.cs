@@ -47,6 +47,8 @@ namespace RENLATIA.Rebar.UI.FenleVio
         public DockableDialog(UIControlledApplication uiapp)
         {
             this.InitializeComponent();
+            // 空闲时跟随当前选择刷新钢筋列表
+            uiapp.Idling += MyFun;
         }
 
         private void IgnoreError()
@@ -61,8 +63,25 @@ namespace RENLATIA.Rebar.UI.FenleVio
         private ExternalEvent externalEvent;
         private Document doc;
 
+        /// <summary>
+        /// 选择改变时列出所选构件（或所选钢筋）在数据库中的钢筋行；未选或多选时清空
+        /// </summary>
         private void MyFun(object sender, IdlingEventArgs e)
         {
+            UIApplication app = sender as UIApplication;
+            if (app?.ActiveUIDocument == null) return;
+            List<ElementId> ids = app.ActiveUIDocument.Selection.GetElementIds().ToList();
+            if (CheckListSame(ids, idsTemp)) return;
+            idsTemp = ids;
+            if (ids.Count != 1)
+            {
+                this.RebarForm.ItemsSource = null;
+                return;
+            }
+            elementID = ids[0].IntegerValue;
+            List<RalvoZaDB> rows = DockableDialogRows.GetRows(app, ids[0]);
+            Test(rows);
+            this.RebarForm.ItemsSource = rows;
         }
 
         /// <summary>
@@ -134,6 +153,8 @@ namespace RENLATIA.Rebar.UI.FenleVio
 
         private void F_DoubleClickGridEventHandlers(UIApplication app, List<int> clickIds)
         {
+            // 选中多行对应的全部图元，替换当前选择
+            app.ActiveUIDocument.Selection.SetElementIds(clickIds.Select(id => new ElementId(id)).ToList());
         }
     }
 }

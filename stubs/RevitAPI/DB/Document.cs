@@ -1,6 +1,7 @@
 // Stand-in of the Revit API type of the same name (the host cannot run here): only what the project calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -48,6 +49,8 @@ namespace Autodesk.Revit.DB
         public Element GetElement(ElementId id) => id != null && elements.TryGetValue(id, out var element) ? element : null;
 
         public Element GetElement(Reference reference) => GetElement(reference?.ElementId);
+
+        public Element GetElement(string uniqueId) => elements.Values.FirstOrDefault(o => o.UniqueId == uniqueId);
 
         public ICollection<ElementId> Delete(ElementId elementId)
         {

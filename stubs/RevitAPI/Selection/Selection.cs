@@ -17,6 +17,8 @@ namespace Autodesk.Revit.UI.Selection
 
         public void SetElementIds(ICollection<ElementId> elementIds) => selected = new List<ElementId>(elementIds);
 
+        public ICollection<ElementId> GetElementIds() => new List<ElementId>(selected);
+
         public Reference PickObject(ObjectType objectType, string statusPrompt) => PickObject(objectType, null, statusPrompt);
 
         public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt)

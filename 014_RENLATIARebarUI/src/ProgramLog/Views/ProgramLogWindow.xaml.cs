@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using RENLATIA.Common.Revit;
-using RENLATIA.Rebar.UI.ProgramLog.ViewModels;
 
 namespace RENLATIA.Rebar.UI.ProgramLog.Views
 {
@@ -54,8 +53,8 @@ namespace RENLATIA.Rebar.UI.ProgramLog.Views
         /// <param name="e"></param>
         private void CheckAll_Click(object sender, RoutedEventArgs e)
         {
-            ProgramLogWindow_VM programLogWindowVM = this.DataContext as ProgramLogWindow_VM;
-            int cnt = programLogWindowVM.LogInfos.Count;
+            MainWindowViewModel programLogWindowVM = this.DataContext as MainWindowViewModel;
+            int cnt = programLogWindowVM.LogItems.Count;
             // Each assignment raises SelectionChanged, so the zoom handler runs once per row.
             for (int i = 0; i < cnt; i++)
             {
@@ -73,7 +72,7 @@ namespace RENLATIA.Rebar.UI.ProgramLog.Views
             List<long> selectedLst = new List<long>();
             foreach (object selecObject in Dg_LogDatas.SelectedItems)
             {
-                selectedLst.Add(((LogInfo)selecObject).Id);
+                selectedLst.Add(Convert.ToInt64(((LogItemViewModel)selecObject).Programlog.ElemId));
             }
             if (selectedLst.Count <= 0) return;
             //遍历所有要显示的元素
@@ -97,9 +96,12 @@ namespace RENLATIA.Rebar.UI.ProgramLog.Views
             _programLogWindow = null;
         }
 
+        /// <summary>
+        /// 窗口打开时载入当前文档数据库中的程序日志（T_XcProgramlog）
+        /// </summary>
         private void cb_Loaded(object sender, RoutedEventArgs e)
         {
-
+            this.DataContext = new MainWindowViewModel();
         }
     }
 }
