@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -13,6 +14,7 @@ using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.SelectFilters;
 using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Core.BreakFloor;
+using RENLATIA.Rebar.Core.SlabService;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.BreakFloor;
 using RENLATIA.Rebar.UI.ElemData;
@@ -42,40 +44,67 @@ namespace RENLATIA.Rebar.App
 
         /// <summary>
         /// The break-floor inputs of the wall between the floors, from their geometry and the wall's
-        /// bar texts: the vertical bars' spacing serves the wall and the floors; the bars along the
-        /// wall and a floor's spread bars are as many as that spacing gives over the wall's length
-        /// and over the floor's (XcRebarDataUtilitys.GetCount); ties go across the wall within its
-        /// cover, vertical bars up its height, floor bars over the floor's length. Spread bars are
-        /// laid back toward the wall, the others on their normal side; the floors' bars are
-        /// staggered by one spacing.
+        /// bar texts (covers where the elements give none: the wall's and the slab's defaults), and
+        /// the wall's geometry (GetRebarGeo) with the offset that carries the start points taken from
+        /// the wall's top (DisToBeamTopX) into the lower floor. The vertical bars' spacing serves the
+        /// wall and the floors. The wall's bars, a cover and half a spacing in, are as many as fit
+        /// within its length less its cover (XcRebarDataUtilitys.GetFitCount) and run up its height
+        /// within the cover; ties go across it within the cover. The lower floor's bars lie at its top
+        /// less its cover: its longitudinal bars from its far edge plus the cover and the wall's
+        /// thickness (the lower layer's spread bars start that thickness further out) to its near
+        /// edge less the cover, as many along the wall as fit over the floor from half a spacing in;
+        /// its spread bars laid from there toward the wall, as many as fit over that length. The upper
+        /// floor's bars go over its length (XcRebarDataUtilitys.GetCount), its spread bars laid back
+        /// toward the wall; the floors' longitudinal bars are staggered by one spacing.
         /// </summary>
-        public static XcBaseOneWallRebar GetOneWallRebar(Document doc, Wall wall, Element upFloor, Element downFloor, XcUIWall wallRebar)
+        public static XcBaseOneWallRebar GetOneWallRebar(Document doc, Wall wall, Element upFloor, Element downFloor, XcUIWall wallRebar, out WallGeo geo)
         {
             XYZ direction = GetBreakFloorDirection(wall, upFloor);
             var wallInfo = new XcWallInfo(doc, wall, direction);
             var upFloorInfo = new XcFloorInfo(doc, upFloor, direction);
             var downFloorInfo = new XcFloorInfo(doc, downFloor, direction);
+            if (wallInfo.Cover <= 0)
+            {
+                wallInfo.Cover = XcWallRebarNormalService.DefaultCover.MmToFeet();
+            }
+            foreach (XcFloorInfo floorInfo in new[] { upFloorInfo, downFloorInfo }.Where(o => o.Cover <= 0))
+            {
+                floorInfo.Cover = XcSlabRebarNormalService.DefaultCover.MmToFeet();
+            }
             double space = XcRebarDataUtilitys.GetSpacedRebarGeo(wallRebar.VerRebar).Spacing.MmToFeet();
-            string alongWall = Count(wallInfo.wallLength, space);
+            int alongWall = XcRebarDataUtilitys.GetFitCount(wallInfo.wallLength - 2 * wallInfo.Cover - space / 2, space);
+            geo = GetRebarGeo(wallInfo, direction);
+            // The lower floor's top face across the wall and along it, and its top, from the middle of the wall's bottom.
+            XYZ origin = geo.BottomCenterPoint;
+            List<XYZ> corners = downFloorInfo.GetFloorVertex(doc, downFloor);
+            List<double> across = corners.Select(o => (o - origin).DotProduct(direction)).ToList();
+            List<double> along = corners.Select(o => (o - origin).DotProduct(wallInfo.wallDirection)).ToList();
+            double downCover = downFloorInfo.Cover, downStart = across.Min() + downCover + wallInfo.wallWidth, downLength = across.Max() - downCover - downStart;
+            double alongStart = along.Min() + space / 2, downTop = downFloor.get_BoundingBox(null).Max.Z - origin.Z - downCover;
+            int downSpread = XcRebarDataUtilitys.GetFitCount(downLength, space);
+            int downAlong = XcRebarDataUtilitys.GetFitCount(along.Max() - downCover - alongStart, space);
+            geo.DisToBeamTopX = direction * (downStart - downLength) + wallInfo.wallDirection * (alongStart + (alongWall - 1) * space / 2)
+                + wallInfo.verticalDirection * (downTop - wallInfo.wallHeight + (downSpread - 1) * space / 2);
             return new XcBaseOneWallRebar
             {
                 BreakFloorDirection = direction, midWall = wall, wallGemotry = wallInfo,
                 upFloor = upFloor, downFloor = downFloor, UpFloorGemotry = upFloorInfo, DownFloorGemotry = downFloorInfo,
                 VerticalRebar = wallRebar.VerRebar, SpreadRebar = wallRebar.HorRebar, TieRebar = wallRebar.PullBar,
-                WallStrirrupReabrNum = alongWall, WallDownLongitudinalSpace = Text(space), WallUpLongitudinalSpace = Text(space),
-                WallRebarXLength = Text(wallInfo.wallWidth - 2 * wallInfo.Cover), WallRebarZLength = Text(wallInfo.wallHeight),
-                UpFloorDownXLength = Text(space), UpFloorUpLongitudinalRebarNum = alongWall, UpFloorUpSpreadRebarNum = Count(upFloorInfo.FloorLength, space),
-                UpFloorUpLongitudinalLengthX = Text(upFloorInfo.FloorLength), DownFloorUpLongitudinalRebarNum = alongWall,
-                DownFloorUpSpreadRebarNum = Count(downFloorInfo.FloorLength, space), DownFloorUpSpreadLengthX = Text(downFloorInfo.FloorLength),
+                WallStrirrupReabrNum = Text(alongWall), WallDownLongitudinalSpace = Text(space), WallUpLongitudinalSpace = Text(space),
+                WallRebarXLength = Text(wallInfo.wallWidth - 2 * wallInfo.Cover), WallRebarZLength = Text(wallInfo.wallHeight - 2 * wallInfo.Cover),
+                UpFloorDownXLength = Text(space), UpFloorUpLongitudinalRebarNum = Text(alongWall), UpFloorUpSpreadRebarNum = Count(upFloorInfo.FloorLength, space),
+                UpFloorUpLongitudinalLengthX = Text(upFloorInfo.FloorLength),
+                DownFloorUpLongitudinalRebarNum = Text(downAlong), DownFloorUpSpreadRebarNum = Text(downSpread), DownFloorUpSpreadLengthX = Text(downLength),
                 WallDownRebarOnNormalSide = true, WallUpRebarOnNormalSide = true, UpFloorUpLongitudinalRebarNormalSide = true, DownFloorUpLongitudinalRebarNormalSide = true,
-                AlterRebarLength = space
+                DownFloorupSpreadRebarNormalSide = true, AlterRebarLength = space
             };
         }
 
         /// <summary>
         /// The wall's geometry as the break-floor services read it: its axes (across it toward the
         /// upper floor, along it, up), the middles of its start's bottom and top, its thickness and
-        /// its cover on both faces; no beam, so no offsets.
+        /// its cover on both faces; the bars from its bottom start a cover above it
+        /// (ConcealedHeight) and a cover in from its left face and its start (DisToBeamBottomX).
         /// </summary>
         public static WallGeo GetRebarGeo(XcWallInfo wallInfo, XYZ breakFloorDirection)
         {
@@ -83,13 +112,16 @@ namespace RENLATIA.Rebar.App
             {
                 VectorX = breakFloorDirection, VectorY = wallInfo.wallDirection, VectorZ = wallInfo.verticalDirection,
                 BottomCenterPoint = (wallInfo.sLeftDownPoint + wallInfo.sRightDownPoint) / 2, TopCenterPoint = (wallInfo.sUpLeftPoint + wallInfo.sUpRightPoint) / 2,
-                Thickness = wallInfo.wallWidth, Bcleft = wallInfo.Cover, Bcright = wallInfo.Cover, DisToBeamBottomX = XYZ.Zero, DisToBeamTopX = XYZ.Zero
+                Thickness = wallInfo.wallWidth, Bcleft = wallInfo.Cover, Bcright = wallInfo.Cover,
+                ConcealedHeight = -wallInfo.Cover, DisToBeamBottomX = (breakFloorDirection + wallInfo.wallDirection) * wallInfo.Cover, DisToBeamTopX = XYZ.Zero
             };
         }
 
         private static string Count(double length, double space) => XcRebarDataUtilitys.GetCount(length, space).ToString(CultureInfo.CurrentCulture);
 
         private static string Text(double value) => value.ToString("R", CultureInfo.CurrentCulture);
+
+        private static string Text(int value) => value.ToString(CultureInfo.CurrentCulture);
     }
 
     /// <summary>
@@ -164,8 +196,7 @@ namespace RENLATIA.Rebar.App
             {
                 return Result.Failed;
             }
-            XcBaseOneWallRebar oneWall = FloorFunction.GetOneWallRebar(doc, wall, upFloor, downFloor, wallRebar);
-            WallGeo geo = FloorFunction.GetRebarGeo(oneWall.wallGemotry, oneWall.BreakFloorDirection);
+            XcBaseOneWallRebar oneWall = FloorFunction.GetOneWallRebar(doc, wall, upFloor, downFloor, wallRebar, out WallGeo geo);
             List<XcBaseRebarData> datas;
             if (floorType == BreakFloorType.FourWall)
             {

@@ -13,7 +13,7 @@ namespace RENLATIA.Rebar.App.Tests
 {
     /// <summary>
     /// The basement-wall and break-floor commands below their windows: a wall and its bar texts in,
-    /// bars of their kinds and counts out, hosted and recorded.
+    /// bars of their kinds and counts out, hosted within their hosts' boxes and recorded.
     /// </summary>
     public class BasementWallAndBreakFloorTests : SavedModel
     {
@@ -70,6 +70,7 @@ namespace RENLATIA.Rebar.App.Tests
             List<Bar> bars = Bars();
             Assert.Equal("外侧纵筋:16 内侧纵筋:16 水平筋:16,16 拉钩筋:6,6,6,6,6,6 加固钢筋:2", Kinds());
             Assert.All(bars, o => Assert.Equal(wall.Id, o.GetHostId()));
+            Assert.All(bars.SelectMany(Ends), o => Assert.True(Within(o, wall.get_BoundingBox(null))));
             Assert.All(bars, o => Assert.Equal(hide, o.IsHidden(doc.ActiveView)));
             var rows = Rows();
             Assert.Equal(bars.Select(o => o.UniqueId).OrderBy(o => o), rows.Select(o => o.RebarUniqeId).OrderBy(o => o));
@@ -88,26 +89,42 @@ namespace RENLATIA.Rebar.App.Tests
 
         private Element Host(string kind) => doc.GetElement(new ElementId(Rows().First(o => o.RebarName == kind).HostId));
 
-        [Theory]
-        [InlineData(false, "竖向筋:16")]
-        [InlineData(true, "竖向筋:16,16")]
-        public void BreakFloorBarsComeFromTheWallsTextsAndTheFloorsLengths(bool fourWall, string verticalBars)
+        /// <summary>The first and the last bar of the set: its curves, and them moved over its array.</summary>
+        private static IEnumerable<XYZ> Ends(Bar bar)
         {
+            XYZ shift = bar.NumberOfBarPositions > 1 ? bar.Normal * bar.ArrayLength * (bar.BarsOnNormalSide ? 1 : -1) : XYZ.Zero;
+            return bar.GetCenterlineCurves(false, true, true).SelectMany(o => new[] { o.GetEndPoint(0), o.GetEndPoint(1) }).SelectMany(o => new[] { o, o + shift });
+        }
+
+        private static bool Within(XYZ p, BoundingBoxXYZ box) =>
+            p.X > box.Min.X - 1e-6 && p.Y > box.Min.Y - 1e-6 && p.Z > box.Min.Z - 1e-6 && p.X < box.Max.X + 1e-6 && p.Y < box.Max.Y + 1e-6 && p.Z < box.Max.Z + 1e-6;
+
+        [Theory]
+        [InlineData(false, "竖向筋:15", "")]
+        [InlineData(true, "竖向筋:15,15,15", "竖向筋 ")]
+        public void BreakFloorBarsLieInTheirHostsWhereTheirStartsAllow(bool fourWall, string verticalBars, string verticalOutside)
+        {
+            // The upper floor's top meets the wall's top on one side, the lower floor's top its foot on the other.
             Wall wall = AddWall("C12@200", "C8@200", "A6@600");
-            Floor upFloor = AddFloor(0, 150, -200, 3000, 4150, 0);
-            Floor downFloor = AddFloor(0, -2150, -1700, 3000, -150, -1500);
-            var corners = new RENLATIA.Rebar.Model.BreakFloor.XcBaseFourWallRebar { IsLeftDown = true, IsRightUp = true };
+            Floor upFloor = AddFloor(0, 150, -150, 3000, 3150, 0);
+            Floor downFloor = AddFloor(0, -3150, -3150, 3000, -150, -3000);
+            var corners = new RENLATIA.Rebar.Model.BreakFloor.XcBaseFourWallRebar { IsLeftDown = true, IsRightDown = true, IsRightUp = true };
             var floorType = fourWall ? RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.FourWall : RENLATIA.Rebar.Core.BreakFloor.BreakFloorType.OneWall;
 
             Assert.Equal(Result.Succeeded, new Xc3dBreakFloorRebar().CreateBreakFloorRebar(doc, wall, upFloor, downFloor, floorType, corners, false));
 
-            Assert.Equal(verticalBars + " 拉筋:16 上板上层纵筋:16 上板下层纵筋:16 上板上层分布筋:21 上板下层分布筋:21 下板上层纵筋:16 下板下层纵筋:16 下板上层分布筋:11 下板下层分布筋:11", Kinds());
+            Assert.Equal(verticalBars + " 拉筋:5,5,5,5,5 上板上层纵筋:15 上板下层纵筋:15 上板上层分布筋:16 上板下层分布筋:16 下板上层纵筋:15 下板下层纵筋:15 下板上层分布筋:14 下板下层分布筋:14", Kinds());
             Assert.Equal(new Element[] { wall, wall, upFloor, downFloor }, new[] { "竖向筋", "拉筋", "上板下层分布筋", "下板上层纵筋" }.Select(Host));
-            // The left bars and the ties start half a spacing along the wall from its start, on its
-            // face away from the upper floor.
-            Bar[] wallBars = Bars().Where(o => o.GetHostId() == wall.Id).ToArray();
-            Assert.Equal("(100,-150,-3000) (100,-150,0)", Points(wallBars[0].GetCenterlineCurves(false, true, true).Single()));
-            Assert.Equal("(100,-150,-3000) (100,150,-3000)", Points(wallBars.Last().GetCenterlineCurves(false, true, true).Single()));
+            // Every set lies within its host's box but those whose first-commit start points no input
+            // brings there (README): the four-wall service's upper verticals, the upper floor's bars and
+            // the lower floor's lower longitudinal bars.
+            var rows = Rows();
+            Assert.Equal(verticalOutside + "上板上层纵筋 上板下层纵筋 上板上层分布筋 上板下层分布筋 下板下层纵筋", string.Join(" ", Bars()
+                .Where(o => !Ends(o).All(p => Within(p, doc.GetElement(o.GetHostId()).get_BoundingBox(null)))).Select(o => rows.Single(r => r.RebarUniqeId == o.UniqueId).RebarName)));
+            // The ties at their text's 600 along the wall, in rows 600 apart up it.
+            Bar[] ties = Bars().Where(o => rows.Single(r => r.RebarUniqeId == o.UniqueId).RebarName == "拉筋").ToArray();
+            Assert.Equal("-2985 -2385 -1785 -1185 -585", string.Join(" ", ties.Select(o => Math.Round(o.GetCenterlineCurves(false, true, true)[0].GetEndPoint(0).Z / Mm))));
+            Assert.All(ties, o => Assert.Equal(2400, Math.Round(o.ArrayLength / Mm)));
         }
 
         [Fact]

@@ -42,6 +42,14 @@ namespace RENLATIA.Rebar.Core
         }
 
         /// <summary>
+        /// 长度内按间距布置、末根不超出长度的根数：长度 / 间距向下取整再加一
+        /// </summary>
+        public static int GetFitCount(double length, double spacing)
+        {
+            return (int)System.Math.Floor(length / spacing + 0.01) + 1;
+        }
+
+        /// <summary>
         /// 一组直筋：每根从 start 到 end，count 根沿 normal 方向均布在 arrayLength 内
         /// </summary>
         public static RalvoZaDataForShape CreateBars(string name, RalvoZaGeo barType, ElementId hostId, XYZ start, XYZ end,

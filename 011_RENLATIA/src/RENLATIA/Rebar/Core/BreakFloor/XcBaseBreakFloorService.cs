@@ -1,7 +1,9 @@
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.RevitEx;
 
 
 using RENLATIA.Rebar.UI.Model;
@@ -323,12 +325,28 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         }
 
         /// <summary>
-        /// The wall's ties (放坡墙拉筋): across the wall, along it at the lower spacing.
+        /// The wall's ties (放坡墙拉筋): across the wall from the left vertical bars, along it at the tie
+        /// text's spacing over the vertical bars' run, in rows up their length at its second spacing
+        /// ("A6@450x600"; the first where it gives one); a text without spacing takes the lower spacing.
         /// </summary>
         protected List<XcBaseRebarData> GetTieRebar()
         {
-            return GetRebars("拉筋", baseOneWallRebar.midWall, baseOneWallRebar.TieRebar, wallStirrupLeftDownStartPoint, wallStirrupRebarXDirection, wallRebarXLength,
-                wallLeftLongitudinalDirectionY, wallStrirrupReabrNum, wallDownLongitudinalSpace, wallDownRebarOnNormalSide);
+            var results = new List<XcBaseRebarData>();
+            var tie = XcRebarDataUtilitys.GetRebarGeo(baseOneWallRebar.TieRebar);
+            if (tie == null)
+            {
+                return results;
+            }
+            double space = tie.Spacing > 0 ? tie.Spacing.MmToFeet() : wallDownLongitudinalSpace;
+            Match second = Regex.Match(baseOneWallRebar.TieRebar, @"@\s*\d+\s*[xX*×]\s*(\d+)");
+            double rowSpace = second.Success ? int.Parse(second.Groups[1].Value).MmToFeet() : space;
+            int count = XcRebarDataUtilitys.GetFitCount((wallStrirrupReabrNum - 1) * wallDownLongitudinalSpace, space);
+            for (int row = 0; row < XcRebarDataUtilitys.GetFitCount(wallRebarZLength, rowSpace); row++)
+            {
+                results.AddRange(GetRebars("拉筋", baseOneWallRebar.midWall, baseOneWallRebar.TieRebar, wallStirrupLeftDownStartPoint + wallLeftLongitudinalDirectionX * row * rowSpace,
+                    wallStirrupRebarXDirection, wallRebarXLength, wallLeftLongitudinalDirectionY, count, space, wallDownRebarOnNormalSide));
+            }
+            return results;
         }
 
         /// <summary>
