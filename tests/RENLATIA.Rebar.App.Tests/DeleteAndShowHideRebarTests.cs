@@ -7,6 +7,7 @@ using Autodesk.Revit.UI;
 using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Rebar.Count.Bll;
+using RENLATIA.Rebar.UI.Model.DataModel;
 using Xunit;
 using Bar = Autodesk.Revit.DB.Structure.Rebar;
 
@@ -71,9 +72,15 @@ namespace RENLATIA.Rebar.App.Tests
         {
             var view = doc.ActiveView;
             view.HideElements(new List<ElementId> { bars[1].Id });
-            var groups = RalvoZaShowHide.GetRebars(doc).ToLookup(o => o.LookupParameter("钢筋类型").AsString());
+            // The window's tree: the walls' category over a group a bar kind. Ticking the category
+            // ticks its groups; OK shows the ticked groups and hides the others.
+            var groups = RalvoZaShowHide.GetRebars(doc).GroupBy(o => o.LookupParameter("钢筋类型").AsString())
+                .Select(g => new FamilyNode { Name = g.Key, Tag = g.ToList() }).ToList();
+            new FamilyNode { Name = "墙", Children = groups }.IsSelected = true;
+            groups.Single(o => o.Name == "水平筋").IsSelected = false;
 
-            Assert.Equal(Result.Succeeded, new RalvoZaShowHide().SetRebarVisibility(doc, groups["竖向筋"], groups["水平筋"]));
+            Assert.Equal(Result.Succeeded, new RalvoZaShowHide().SetRebarVisibility(doc,
+                groups.Where(o => o.IsSelected.Value).SelectMany(o => o.Tag), groups.Where(o => !o.IsSelected.Value).SelectMany(o => o.Tag)));
 
             Assert.Equal(new[] { true, false, true }, bars.Select(o => o.IsHidden(view)));
             Assert.Equal(Result.Cancelled, new RalvoZaShowHide().SetRebarVisibility(doc, new Bar[0], new Bar[0]));

@@ -224,7 +224,7 @@ namespace RENLATIA.Rebar.UI.View
         {
             foreach (var n in lstFamilyNode)
             {
-                // Only category nodes are set here. Unlike 反选, this loop does not touch Children.
+                // Ticking a category ticks its children.
                 n.IsSelected = true;
             }
         }
@@ -238,12 +238,14 @@ namespace RENLATIA.Rebar.UI.View
         {
             foreach (var n in lstFamilyNode)
             {
-                // Category and child nodes are flipped independently.
+                // The category's new value passes to its children, so theirs are flipped from
+                // the values they had before.
+                var flipped = n.Children.Select(m => !m.IsSelected).ToList();
                 n.IsSelected = !n.IsSelected;
                 if (n.Children.Count > 0)
-                    foreach (var m in n.Children)
+                    for (int i = 0; i < flipped.Count; i++)
                     {
-                        m.IsSelected = !m.IsSelected;
+                        n.Children[i].IsSelected = flipped[i];
                     }
             }
         }

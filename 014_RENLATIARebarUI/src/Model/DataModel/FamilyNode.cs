@@ -64,12 +64,19 @@ namespace RENLATIA.Rebar.UI.Model.DataModel
         private bool? isSelected = false;
         /// <summary>
         /// Nullable, so null is a third state besides true and false. Setting the same value
-        /// returns early without notifying.
+        /// returns early without notifying. A category node passes the value on to its children.
         /// </summary>
         public bool? IsSelected
         {
             set
             {
+                if (lstFamilyNodes != null)
+                {
+                    foreach (FamilyNode node in lstFamilyNodes)
+                    {
+                        node.IsSelected = value;
+                    }
+                }
                 if (this.isSelected == value)
                 {
                     return;
