@@ -66,7 +66,7 @@ namespace RENLATIA.Rebar.App
         /// <summary>
         /// 在各楼层的墙、结构柱、结构梁与楼板上按其钢筋文字布筋：一个事务中创建钢筋，钢筋行记入 DBJingFa，
         /// 构件行记入 HostProperty；没有得到钢筋的构件记入 NoRebarElems。
-        /// isDeleteDB：先删去构件原有的钢筋与钢筋行再布筋。isCustomChcek：窗口的“自定义检查”，布筋规则不读它。
+        /// isDeleteDB：先删去构件原有的钢筋、钢筋行与构件行再布筋。isCustomChcek：窗口的“自定义检查”，布筋规则不读它。
         /// </summary>
         public Result LayRebar(Document doc, List<Level> levels, bool isDeleteDB, bool isCustomChcek)
         {
@@ -115,7 +115,9 @@ namespace RENLATIA.Rebar.App
                 transaction.Commit();
             }
             new RalvoZaBll(dbPath).Insert(replacedHosts, rows);
-            new XcHostBll(dbPath).Insert(hosts);
+            var hostBll = new XcHostBll(dbPath);
+            hostBll.DeleteByHostId(replacedHosts.Select(o => o.HostID).ToList());
+            hostBll.Insert(hosts);
             return Result.Succeeded;
         }
 

@@ -5,7 +5,12 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
+using log4net;
+using log4net.Appender;
+using log4net.Repository.Hierarchy;
+using RENLATIA.Common;
 using RENLATIA.Common.Helper;
+using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using Xunit;
@@ -84,6 +89,9 @@ namespace RENLATIA.Rebar.App.Tests
             .Select(o => $"{o.RebarName} {o.RebarCount}x{o.RebarDiameter}@{o.RebarSpace}")
             .GroupBy(o => o).Select(g => g.Key + " *" + g.Count()).OrderBy(o => o).ToArray();
 
+        /// <summary>How many HostProperty rows the host has.</summary>
+        private long HostRows(Element host) => (long)new XcSQLiteHelper(connection).ExecuteScalar("SELECT COUNT(*) FROM HostProperty WHERE 构件ID = ?", SqliteHelper.GetSqliteParameters(host.Id.IntegerValue));
+
         [Fact]
         public void WallGetsBothFacesOfDistributionBarsAndItsTies()
         {
@@ -118,16 +126,25 @@ namespace RENLATIA.Rebar.App.Tests
         {
             var beam = AddInstance(BuiltInCategory.OST_StructuralFraming, new XYZ(0, -125, 2400), new XYZ(6000, 125, 3000),
                 new LocationCurve(Line.CreateBound(new XYZ(0, 0, F(3000)), new XYZ(F(6000), 0, F(3000)))));
-            // The row as the beam recognition writes it: long bars, stirrup, G side bars.
-            new XcBeamInfoDal(connection).Insert(new List<XcUIBaseElem> { new XcUIBaseBeam
+            // The row as the beam recognition writes it: long bars, stirrup, G side bars; and a
+            // node whose rule logs its run.
+            var dal = new XcBeamInfoDal(connection);
+            dal.Insert(new List<XcUIBaseElem> { new XcUIBaseBeam
             {
                 ElemId = beam.Id.IntegerValue, NumberName = "KL1(2)", UpLongBar = "2C25", DownLongBar = "4C25", Stirrup = "A8@100/200(2)", BendingWeb = "G4C12"
             } });
+            dal.ExecuteSqlTran(new List<string> { $"UPDATE rebar_beam_info SET NodeSetting = 'NoFramedBeamSplitNode' WHERE ElemId = {beam.Id.IntegerValue}" });
+            var log = new MemoryAppender();
+            var logRoot = ((Hierarchy)LogManager.GetRepository(typeof(Log4NetHelper).Assembly)).Root;
+            logRoot.AddAppender(log);
 
             Assert.Equal(Result.Succeeded, Lay(new RalvoZaLay()));
 
+            logRoot.RemoveAppender(log);
             Assert.Equal(new[] { "2x12@181 *2", "2x25@169 *1", "4x25@56 *1", "61x8@99 *1" }, BarSets(beam));
             Assert.Equal(new[] { "上部纵筋 2x25@0 *1", "下部纵筋 4x25@0 *1", "箍筋 61x8@100 *1", "腰筋 2x12@0 *2" }, Rows(beam));
+            // The node is the beam's start and end: its rule runs once.
+            Assert.Single(log.GetEvents(), o => o.RenderedMessage.Contains("通长筋区域"));
         }
 
         [Fact]
@@ -177,11 +194,13 @@ namespace RENLATIA.Rebar.App.Tests
             Lay(new RalvoZaLay());
             Assert.Equal(8, Bars(wall).Count);
             Assert.Equal(new[] { "垂直分布筋 16x12@200 *4", "水平分布筋 16x10@200 *4" }, Rows(wall));
+            Assert.Equal(2L, HostRows(wall));
 
             Assert.Equal(Result.Succeeded, Lay(new RalvoZaLay(), true));
             Assert.Equal(4, Bars(wall).Count);
             Assert.All(earlier, o => Assert.False(o.IsValidObject));
             Assert.Equal(new[] { "垂直分布筋 16x12@200 *2", "水平分布筋 16x10@200 *2" }, Rows(wall));
+            Assert.Equal(1L, HostRows(wall));
         }
     }
 }

@@ -78,13 +78,13 @@ namespace RENLATIA.Rebar.Core
         }
 
         /// <summary>
-        /// 依次执行名称为各节点名称的节点规则：本程序集中与节点名称同名的节点类（实现 IXcNode 的对构件及其图形钢筋执行，
+        /// 依次执行名称为各节点名称的节点规则（同名的只执行一次）：本程序集中与节点名称同名的节点类（实现 IXcNode 的对构件及其图形钢筋执行，
         /// 其余的执行其两构件节点，第二个构件为空）；以节点信息构造（只有节点名称，没有参数），另需的参数取默认值。
         /// 没有同名节点类的名称不做处理。
         /// </summary>
         protected void ExecuteNodes(XcBaseElem baseElem, params string[] nodeNames)
         {
-            foreach (string nodeName in nodeNames.Where(o => !string.IsNullOrEmpty(o)))
+            foreach (string nodeName in nodeNames.Where(o => !string.IsNullOrEmpty(o)).Distinct())
             {
                 Type type = typeof(XcNodeProcess).Assembly.GetTypes().FirstOrDefault(t => t.Name == nodeName && !t.IsAbstract
                     && typeof(XcBaseNode).IsAssignableFrom(t) && (typeof(IXcNode).IsAssignableFrom(t)

@@ -37,6 +37,14 @@ namespace RENLATIA.Rebar.Count.Bll
         }
         #endregion
 
+        /// <summary>
+        /// 删去这些构件的 HostProperty 行
+        /// </summary>
+        public int DeleteByHostId(List<int> lstID)
+        {
+            return dal.DeleteByHostId(lstID);
+        }
+
         //汇总表工程量统计
         public IList<ElemInfo> GetElemNumber()
         {

@@ -108,6 +108,23 @@ jf.m_BiaogaoXishu
 
         #endregion
 
+        #region 删除数据
+
+        /// <summary>
+        /// 删去这些构件（构件ID）的 HostProperty 行，返回删去的行数
+        /// </summary>
+        public int DeleteByHostId(List<int> lstID)
+        {
+            int count = 0;
+            foreach (int id in lstID)
+            {
+                count += SqliteHelper.ExecuteSqlCommand("DELETE FROM HostProperty WHERE 构件ID = ?", GetSqliteParameters(id));
+            }
+            return count;
+        }
+
+        #endregion
+
 
         //汇总表工程量统计
         public IList<ElemInfo> GetElemNumber()
