@@ -5,8 +5,9 @@ namespace RENLATIA.Rebar.App
 {
     /// <summary>
     /// Base of the add-in's commands: Revit calls Execute, which keeps the application, the active
-    /// document and its model in the fields the commands read, and hands the document and the
-    /// application to the session state the windows read.
+    /// document and its model in the fields the commands read, hands the document and the
+    /// application to the session state the windows read, and binds the program's parameters
+    /// (Config/ParameterSetting.json) that the document lacks.
     /// </summary>
     public abstract class XcBaseApp : IExternalCommand
     {
@@ -21,6 +22,7 @@ namespace RENLATIA.Rebar.App
             _doc = _uiDoc?.Document;
             RENLATIA.Common.Helper.XcRevitGlobleData.Document = _doc;
             RENLATIA.Rebar.UI.WpfProperties.TheAppliction = _uiApp;
+            RENLATIA.Common.Revit.XcParameterUtilitys.AddParameters(commandData);
             return Result.Succeeded;
         }
 

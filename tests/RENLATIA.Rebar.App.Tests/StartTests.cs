@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using RENLATIA.Common.Revit;
 using RevitHost;
 using Xunit;
 
@@ -56,6 +58,47 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Same(document, typeof(XcBaseApp).GetField("_doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(command));
             Assert.Same(document, RENLATIA.Common.Helper.XcRevitGlobleData.Document);
             Assert.Same(application, RENLATIA.Rebar.UI.WpfProperties.TheAppliction);
+        }
+
+        [Fact]
+        public void CommandBindsTheProgramsParametersTheDocumentLacks()
+        {
+            var host = new Host();
+            host.Start(Manifest);
+            // The parameter list shipped beside the add-in (the test runs a copy of the assemblies).
+            string shipped = XcSettingUtilitys.ParameterSettingPath;
+            XcSettingUtilitys.ParameterSettingPath = Path.Combine(Path.GetDirectoryName(Manifest), "Config", "ParameterSetting.json");
+            var model = new Document();
+            var wall = new Wall(model);
+            using (var transaction = new Transaction(model, "wall"))
+            {
+                transaction.Start();
+                model.Add(wall);
+                transaction.Commit();
+            }
+            string[] Bindings()
+            {
+                var bound = new List<string>();
+                var iterator = model.ParameterBindings.ForwardIterator();
+                while (iterator.MoveNext())
+                    bound.Add(iterator.Key.Name + " " + string.Join(",", ((ElementBinding)iterator.Current).Categories.Cast<Category>().Select(c => c.Name)));
+                return bound.ToArray();
+            }
+
+            host.Run("RENLATIA.Rebar.App.XcWallConvertColumn", model, out _);
+            string[] bindings = Bindings();
+            int wallParameters = wall.ParametersMap.Cast<Parameter>().Count();
+            host.Run("RENLATIA.Rebar.App.XcWallConvertColumn", model, out _);
+            var settings = XcSettingUtilitys.ReadParameterSetting();
+            XcSettingUtilitys.ParameterSettingPath = shipped;
+
+            // Each listed parameter is bound to its category, and the wall there has its own; the
+            // second run binds nothing more.
+            Assert.Contains(settings, o => o.ParameterName == "钢筋类型" && o.BuiltInCategoryString == "OST_Rebar");
+            Assert.All(settings, o => Assert.Contains(bindings, b => b.StartsWith(o.ParameterName + " ") && b.Contains(o.BuiltInCategoryString)));
+            Assert.All(new[] { "墙编号", "水平分布筋", "垂直分布筋", "拉筋" }, n => Assert.NotNull(wall.LookupParameter(n)));
+            Assert.Equal(bindings, Bindings());
+            Assert.Equal(wallParameters, wall.ParametersMap.Cast<Parameter>().Count());
         }
     }
 }

@@ -60,8 +60,8 @@ namespace RENLATIA.Common.Revit
                 {
                     catSet2.Insert(cat);
                 }
-                // Despite the instance-binding source, the binding is made as a type binding here.
-                insBind2 = doc.Application.Create.NewTypeBinding(catSet2);
+                // An instance binding: the commands read and write these parameters on the elements.
+                insBind2 = doc.Application.Create.NewInstanceBinding(catSet2);
 
                 //添加绑定过程
                 var projectBind = doc.ParameterBindings;
@@ -90,13 +90,20 @@ namespace RENLATIA.Common.Revit
             }
         }
         /// <summary>
-        /// 按参数设置添加项目参数
+        /// 按参数设置添加项目参数：只添加文档中尚未绑定到其类别的参数，在一个事务中
         /// </summary>
         /// <param name="commandData"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AddParameters(ExternalCommandData commandData)
         {
-            var paraList = XcSettingUtilitys.ReadParameterSetting();
+            var doc = commandData.Application.ActiveUIDocument.Document;
+            var paraList = XcSettingUtilitys.ReadParameterSetting().Where(o => !IsBound(doc, o)).ToList();
+            if (paraList.Count == 0)
+            {
+                return;
+            }
+            var transaction = new Transaction(doc, "添加项目参数");
+            transaction.Start();
             var bicList = paraList.Select(o =>
             {
                 try
@@ -153,9 +160,30 @@ namespace RENLATIA.Common.Revit
                     }
                     return text;
                 }).ToList();
-                // Only the first parameter's type is used for the whole group of names.
-                XcParameterUtilitys.AddParamName(commandData, list5, builtInCategory, paramList[0], true);
+                // 同一类别的参数按其类型分组添加
+                foreach (var typeGroup in list5.Select((name, i) => new { Name = name, Type = paramList[i] }).GroupBy(o => o.Type))
+                {
+                    XcParameterUtilitys.AddParamName(commandData, typeGroup.Select(o => o.Name).ToList(), builtInCategory, typeGroup.Key, true);
+                }
             }
+            transaction.Commit();
+        }
+
+        /// <summary>
+        /// 该参数已按名称绑定到其类别
+        /// </summary>
+        private static bool IsBound(Document doc, ST_ParameterObjectClass setting)
+        {
+            var category = doc.Settings.Categories.get_Item((BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), setting.BuiltInCategoryString));
+            var iterator = doc.ParameterBindings.ForwardIterator();
+            while (iterator.MoveNext())
+            {
+                if (iterator.Key.Name == setting.ParameterName && iterator.Current is ElementBinding binding && binding.Categories.Contains(category))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

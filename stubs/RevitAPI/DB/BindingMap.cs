@@ -8,6 +8,9 @@ namespace Autodesk.Revit.DB
     public class BindingMap
     {
         private readonly List<KeyValuePair<Definition, Binding>> items = new List<KeyValuePair<Definition, Binding>>();
+        private readonly Document document;
+
+        internal BindingMap(Document document) { this.document = document; }
 
         public bool Contains(Definition key) => items.Any(p => p.Key.Name == key.Name);
 
@@ -17,6 +20,10 @@ namespace Autodesk.Revit.DB
             if (Contains(key)) return false;
             key.ParameterGroup = parameterGroup;
             items.Add(new KeyValuePair<Definition, Binding>(key, item));
+            // The host gives the parameter to the elements of an instance binding's categories (Document.Add to new ones).
+            if (item is InstanceBinding binding)
+                foreach (Element element in document.Elements)
+                    if (element.Category != null && binding.Categories.Contains(element.Category)) element.AddParameter(key.Name);
             return true;
         }
 

@@ -72,7 +72,8 @@ namespace Autodesk.Revit.DB
         public void Regenerate() { }
 
         /// <summary>The parameters bound to categories of the project.</summary>
-        public BindingMap ParameterBindings { get; } = new BindingMap();
+        public BindingMap ParameterBindings => parameterBindings ?? (parameterBindings = new BindingMap(this));
+        private BindingMap parameterBindings;
 
         internal ElementId NextElementId() => new ElementId(nextId++);
 
