@@ -35,16 +35,8 @@ namespace RENLATIA.CADTools
         public Dictionary<Element, XcColumnTableInfo> GetColumnRebarInfoFirst()
         {
             var doc = _uiApp.ActiveUIDocument.Document;
-            string path;
-            try
-            {
-                XcRevitApiUtil.PickCadImport(doc, out path, out _);
-            }
-            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
-            {
-                return null;
-            }
-            return ShowTable(doc, path);
+            var path = XcRevitApiUtil.PickCadFilePath(doc);
+            return path == null ? null : ShowTable(doc, path);
         }
 
         private Dictionary<Element, XcColumnTableInfo> ShowTable(Document doc, string path)

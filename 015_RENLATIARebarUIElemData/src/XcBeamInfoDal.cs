@@ -95,6 +95,14 @@ namespace RENLATIA.Rebar.UI.ElemData
         }
 
         /// <summary>
+        /// 删除该 ElemId 的行
+        /// </summary>
+        public override int Delete(int id)
+        {
+            return ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = "DELETE FROM rebar_beam_info WHERE ElemId = @ElemId", Parameters = DBHelper.DBHelper.MakeParam("@ElemId", id) } });
+        }
+
+        /// <summary>
         /// 获取图元：该 ElemId 的行，没有时为 null
         /// </summary>
         public override XcUIBaseElem GetModel(int id)

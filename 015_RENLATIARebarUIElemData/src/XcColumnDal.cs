@@ -107,6 +107,14 @@ namespace RENLATIA.Rebar.UI.ElemData
         }
 
         /// <summary>
+        /// 删除该 ElemId 的行
+        /// </summary>
+        public override int Delete(int id)
+        {
+            return ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = "DELETE FROM rebar_column_info WHERE ElemId = @ElemId", Parameters = DBHelper.DBHelper.MakeParam("@ElemId", id) } });
+        }
+
+        /// <summary>
         /// 获取图元
         /// </summary>
         /// <param name="id"></param>

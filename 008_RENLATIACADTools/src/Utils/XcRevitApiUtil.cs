@@ -60,6 +60,21 @@ namespace RENLATIA.CADTools.Utils
             return instance;
         }
         /// <summary>
+        /// 选择一个导入的CAD，得到其文件路径；按 Esc 时为 null
+        /// </summary>
+        internal static string PickCadFilePath(Document revitDoc)
+        {
+            try
+            {
+                PickCadImport(revitDoc, out var filePath, out _);
+                return filePath;
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return null;
+            }
+        }
+        /// <summary>
         /// 选择一个导入的CAD，再在其上选择一个图层
         /// </summary>
         /// <returns>图层名；用户取消时为 null</returns>

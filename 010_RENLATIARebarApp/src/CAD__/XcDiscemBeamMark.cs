@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -14,7 +12,6 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.DBHelper;
 
 namespace RENLATIA.Rebar.App.CAD识别
 {
@@ -74,8 +71,10 @@ namespace RENLATIA.Rebar.App.CAD识别
 			}
 			var dal = new XcBeamInfoDal(XcRevitGlobleData.GetDBConnectString(doc));
 			// A beam recognised again replaces its earlier row, which GetModel would otherwise read.
-			dal.ExecuteSqlTran(marks.Select(o => new XcSqlAndParameter("DELETE FROM rebar_beam_info WHERE ElemId = @ElemId",
-				new IDataParameter[] { new SQLiteParameter("@ElemId", o.Key.Id.IntegerValue) })).ToList());
+			foreach (var o in marks)
+			{
+				dal.Delete(o.Key.Id.IntegerValue);
+			}
 			dal.Insert(marks.Select(o => (XcUIBaseElem)new XcUIBaseBeam
 			{
 				ElemId = o.Key.Id.IntegerValue,

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -10,7 +8,6 @@ using RENLATIA.CADTools.UI;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Helper;
 using RENLATIA.Common.RevitEx;
-using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
@@ -52,8 +49,10 @@ namespace RENLATIA.Rebar.App.CAD识别
 		public Result SetBeamRebar(Document doc, Dictionary<Element, XcBeamTableInfo> dicBeamRebarInfo)
 		{
 			var dal = new XcBeamInfoDal(XcRevitGlobleData.GetDBConnectString(doc));
-			dal.ExecuteSqlTran(dicBeamRebarInfo.Keys.Select(o => new XcSqlAndParameter("DELETE FROM rebar_beam_info WHERE ElemId = @ElemId",
-				new IDataParameter[] { new SQLiteParameter("@ElemId", o.Id.IntegerValue) })).ToList());
+			foreach (var o in dicBeamRebarInfo.Keys)
+			{
+				dal.Delete(o.Id.IntegerValue);
+			}
 			dal.Insert(dicBeamRebarInfo.Select(o => (XcUIBaseElem)new XcUIBaseBeam
 			{
 				ElemId = o.Key.Id.IntegerValue,

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -8,7 +6,6 @@ using Autodesk.Revit.UI;
 using RENLATIA.CADTools;
 using RENLATIA.CADTools.Model;
 using RENLATIA.Common.Helper;
-using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
@@ -36,8 +33,10 @@ namespace RENLATIA.Rebar.App.CAD识别
 		public Result SetColumnRebar(Document doc, Dictionary<Element, XcColumnTableInfo> dicColumnRebarInfo)
 		{
 			var dal = new XcColumnDal(XcRevitGlobleData.GetDBConnectString(doc));
-			dal.ExecuteSqlTran(dicColumnRebarInfo.Keys.Select(o => new XcSqlAndParameter("DELETE FROM rebar_column_info WHERE ElemId = @ElemId",
-				new IDataParameter[] { new SQLiteParameter("@ElemId", o.Id.IntegerValue) })).ToList());
+			foreach (var o in dicColumnRebarInfo.Keys)
+			{
+				dal.Delete(o.Id.IntegerValue);
+			}
 			dal.Insert(dicColumnRebarInfo.Select(o => (XcUIBaseElem)new XcUIBaseColumn
 			{
 				ElemId = o.Key.Id.IntegerValue,
