@@ -79,29 +79,31 @@ namespace RENLATIA.Rebar.App.Tests
         public void HoopingWritesTheHoopParametersAndTheStirrupOfTheChosenLevel()
         {
             var beam = Beam(0);
-            var unedited = Beam(15);
+            var grouped = Beam(15);
             var other = Beam(30);
             other.LevelId = Add(new Level(doc) { Name = "2F" }).Id;
             foreach (var name in new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" })
             {
                 beam.AddParameter(name);
+                grouped.AddParameter(name);
                 other.AddParameter(name);
             }
             var connection = XcRevitGlobleData.GetDBConnectString(doc);
-            new XcBeamInfoDal(connection).Insert(new List<XcUIBaseElem> { new XcUIBaseBeam { ElemId = beam.Id.IntegerValue, NumberName = "KL1" },
-                new XcUIBaseBeam { ElemId = unedited.Id.IntegerValue, NumberName = "KL3", Stirrup = "C8@100/200(2)" }, new XcUIBaseBeam { ElemId = other.Id.IntegerValue, NumberName = "KL2" } });
-            var hoops = XcUIBaseBeam.Get(doc, null, true, null, new List<int> { beam.Id.IntegerValue, unedited.Id.IntegerValue, other.Id.IntegerValue })
-                .Select(o => new XcBeamHoopingRebarInfo(o) { Num = 24, Note = "8", Space = "100", Leg = 4 }).ToList();
-            hoops[0].HoopingInfo = "C8@100(4)";
+            new XcBeamInfoDal(connection).Insert(new List<XcUIBaseElem> { new XcUIBaseBeam { ElemId = beam.Id.IntegerValue, NumberName = "KL1", Stirrup = "C10@100(4)" },
+                new XcUIBaseBeam { ElemId = grouped.Id.IntegerValue, NumberName = "KL3", Stirrup = "C8@100/200(2)" }, new XcUIBaseBeam { ElemId = other.Id.IntegerValue, NumberName = "KL2", Stirrup = "C8@100/200(2)" } });
+            var beams = XcUIBaseBeam.Get(doc, null, true, null, new List<int> { beam.Id.IntegerValue, grouped.Id.IntegerValue, other.Id.IntegerValue });
+            // The window's rows, as its BeamGroup makes them: a single beam's, a group's of two, a single beam's.
+            var hoops = new List<XcBeamHoopingRebarInfo> { new XcBeamHoopingRebarInfo(beams[0]), new XcBeamHoopingRebarInfo(beams[1], 2), new XcBeamHoopingRebarInfo(beams[2]) };
 
-            // Only the beams of the current level are saved when the all-levels option is off; the
-            // row left as loaded keeps its stirrup.
+            // Only the beams of the current level are saved when the all-levels option is off.
             Assert.Equal(2, new XcSetBeamRebarHooping().SaveRebar(doc, hoops, false, level));
 
-            Assert.Equal(new[] { "24", "8", "100", "4" }, new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" }.Select(n => beam.LookupParameter(n).AsString()));
+            string[] Hoop(FamilyInstance b) => new[] { "Rebar_Qua", "RebarBarDiameter", "RebarBarSpace", "Rebar_Leg_Quan" }.Select(n => b.LookupParameter(n).AsString()).ToArray();
+            Assert.Equal(new[] { "1", "10", "100", "4" }, Hoop(beam));
+            Assert.Equal(new[] { "2", "8", "100", "2" }, Hoop(grouped));
             Assert.Null(other.LookupParameter("Rebar_Qua").AsString());
             var rows = Table("SELECT NumberName, Stirrup FROM rebar_beam_info ORDER BY ElemId").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
-            Assert.Equal(new[] { "KL1|C8@100(4)", "KL3|C8@100/200(2)", "KL2|" }, rows);
+            Assert.Equal(new[] { "KL1|C10@100(4)", "KL3|C8@100/200(2)", "KL2|C8@100/200(2)" }, rows);
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {
@@ -22,13 +24,22 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         }
 
         /// <summary>
-        /// 同组 count 根梁的箍筋行，以 beam 为代表：其图元、编号、箍筋，箍筋数为 count，范围线长度为第一个覆盖长度
+        /// 同组 count 根梁的箍筋行，以 beam 为代表：其图元、编号、箍筋及箍筋文字给出的直径、间距、肢数，箍筋数为 count，范围线长度为第一个覆盖长度
         /// </summary>
         public XcBeamHoopingRebarInfo(XcUIBaseBeam beam, int count)
         {
             Id = beam.ElemId;
             BeamNo = beam.NumberName;
             HoopingInfo = beam.Stirrup;
+            if (HoopingInfo?.Contains("@") == true)
+            {
+                // 直径、间距按钢筋文字读出，肢数为括号中的数（如 C8@100/200(2)），没有括号时仍为 2
+                var geo = RalvoZaStrUtilitys.GetRebarGeo(HoopingInfo);
+                Note = geo.Diameter.ToString();
+                Space = geo.Spacing.ToString();
+                var leg = Regex.Match(HoopingInfo, @"\((\d+)\)");
+                if (leg.Success) Leg = int.Parse(leg.Groups[1].Value);
+            }
             Num = count;
             SourceElem = beam._elem;
             ElementLevel = beam.ElementLevel;
