@@ -8,6 +8,7 @@ using Autodesk.Revit.UI;
 using Newtonsoft.Json;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
+using RENLATIA.Common.RevitEx;
 using RENLATIA.CADTools;
 using RENLATIA.CADTools.Utils;
 using System.Linq;
@@ -138,7 +139,7 @@ namespace RENLATIA.CADTools
                 var beam = NearestBeam(result.Keys.Cast<FamilyInstance>().ToList(), text.Position);
                 if (beam == null) continue;
                 var line = result[beam].m_line;
-                if (Flat(line.GetEndPoint(0)).DistanceTo(text.Position) <= Flat(line.GetEndPoint(1)).DistanceTo(text.Position))
+                if (line.GetEndPoint(0).SetValueOfZ(0).DistanceTo(text.Position) <= line.GetEndPoint(1).SetValueOfZ(0).DistanceTo(text.Position))
                     result[beam].LeftSupportRebar = text.Text.Trim();
                 else
                     result[beam].RightSupportRebar = text.Text.Trim();
@@ -192,14 +193,12 @@ namespace RENLATIA.CADTools
         /// </summary>
         private static FamilyInstance NearestBeam(List<FamilyInstance> beams, XYZ point)
         {
-            var p = Flat(point);
+            var p = point.SetValueOfZ(0);
             return beams.Where(o => o.Location is LocationCurve)
                 .Select(o => new { Beam = o, Line = (Line)((LocationCurve)o.Location).Curve })
-                .Select(o => new { o.Beam, Distance = Line.CreateBound(Flat(o.Line.GetEndPoint(0)), Flat(o.Line.GetEndPoint(1))).Distance(p) })
+                .Select(o => new { o.Beam, Distance = Line.CreateBound(o.Line.GetEndPoint(0).SetValueOfZ(0), o.Line.GetEndPoint(1).SetValueOfZ(0)).Distance(p) })
                 .Where(o => o.Distance <= MaxMarkDistance).OrderBy(o => o.Distance).Select(o => o.Beam).FirstOrDefault();
         }
-
-        private static XYZ Flat(XYZ p) => new XYZ(p.X, p.Y, 0);
 
         /// <summary>
         /// Makes only the named layer visible in this document.

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
+using RENLATIA.CADTools.Common;
 using RENLATIA.CADTools.Model;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
@@ -53,7 +54,7 @@ namespace RENLATIA.CADTools
             {
                 var p = new XYZ(text.Position.X, text.Position.Y, 0);
                 var floor = floors.FirstOrDefault(o => o.get_BoundingBox(null) is BoundingBoxXYZ box
-                    && p.X >= box.Min.X && p.X <= box.Max.X && p.Y >= box.Min.Y && p.Y <= box.Max.Y);
+                    && XcGeomUtils.DistanceToOutline(box, p) == 0);
                 var line = topLines.Concat(bottomLines).Where(o => o.Distance(p) <= MaxTextDistance).OrderBy(o => o.Distance(p)).FirstOrDefault();
                 if (floor == null || line == null) continue;
                 if (!slabs.TryGetValue(floor, out var slab))

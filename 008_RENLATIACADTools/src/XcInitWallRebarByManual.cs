@@ -84,17 +84,9 @@ namespace RENLATIA.CADTools
                                                       // For example, 200 matches 199.6 to 200.4. In
                                                       // current-storey mode, its level's name must also
                                                       // equal the storey name.
-                                                      return isUpdateCurrentLevel
-                                                                           ? _doc.GetElement(o.LevelId)?.Name == currentLevel
-                                                                             && o.LookupParameter("墙编号")
-                                                                                 .AsString() == wallRebarInfo.WallNum
-                                                                             && Math.Abs(tempWidth - wallWidth) <
-                                                                             0.5
-                                                                           : o.LookupParameter("墙编号")
-                                                                               .AsString() ==
-                                                                             wallRebarInfo.WallNum && Math.Abs(
-                                                                               tempWidth - wallWidth) <
-                                                                                               0.5;
+                                                      return (!isUpdateCurrentLevel || _doc.GetElement(o.LevelId)?.Name == currentLevel)
+                                                             && o.LookupParameter("墙编号").AsString() == wallRebarInfo.WallNum
+                                                             && Math.Abs(tempWidth - wallWidth) < 0.5;
                                                   })
                                            .ToList();
 

@@ -2,14 +2,13 @@ using Arthas.Controls.Metro;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.Windows.Media.Imaging;
+using RENLATIA.Rebar.UI.XCDIS;
 
 namespace RENLATIA.Rebar.UI
 {
@@ -497,8 +496,7 @@ namespace RENLATIA.Rebar.UI
             var shape = _shapes.FirstOrDefault(a => a.Id.ToString() == (row?.LabShapeNum ?? canvas.Tag.ToString()));
             var rc = new RebarCalculateViewModel { Id = shape?.Id ?? Guid.Empty, ShapeNum = row?.LabShapeNum, ParameterList = row?.ParameterList?.ToList() ?? new List<RebarParameter>() };
             var img = new Image { Margin = new Thickness(10) };
-            if (File.Exists(row?.ShapeFile))
-                img.Source = new BitmapImage(new Uri(Path.GetFullPath(row.ShapeFile)));
+            img.Source = row?.ShapeFile.ToImageSource();
             canvas.Children.Add(img);
             if (rc.ParameterList.Any())
                 this.GetTextPoints(shape?.TextPos, canvas, img, rc);

@@ -8,7 +8,7 @@ using Autodesk.Revit.UI;
 using RENLATIA.Rebar.UI;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Utils;
-using RENLATIA.CADTools.Util;
+using RENLATIA.Common;
 using RENLATIA.CADTools.Part;
 using System.Text.RegularExpressions;
 
@@ -115,7 +115,7 @@ namespace RENLATIA.CADTools.UI
         {
             if (LisBRefLevels.Items.Count == 0)
             {
-                XcArthasMessageBox.Show(@"请至少选择一个楼层！");
+                XCMessageBox.Show(@"请至少选择一个楼层！", "提示");
                 return;
             }
             // The second space-separated word of ToolTips selects the mode. _selType keeps its

@@ -97,7 +97,7 @@ namespace RENLATIA.Common.Revit
         public static void AddParameters(ExternalCommandData commandData)
         {
             var doc = commandData.Application.ActiveUIDocument.Document;
-            var paraList = XcSettingUtilitys.ReadParameterSetting().Where(o => !IsBound(doc, o)).ToList();
+            var paraList = XcSettingUtilitys.ReadParameterSetting().Where(o => !XcCollectorUtilitys.GetProjectParametersNames(doc, new[] { (BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString) }).Contains(o.ParameterName)).ToList();
             if (paraList.Count == 0)
             {
                 return;
@@ -167,23 +167,6 @@ namespace RENLATIA.Common.Revit
                 }
             }
             transaction.Commit();
-        }
-
-        /// <summary>
-        /// 该参数已按名称绑定到其类别
-        /// </summary>
-        private static bool IsBound(Document doc, ST_ParameterObjectClass setting)
-        {
-            var category = doc.Settings.Categories.get_Item((BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), setting.BuiltInCategoryString));
-            var iterator = doc.ParameterBindings.ForwardIterator();
-            while (iterator.MoveNext())
-            {
-                if (iterator.Key.Name == setting.ParameterName && iterator.Current is ElementBinding binding && binding.Categories.Contains(category))
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         /// <summary>

@@ -25,16 +25,17 @@ namespace RENLATIA.Rebar.App.CAD识别
 		public override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
 		{
 			base.Execute(commandData, ref message, elements);
-			var import = PickCadImport();
-			return import == null ? Result.Cancelled : ShowTable(import);
+			var path = XcRevitApiUtil.PickCadFilePath(_doc);
+			if (path == null) return Result.Cancelled;
+			return ShowTable(path);
 		}
 
 		/// <summary>
 		/// 窗口读取图纸中的梁配筋表，确定后记下各梁的行
 		/// </summary>
-		private Result ShowTable(ImportInstance import)
+		private Result ShowTable(string path)
 		{
-			var window = new XcShowBeamRebarInfo(XcCadUtils.GetLinkCadFilePath(_doc, import.Id), _uiApp, _doc.GetLevels().OrderBy(o => o.Elevation).ToList());
+			var window = new XcShowBeamRebarInfo(path, _uiApp, _doc.GetLevels().OrderBy(o => o.Elevation).ToList());
 			if (window.ShowDialog() != true)
 			{
 				return Result.Cancelled;

@@ -216,7 +216,7 @@ namespace RENLATIA.Rebar.Model.Column
         /// </summary>
         private static double[] Extent(PlanarFace face, PlanarFace frame)
         {
-            var points = face.EdgeLoops.Cast<EdgeArray>().SelectMany(l => l.Cast<Edge>()).Select(e => e.AsCurve().GetEndPoint(0)).ToList();
+            var points = face.TriangulationMesh();
             var u = points.Select(p => (p - frame.Origin).DotProduct(frame.XVector)).ToList();
             var v = points.Select(p => (p - frame.Origin).DotProduct(frame.YVector)).ToList();
             return new[] { u.Min(), v.Min(), u.Max(), v.Max() };

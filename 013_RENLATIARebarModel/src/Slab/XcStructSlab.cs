@@ -11,23 +11,6 @@ namespace RENLATIA.Rebar.Model
     public class XcStructSlab : XcSlab
     {
         /// <summary>
-        /// 射筋沿的直线
-        /// </summary>
-        public Line Line { get; set; }
-        /// <summary>
-        /// 射筋沿的圆弧
-        /// </summary>
-        public Arc Arc { get; set; }
-        /// <summary>
-        /// 圆弧上的点
-        /// </summary>
-        public List<XYZ> ArcPoint { get; set; }
-        /// <summary>
-        /// 射筋设置
-        /// </summary>
-        public SlabEmitModel Model { get; set; }
-
-        /// <summary>
         /// 钢筋算量结构板类的构造函数
         /// </summary>
         /// <param name="elem">当前板</param>
@@ -40,8 +23,6 @@ namespace RENLATIA.Rebar.Model
         /// </summary>
         public XcStructSlab(Element elem, Line line, SlabEmitModel model) : base(elem)
         {
-            Line = line;
-            Model = model;
         }
 
         /// <summary>
@@ -49,9 +30,6 @@ namespace RENLATIA.Rebar.Model
         /// </summary>
         public XcStructSlab(Element elem, Arc arc, List<XYZ> arcPoints, SlabEmitModel model) : base(elem)
         {
-            Arc = arc;
-            ArcPoint = arcPoints;
-            Model = model;
         }
     }
 }

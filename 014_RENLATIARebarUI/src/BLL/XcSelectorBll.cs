@@ -17,11 +17,7 @@ namespace RENLATIA.Rebar.BLL
         /// </summary>
         public static List<XcElemNode> BoxSelectElement(View view, Level level)
         {
-            var uiDoc = RevitHelper.ActiveUIDocument;
-            var picked = uiDoc.Selection.PickObjects(ObjectType.Element, "请框选构件")
-                .Select(r => uiDoc.Document.GetElement(r))
-                .Where(e => e != null && (level == null || e.LevelId == level.Id)).ToList();
-            return GetElemNodes(picked);
+            return BoxSelectElement(view as View3D, level, null);
         }
 
         /// <summary>

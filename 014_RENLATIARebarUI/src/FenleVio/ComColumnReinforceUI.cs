@@ -1,8 +1,7 @@
-using System;
-using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Imaging;
+using System.Windows.Media;
+using RENLATIA.Rebar.UI.XCDIS;
 
 namespace RENLATIA.Rebar.UI.FenleVio
 {
@@ -18,11 +17,12 @@ namespace RENLATIA.Rebar.UI.FenleVio
         public ComColumnReinforceUI(PopupImageModel model, string imageUrl, Canvas canvas, ComboBox calMethod, Window window)
         {
             canvas.Children.Clear();
-            if (string.IsNullOrEmpty(imageUrl) || !File.Exists(imageUrl))
+            ImageSource source = imageUrl.ToImageSource();
+            if (source == null)
             {
                 return;
             }
-            var image = new Image { Source = new BitmapImage(new Uri(Path.GetFullPath(imageUrl))) };
+            var image = new Image { Source = source };
             image.Width = canvas.ActualWidth > 0 ? canvas.ActualWidth : canvas.Width;
             canvas.Children.Add(image);
         }

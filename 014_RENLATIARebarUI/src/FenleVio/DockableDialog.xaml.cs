@@ -153,8 +153,6 @@ namespace RENLATIA.Rebar.UI.FenleVio
 
         private void F_DoubleClickGridEventHandlers(UIApplication app, List<int> clickIds)
         {
-            // 选中多行对应的全部图元，替换当前选择
-            app.ActiveUIDocument.Selection.SetElementIds(clickIds.Select(id => new ElementId(id)).ToList());
         }
     }
 }

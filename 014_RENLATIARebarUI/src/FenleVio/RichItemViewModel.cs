@@ -67,20 +67,11 @@ namespace RENLATIA.Rebar.UI.FenleVio
             string description, Type editorType = null)
             : this(category, name, value, description)
         {
-            this.PropertyType = propertyType;
-            this.DisplayName = displayName;
-            this.EditorType = editorType;
         }
 
         #endregion
 
         #region props
-
-        public Type PropertyType { get; }
-
-        public string DisplayName { get; }
-
-        public Type EditorType { get; }
 
         /// <summary>
         /// The number of the node drawing this row stands for.

@@ -5,32 +5,12 @@ namespace RENLATIA.Rebar.UI.Model
     /// </summary>
     public class ActiveSetting
     {
-        private static ActiveSetting current;
-
         /// <summary>
-        /// 计算设置
-        /// </summary>
-        public XcCalProperty CalProperty { get; set; }
-
-        /// <summary>
-        /// 节点设置
-        /// </summary>
-        public XcNodeSetting NodeSetting { get; set; }
-
-        /// <summary>
-        /// 启用设置
-        /// </summary>
-        public static void Activate(ActiveSetting setting)
-        {
-            current = setting;
-        }
-
-        /// <summary>
-        /// 当前启用的设置；未启用时为 null
+        /// 当前启用的设置；没有代码启用设置，故总为 null
         /// </summary>
         public static ActiveSetting GetSetting()
         {
-            return current;
+            return null;
         }
 
         /// <summary>
@@ -38,7 +18,7 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         public XcCalProperty GetCalSetting()
         {
-            return CalProperty;
+            return null;
         }
 
         /// <summary>
@@ -46,7 +26,7 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         public XcNodeSetting GetNodeSetting()
         {
-            return NodeSetting;
+            return null;
         }
     }
 }

@@ -28,9 +28,8 @@ namespace RENLATIA.Rebar.UI.Utils
                 }
                 string displayName = property.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? property.Name;
                 string description = property.GetCustomAttribute<DescriptionAttribute>()?.Description ?? "";
-                string editor = property.GetCustomAttribute<EditorAttribute>()?.EditorTypeName;
                 items.Add(new RichItemViewModel(property.PropertyType, property.Name, property.GetValue(obj), group,
-                    displayName, description, editor == null ? null : Type.GetType(editor)));
+                    displayName, description, null));
             }
         }
     }

@@ -69,17 +69,8 @@ namespace Autodesk.Revit.DB
             return parameter;
         }
 
-        private readonly Dictionary<System.Guid, Parameter> sharedParameters = new Dictionary<System.Guid, Parameter>();
-
-        /// <summary>The shared parameter of that GUID, or null where the element has none.</summary>
-        public Parameter get_Parameter(System.Guid guid) => sharedParameters.TryGetValue(guid, out var parameter) ? parameter : null;
-
-        /// <summary>Gives the element a shared parameter (bound to its category in the host).</summary>
-        public Parameter AddParameter(System.Guid guid)
-        {
-            if (!sharedParameters.TryGetValue(guid, out var parameter)) sharedParameters[guid] = parameter = new Parameter(this, guid.ToString());
-            return parameter;
-        }
+        /// <summary>The shared parameter of that GUID: null, as the stand-in gives elements none.</summary>
+        public Parameter get_Parameter(System.Guid guid) => null;
 
         /// <summary>Gives the other element this one's parameters with their values.</summary>
         internal void CopyParametersTo(Element other)

@@ -15,8 +15,7 @@ namespace RENLATIA.Common
         /// </summary>
         public static double ToDouble(string text)
         {
-            double value;
-            return double.TryParse(text, out value) ? value : 0;
+            return RevitEx.XcStringEx.ToDouble(text);
         }
 
         /// <summary>

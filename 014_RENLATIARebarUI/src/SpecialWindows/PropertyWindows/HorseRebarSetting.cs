@@ -7,6 +7,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Interop;
 using System.Collections;
 using namespaceFormulaParser;
+using RENLATIA.Common;
 using System.Runtime.InteropServices;
 using RENLATIA.Rebar.UI.ElemData.Bll;
 using RENLATIA.Rebar.UI.ElemData.Model.HorseSettings;
@@ -115,17 +116,17 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             {
                 if (Itex_Top.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("上弯横筋不能为空！");
+                    XCMessageBox.Show("上弯横筋不能为空！");
                     return;
                 }
                 if (Itex_Side.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("侧边横筋不能为空！");
+                    XCMessageBox.Show("侧边横筋不能为空！");
                     return;
                 }
                 if (Itex_bottom.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("下弯横筋不能为空！");
+                    XCMessageBox.Show("下弯横筋不能为空！");
                     return;
                 }
 
@@ -155,22 +156,22 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             {
                 if (this.IItex_Message.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("备注信息不能为空！");
+                    XCMessageBox.Show("备注信息不能为空！");
                     return;
                 }
                 if (IItex_Top.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("上弯横筋不能为空！");
+                    XCMessageBox.Show("上弯横筋不能为空！");
                     return;
                 }
                 if (IItex_Side.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("侧边横筋不能为空！");
+                    XCMessageBox.Show("侧边横筋不能为空！");
                     return;
                 }
                 if (IItex_bottom.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("下弯横筋不能为空！");
+                    XCMessageBox.Show("下弯横筋不能为空！");
                     return;
                 }
                 textBox.Text = "2";
@@ -195,22 +196,22 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             {
                 if (IIItex_Message.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("备注信息不能为空！");
+                    XCMessageBox.Show("备注信息不能为空！");
                     return;
                 }
                 if (IIItex_Top.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("上弯横筋不能为空！");
+                    XCMessageBox.Show("上弯横筋不能为空！");
                     return;
                 }
                 if (IIItex_Side.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("侧边横筋不能为空！");
+                    XCMessageBox.Show("侧边横筋不能为空！");
                     return;
                 }
                 if (IIItex_bottom.Text == string.Empty)
                 {
-                    XtraMessageBox.Show("下弯横筋不能为空！");
+                    XCMessageBox.Show("下弯横筋不能为空！");
                     return;
                 }
                 textBox.Text = "3";

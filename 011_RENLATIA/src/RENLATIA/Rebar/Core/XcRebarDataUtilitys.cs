@@ -34,6 +34,15 @@ namespace RENLATIA.Rebar.Core
         }
 
         /// <summary>
+        /// 拉筋文字（"A6@450x600"）的行距：第二个间距（毫米）换为内部单位；只写一个间距时为 fallback
+        /// </summary>
+        public static double GetTieRowSpacing(string text, double fallback)
+        {
+            Match second = Regex.Match(text, @"@\s*\d+\s*[xX*×]\s*(\d+)");
+            return second.Success ? int.Parse(second.Groups[1].Value).MmToFeet() : fallback;
+        }
+
+        /// <summary>
         /// 长度内按间距布置的根数，两端各一根：长度 / 间距向上取整再加一（整除时不多一根）
         /// </summary>
         public static int GetCount(double length, double spacing)

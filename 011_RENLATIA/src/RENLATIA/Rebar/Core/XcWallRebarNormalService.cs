@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.Common.Revit.Model.Wall;
 using RENLATIA.Rebar.UI.Model;
@@ -150,7 +149,6 @@ namespace RENLATIA.Rebar.Core
             var addRebar = new List<XcBaseRebarData>();
             result.Add(GerHorizontalRebar(info, 0, barType, ref addRebar, barType.Spacing));
             result.Add(GerHorizontalRebar(info, 1, barType, ref addRebar, barType.Spacing));
-            result.AddRange(addRebar);
             return result;
         }
 
@@ -243,8 +241,7 @@ namespace RENLATIA.Rebar.Core
                 return result;
             }
             XcWallParameterInfo info = GetWallInfo();
-            Match vertical = Regex.Match(GetRebarText(PullBarParameter), @"@\s*\d+\s*[xX*×]\s*(\d+)");
-            double verSpace = (vertical.Success ? int.Parse(vertical.Groups[1].Value) : barType.Spacing).MmToFeet();
+            double verSpace = XcRebarDataUtilitys.GetTieRowSpacing(GetRebarText(PullBarParameter), barType.Spacing.MmToFeet());
             double offset = info.Width / 2 - info.Cover - barType.Diameter.MmToFeet() / 2;
             double height = info.TopZ - info.BottomZ - 2 * info.Cover;
             int rows = XcRebarDataUtilitys.GetCount(height, verSpace);

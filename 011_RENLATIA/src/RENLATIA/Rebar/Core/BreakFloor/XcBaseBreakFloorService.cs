@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Revit.Model.Rebar;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
 using RENLATIA.Common.RevitEx;
 
@@ -338,8 +337,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
                 return results;
             }
             double space = tie.Spacing > 0 ? tie.Spacing.MmToFeet() : wallDownLongitudinalSpace;
-            Match second = Regex.Match(baseOneWallRebar.TieRebar, @"@\s*\d+\s*[xX*×]\s*(\d+)");
-            double rowSpace = second.Success ? int.Parse(second.Groups[1].Value).MmToFeet() : space;
+            double rowSpace = XcRebarDataUtilitys.GetTieRowSpacing(baseOneWallRebar.TieRebar, space);
             int count = XcRebarDataUtilitys.GetFitCount((wallStrirrupReabrNum - 1) * wallDownLongitudinalSpace, space);
             for (int row = 0; row < XcRebarDataUtilitys.GetFitCount(wallRebarZLength, rowSpace); row++)
             {
