@@ -64,8 +64,8 @@ namespace LoginApplication {
             foreach (var createPath in regeditPaths) {
 
                 RevitInstationInfo version = new RevitInstationInfo().Load(createPath) as RevitInstationInfo;
-                // Load can return null, and this dereference would then throw out of the Loaded
-                // handler.
+                // Load can return null; such an edition is skipped.
+                if (version == null) continue;
                 Log4NetHelper.LogInfo("读取注册表路径："+ version.InstallationLocation);
                 if (!string.IsNullOrEmpty(version.InstallationLocation) && Directory.Exists(version.InstallationLocation))
                 {
