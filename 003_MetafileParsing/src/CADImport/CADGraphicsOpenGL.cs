@@ -370,7 +370,8 @@ namespace CADImport
 
 				// Create the texture object
 				uint[] textures = new uint[1];
-				// A new texture name is made on every call to DrawImage.
+				// A new texture name is made on every call to DrawImage and deleted once the image
+				// is drawn.
 				GL.glGenTextures(1, textures);
 
 				// Bind the texture object
@@ -383,9 +384,9 @@ namespace CADImport
 				//select texture from the Picture property.
 				Bitmap bitmapTexure = ImgEnt.Picture as Bitmap;
 				Rectangle BitmapRectangle = new Rectangle(0, 0, bitmapTexure.Width, bitmapTexure.Height);
-				// The bitmap is locked in its own pixel format but uploaded as 3-byte BGR. Its
+				// The bitmap is locked as 24-bit RGB and uploaded as 3-byte BGR. Its
 				// memory layout must match that for the texture to come out right.
-				BitmapData txData = bitmapTexure.LockBits(BitmapRectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, bitmapTexure.PixelFormat);
+				BitmapData txData = bitmapTexure.LockBits(BitmapRectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 				
 				// This sets the texture of the Gl rectangle to the bitmap image.
 				GL.glTexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.Rgb8, txData.Width, txData.Height, 0,
@@ -422,6 +423,7 @@ namespace CADImport
 
 				// this should unlock for drawing
 				bitmapTexure.UnlockBits(txData);
+				GL.glDeleteTextures(1, textures);
 			}
 		}
 
@@ -1150,11 +1152,13 @@ namespace CADImport
 				GL.glLightModelfv(LightModelParameter.LightModelAmbient, Light_ModelAmbient);
 				GL.glLightModelf(LightModelParameter.LightModelLocalViewer, 0.3f);
 
-				// The positions get three values, so OpenGL keeps its default w = 1 for the fourth
-				// component, which makes these positional lights. The offsets scale with the
+				// The positions carry w = 1 as the fourth component, which makes these
+				// positional lights. The offsets scale with the
 				// drawing size, so the lighting looks the same at any model extent.
-				float[] light1Position = new float[3];
-				float[] light2Position = new float[3];
+				float[] light1Position = new float[4];
+				float[] light2Position = new float[4];
+				light1Position[3] = 1.0f;
+				light2Position[3] = 1.0f;
 				light1Position[0] = (float)(CadImage.lightSource.X - mDistance / 3.0); light1Position[1] = (float)(CadImage.lightSource.Y + mDistance / 3.0); light1Position[2] = (float)(CadImage.lightSource.Z - mDistance);
 				light2Position[0] = (float)(CadImage.lightSource.X - mDistance / 2.0); light2Position[1] = (float)(CadImage.lightSource.Y + mDistance / 2.0); light2Position[2] = (float)(CadImage.lightSource.Z - mDistance);
 
@@ -1618,7 +1622,7 @@ namespace CADImport
 		/// <param name="closed">defines whether the polyline is closed</param>
 		public override void DrawPolyline(Vector3d[] points, bool closed)
 		{
-			DrawPolyPolyLine(points, OpenGL.BeginMode.LineLoop, OpenGL.BeginMode.Undefined, (Color4)CurrentPen);
+			DrawPolyPolyLine(points, closed ? OpenGL.BeginMode.LineLoop : OpenGL.BeginMode.LineStrip, OpenGL.BeginMode.Undefined, (Color4)CurrentPen);
 		}
 
 		/// <summary>
@@ -1665,7 +1669,24 @@ namespace CADImport
 			// drawn again as closed outlines over them.
 			DrawPolyPolyLine(Points, IndicesList, Normals, OpenGL.BeginMode.Triangles, new Color4(CurrentEntity.Color));
 			// Draw the osculatory path of the wire
-			DrawPolyPolyLine(Points.GetBuffer(), IndicesList.GetBuffer(), true);
+			NormalArrayStatus = false;
+			DrawIndexedElements(Points.GetBuffer(), BuildEdgeIndices(IndicesList), OpenGL.BeginMode.Lines, (Color4)CurrentPen);
+		}
+
+		private int[] BuildEdgeIndices(DynamicArray<int> triangles)
+		{
+			int count = triangles.Length / 3;
+			int[] edges = new int[count * 6];
+			for (int i = 0; i < count; i++)
+			{
+				int a = triangles[3 * i];
+				int b = triangles[3 * i + 1];
+				int c = triangles[3 * i + 2];
+				edges[6 * i] = a; edges[6 * i + 1] = b;
+				edges[6 * i + 2] = b; edges[6 * i + 3] = c;
+				edges[6 * i + 4] = c; edges[6 * i + 5] = a;
+			}
+			return edges;
 		}
 
 	    /// <summary>

@@ -34,6 +34,7 @@ namespace OpenGL
         public static void glGetIntegerv(GetPName pname, int[] data) { }
         public static void glGetDoublev(GetPName pname, double[] data) { }
         public static void glGenTextures(int n, uint[] textures) { }
+        public static void glDeleteTextures(int n, uint[] textures) { }
         public static void glBindTexture(TextureTarget target, uint texture) { }
         public static void glTexParameter(TextureTarget target, TextureParameterName pname, float param) { }
         public static void glTexImage2D(TextureTarget target, int level, PixelInternalFormat internalFormat, int width, int height, int border, PixelFormat format, PixelType type, IntPtr pixels) { }
