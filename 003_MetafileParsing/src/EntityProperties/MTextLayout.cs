@@ -729,6 +729,10 @@ namespace EntityProperties
                                 }
                             }
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                 }
             }
