@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using CADImport.Export.MetaExport;
 
 namespace MetafileParsing
@@ -10,8 +11,8 @@ namespace MetafileParsing
     {
 		
 		/// <summary>
-		/// Reads the name as UTF-16 code units from offset 24 to the end of the array, so trailing
-		/// padding becomes part of the name.
+		/// Reads the name as UTF-16 code units from offset 24 to the end of the array; the
+		/// padding characters are then removed, as in the WMF and EMF readers.
 		/// </summary>
 		public static FontObject ReadEMFPlusRecord(byte[] arr)
         {
@@ -20,8 +21,9 @@ namespace MetafileParsing
 			// An odd array length makes the last GetInt16Value read one byte past the end.
 			for (int i = 24; i < arr.Length; i += 2)
 			{
-				fontname += (Convert.ToChar(RecordDataHelper.GetInt16Value(arr, i))).ToString();
+				fontname += ((char)RecordDataHelper.GetInt16Value(arr, i)).ToString();
 			}
+			fontname = fontname.Replace(RecordByteReader.cek, "");
 
 			// An empty name keeps the constructor default "Txt.shx".
 			if (fontname != string.Empty)
@@ -40,12 +42,11 @@ namespace MetafileParsing
 			ret.m_bItalic = RecordByteReader.cfa(arr, 10) != 0;
 			ret.m_bUnderlined = RecordByteReader.cfa(arr, 11) != 0;
 			ret.m_bStrikeout = RecordByteReader.cfa(arr, 12) != 0;
-			// The weight and the escapement are both read from offset 12, in the WMF and the EMF
-			// readers alike.
+			// The weight is read from offset 8 and the escapement from offset 4.
 			ret.m_weight = RecordByteReader.cez(arr, 8);
-			ret.m_escapement = RecordByteReader.cez(arr, 12);
+			ret.m_escapement = RecordByteReader.cez(arr, 4);
 			byte[] b = RecordByteReader.cey(arr, 18, 32);
-			ret.fontName = BitConverter.ToString(b);
+			ret.fontName = Encoding.Default.GetString(b);
 			ret.fontName = ret.fontName.Replace(RecordByteReader.cek,"");
 
 			// Only italic sets text_style, to 2; bold and underline leave it at 0.
