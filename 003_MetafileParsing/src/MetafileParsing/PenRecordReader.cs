@@ -8,8 +8,8 @@ namespace MetafileParsing
         {
 			PenObject hh = new PenObject();
 			hh.penStyle = RecordByteReader.cez(arr, 0);
-			hh.penWidth = RecordByteReader.gcu(arr, 8);
-			hh.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 16));
+			hh.penWidth = RecordByteReader.cez(arr, 2);
+			hh.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 6));
 			return hh;
 		}
 		/// <summary>
