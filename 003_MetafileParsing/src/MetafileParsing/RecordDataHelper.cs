@@ -94,54 +94,33 @@ namespace MetafileParsing
 			int CustomStartCapSize = GetTypeObjectInt(val, 12);
 
 			int repOffset = 20;
-			switch (cn)
-			{
-			case 0x01:
-				// Flag 1 adds a 24-byte block; the other single-bit flags add 4 bytes each.
+			// Flag 1 adds a 24-byte block; the other single-bit flags add 4 bytes each.
+			if ((cn & 0x01) != 0)
 				repOffset += 24;
-				break;
 
-			case 0x02:
+			if ((cn & 0x02) != 0)
 				repOffset += 4;
-				break;
 
-			case 0x04:
+			if ((cn & 0x04) != 0)
 				repOffset += 4;
-				break;
 
-			case 0x08:
+			if ((cn & 0x08) != 0)
 				repOffset += 4;
-				break;
 
-			default:
-				break;
-			}
+			if ((unitCode & 0x01) != 0)
+				repOffset += 4;
 
-			switch (unitCode)
+			if ((unitCode & 0x02) != 0)
+				repOffset += 4;
+
+			if ((unitCode & 0x04) != 0)
+				repOffset += 4;
+
+			if ((unitCode & 0x08) != 0)
+				repOffset += 4;
+
+			if ((BrushType & 0x01) != 0)
 			{
-			case 0x01:
-				repOffset += 4;
-				break;
-
-			case 0x02:
-				repOffset += 4;
-				break;
-
-			case 0x04:
-				repOffset += 4;
-				break;
-
-			case 0x08:
-				repOffset += 4;
-				break;
-
-			default:
-				break;
-			}
-
-			switch (BrushType)
-			{
-			case 0x01:
 				int count = 0;
 				// The count is read only when four bytes are present; otherwise it counts as 0.
 				if (arr.Length >= repOffset + 4)
@@ -149,22 +128,23 @@ namespace MetafileParsing
 
 				repOffset += 4;
 				repOffset += count * 4;
-				break;
+			}
 
-			case 0x02:
+			if ((BrushType & 0x02) != 0)
 				repOffset += 4;
-				break;
 
-			case 0x04:
+			if ((BrushType & 0x04) != 0)
+			{
 				int count2 = 0;
 				if (arr.Length >= repOffset + 4)
 					count2 = GetInt32Value(arr, repOffset);
 
 				repOffset += 4;
 				repOffset += count2 * 4;
-				break;
+			}
 
-			case 0x08:
+			if ((BrushType & 0x08) != 0)
+			{
 				int count3 = 0;
 				if (arr.Length >= repOffset + 4)
 					count3 = GetInt32Value(arr, repOffset);
@@ -172,9 +152,6 @@ namespace MetafileParsing
 				repOffset += 4;
 				// Here the count is in bytes, not 4-byte items.
 				repOffset += count3;
-				break;
-			default: break;
-
 			}
 
 
