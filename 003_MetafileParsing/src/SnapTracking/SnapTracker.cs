@@ -304,8 +304,8 @@ namespace SnapTracking
                                 for (int j = 0; j < count - 1; j++)
                                 {
                                     CalcPolyEndPoint(
-                                        new DPoint(l.Points[st + j], l.Points[st + j + 1], 0),
-                                        new DPoint(l.Points[st + j + 2], l.Points[st + j + 3], 0),
+                                        new DPoint(l.Points[2 * (st + j)], l.Points[2 * (st + j) + 1], 0),
+                                        new DPoint(l.Points[2 * (st + j) + 2], l.Points[2 * (st + j) + 3], 0),
                                         point, ref defp, box, ref dist, ref b, ref p);
                                 }
                                 st += count;
