@@ -74,6 +74,9 @@ namespace RENLATIA.SoftAuthorize.UI.ElemData
                 conn.Open();
                 result = cmd.ExecuteScalar();
                 cmd.Parameters.Clear();
+                conn.Close();
+                conn.Dispose();
+                cmd.Dispose();
             }
             catch (Exception exception)
             {
@@ -101,6 +104,9 @@ namespace RENLATIA.SoftAuthorize.UI.ElemData
                 int rows = cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
                 result = rows;
+                conn.Close();
+                conn.Dispose();
+                cmd.Dispose();
             }
             catch (Exception exception)
             {
