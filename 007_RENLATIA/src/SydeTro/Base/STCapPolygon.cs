@@ -22,13 +22,14 @@ namespace RENLATIA.SydeTro.Base
 
 		STComponent ISTSegment.Owner { get; }
 
-		public ControledObservableCollection<STSegment> Parts { get; }
+		public ControledObservableCollection<STSegment> Parts => base.Parts;
 
 		public STCapRInput RInput { get; set; }
 
 		/// <summary>
-		/// Explicit interface members keep separate storage from the public RInput, ROutput and
-		/// RAccurate of the same names, so the two sets can hold different values.
+		/// The explicit INeedRebar RInput and ROutput members share storage with the public
+		/// RebarInput and RebarOutput, which ISTSegment.RebarInput reads too, and RAccurate with
+		/// the public RAccurate.
 		/// </summary>
 		BaseInput INeedRebar.RInputOriginally { get; set; }
 
@@ -57,11 +58,11 @@ namespace RENLATIA.SydeTro.Base
 
 		public STCapROutput RebarOutput { get; set; }
 
-		BaseOutput INeedRebar.ROutput { get; set; }
+		BaseOutput INeedRebar.ROutput { get => this.RebarOutput; set => this.RebarOutput = value as STCapROutput; }
 
-		BaseInput INeedRebar.RInput { get; set; }
+		BaseInput INeedRebar.RInput { get => this.RebarInput; set => this.RebarInput = value as STCapRInput; }
 
-		AccurateCollection INeedRebar.RAccurate { get; set; }
+		AccurateCollection INeedRebar.RAccurate { get => this.RAccurate; set => this.RAccurate = value; }
 
 		/// <summary>
 		/// Empty body: property change notices raised through this call have no effect here.
