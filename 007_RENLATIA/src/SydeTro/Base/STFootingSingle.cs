@@ -309,10 +309,10 @@ namespace RENLATIA.SydeTro.Base
 
         GePoint3d ISTSegment.GetEndPointPure(int index)
         {
-            // This is the sum of the start and end coordinates, not their midpoint; Z is left at
-            // its default.
-            return new GePoint3d(ReferencedLine.StartPoint.X + ReferencedLine.EndPoint.X,
-                ReferencedLine.StartPoint.Y + ReferencedLine.EndPoint.Y);
+            // Index 0 gives the start of the referenced line and any other index its end; Z is
+            // left at its default.
+            var point = index == 0 ? ReferencedLine.StartPoint : ReferencedLine.EndPoint;
+            return new GePoint3d(point.X, point.Y);
         }
 
         void ISegmentNeedRebar.InvokePropertyChanged(ISegmentNeedRebarProperty property)
