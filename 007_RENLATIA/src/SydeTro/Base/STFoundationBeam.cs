@@ -138,9 +138,9 @@ namespace RENLATIA.SydeTro.Base
 
         GePoint3d ISTSegment.GetEndPointPure(int index)
         {
-            // The start and end coordinates are added, not averaged, and no Z value is passed.
-            return new GePoint3d(ReferencedLine.StartPoint.X + ReferencedLine.EndPoint.X,
-                ReferencedLine.StartPoint.Y + ReferencedLine.EndPoint.Y);
+            // Index 0 gives the start point; any other index gives the end point. No Z value is passed.
+            return new GePoint3d(index == 0 ? ReferencedLine.StartPoint.X : ReferencedLine.EndPoint.X,
+                index == 0 ? ReferencedLine.StartPoint.Y : ReferencedLine.EndPoint.Y);
         }
 
         SectionBase INeedRebar.GetSection()
