@@ -24,7 +24,7 @@ namespace RENLATIA.SydeTro.Base
         #region 成员/属性/索引
 
         /// <summary>
-        /// This is never assigned in this class, so InvokePropertyChanged here throws while it
+        /// This is never assigned in this class, so InvokePropertyChanged here does nothing while it
         /// stays null.
         /// </summary>
         private STOutputData<STFoundationSPlineRInput, STFoundationSPlineROutput> _objSTOutputData;
@@ -91,9 +91,9 @@ namespace RENLATIA.SydeTro.Base
 
         GePoint3d ISTSegment.GetEndPointPure(int index)
         {
-            // The endpoints are summed rather than averaged, as in the other segment types.
-            return new GePoint3d(ReferencedLine.StartPoint.X + ReferencedLine.EndPoint.X,
-                ReferencedLine.StartPoint.Y + ReferencedLine.EndPoint.Y);
+            // Index 0 gives the start point; any other index gives the end point.
+            return new GePoint3d(index == 0 ? ReferencedLine.StartPoint.X : ReferencedLine.EndPoint.X,
+                index == 0 ? ReferencedLine.StartPoint.Y : ReferencedLine.EndPoint.Y);
         }
 
         SectionBase INeedRebar.GetSection()
@@ -103,7 +103,8 @@ namespace RENLATIA.SydeTro.Base
 
         void ISegmentNeedRebar.InvokePropertyChanged(ISegmentNeedRebarProperty property)
         {
-            _objSTOutputData[property] = null;
+            if (_objSTOutputData != null)
+                _objSTOutputData[property] = null;
         }
         #endregion
 
