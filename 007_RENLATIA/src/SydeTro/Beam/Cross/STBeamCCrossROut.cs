@@ -351,9 +351,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 int num5 = (this.Bwidth - (this.ConcreteCover * 2 + 36 + num * 25 + num2 * 25 + num3 * 25)) / (num4 + 1);
                 OLayerCollection oLayerCollection = new OLayerCollection();
                 oLayerCollection.MaxLayer = num4;
-                // Reads the start cover without a null check, so TopStart must be set before this
-                // getter is used.
-                oLayerCollection.Cover = this.TopStart.Cover;
+                // Uses the start cover, or 25 when TopStart is null, as CreateTopLayers does.
+                oLayerCollection.Cover = (this.TopStart != null) ? this.TopStart.Cover : 25;
                 oLayerCollection.Longitudinals.AddRange(dictionary.Values);
                 oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
                 oLayerCollection.Longitudinals.AddRange(dictionary3.Values);
@@ -396,7 +395,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                                 OLongitudinal item = new OLongitudinal
                                 {
                                     Count = num9,
-                                    Diameter = dictionary2.Values.First<OLongitudinal>().Diameter,
+                                    Diameter = (dictionary2.Count > 0) ? dictionary2.Values.First<OLongitudinal>().Diameter : ((dictionary3.Count > 0) ? dictionary3.Values.First<OLongitudinal>().Diameter : 6),
                                     Direction = Direction.Left,
                                     BarType = BarType.Normal
                                 };
@@ -491,9 +490,10 @@ namespace RENLATIA.SydeTro.Beam.Cross
                     }
                     return result;
                 });
-                // The first two sorted bars move into a separate two-layer collection and the rest
-                // are set to layer 1. That collection is assigned to the three positions, but
-                // those assignments are overwritten right after the if block.
+                // The first two sorted bars are copied into a separate two-layer collection and
+                // kept in the returned layer; the rest are set to layer 1. That collection is
+                // assigned to the three positions, but those assignments are overwritten right
+                // after the if block.
                 bool flag12 = oLayerCollection.Longitudinals.Count > 1 && num < 2;
                 if (flag12)
                 {
@@ -512,6 +512,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                         oLongitudinal3.Layer = 1;
                     }
                     oLayerCollection.MaxLayer = num4;
+                    oLayerCollection.Longitudinals.AddRange(oLayerCollection2.Longitudinals);
                     this.TopStart = oLayerCollection2;
                     this.TopCenter = oLayerCollection2;
                     this.TopEnd = oLayerCollection2;
@@ -544,9 +545,9 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                // Two reads of TopOLong perform the merge twice; the second pass works on
-                // already-merged data.
-                bool flag = this.TopOLong == null;
+                // TopOLong is read once so that the merge runs a single time.
+                OLayerCollection topOLong = this.TopOLong;
+                bool flag = topOLong == null;
                 double result;
                 if (flag)
                 {
@@ -554,7 +555,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 }
                 else
                 {
-                    result = this.TopOLong.Area;
+                    result = topOLong.Area;
                 }
                 return result;
             }
@@ -583,8 +584,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 bool flag = this._bot == null;
                 if (flag)
                 {
-                    // A null bottom parse is replaced with a layer built from the top bars.
-                    this._bot = this.CreateTopLayers();
+                    // A null bottom parse is replaced with an empty layer.
+                    this._bot = new OLayerCollection();
                 }
             }
         }
@@ -895,9 +896,10 @@ namespace RENLATIA.SydeTro.Beam.Cross
                     oLayerCollection.Longitudinals.Add(oLongitudinal2);
                     dictionary2.Remove(oLongitudinal.StdKey);
                     dictionary2.Remove(oLongitudinal2.StdKey);
-                    // This removes items from a temporary list only and leaves the centre
-                    // dictionary unchanged.
-                    dictionary.Values.ToList<OLongitudinal>().RemoveRange(0, 2);
+                    // The centre and end bars are already merged into the remaining bars, so those
+                    // dictionaries are emptied before the layer is filled.
+                    dictionary.Clear();
+                    endBars.Clear();
                     oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
                     oLayerCollection.Longitudinals.AddRange(dictionary.Values);
                     oLayerCollection.Longitudinals.AddRange(endBars.Values);
@@ -1034,7 +1036,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         public override string CreateKey()
         {
             // The key changes whenever any rebar text, size, crack width or the version tag
-            // changes; a null layer, stirrup or waist throws.
+            // changes; a null layer or stirrup throws.
             return string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20}", new object[]
             {
                 "跨间钢筋3维",
@@ -1044,7 +1046,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 this.TopEnd.ToString(),
                 this.Bot.ToString(),
                 this.Hoop.ToString(),
-                this.Waist.ToString(),
+                this.WaistString,
                 this.ConcreteCover,
                 this.Bwidth,
                 this.H,
