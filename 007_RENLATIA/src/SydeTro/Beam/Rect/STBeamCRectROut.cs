@@ -215,20 +215,21 @@ namespace RENLATIA.SydeTro.Beam.Rect
         /// <summary>
         /// For every diameter present in both maps the smaller count is removed from the larger
         /// group; equal counts drop the key from the second map. Example: 4 vs 2 leaves 2 in the
-        /// second entry; 2 vs 4 leaves 2 in the first and removes the second.
+        /// first entry and removes the second; 2 vs 4 leaves 2 in the second entry.
         /// </summary>
         private void CancelCommon(Dictionary<string, OLongitudinal> first, Dictionary<string, OLongitudinal> second)
         {
             // Only entries of the second map are removed, so the keys of the first map being
             // enumerated are never changed structurally.
-            foreach (var item in first.Keys)
+            foreach (var item in first.Keys.ToList())
             {
                 if (!second.ContainsKey(item)) continue;
                 var count = first[item].Count;
                 var count1 = second[item].Count;
                 if (count > count1)
                 {
-                    second[item] -= first[item];
+                    first[item] -= second[item];
+                    second.Remove(item);
                     continue;
                 }
                 if (count == count1)
@@ -236,8 +237,7 @@ namespace RENLATIA.SydeTro.Beam.Rect
                     second.Remove(item);
                     continue;
                 }
-                first[item] -= second[item];
-                second.Remove(item);
+                second[item] -= first[item];
             }
         }
 
