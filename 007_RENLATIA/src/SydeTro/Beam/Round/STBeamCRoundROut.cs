@@ -657,8 +657,8 @@ namespace RENLATIA.SydeTro.Beam.Round
             
             // The stirrup segment holds: the compact diameter, two flag digits, the leg count, a
             // constant filler block, then weights, ranges, diameters and counts. It ends with the
-            // linear list from GetLongList. Three empty strings are passed into the format call
-            // beyond the nine placeholders; those extra arguments are ignored by String.Format.
+            // linear list from GetLongList. The empty strings at argument indexes 9 and 10 have no
+            // placeholder; those extra arguments are ignored by String.Format.
             string str4 = "Z";
             str4 = str4 + Floor(this.Hoop.CompactDiameter);
             str4 = str4 + (this.Hoop.IsFarBEq ? "1" : "0");
@@ -666,7 +666,7 @@ namespace RENLATIA.SydeTro.Beam.Round
             str4 = str4 + (this.Hoop.StickCount.ToString());
             str4 = str4 + "-0-0-0-2-2-0-0";
             string str5 = STBeamCRoundFun.GetLongList(this.Hoop.LinearList);
-            str4 = str4 + String.Format("-{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}-{8}",
+            str4 = str4 + String.Format("-{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}-{8}-{11}",
                  Floor(this.HoopR1), Floor(this.HoopR2), Floor(this.Hoop.CompactRange), Floor(this.Hoop.NormalDiameter), Floor(this.Hoop.NormalRange), Floor(this.Hoop.NormalCount), Floor(this.Hoop.RangeRange), Floor(this.Hoop.RangeCount), "", "","", str5);
             return _key = str + str2 + str3 + str4;
         }
