@@ -572,7 +572,7 @@ namespace RENLATIA.SydeTro.Brace.Rect
 		/// <summary>
 		/// 配筋面积计算
 		/// </summary>
-		public double OLongAreaAll { get { return this.OLongHArea + this.OLongBArea - this.OLongConerArea * 2; } }
+		public double OLongAreaAll { get { return this.OLongHArea + this.OLongBArea + this.OLongConerArea; } }
 
 		/// <summary>
 		/// Hoop水平属性
