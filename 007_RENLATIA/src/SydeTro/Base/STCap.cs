@@ -48,7 +48,7 @@ namespace RENLATIA.SydeTro.Base
 		/// </summary>
 		public STModelObject Family { get; set; }
 
-		public override Category Category { get; }
+		public override Category Category { get; } = Category.Cap;
 
 		/// <summary>
 		/// When a Family is set, only the family is moved and the piles are skipped; otherwise each

@@ -9,10 +9,7 @@ namespace RENLATIA.SydeTro.Building
 	/// </summary>
 	public class STRailing : STModelObject
 	{
-		/// <summary>
-		/// Getter-only with no initializer, so it stays at the default value.
-		/// </summary>
-		public override Category Category { get; }
+		public override Category Category { get; } = Category.Railing;
 
 		public double BottomElevation { get; set; }
 

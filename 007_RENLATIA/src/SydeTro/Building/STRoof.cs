@@ -27,7 +27,7 @@ namespace RENLATIA.SydeTro.Building
 
 		private ControledObservableCollection<STRoofEdge> _STRoofEdges;
 
-		public override Category Category { get; }
+		public override Category Category { get; } = Category.Roof;
 
 		public MaterialBase Material
 		{

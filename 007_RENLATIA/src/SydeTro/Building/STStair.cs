@@ -8,7 +8,7 @@ namespace RENLATIA.SydeTro.Building
 	/// </summary>
 	public class STStair : STModelObject
 	{
-		public override Category Category { get; }
+		public override Category Category { get; } = Category.Stair;
 
 		public double BottomElevation { get; set; }
 
