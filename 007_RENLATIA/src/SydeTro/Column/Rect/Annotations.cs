@@ -35,7 +35,7 @@ namespace RENLATIA.SydeTro.Column.Rect
                 // Locking freezes the current output as a baseline and clears its entities and
                 // spaces, so a later calculation skips the rebar entities.
                 base.IsLocked = value;
-                if (value)
+                if (value && STBaseOutput() != null)
                 {
                     STBaseOutput().EntityMode = EntityMode.Baseline;
                     STBaseOutput().EntityCollection.Clear();
