@@ -34,7 +34,7 @@ namespace RENLATIA.SydeTro.Column.Round
                 // StandardChanged runs before the flag is stored, on both lock and unlock.
                 StandardChanged();
                 base.IsLocked = value;
-                if (value)
+                if (value && STBaseOutput() != null)
                 {
                     // Locking turns the current output into a baseline and empties its entities
                     // and spaces. A later calculation then keeps this result and does not rebuild
