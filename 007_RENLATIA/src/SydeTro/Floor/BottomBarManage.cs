@@ -38,8 +38,8 @@ namespace RENLATIA.SydeTro.Floor
         public Rebar.Outline.OCHoop DTopY { get; private set; }
 
         /// <summary>
-        /// Floors are not serialized and the field is only created in the constructor, so they have
-        /// to be added again after deserialization.
+        /// Floors are not serialized and the field is created again after deserialization, so they
+        /// have to be added again after deserialization.
         /// </summary>
         [NonSerialized]
         private ObservableCollection<STFloorC> _Floors;
@@ -59,9 +59,13 @@ namespace RENLATIA.SydeTro.Floor
             BotY = new Rebar.Outline.OCHoop("BotY");
             DTopX = new Rebar.Outline.OCHoop("DTopX");
             DTopY = new Rebar.Outline.OCHoop("DTopY");
+            BotX.PropertyChanged += BotX_PropertyChanged;
+            BotY.PropertyChanged += BotY_PropertyChanged;
+            DTopX.PropertyChanged += DTopX_PropertyChanged;
+            DTopY.PropertyChanged += DTopY_PropertyChanged;
 
-            // Handlers on the bars are only attached when a change named after that bar is raised;
-            // the constructor raises none, so the sync handlers are not attached until then.
+            // Handlers on the bars are attached above, and also when a change named after that bar
+            // is raised.
             PropertyChanged += (sender, args) =>
             {
                 switch (args.PropertyName)
@@ -83,6 +87,25 @@ namespace RENLATIA.SydeTro.Floor
                 }
             };
 
+            InitFloors();
+        }
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext context)
+        {
+            BotX.PropertyChanged -= BotX_PropertyChanged;
+            BotX.PropertyChanged += BotX_PropertyChanged;
+            BotY.PropertyChanged -= BotY_PropertyChanged;
+            BotY.PropertyChanged += BotY_PropertyChanged;
+            DTopX.PropertyChanged -= DTopX_PropertyChanged;
+            DTopX.PropertyChanged += DTopX_PropertyChanged;
+            DTopY.PropertyChanged -= DTopY_PropertyChanged;
+            DTopY.PropertyChanged += DTopY_PropertyChanged;
+            InitFloors();
+        }
+
+        private void InitFloors()
+        {
             _Floors = new ObservableCollection<STFloorC>();
             // Each added slab's RebarChanged is linked to SetValue and unlinked on removal; Reset
             // (Clear) unlinks nothing.
@@ -239,7 +262,7 @@ namespace RENLATIA.SydeTro.Floor
         {
             get
             {
-                return _Floors;
+                return _Floors ?? (_Floors = new List<STFloorC>());
             }
         }
     }
