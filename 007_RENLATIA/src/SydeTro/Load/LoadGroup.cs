@@ -61,6 +61,7 @@ namespace RENLATIA.SydeTro.Load
                 bool flag;
                 base.Initialize(p_obj, NodeIDEnum.NONE, false, out flag);
                 p_obj.Owner = this;
+                this.LoadCases.Add(p_obj);
             }
         }
         /// <summary>
