@@ -143,14 +143,15 @@ namespace RENLATIA.SydeTro.Longitudinal
                 return GetIntersects(this, (Arc)curve).FirstOrDefault();
             Line line1 = (Line)curve;
             GeVector3d v = this.End - this.Start;
+            v.Normalize();
             GeVector3d v1 = line1.End - line1.Start;
             v1.Normalize();
             double dDot = v.DotProduct(v1);
             double dLen = this.Length;
             double dLen1 = line1.Length;
-            // Near-perpendicular lines, where the dot product is within TOL of zero, give no
-            // point.
-            if (dDot < TOL && dDot > -TOL)
+            // Near-parallel lines, where the dot product is within TOL of plus or minus one, give
+            // no point.
+            if (Math.Abs(dDot) > 1 - TOL)
                 return null;
             double l;
             double l1;
@@ -203,6 +204,7 @@ namespace RENLATIA.SydeTro.Longitudinal
             {
                 Line line1 = (Line)curve;
                 GeVector3d v = this.End - this.Start;
+                v.Normalize();
                 GeVector3d v1 = line1.End - line1.Start;
                 v1.Normalize();
                 var dDot = v.DotProduct(v1);
@@ -257,8 +259,8 @@ namespace RENLATIA.SydeTro.Longitudinal
                 curve.Swap();
             RENLATIA.XcGeometry.GeVector3d v = this.End - this.Start;
             RENLATIA.XcGeometry.GeVector3d v1 = curve.End - curve.Start;
-            // Cosine minus 1 is never above zero, so this check does not reject any pair.
-            if((v.DotProduct(v1) / v.Length() / v1.Length() - 1) > TOL)
+            // Pairs whose direction cosine differs from 1 by more than TOL are rejected.
+            if(Math.Abs(v.DotProduct(v1) / v.Length() / v1.Length() - 1) > TOL)
                 return false;
             v.Normalize();
             var v2 = this.Normal.CrossProduct(v);
