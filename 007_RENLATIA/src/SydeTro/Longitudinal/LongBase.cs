@@ -283,8 +283,8 @@ namespace RENLATIA.SydeTro.Longitudinal
             GeVector3d v = center - start1;
             double dDistance = v.Length();
             // Cosine of the angle between the line and the direction to the centre, divided by the
-            // radius rather than the distance.
-            double dCos = v.DotProduct(line_e_s) / radius / line_e_s.Length();
+            // distance to the centre.
+            double dCos = v.DotProduct(line_e_s) / dDistance / line_e_s.Length();
             // Only cosines strictly between about -0.7071 and 0.7071 are handled, that is angles
             // between 45 and 135 degrees; outside that range the result is empty.
             if (dCos < 0.7071068 && dCos > -0.7071068)
@@ -300,7 +300,7 @@ namespace RENLATIA.SydeTro.Longitudinal
                         double dAngle = Math.Atan2(number, dCos);
                         if (dAngle < dTargetAngle && dAngle > -dTargetAngle)
                         {
-                            double dd = dDistance * Math.Cos(dAngle) - Math.Sqrt(radius * radius - (dDistance * dDistance - dDistance * dDistance * dCos * dCos));
+                            double dd = dDistance * Math.Cos(dAngle) + (number < 0 ? 1 : -1) * Math.Sqrt(radius * radius - (dDistance * dDistance - dDistance * dDistance * dCos * dCos));
                             if (dd < line.Length && dd > 0)
                             {
                                 return line.Start + dd * line_e_s;
