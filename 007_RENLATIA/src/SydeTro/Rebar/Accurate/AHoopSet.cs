@@ -55,9 +55,8 @@ namespace RENLATIA.SydeTro.Rebar.Accurate
                 else 
                 {
                     if (_legs.Count == 0 || _space == 0) return 0;
-                    // For a non-normal direction, SpaceCompact is subtracted from the count. The
-                    // result can become negative, and no clamp is applied.
-                    return Math.Abs((int)((_legs.Max(x => x.Start) - _legs.Min(x => x.Start)) / _space)) - _spaceCompact;
+                    // A non-normal direction is counted the same way, from Space.
+                    return Math.Abs((int)((_legs.Max(x => x.Start) - _legs.Min(x => x.Start)) / _space));
                 }
             }
         }
