@@ -32,13 +32,12 @@ namespace RENLATIA.SydeTro.Rebar.Outline
         {
             get 
             {
-                // A non-empty cached or assigned text wins over the computed value. Changes to
-                // OLongs after the first read are not reflected until the cache is cleared.
+                // A non-empty assigned text wins over the computed value. Otherwise the text is
+                // computed from OLongs on every read.
                 if (!this.IsEmptyText(_SValue)) return _SValue;
                 // Joins the bar texts with the link character. An empty OLongs yields an empty
                 // string through DefaultIfEmpty, so Aggregate never runs on an empty sequence.
-                _SValue = this.OLongs.Select(GetSValue).DefaultIfEmpty(string.Empty).Aggregate((p, q) => string.Format("{0}{1}{2}",p,Constants.TXT_COUNT_LINK_CHAR,q));
-                return _SValue;
+                return this.OLongs.Select(GetSValue).DefaultIfEmpty(string.Empty).Aggregate((p, q) => string.Format("{0}{1}{2}",p,Constants.TXT_COUNT_LINK_CHAR,q));
             }
             // Assigning a value overrides the generated text, and it also bypasses the bars for as
             // long as it is non-empty.
