@@ -42,9 +42,9 @@ namespace RENLATIA.SydeTro.Rebar.R3D
             Diameter = aRebar.Diameter;
             Grade = aRebar.Grade;
             Normal = normal;
-            // The collection is created and hooked to this bar only when a first part is given;
-            // otherwise MainParts stays null.
-            if (part != null) (this.MainParts = new ControledObservableCollection<RPart> { part }).InitControl(this, this.Add, this.ClearOwner);
+            // The collection is always created and hooked to this bar; it holds the first part when one is given,
+            // otherwise it starts empty.
+            (this.MainParts = part != null ? new ControledObservableCollection<RPart> { part } : new ControledObservableCollection<RPart>()).InitControl(this, this.Add, this.ClearOwner);
         }
 
 
@@ -187,9 +187,9 @@ namespace RENLATIA.SydeTro.Rebar.R3D
         /// <returns></returns>
         public double GetEndBendLength()
         {
-            // This is the head-side length minus the tail-side length.
-            var a = this.GetLength(true);
-            var b = this.GetLength(false);
+            // This is the tail-side length minus the middle part's length.
+            var a = this.GetLength(false);
+            var b = this.MainParts.Middle().GetLength();
             return a - b;
         }
         private double GetLength(bool p_obj)
