@@ -225,9 +225,9 @@ namespace RENLATIA.SydeTro
         return false;
       }
       // Arc curves are never reversed here. For a straight curve with a negative offset, start and
-      // end are swapped along with their offsets, and the negative offset is passed on unchanged.
+      // end are swapped along with their offsets, and the offset is negated so the member keeps its side.
       if (Longitudinal is LongCurve curveAB1 && curveAB1.DistOfOffy < 0.0 && !curveAB1.ArcMode)
-        Longitudinal = new LongCurve(curveAB1.End, curveAB1.Start, curveAB1.DistOfOffy, curveAB1.EndOffset, curveAB1.StartOffset);
+        Longitudinal = new LongCurve(curveAB1.End, curveAB1.Start, -curveAB1.DistOfOffy, curveAB1.EndOffset, curveAB1.StartOffset);
       return true;
     }
     /// <summary>
