@@ -110,6 +110,15 @@ namespace RENLATIA.SydeTro.Section.Factory
         {
             // Throws KeyNotFoundException for a type that is not registered. A blank TypeName
             // falls back to the CLR class name.
+            if (!DicTypeToData.ContainsKey(sectionType))
+            {
+                foreach (var p_kvp in DicNameToData)
+                {
+                    if (p_kvp.Value.SectionType != sectionType) continue;
+                    DicTypeToData[sectionType] = p_kvp.Value;
+                    break;
+                }
+            }
             var typeName = DicTypeToData[sectionType].TypeName;
             if (string.IsNullOrWhiteSpace(typeName))
             {
@@ -196,6 +205,7 @@ namespace RENLATIA.SydeTro.Section.Factory
                 Type = section.Material,
                 SType = PropertyString.SType
             };
+            FillDataInfo(dic, section);
             return dic;
         }
     }
