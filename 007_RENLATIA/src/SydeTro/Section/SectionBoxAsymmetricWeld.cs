@@ -84,7 +84,7 @@ namespace RENLATIA.SydeTro.Section
         {
             // If tf1 + tf2 exceeds H, the web term becomes negative, so the area can drop below
             // the flange area alone.
-            return Bf1 * Tf1 + Bf2 * Tf2 + (Hheight - Tf1 - Tf2) * Tw;
+            return Bf1 * Tf1 + Bf2 * Tf2 + 2 * (Hheight - Tf1 - Tf2) * Tw;
         }
 
         public SectionBoxAsymmetricWeld() { }
