@@ -71,15 +71,15 @@ namespace RENLATIA.SydeTro.Section
             }
         }
         /// <summary>
-        /// Returns 0 when Length is not positive. The result is T times the inner edge lengths of
-        /// Length and Width, each side counted twice. Width minus twice T is clamped at 0, so a
+        /// Returns 0 when Height is not positive. The result is T times the full Height and the
+        /// inner Width, each side counted twice. Width minus twice T is clamped at 0, so a
         /// wall thicker than half the width adds nothing.
         /// </summary>
         public override double GetArea(int bpt = 0)
         {
-            if (Length > 0)
+            if (Height > 0)
             {
-                return T * ((Length - 2 * T)*2 + Math.Max(0, Width - 2 * T)*2) ;
+                return T * (Height*2 + Math.Max(0, Width - 2 * T)*2) ;
             }
             return 0.0;
         }
