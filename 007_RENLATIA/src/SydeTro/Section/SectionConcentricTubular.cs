@@ -80,9 +80,8 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         public override double Height
         {
-            // Height is the inner diameter, not the outer one, and Width is always 0, so size
-            // checks on this section see only Hwidth.
-            get { return Hwidth; }
+            // Height and Width are both the outer diameter, so size checks on this section see Bwidth.
+            get { return Bwidth; }
         }
 
         /// <summary>
@@ -90,7 +89,7 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         public override double Width
         {
-            get { return 0; }
+            get { return Bwidth; }
         }
 
         /// <summary>
