@@ -12,14 +12,13 @@ namespace RENLATIA.SydeTro.Section
     {
         #region 成员变量
         /// <summary>
-        /// _F backs both the diameter (_Width) and the flange width F, so setting either one
-        /// overwrites the other. _B is never read.
+        /// _B backs the diameter (_Width) and _F backs the flange width F.
         /// </summary>
         private double _T = 0;//纵向工形翼缘厚度
-        private double _B = 0;
+        private double _B = 0;//直径
         private double _U = 0;//纵向工形腹板厚度
         private double _D = 0;//纵向工形截面总高
-        private double _F = 0;//直径
+        private double _F = 0;//纵向工形翼缘宽度
         private double _T1 = 0;//横向工形翼缘厚度
         private double _U1 = 0;//横向工形腹板厚度
         private double _D1 = 0;//横向工形截面总高
@@ -33,8 +32,8 @@ namespace RENLATIA.SydeTro.Section
         [SectionProperty("直径")]
         public double _Width
         {
-            get { return _F; }
-            set { _F = value; }
+            get { return _B; }
+            set { _B = value; }
         }
 
         /// <summary>
@@ -153,7 +152,6 @@ namespace RENLATIA.SydeTro.Section
         public override string Specification
         {
             // Each cross member is written as D*F*U*T, longitudinal first and then transverse.
-            // With the shared _F, the first F is the diameter.
             get { return string.Format("ICF{0}*{1}*{2}*{3}-ICF{4}*{5}*{6}*{7}", _D, _F, _U, _T, _D1, _F1, _U1, _T1); }
         }
         #endregion
