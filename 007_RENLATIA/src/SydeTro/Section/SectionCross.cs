@@ -148,9 +148,8 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         public override double Width
         {
-            // Width reports only the right-side width, not Dwidth + Fwidth, even though the
-            // outline spans that full sum.
-            get { return Fwidth; }
+            // Width reports Dwidth + Bwidth + Fwidth, the total width GetSectionInfo gives.
+            get { return Dwidth + Bwidth + Fwidth; }
         }
 
         /// <summary>
