@@ -18,7 +18,7 @@ namespace RENLATIA.SydeTro.Section
         /// <summary>
         /// 腹板厚度
         /// </summary>
-        public double Tw { get => _Tw; }
+        public double Tw { get => Bwidth; }
         /// <summary>
         /// 腹板厚度
         /// </summary>
@@ -30,7 +30,7 @@ namespace RENLATIA.SydeTro.Section
         /// <summary>
         /// 翼缘厚度
         /// </summary>
-        public double Tf { get => _Tf; }
+        public double Tf { get => Fwidth; }
         /// <summary>
         /// 边宽
         /// </summary>
@@ -183,10 +183,10 @@ namespace RENLATIA.SydeTro.Section
             var pl4 = new GePoint3d(Hwidth, Dwidth - 2 * Fwidth);
             result.Add(new[] { pl1,pl2, pl3, pl4,pl1 });
             //竖向矩形
-            var pw1 = new GePoint3d(Tw, Dwidth - 2 * Fwidth);
-            // The vertical strip runs from x Tw to Bwidth and from y Dwidth-2*Fwidth up to Dwidth,
+            var pw1 = new GePoint3d(0, Dwidth - 2 * Fwidth);
+            // The vertical strip runs from x 0 to Bwidth and from y Dwidth-2*Fwidth up to Dwidth,
             // so it overlaps the horizontal strip's rows.
-            var pw2 = new GePoint3d(Tw, Dwidth);
+            var pw2 = new GePoint3d(0, Dwidth);
             var pw3 = new GePoint3d(Bwidth, Dwidth);
             var pw4 = new GePoint3d(Bwidth, Dwidth - 2 * Fwidth);
             result.Add(new[] { pw1,pw2, pw3, pw4,pw1 });
