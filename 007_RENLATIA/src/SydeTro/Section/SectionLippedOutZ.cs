@@ -143,7 +143,7 @@ namespace RENLATIA.SydeTro.Section
             pnts.Add(new GePoint3d(Dwidth / 2.0, -Hheight / 2.0 + Fheight, 0));
 
 
-            pnts.Add(new GePoint3d(Dwidth / 2.0 -Cwidth, -Hheight / 2.0 + Fheight - Cwidth, 0));
+            pnts.Add(new GePoint3d(Dwidth / 2.0 -Cwidth, -Hheight / 2.0 + Fheight + Cwidth, 0));
             pnts.Add(new GePoint3d(Dwidth / 2.0 -Cwidth, -Hheight / 2.0 + Fheight + Cwidth +Bwidth, 0));
             pnts.Add(new GePoint3d(Dwidth / 2.0, -Hheight / 2.0 + Fheight + Cwidth +   Bwidth, 0));
 
