@@ -114,7 +114,7 @@ namespace RENLATIA.SydeTro.Section
             pnts.Add(new GePoint3d(BotWidth / 2.0 , -Hheight / 2.0 , 0));
             pnts.Add(new GePoint3d(BotWidth / 2.0 , -Hheight / 2.0 + TopHeight, 0));
 
-            pnts.Add(new GePoint3d(BotWidth / 2.0 - BotHeight - Cwidth, -Hheight / 2.0 + TopHeight, 0));
+            pnts.Add(new GePoint3d(BotWidth / 2.0 - BotHeight - Cwidth, -Hheight / 2.0 + TopHeight + Cwidth, 0));
             pnts.Add(new GePoint3d(BotWidth / 2.0 - BotHeight - Cwidth, Hheight / 2.0 - BotHeight - Cwidth, 0));
             pnts.Add(new GePoint3d(BotWidth / 2.0 , Hheight / 2.0 - BotHeight, 0));
 
