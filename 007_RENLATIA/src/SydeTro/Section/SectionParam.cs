@@ -79,6 +79,7 @@ namespace RENLATIA.SydeTro.Section
             var p_obj = new List<Param>();
             var min = 0;
             var max = 0;
+            var p_all = new List<Param>(_params);
             foreach (var item1 in _params)
             {
                 p_obj.Add(item1);
@@ -98,11 +99,11 @@ namespace RENLATIA.SydeTro.Section
                     if (flag) break;
                 }
 
-                // The new entry goes into _params at the index found in the copy, so positions in
-                // the two lists diverge after the first insertion.
-                _params.Insert(max, new Param
+                // The new entry goes into a local working list at the index found in the copy, so
+                // positions in the two lists diverge after the first insertion.
+                p_all.Insert(max, new Param
                 {
-                    Name = (_params.Count - 1).ToString() + 100,
+                    Name = (p_all.Count - 1).ToString() + 100,
                     Value = p_obj[min].Value + p_obj[max].Value
                 });
                 p_obj.RemoveAt(max);
