@@ -123,9 +123,8 @@ namespace RENLATIA.SydeTro.Section
         }
         public override int GetHashCode()
         {
-            // The hash uses Typeno rather than DbId, so windows with equal DbId must also share
-            // Typeno for dictionaries and sets to keep working.
-            return new { Typeno}.GetHashCode();
+            // The hash uses DbId, matching Equals, so dictionaries and sets keep working.
+            return new { DbId }.GetHashCode();
         }
     }
 }
