@@ -157,7 +157,7 @@ namespace RENLATIA.SydeTro.Section
             list.Add(a0);
             // The outline runs from the origin along the bottom edge, arcs up to the top, then
             // follows the top flange and arcs back down to the bottom midpoint.
-            list.AddRange(XcTools.GetArcPoints(a1, a4, count, true));
+            list.AddRange(XcTools.GetArcPoints(a1, a2, count, true));
             list.Add(a2);
             list.Add(a3);
             list.Add(a4);
