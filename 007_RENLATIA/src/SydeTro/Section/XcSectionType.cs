@@ -774,7 +774,7 @@ namespace RENLATIA.SydeTro.Section
         /// 二级锥形正多边形承台
         /// </summary>
         [Description("二级锥形正多边形承台")]
-        RegularTPolygonConeCap = 1706,
+        RegularTPolygonConeCap = 1711,
 
         /// <summary>
         /// 多边形承台
@@ -936,13 +936,13 @@ namespace RENLATIA.SydeTro.Section
         /// 筏板
         /// </summary>
         [Description("筏板")]
-        RaftFloor = 1910,
+        RaftFloor = 1914,
 
         /// <summary>
         /// 拉梁
         /// </summary>
         [Description("拉梁")]
-        PullBeam = 1911,
+        PullBeam = 1915,
 
         /// <summary>
         /// T形地基梁
