@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms; 
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 using WindowsForm = System.Windows.Forms.Form;
 
@@ -270,6 +271,10 @@ namespace RENLATIA.SydeTro
         #region =====<成员变量 - 模型参数 - 节点参数>===============================================================================================
 
         private int _steelMaterial;
+        [OptionalField]
+        private int _columnSteelMaterial;
+        [OptionalField]
+        private int _braceSteelMaterial;
         private bool _isStrengthen;
         /// <summary>是否加强</summary>
         public bool IsStrengthen { get { return _isStrengthen; } set { _isStrengthen = value; } }
@@ -282,14 +287,14 @@ namespace RENLATIA.SydeTro
         /// <summary>柱钢筋计算材料</summary>
         public int ColumnSteelMaterial
         {
-            get { return _steelMaterial; }
-            set { _steelMaterial = value; }
+            get { return _columnSteelMaterial; }
+            set { _columnSteelMaterial = value; }
         }
         /// <summary>支撑钢筋计算材料</summary>
         public int BraceSteelMaterial
         {
-            get { return _steelMaterial; }
-            set { _steelMaterial = value; }
+            get { return _braceSteelMaterial; }
+            set { _braceSteelMaterial = value; }
         }
         private FpyAp _fpyAp;
         /// <summary>节点参数</summary>
