@@ -293,10 +293,10 @@ namespace RENLATIA.SydeTro.Wall
             var dlt2 = dlt.ProjectTo(vn);
 
             //设置三个偏移属性(注意进行四舍五入)
-            OffsetZ1 = Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
-            OffsetZ2 = Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
-            // Same sign-restoring rounding on dlt1.Z; NaN if dlt1.Z is 0.
-            OffsetD = Math.Round(Math.Abs(dlt1.Z), 0) * dlt1.Z / Math.Abs(dlt1.Z);
+            OffsetZ1 = dlt.Z == 0 ? 0 : Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
+            OffsetZ2 = dlt.Z == 0 ? 0 : Math.Round(Math.Abs(dlt.Z / 2), 0) * dlt.Z / Math.Abs(dlt.Z);
+            // Same sign-restoring rounding on dlt1.Z; 0 if dlt1.Z is 0.
+            OffsetD = dlt1.Z == 0 ? 0 : Math.Round(Math.Abs(dlt1.Z), 0) * dlt1.Z / Math.Abs(dlt1.Z);
 
             //将相对于相邻构件的偏移建立
             var delt1 = GetOffsetV();
