@@ -27,6 +27,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
         private ControledObservableCollection<LineRelation> _Lines;
         private ControledObservableCollection<ULineRelation> _Ulines;
         private ControledObservableCollection<AnModelObject> _ModelObjects;
+        private bool _createSortAdded;
 
         public ControledObservableCollection<PointRelation> Points
         {
@@ -87,12 +88,15 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
         }
 
         /// <summary>
-        /// Each call adds another ItemChanged handler to Points, so repeated calls re-sort the
-        /// points once per call made. The new point is returned but not added.
+        /// The first call adds one more ItemChanged handler to Points, which re-sorts the
+        /// points. The new point is returned but not added.
         /// </summary>
         public PointRelation Create(GePoint3d point)
         {
             var objRet = new PointRelation(point);
+            if (!_createSortAdded)
+            {
+            _createSortAdded = true;
             Points.ItemChanged += (p_obj1, p_obj2) =>
             {
                 var lst = (List<PointRelation>)p_obj1;
@@ -108,6 +112,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                 }
 
             };
+            }
             return objRet;
         }
 
@@ -188,16 +193,11 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                     objRet[i].Id = i;
                 }
             };
-            // StartPoint ids are first overwritten with the line index. The sort then chains lines
-            // end-to-start, breaking ties by direction. This relies on point ids being set before
-            // the comparer runs.
+            // The sort chains lines end-to-start, breaking ties by direction. This relies on point
+            // ids being set before the comparer runs.
             Lines.ItemChanged += (p_obj2, p_obj1) =>
             {
                 var objRet = (List<LineRelation>)p_obj2;
-                for (int i = 0; i < objRet.Count; ++i)
-                {
-                    objRet[i].StartPoint.Id = i;
-                }
                 objRet.Sort((p, p_obj) =>
                 {
                     if (p.EndPoint.Id != p_obj.StartPoint.Id)
@@ -263,6 +263,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                            s.Lines[s.Lines.Count - 1].EndPoint.Id == obj.StartPoint.Id ||
                            s.Lines[s.Lines.Count - 1].EndPoint.Id == obj.EndPoint.Id))
                         {
+                            objRet[j].Lines.Add(obj);
                             objRet[j].AdjustLine();
                             bln = true;
                         }
