@@ -20,8 +20,8 @@ namespace TransYJK
         }
 
         /// <summary>
-        /// Collects the solids of the element and their bounding corners, and returns every
-        /// non-type wall in the document. Returns null when the element has no solid with volume.
+        /// Collects the solids of the element and their bounding corners, and returns the
+        /// non-type walls whose bounding boxes intersect those bounds. Returns null when the element has no solid with volume.
         /// </summary>
         public IList<Element> FindInvertElement(Document doc,Element p_Element)
         {
@@ -54,7 +54,7 @@ namespace TransYJK
             Outline boundingBox = new Outline(pMin, pMax);
             BoundingBoxIntersectsFilter bbfilter = new BoundingBoxIntersectsFilter(boundingBox);
             
-            return elementList;
+            return elementList.Where(e => bbfilter.PassesFilter(e)).ToList();
         }
 
         /// <summary>
