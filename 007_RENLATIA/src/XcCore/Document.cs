@@ -344,7 +344,7 @@ namespace RENLATIA.XcCore {
             if (_dicObjectCache == null) {
                 _dicObjectCache = new Dictionary<string, object>();
             }
-            var _value = _dicObjectCache.Get(sid, () => {
+            Func<object> find = () => {
                 IList<T> source;
                 if (typeof(T).GetInterface(nameof(IComponent)) != null) {
                     source = _components.Filter<T>();
@@ -355,7 +355,13 @@ namespace RENLATIA.XcCore {
                     return source.FirstOrDefault(t => t.SID == sid);
                 }
                 throw new InvalidOperationException($"类型为{typeof(T).FullName}的对象，无法通过当前方法 {nameof(GetObject)} 进行查找获得。该方法只能查找构件、模型");
-            });
+            };
+            var _value = _dicObjectCache.Get(sid, find);
+            // An entry stored under the sid stays valid only while its object is still cached under its UniqueId.
+            if (_value is IElement cached && !(_dicObjectCache.TryGetValue(cached.UniqueId, out object live) && ReferenceEquals(live, cached))) {
+                _dicObjectCache.Remove(sid);
+                _value = _dicObjectCache.Get(sid, find);
+            }
             if (_value == null)
                 return null;
             // When the cached object is not a T, it throws by default. Passing throwIfTypeNotMatch
