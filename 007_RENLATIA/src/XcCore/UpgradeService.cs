@@ -1,6 +1,7 @@
 using PvLogiciels.dotNetProtector.Runtime;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,9 +64,9 @@ namespace RENLATIA.XcCore
             // TryParse writes 0 into ret when it fails, so a non-numeric version text yields 0,
             // not the 1.0 set here.
             double ret = 1.0;
-            // Parsing uses the current culture, so a text like "1.5" may not parse under a culture
-            // with a comma as decimal separator.
-            double.TryParse(node.InnerText, out ret);
+            // Parsing uses the invariant culture, so a text like "1.5" reads the same under any
+            // current culture.
+            double.TryParse(node.InnerText, NumberStyles.Float, CultureInfo.InvariantCulture, out ret);
             return ret;
         }
 
@@ -235,9 +236,9 @@ namespace RENLATIA.XcCore
                     {
                         if (ele == null) continue;
                         var oldStr = "CNodeMaintain" + nmtNodeCount;
-                        // The Name is set on the outer child, not on the inner element, and only
-                        // once the count is past 0.
-                        if (nmtNodeCount != 0) child.SetAttribute("Name", oldStr);
+                        // The Name is set on the inner element, and only once the count is
+                        // past 0.
+                        if (nmtNodeCount != 0) ele.SetAttribute("Name", oldStr);
                         // The outer element is removed the first time through; the parent check
                         // keeps later passes from removing it twice.
                         if (child.ParentNode == component) component.RemoveChild(child);
