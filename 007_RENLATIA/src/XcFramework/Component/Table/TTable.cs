@@ -99,7 +99,7 @@ namespace RENLATIA.XcFramework.Component.Table
             //开始时为第一行插入自动计算的header
 
             maxHeight = Math.Abs(maxHeight);
-            // Height used so far on the current page, not counting the header.
+            // Height used so far on the current page; with replayHeader it includes the header.
             double currentHeight = 0;
 
             //记录表格中列表的个数
@@ -121,14 +121,15 @@ namespace RENLATIA.XcFramework.Component.Table
             {
                 Measure(headerCallback);
                 headerHeight = firstRow.Height;
+                currentHeight = headerHeight;
             }
 
             IList<TTable> tables = new List<TTable>();
             // The first page always starts with row 0 as its header.
             TTable aTable = CreateFirstTable(firstRowHeight == 0, headerCallback);
-            // With replayHeader the loop starts at row 0, so row 0 is also counted in the page
+            // The loop starts at row 1; with replayHeader row 0 is already counted in the page
             // height.
-            for (int i = replayHeader ? 0 : 1; i < Rows.Count; i++)
+            for (int i = 1; i < Rows.Count; i++)
             {
                 TRow row = Rows[i];
 
@@ -142,10 +143,11 @@ namespace RENLATIA.XcFramework.Component.Table
                     tables.Add(aTable);
 
                     aTable = CreateEmptyTable();
+                    if (replayHeader)
+                        aTable.Rows.Add(firstRow);
 
-
-                    // The new page is empty, yet its height already includes the header height for
-                    // the header to be replayed.
+                    // The new page starts with the replayed header when replayHeader is set, and
+                    // its height includes the header height.
                     currentHeight = headerHeight + row.Height;
                 }
                 else
@@ -156,9 +158,9 @@ namespace RENLATIA.XcFramework.Component.Table
                 aTable.Rows.Add(row);
             }
 
-            // When nothing overflowed, the first page is rebuilt here, and the rows collected in
-            // aTable are added after it.
-            if (tables.Count == 0)
+            // When nothing overflowed, aTable is the first page and already holds the header and
+            // the rows; it is only rebuilt here if it is empty.
+            if (tables.Count == 0 && aTable.Rows.Count == 0)
             {
                 TTable aFirstTable = CreateFirstTable(firstRowHeight == 0, headerCallback);
                 tables.Add(aFirstTable);
