@@ -20,6 +20,7 @@ namespace RENLATIA.XcFramework.Progress
         public int Tickup(string msg = null, int tipFormat = 1)
         {
             currentreport++;
+            _progress++;
 
             // Done count scaled by step and radio; this is also the value returned to the caller.
             int currentFact = (int)(1.0 * _progress * step / _radio);
