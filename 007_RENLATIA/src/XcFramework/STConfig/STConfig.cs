@@ -37,11 +37,13 @@ namespace RENLATIA.XcFramework.STConfig
             get { return a; }
             set 
             {
-                // When the new A exceeds B, B takes the old value of A, so the range bounds get
+                // When the new A exceeds B, B takes the new value and A the old value of B, so the range bounds get
                 // reordered rather than rejected.
                 if(value > B)
                 {
-                    b = a;                    
+                    int oldB = b;
+                    B = value;
+                    value = oldB;
                 }
                 SetValue(ref a, value, "A");
                 
