@@ -373,8 +373,8 @@ namespace RENLATIA.XcFramework.STConfig
         }
 
         /// <summary>
-        /// The notification raised here uses a string that is not this property's name. A binding
-        /// to ThenChangeRebarLevelAs therefore depends on that string.
+        /// The notification raised here also uses a string that is not this property's name, and
+        /// the property name is raised as well.
         /// </summary>
         public Level ThenChangeRebarLevelAs
         {
@@ -386,11 +386,12 @@ namespace RENLATIA.XcFramework.STConfig
             {
                 _thenRebarLevelAs = value;
                 NotifyOfPropertyChange("ThenRebarLevel");
+                NotifyOfPropertyChange(nameof(ThenChangeRebarLevelAs));
             }
         }
         /// <summary>
         /// The SX and DX flags are separate. The notification strings are shorter forms of the
-        /// property names, so bound views must listen for those exact strings.
+        /// property names, and the property names are raised as well.
         /// </summary>
         public bool TopGZRebarMaxThen1of3BottomSXPlate
         {
@@ -400,6 +401,7 @@ namespace RENLATIA.XcFramework.STConfig
             {
                 _topGZMaxThen1of3BottomSX = value;
                 NotifyOfPropertyChange("TopGZMaxThen1of3BottomSX");
+                NotifyOfPropertyChange(nameof(TopGZRebarMaxThen1of3BottomSXPlate));
             }
         }
         public bool TopGZRebarMaxThen1of3BottomDXPlate
@@ -409,12 +411,13 @@ namespace RENLATIA.XcFramework.STConfig
             {
                 _topGZMaxThen1of3BottomDX = value;
                 NotifyOfPropertyChange("TopGZMaxThen1of3BottomDX");
+                NotifyOfPropertyChange(nameof(TopGZRebarMaxThen1of3BottomDXPlate));
             }
         }
 
         /// <summary>
-        /// The notification strings below, "XBBGZ" and "XBBH", echo the field names rather than the
-        /// property names.
+        /// The notification strings below, "XBBGZ" and "XBBH", echo the field names, and the
+        /// property names are raised as well.
         /// </summary>
         public bool XBPlateSetGZRebarAtBottom
         {
@@ -423,6 +426,7 @@ namespace RENLATIA.XcFramework.STConfig
             {
                 _xbbGZ = value;
                 NotifyOfPropertyChange("XBBGZ");
+                NotifyOfPropertyChange(nameof(XBPlateSetGZRebarAtBottom));
             }
         }
         /// <summary>
@@ -435,6 +439,7 @@ namespace RENLATIA.XcFramework.STConfig
             {
                 _xbbH = value;
                 NotifyOfPropertyChange("XBBH");
+                NotifyOfPropertyChange(nameof(XBPlateThicknessLimit));
             }
         }
 
