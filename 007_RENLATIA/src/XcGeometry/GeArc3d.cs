@@ -39,9 +39,9 @@ namespace RENLATIA.XcGeometry
         {
             get
             {
-                // The normal is Y cross X, which is the opposite of the right-hand X cross Y; for
-                // X=(1,0,0) and Y=(0,1,0) it is (0,0,-1).
-                return this._ydirection.CrossProduct(this._xdirection);
+                // The normal is X cross Y, following the right-hand rule; for
+                // X=(1,0,0) and Y=(0,1,0) it is (0,0,1).
+                return this._xdirection.CrossProduct(this._ydirection);
             }
         }
         /// <summary>
@@ -146,8 +146,7 @@ namespace RENLATIA.XcGeometry
         {
             get
             {
-                // Length uses the folded sweep from Angle, so it never goes above pi times the
-                // radius.
+                // Length is the sweep from Angle times the radius.
                 return this.Angle() * this.Radius;
             }
         }
@@ -160,13 +159,13 @@ namespace RENLATIA.XcGeometry
         [Protect(ProtectMark.VMOpt)]
         public double Angle()
         {
-            // The sweep is folded into -pi..pi and then made positive, so results stay within
-            // 0..pi; a full circle from 0 to 2pi gives 0, and a 270-degree span gives 90 degrees.
-            var sweep = (EndAngle - StartAngle) % (Math.PI * 2);
+            // The sweep is folded only beyond a full turn and then made positive, so a full circle
+            // from 0 to 2pi gives 2pi, and a 270-degree span gives 270 degrees.
+            var sweep = EndAngle - StartAngle;
 
             var halfturn=Math.PI;
-            if (sweep > halfturn) sweep = sweep - 2 * halfturn;
-            else if(sweep<-halfturn) sweep = sweep+2*halfturn;
+            if (sweep > 2 * halfturn) sweep = sweep % (2 * halfturn);
+            else if(sweep < -2 * halfturn) sweep = sweep % (2 * halfturn);
             return Math.Abs(sweep);
         }
 
@@ -176,14 +175,14 @@ namespace RENLATIA.XcGeometry
         [Protect(ProtectMark.VMOpt)]
         public GeArc3d()
         {
-            // The default arc is a unit full circle in the XY plane at the origin, but its start
-            // and end points are left at the origin, not on the circle.
+            // The default arc is a unit full circle in the XY plane at the origin, with its start
+            // and end points at (1,0,0) on the circle.
             _center = GePoint3d.Origin;
             _xdirection = GeDirection3d.AxisX;
             _ydirection = GeDirection3d.AxisY;
             _plane = new GePlane(_center, GeDirection3d.AxisZ);
-            StartPoint = GePoint3d.Origin;
-            _endPoint = GePoint3d.Origin;
+            StartPoint = new GePoint3d(1.0, 0, 0);
+            _endPoint = new GePoint3d(1.0, 0, 0);
             _radius = 1.0;
             StartAngle = 0;
             EndAngle = 2 * Math.PI;
@@ -243,12 +242,12 @@ namespace RENLATIA.XcGeometry
         [Protect(ProtectMark.VMOpt)]
         public static GeArc3d CreateArc3d(GePoint3d center, GePoint3d star, GePoint3d end)
         {
-            // Scaling by -1 about the centre flips the points through it; the vectors used below
-            // then point from each point toward the centre.
-            end = end.TransformBy(GeTransformation3d.CreateScale(center, -1));
-            star = star.TransformBy(GeTransformation3d.CreateScale(center, -1));
+            // Moving the points by the negated centre makes the vectors used below point from
+            // the centre to each point.
+            end = new GePoint3d(end.X - center.X, end.Y - center.Y, end.Z - center.Z);
+            star = new GePoint3d(star.X - center.X, star.Y - center.Y, star.Z - center.Z);
 
-            // Equal points, or a point that lands on the world origin after the flip, give null
+            // Equal points, or a point at the centre, give null
             // instead of an arc.
             if (end == star || end == GePoint3d.Origin || star == GePoint3d.Origin) return null;
             // The radius is taken from the end point only; the start point's distance is not
@@ -260,7 +259,7 @@ namespace RENLATIA.XcGeometry
             var ydirection = arcNormal.CrossProduct(xdirection);
             var arcPlane = new GePlane(center, xdirection, ydirection);
             var endAngle = end.GetAsVector3d().AngleOnPlane(arcPlane);
-            // The arc always starts at angle 0 on the plane's X axis, which is the flipped start
+            // The arc always starts at angle 0 on the plane's X axis, which is the start
             // direction.
             return new GeArc3d(arcPlane, arcRadius, 0, endAngle);
         }
@@ -282,11 +281,11 @@ namespace RENLATIA.XcGeometry
             // product matches YDirection exactly.
             if (cVector.CrossProduct(XDirection) == YDirection)
             {
-                tangentDir = new GeDirection3d(cVector.CrossProduct(Normal));
+                tangentDir = isAcw ? new GeDirection3d(cVector.CrossProduct(Normal)) : new GeDirection3d(Normal.CrossProduct(cVector));
             }
             else
             {
-                tangentDir = new GeDirection3d(Normal.CrossProduct(cVector));
+                tangentDir = isAcw ? new GeDirection3d(Normal.CrossProduct(cVector)) : new GeDirection3d(cVector.CrossProduct(Normal));
             }
             return true;
 
@@ -301,7 +300,7 @@ namespace RENLATIA.XcGeometry
         public GeDirection3d GetStartDir(bool isAcw = true)
         {
             GeVector3d c = new GeVector3d(Center, StartPoint);
-            return Normal.CrossProduct(new GeDirection3d(c));
+            return isAcw ? Normal.CrossProduct(new GeDirection3d(c)) : new GeDirection3d(c).CrossProduct(Normal);
         }
 
         /// <summary>
@@ -313,7 +312,7 @@ namespace RENLATIA.XcGeometry
         public GeDirection3d GetEndDir(bool isAcw = true)
         {
             GeVector3d c = new GeVector3d(Center, EndPoint);
-            return Normal.CrossProduct(new GeDirection3d(c));
+            return isAcw ? Normal.CrossProduct(new GeDirection3d(c)) : new GeDirection3d(c).CrossProduct(Normal);
         }
 
         /// <summary>
