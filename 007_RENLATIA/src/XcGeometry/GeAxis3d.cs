@@ -97,9 +97,8 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public double AngleTo(GeAxis3d Other)
 		{
-			// Only the X and Y components of the two directions are used, so Z differences do not
-			// count.
-			double computeArc = Conversion.ComputeArc((Math.Abs(this.vdir.X - Other.vdir.X) >= 1E-10) ? Math.Atan((this.vdir.Y - Other.vdir.Y) / (this.vdir.X - Other.vdir.X)) : ((this.vdir.Y - Other.vdir.Y > 0.0) ? (Math.PI / 2) : (-Math.PI / 2)));
+			// The angle comes from the dot product of the two unit directions, using all three components.
+			double computeArc = Math.Acos(Math.Max(-1.0, Math.Min(1.0, this.vdir.X * Other.vdir.X + this.vdir.Y * Other.vdir.Y + this.vdir.Z * Other.vdir.Z)));
 			// Angles above pi are folded back, e.g. 3pi/2 becomes pi/2.
 			if (computeArc > Math.PI)
 			{
@@ -329,9 +328,8 @@ namespace RENLATIA.XcGeometry
 		public void Mirror(GeAxis3d A1)
 		{
 			this.loc = this.loc.NormalizedMirror(A1.loc);
-			// The direction is mirrored about the other axis's location taken as a vector, not
-			// about its direction.
-			this.vdir = this.vdir.NormalizedMirror(A1.loc.GetAsVector3d());
+			// The direction is mirrored about the other axis's direction.
+			this.vdir = this.vdir.NormalizedMirror(A1.vdir.GetAsVector3d());
 		}
 		/// <summary>
 		/// 坐标系镜向
@@ -438,7 +436,7 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public GeAxis3d Mirrored(GeAxis3d A1)
 		{
-			return new GeAxis3d(loc.NormalizedMirror(A1.loc), vdir.NormalizedMirror(A1.loc.GetAsVector3d()));
+			return new GeAxis3d(loc.NormalizedMirror(A1.loc), vdir.NormalizedMirror(A1.vdir.GetAsVector3d()));
 		}
 		/// <summary>
 		/// 坐标系镜向
