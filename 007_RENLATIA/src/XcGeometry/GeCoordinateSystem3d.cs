@@ -24,15 +24,15 @@ namespace RENLATIA.XcGeometry
 		/// <summary>
 		/// XOY坐标系
 		/// </summary>
-		public static readonly GeCoordinateSystem3d XOY = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(0.0, 0.0, 1.0), GeDirection3d.AxisY);
+		public static readonly GeCoordinateSystem3d XOY = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(0.0, 0.0, 1.0), GeDirection3d.AxisX);
 		/// <summary>
 		/// YOZ坐标系
 		/// </summary>
-		public static readonly GeCoordinateSystem3d YOZ = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(1.0, 0.0, 0.0), GeDirection3d.AxisZ);
+		public static readonly GeCoordinateSystem3d YOZ = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(1.0, 0.0, 0.0), GeDirection3d.AxisY);
 		/// <summary>
 		/// ZOX坐标系
 		/// </summary>
-		public static readonly GeCoordinateSystem3d ZOX = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(0.0, 1.0, 0.0), GeDirection3d.AxisX);
+		public static readonly GeCoordinateSystem3d ZOX = new GeCoordinateSystem3d(new GePoint3d(0, 0, 0), new GeDirection3d(0.0, 1.0, 0.0), GeDirection3d.AxisZ);
 		/// <summary>
 		/// 具体点
 		/// </summary>
@@ -94,12 +94,10 @@ namespace RENLATIA.XcGeometry
 			}
 			set
 			{
-				// The old normal is read first, because the setter below replaces it along with
-				// both in-plane directions.
+				// The normal is kept; the given X is stored and Y is rebuilt as normal cross X.
 				GeDirection3d direction = this.Direction;
-				// The new normal is X cross the old normal, so the given X is not kept as the X
-				// direction.
-				this.Direction = new GeDirection3d(value.X, value.Y, value.Z).CrossProduct(direction);
+				this.vxdir = value;
+				this.vydir = new GeDirection3d(direction.CrossProduct(value));
 			}
 		}
 		/// <summary>
@@ -118,7 +116,7 @@ namespace RENLATIA.XcGeometry
 				// X is rebuilt from Y and the normal, then Y from X, so the stored Y ends up at
 				// right angles to both.
 				this.vxdir = new GeDirection3d(this.vydir.CrossProduct(this.Direction));
-				this.vydir = new GeDirection3d(this.vxdir.CrossProduct(this.Direction));
+				this.vydir = new GeDirection3d(this.Direction.CrossProduct(this.vxdir));
 			}
 		}
 		/// <summary>
@@ -150,8 +148,8 @@ namespace RENLATIA.XcGeometry
 			{
 				this.axis.Location = value.Location;
 				this.XDirection = value.Direction;
-				// The normal is set again from X cross Y, which in turn rebuilds X and Y from it.
-				this.Direction = this.XDirection.CrossProduct(this.YDirection);
+				// The normal is set again from X cross Y.
+				this.axis.Direction = this.XDirection.CrossProduct(this.YDirection);
 			}
 		}
 		/// <summary>
@@ -168,7 +166,7 @@ namespace RENLATIA.XcGeometry
 			{
 				this.axis.Location = value.Location;
 				this.YDirection = value.Direction;
-				this.Direction = this.XDirection.CrossProduct(this.YDirection);
+				this.axis.Direction = this.XDirection.CrossProduct(this.YDirection);
 			}
 		}
 		/// <summary>
@@ -265,8 +263,8 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public bool IsEqualTo(GeCoordinateSystem3d Other)
 		{
-			// Only location and X direction are compared; the normal and Y direction are ignored.
-			return this.axis.Location == Other.axis.Location && this.vxdir == Other.vxdir;
+			// Location, normal and X direction are compared; Y follows from the normal and X.
+			return this.axis.Location == Other.axis.Location && this.axis.Direction == Other.axis.Direction && this.vxdir == Other.vxdir;
 		}
 		/// <summary>
 		/// 坐标系与另一个坐标系是否相等
@@ -278,7 +276,7 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public bool IsEqualTo(GeCoordinateSystem3d Other, double linearTolerance, double angularTolerance)
 		{
-			return this.vxdir.IsEqualTo(Other.vxdir, angularTolerance) && Math.Abs(this.axis.Location.X - Other.axis.Location.X) <= linearTolerance && Math.Abs(this.axis.Location.Y - Other.axis.Location.Y) <= linearTolerance && Math.Abs(this.axis.Location.Z - Other.axis.Location.Z) <= linearTolerance;
+			return this.vxdir.IsEqualTo(Other.vxdir, angularTolerance) && this.axis.Direction.IsEqualTo(Other.axis.Direction, angularTolerance) && Math.Abs(this.axis.Location.X - Other.axis.Location.X) <= linearTolerance && Math.Abs(this.axis.Location.Y - Other.axis.Location.Y) <= linearTolerance && Math.Abs(this.axis.Location.Z - Other.axis.Location.Z) <= linearTolerance;
 		}
 		/// <summary>
 		/// 2个坐标系是否在同一面
@@ -288,9 +286,9 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public bool IsCoplanarTo(GeCoordinateSystem3d Other)
 		{
-			// Two systems count as coplanar when their normals are parallel and the cross product
-			// of those normals is parallel to the other normal.
-			return Other.axis.Direction.IsParallelTo(this.axis.Direction) && new GeAxis3d(this.axis.Location, this.axis.Direction.CrossProduct(Other.axis.Direction)).Direction.IsParallelTo(Other.axis.Direction);
+			// Two systems count as coplanar when their normals are parallel and the offset between
+			// their locations has no part along the normal.
+			return Other.axis.Direction.IsParallelTo(this.axis.Direction) && new GeVector3d(0.0, 0.0, NormalOffset(this, Other)).IsZeroLength();
 		}
 		/// <summary>
 		/// 2个坐标系是否在同一面
@@ -302,9 +300,15 @@ namespace RENLATIA.XcGeometry
 		[Protect(ProtectMark.VMOpt)]
 		public bool IsCoplanarTo(GeCoordinateSystem3d Other, double LinearTolerance, double AngularTolerance)
 		{
-			// The offset between locations times the sine of its angle to the normal must stay
-			// below the tolerance.
-			return Other.axis.Direction.IsParallelTo(this.axis.Direction, AngularTolerance) && Math.Abs((Other.axis.Location - this.axis.Location).GetLength() * Math.Sin(Other.axis.Direction.AngleTo(this.axis.Location - Other.axis.Location))) < LinearTolerance;
+			// The offset between locations along the normal must stay below the tolerance.
+			return Other.axis.Direction.IsParallelTo(this.axis.Direction, AngularTolerance) && Math.Abs(NormalOffset(this, Other)) < LinearTolerance;
+		}
+		/// <summary>
+		/// 两坐标系原点之差在A法线方向上的分量
+		/// </summary>
+		private static double NormalOffset(GeCoordinateSystem3d A, GeCoordinateSystem3d B)
+		{
+			return A.axis.Direction.X * (B.axis.Location.X - A.axis.Location.X) + A.axis.Direction.Y * (B.axis.Location.Y - A.axis.Location.Y) + A.axis.Direction.Z * (B.axis.Location.Z - A.axis.Location.Z);
 		}
 		/// <summary>
 		/// 坐标系与一轴是否在同一面
@@ -363,8 +367,8 @@ namespace RENLATIA.XcGeometry
 		{
 			this.axis.Location = this.axis.Location.TransformBy(T.matrix);
 			// Dividing by the scaling keeps the directions unit length under a scaled transform.
-			this.XDirection = T.TransformVector(this.XDirection.GetAsVector3d()).DivideBy(T.Scaling).GetAsDirection();
-			this.YDirection = T.TransformVector(this.YDirection.GetAsVector3d()).DivideBy(T.Scaling).GetAsDirection();
+			this.vxdir = T.TransformVector(this.XDirection.GetAsVector3d()).DivideBy(T.Scaling).GetAsDirection();
+			this.vydir = T.TransformVector(this.YDirection.GetAsVector3d()).DivideBy(T.Scaling).GetAsDirection();
 			// The normal is rebuilt from the transformed X and Y so all three stay consistent.
 			this.axis.Direction = this.XDirection.CrossProduct(this.YDirection);
 		}
@@ -404,9 +408,9 @@ namespace RENLATIA.XcGeometry
 		public void Mirror(GeAxis3d A1)
 		{
 			this.axis.Location = this.axis.Location.NormalizedMirror(A1.Location);
-			this.vydir = this.vydir.NormalizedMirror(A1.Location.GetAsVector3d());
-			this.vxdir = this.vxdir.NormalizedMirror(A1.Location.GetAsVector3d());
-			this.axis.Direction = this.axis.Direction.NormalizedMirror(A1.Location.GetAsVector3d());
+			this.vydir = this.vydir.NormalizedMirror(A1.Direction.GetAsVector3d());
+			this.vxdir = this.vxdir.NormalizedMirror(A1.Direction.GetAsVector3d());
+			this.axis.Direction = this.axis.Direction.NormalizedMirror(A1.Direction.GetAsVector3d());
 		}
 		/// <summary>
 		/// 坐标系镜像（变换中心坐标）
@@ -444,15 +448,15 @@ namespace RENLATIA.XcGeometry
 		{
 			GeTransformation3d gETra = new GeTransformation3d();
 			gETra.FromCS(this);
-			// Unit points along world X, Y and Z from P are scaled to build the target system; the
-			// Z point is built but only its axis is used below.
+			// Unit points along world X, Y and Z from P are scaled; the target system is this one
+			// with its location scaled about P.
 			GePoint3d gEP = new GePoint3d(P.X + 1.0, P.Y, P.Z);
 			GePoint3d gEP2 = new GePoint3d(P.X, P.Y + 1.0, P.Z);
 			GePoint3d gEP3 = new GePoint3d(P.X, P.Y, P.Z + 1.0);
 			GeAxis3d gEA = new GeAxis3d(P, gEP).Scaled(P, S);
 			GeAxis3d gEA2 = new GeAxis3d(P, gEP2).Scaled(P, S);
 			GeAxis3d gEA3 = new GeAxis3d(P, gEP3).Scaled(P, S);
-			GeCoordinateSystem3d gETo = new GeCoordinateSystem3d(gEA.Location, new GeDirection3d(gEA.Direction.X, gEA.Direction.Y, gEA.Direction.Z), new GeDirection3d(gEA2.Direction.X, gEA2.Direction.Y, gEA2.Direction.Z));
+			GeCoordinateSystem3d gETo = new GeCoordinateSystem3d(this.axis.Scaled(P, S).Location, this.Direction, this.XDirection);
 			gETra.ToCS(gETo);
 			// A copy is transformed so this system is left unchanged.
 			GeCoordinateSystem3d result = new GeCoordinateSystem3d(this.axis.Location, this.Direction, this.XDirection);
@@ -543,8 +547,8 @@ namespace RENLATIA.XcGeometry
 			if (other is GeCoordinateSystem3d)
 			{
 				GeCoordinateSystem3d b = (GeCoordinateSystem3d)other;
-				// Equals compares axis, X and Y exactly, while == compares only location and X
-				// direction, so the two can disagree.
+				// Equals compares axis, X and Y exactly, and == compares location, normal and X
+				// direction.
 				return this.axis.Equals(b.axis) && this.vydir.Equals(b.vydir) && this.vxdir.Equals(b.vxdir);
 			}
 			return false;
