@@ -775,7 +775,7 @@ namespace RENLATIA.YJK.Base
             list.AddRange( BitConverter.GetBytes( this._U11 ) );
             list.AddRange( _Head );
 
-            list.AddRange( BitConverter.GetBytes( this._SteelTop2_2 ) );
+            list.AddRange( BitConverter.GetBytes( this._SteelTop1 ) );
             list.AddRange( _Head );
 
             list.AddRange( BitConverter.GetBytes( this._BtmAsd ) );
@@ -814,7 +814,7 @@ namespace RENLATIA.YJK.Base
             list.AddRange( BitConverter.GetBytes( this._Asv ) );
             list.AddRange( _Head );
 
-            list.AddRange( BitConverter.GetBytes( this._LoadCombVkn2 ) );
+            list.AddRange( BitConverter.GetBytes( this._LoadCombVkn ) );
             list.AddRange( _Head );
 
             list.AddRange( BitConverter.GetBytes( this.Vkn ) );
