@@ -92,30 +92,33 @@ namespace RENLATIA.YJK
                     STLevel level = document.FloorRefuge.Components.First(a => a.SID == lr00.MLevelID) as STLevel;
                     level.Add(mainSeg);
 
-                    STSegment subSeg = BeamOutput(segInfos[subIndex]);
-                    // When the sub segment has no extension (ExtPA 0), it takes over the end of
-                    // the main segment: the start point when the main segment is second, the end
-                    // point when it is first.
-                    if (mainIndex == 1 && (segInfos.Count == 2 && segInfos[subIndex].ExtPA == 0))
+                    if (segInfos.Count > subIndex)
                     {
-                        STPoint point;
-                        if (mainSeg.GetPoint(true, out point))
-                            subSeg.SetPoint(true, point);
-                    }
-                    if (mainIndex == 0 && (segInfos.Count == 2 && segInfos[subIndex].ExtPA == 0))
-                    {
-                        STPoint point;
-                        if (mainSeg.GetPoint(false, out point))
-                            subSeg.SetPoint(false, point);
-                    }
-                    subSeg.SID_LayerID = segInfos[subIndex].LayerID;
+                        STSegment subSeg = BeamOutput(segInfos[subIndex]);
+                        // When the sub segment has no extension (ExtPA 0), it takes over the end of
+                        // the main segment: the start point when the main segment is second, the end
+                        // point when it is first.
+                        if (mainIndex == 1 && (segInfos.Count == 2 && segInfos[subIndex].ExtPA == 0))
+                        {
+                            STPoint point;
+                            if (mainSeg.GetPoint(true, out point))
+                                subSeg.SetPoint(true, point);
+                        }
+                        if (mainIndex == 0 && (segInfos.Count == 2 && segInfos[subIndex].ExtPA == 0))
+                        {
+                            STPoint point;
+                            if (mainSeg.GetPoint(false, out point))
+                                subSeg.SetPoint(false, point);
+                        }
+                        subSeg.SID_LayerID = segInfos[subIndex].LayerID;
 
-                    SegmentCombin(mainSeg, subSeg);
+                        SegmentCombin(mainSeg, subSeg);
+                    }
 
                     #region 连续梁
                     // Looks for segments that continue from the sub segment. They are added to the
                     // same level as the main segment of this position.
-                    var groups2 = _mRcBeam.FrameBeam1.Where(a => a.CntBeamMainID == segInfos[subIndex].CntBeamID)
+                    var groups2 = _mRcBeam.FrameBeam1.Where(a => a.CntBeamMainID == segInfos[segInfos.Count > subIndex ? subIndex : mainIndex].CntBeamID)
                         .OrderBy(a => a.PosInCB).GroupBy(a => a.PosInCB);
 
                     if (groups2.Any())
