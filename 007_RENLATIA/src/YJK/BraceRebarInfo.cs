@@ -275,11 +275,12 @@ namespace RENLATIA.YJK
         }
 
         /// <summary>
-        /// Circle parsing does not create a shear capacity object, so CreateCircleRebar relies on
-        /// one set elsewhere or it fails on null.
+        /// Circle parsing creates a fresh shear capacity object for CreateCircleRebar.
         /// </summary>
         protected override int ParseCircle(List<string> lines, int nStartLine)
         {
+            _mBrace抗剪承载力 = new Brace抗剪承载力();
+
             return base.ParseCircle(lines, nStartLine);
         }
 
