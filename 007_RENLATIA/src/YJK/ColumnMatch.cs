@@ -110,24 +110,23 @@ namespace RENLATIA.YJK
                                 var l4 = RENLATIA.YJK.Import.Utility.Floor((sin - cos) * 10000);
 
 
-                                // Left is fixed at 0, so Right is the full box width and A below
-                                // is half of it.
+                                // Left is fixed at 0, so Right is the full box width.
                                 box.Left = 0;
                                 box.Right = l1;
                                 box.Up = l2;
                                 box.Down = l4;
 
-                                temp.SectionGeometryParameter.A = box.Right/ 2;
-                                temp.SectionGeometryParameter.B = box.Up / 2;
+                                temp.SectionGeometryParameter.A = rect._RCRcSpans.Sum(a => a.Width) / 2;
+                                temp.SectionGeometryParameter.B = rect._RCRcSpans.Sum(a => a.Height) / 2;
                                 temp.SectionGeometryParameter.ALeft = rect.LetfExtraRebarThick;
                                 temp.SectionGeometryParameter.ARight = rect.RightExtraRebarThick;
                                 temp.SectionGeometryParameter.BUp = rect.UpExtraRebarThick;
                                 temp.SectionGeometryParameter.BDown = rect.DownExtraRebarThick;
 
-                                // Negative angles are kept as they are; positive angles become 360
+                                // Negative angles lose their sign, e.g. -30 becomes 30; positive angles become 360
                                 // minus the angle, e.g. 30 becomes 330. Any fraction is truncated
                                 // by the int cast.
-                                temp.Angle =(int)(seg.Angle <0 ? seg.Angle : 360 - seg.Angle);
+                                temp.Angle =(int)(seg.Angle <0 ? -seg.Angle : 360 - seg.Angle);
                             }
 
                             break;
@@ -295,8 +294,8 @@ namespace RENLATIA.YJK
             int i = 0;
             foreach (var item in seg._RCRcSpans.OrderBy(a => a.ID))
             {
-                // The lookup does not depend on item, so every slot receives the same span record.
-                var res = _mRcColumn._RCCntCols.FirstOrDefault(a => a.NoInStd == _mRcColumn.ColumnNumber.ColumnNum)._RCSegInfos.FirstOrDefault(a => a.NoInCol == seg.NoInCol)._RCRcSpans.FirstOrDefault(a => a.RcCntColID == cnt.RcCntColID && a.ID == seg.NoInCol);
+                // Each slot receives the record of its own span.
+                var res = item;
 
                 // A missing span throws and names the segment ID.
                 if (res == null) { throw new Exception("没有找到柱分段对应跨" + seg.ID); }
