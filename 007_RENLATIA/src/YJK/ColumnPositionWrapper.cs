@@ -154,12 +154,12 @@ namespace RENLATIA.YJK
             get
             {
                 // These offsets are counted past the parameter block, unlike the fields above.
-                int startPos = _nStartPos + this._Start.Size + 8 + 4 * 6 + 2 * 64 + this._Parameter.Size + 4;
+                int startPos = _nStartPos + this._Start.Size + 12 + this._Parameter.Size + 4;
                 return Helper.GetIntFromByteData(_data, startPos);
             }
             set
             {
-                int startPos = _nStartPos + this._Start.Size + 8 + 4 * 6 + 2 * 64 + this._Parameter.Size + 4;
+                int startPos = _nStartPos + this._Start.Size + 12 + this._Parameter.Size + 4;
                 Helper.WriteIntToDataByPos(_data, startPos, value);
             }
         }
@@ -454,6 +454,8 @@ namespace RENLATIA.YJK
 
         public ColumnPositionWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos)
         {
+            this.Version = (int)version;
+
             Int32 size = nStartPos;
 
             Int32 nStart = size;
