@@ -95,7 +95,7 @@ namespace RENLATIA.YJK
         public ColumnSteelResult ColumnSteelResult { get { return _mColumnSteelResult; } set { _mColumnSteelResult = value; } }
         /// <summary>
         /// Strips a leading '[', then everything from the last '#' and the last ']', and only acts
-        /// on a line holding "柱号 :". The "纵筋=" and "箍筋=" labels are removed so the comma split
+        /// on a line holding "纵筋=". The "纵筋=" and "箍筋=" labels are removed so the comma split
         /// leaves bare values; the column-number field is skipped, so the name lands at index 0 and
         /// the two rebar strings at 1 and 2.
         /// </summary>
@@ -109,7 +109,7 @@ namespace RENLATIA.YJK
             if (ind != -1) strLine = strLine.Substring(0, ind);
             ind = strLine.LastIndexOf("]");
             if (ind != -1) strLine = strLine.Substring(0, ind);
-            if (strLine.IndexOf("柱号 :") > -1)            
+            if (strLine.IndexOf("纵筋=") > -1)            
             {
                 strLine = strLine.Replace("纵筋=", "");
                 strLine = strLine.Replace("箍筋=", "");
