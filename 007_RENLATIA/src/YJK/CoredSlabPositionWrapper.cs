@@ -8,9 +8,9 @@ namespace RENLATIA.YJK
         {
             get
             {
-                // The declared record size is 48 bytes, but 起始距离右, 起始距离下 and 非整箱等分 read at offsets
+                // The declared record size is 72 bytes, covering 起始距离右, 起始距离下 and 非整箱等分 at offsets
                 // 48, 56 and 64.
-                return 48;
+                return 72;
             }
         }
 

@@ -8,9 +8,9 @@ namespace RENLATIA.YJK
         {
             get
             {
-                // Each position record is 48 bytes, plus 4 bytes for the count; 3 positions give
-                // 148.
-                int nSize = _mCount * 48 + 4;
+                // Each position record is 72 bytes, plus 4 bytes for the count; 3 positions give
+                // 220.
+                int nSize = _mCount * 72 + 4;
                 return nSize;
             }
         }
