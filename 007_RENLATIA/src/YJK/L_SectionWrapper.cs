@@ -73,11 +73,12 @@ namespace RENLATIA.YJK
                             break;
                     }
                     // A clone is stored with class id 1028 and this wrapper's Id, and the
-                    // unchanged instance is returned.
+                    // stored instance is returned.
                     SectionType_Steel p1 = yp.Clone() as SectionType_Steel;
                     p1.SectClassID = 1028;
                     p1.Id = this.Id;
                     YJKSectionLib.Instance.SectionList.Add(p1);
+                    yp = p1;
                 }
                 return yp;
             }
