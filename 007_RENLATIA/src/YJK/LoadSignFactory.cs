@@ -16,7 +16,7 @@ namespace RENLATIA.YJK
 
             LoadSignWrapper owner = ele as LoadSignWrapper;
             // For each load, this finds the first start/end pair with a nonzero length, then gives
-            // the sign's loads to the panels it selects.
+            // that load to the panels it selects.
             foreach (LoadPositionWrapper load in owner._Loads)
             {
                 double length = 0;
@@ -60,9 +60,8 @@ namespace RENLATIA.YJK
                 }
                 panels.ForEach(p =>
                 {
-                    // Every load of the sign is added to each chosen panel, not only the current
-                    // one, so a sign with several loads adds them more than once.
-                    p.移动荷载信息.AddRange(owner._Loads);
+                    // Only the current load is added to each chosen panel.
+                    p.移动荷载信息.Add(load);
                 });
                 //移动荷载只添加第1个点
 
