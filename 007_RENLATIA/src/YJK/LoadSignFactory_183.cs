@@ -65,7 +65,7 @@ namespace RENLATIA.YJK
                 }
                 panels.ForEach(p =>
                 {
-                    p.移动荷载信息.AddRange(owner._Loads);
+                    p.移动荷载信息.Add(load);
                 });
                 //移动荷载只添加第1个点
 
