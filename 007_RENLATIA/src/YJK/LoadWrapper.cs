@@ -183,7 +183,7 @@ namespace RENLATIA.YJK
             {
                 // The order of the checks matters because they use substring matching. For
                 // example, "厚钢板组合圆钢管" must not be caught by an earlier, broader check.
-                if (str.Contains("L形") || str.Contains("Z形"))
+                if (str.Contains("L形") || (str.Contains("Z形") && !str.Contains("Double Z形截面")))
                 {
                     return new L形SectionWrapper(data, nPos, version);
                 }
@@ -195,7 +195,7 @@ namespace RENLATIA.YJK
                 {
                     return null;
                 }
-                else if (str.Contains("十字形"))
+                else if (str.Contains("十字形") && !str.Contains("型钢混凝土十字形混合墙"))
                 {
                     return new SectionWrapper(data, nPos, version);
                 }
@@ -216,7 +216,7 @@ namespace RENLATIA.YJK
                 {
                     return new 槽形SectionWrapper(data, nPos, version);
                 }
-                else if (str.Contains("梯形"))
+                else if (str.Contains("梯形") && !str.Contains("梯形混合墙"))
                 {
                     return new 梯形SectionWrapper(data, nPos, version);
                 }
