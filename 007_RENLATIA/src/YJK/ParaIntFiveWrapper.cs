@@ -15,9 +15,9 @@ namespace RENLATIA.YJK
       get
       {
        
-        // Fixed record of 16 bytes. U1 to U5 are read as ints at offsets 0, 4, 8, 12 and 16 from
+        // Fixed record of 20 bytes. U1 to U5 are read as ints at offsets 0, 4, 8, 12 and 16 from
         // the element start.
-        int rtv = 16;
+        int rtv = 20;
         return rtv;
       }
     }
