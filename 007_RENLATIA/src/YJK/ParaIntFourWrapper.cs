@@ -16,8 +16,8 @@ namespace RENLATIA.YJK
       get
       {
        
-        // Fixed record of 12 bytes. U1 to U4 read ints at offsets 0, 4, 8 and 12.
-        int rtv = 12;
+        // Fixed record of 16 bytes. U1 to U4 read ints at offsets 0, 4, 8 and 12.
+        int rtv = 16;
         return rtv;
       }
     }
