@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using RENLATIA.XcRevit;
 using RENLATIA.YJK;
 using RENLATIA.SydeTro;
@@ -89,36 +90,36 @@ namespace RENLATIA.YJK.ParameterInput
             switch (strName)
             {
                 case "25.坐标夹角":
-                    // double.Parse follows the current culture, so a decimal comma setting can
-                    // misread a value like "0.5".
-                    坐标夹角 = double.Parse(val);
+                    // Values are parsed with the invariant culture, so a value like "0.5" reads
+                    // the same under any regional setting.
+                    坐标夹角 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "26.梁刚度规范":
                     梁刚度规范 = val;
                     break;
                 case "27.中梁刚度放大系数":
-                    中梁刚度放大系数 = double.Parse(val);
+                    中梁刚度放大系数 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "28.梁刚度放大系数上限":
-                    梁刚度放大系数上限 = double.Parse(val);
+                    梁刚度放大系数上限 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "32.连梁刚度折减系数_地震":
-                    连梁刚度折减系数_地震 = double.Parse(val);
+                    连梁刚度折减系数_地震 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "33.连梁刚度折减系数_风":
-                    连梁刚度折减系数_风 = double.Parse(val);
+                    连梁刚度折减系数_风 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "34.连梁跨高比":
-                    连梁跨高比 = double.Parse(val);
+                    连梁跨高比 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "36.连梁材料默认同墙":
                     连梁材料默认同墙 = val;
                     break;
                 case "37.墙元最大控制长":
-                    墙元最大控制长 = double.Parse(val);
+                    墙元最大控制长 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "39.板元最大控制长":
-                    板元最大控制长 = double.Parse(val);
+                    板元最大控制长 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "41.短墙肢自动加密":
                     短墙肢自动加密 = val;

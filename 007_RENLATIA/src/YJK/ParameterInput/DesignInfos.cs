@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using RENLATIA.XcRevit;
 using RENLATIA.YJK;
 using RENLATIA.SydeTro;
@@ -102,14 +103,14 @@ namespace RENLATIA.YJK.ParameterInput
                     验算一级抗震墙施工缝 = val;
                     break;
                 case "76.梁控制轴压比":
-                    梁控制轴压比 = double.Parse(val);
+                    梁控制轴压比 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
 
                 case "77.梁端配筋位置":
-                    梁端配筋位置 = double.Parse(val);
+                    梁端配筋位置 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "78.钢构件净毛面积比":
-                    钢构件净毛面积比 = double.Parse(val);
+                    钢构件净毛面积比 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "79.X向侧移":
                     X向侧移 = val;

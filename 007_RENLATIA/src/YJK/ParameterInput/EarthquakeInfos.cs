@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using RENLATIA.XcRevit;
 using RENLATIA.YJK;
 using RENLATIA.SydeTro;
@@ -88,16 +89,16 @@ namespace RENLATIA.YJK.ParameterInput
                     场地类别 = val;
                     break;
                 case "98.特征周期":
-                    特征周期 = double.Parse(val);
+                    特征周期 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "99.阻尼比确定方法":
                     阻尼比确定方法 = val;
                     break;
                 case "100.结构的阻尼比":
-                    结构的阻尼比 = double.Parse(val);
+                    结构的阻尼比 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "101.周期折减系数":
-                    周期折减系数 = double.Parse(val);
+                    周期折减系数 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "102.特征值分析类型":
                     特征值分析类型 = val;
@@ -137,10 +138,10 @@ namespace RENLATIA.YJK.ParameterInput
                 // The file labels here, "X偶然偏心" and "Y偶然偏心", differ from the property names, so
                 // renaming either side breaks the match.
                 case "113.X偶然偏心":
-                    X偏心 = double.Parse(val);
+                    X偏心 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "114.Y偶然偏心":
-                    Y偏心 = double.Parse(val);
+                    Y偏心 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "115.偶然偏心计算方法":
                     偶然偏心计算方法 = val;
@@ -159,28 +160,28 @@ namespace RENLATIA.YJK.ParameterInput
                     break;
                 // The file label contains "代表值", which the property name leaves out.
                 case "121.活荷载重力荷载代表值组合系数":
-                    活荷载重力荷载组合系数 = double.Parse(val);
+                    活荷载重力荷载组合系数 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "123.使用自定义地震影响系数曲线":
                     使用自定义地震影响系数曲线 = val;
                     break;
                 case "124.地震影响系数最大值":
-                    地震影响系数最大值 = double.Parse(val);
+                    地震影响系数最大值 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "125.罕遇地震影响系数最大值":
-                    罕遇地震影响系数最大值 = double.Parse(val);
+                    罕遇地震影响系数最大值 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "126.地震作用放大方法":
                     地震作用放大方法 = val;
                     break;
                 case "127.全楼地震力放大系数":
-                    全楼地震力放大系数 = double.Parse(val);
+                    全楼地震力放大系数 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "129.减震隔震附加阻尼比算法":
                     减震隔震附加阻尼比算法 = val;
                     break;
                 case "130.最大附加阻尼比":
-                    最大附加阻尼比 = double.Parse(val);
+                    最大附加阻尼比 = double.Parse(val, CultureInfo.InvariantCulture);
                     break;
                 case "132.忽略地下室的结构质量":
                     忽略地下室的结构质量 = val;
