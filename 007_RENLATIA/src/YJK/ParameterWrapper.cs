@@ -20,11 +20,11 @@ namespace RENLATIA.YJK
       {
        
         // Header through the name, plus the 4-byte length mark, plus 8 bytes per value. For
-        // example, NameCount 4 with a mark of 12 gives 16 + 8 + 4 + 16 = 44.
+        // example, NameCount 4 with a mark of 12 gives 12 + 8 + 4 + 16 = 40.
         int rtv = 0;
       
 
-        rtv += 16 + NameCount * 2;
+        rtv += 12 + NameCount * 2;
         
           rtv += 4 + (int)MaterialInfoCount * 8;
         return rtv;
