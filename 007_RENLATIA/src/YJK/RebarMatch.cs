@@ -318,6 +318,7 @@ namespace RENLATIA.YJK
             // layer have been read.
             renlaTiaBeamConnectors.ForEach(e => Mod.CurSydeTro.ParentModel.AddBeamConnector(e));
             renlaTiaColumnConnectors.ForEach(e => Mod.CurSydeTro.ParentModel.AddColumnConnector(e));
+            MatchColumn(layerR, dicColumns);
         }
         /// <summary>
         /// 框架柱集合包含构件的构件类（BimColumn对象，构件方向（合并到同一柱子中））
