@@ -157,10 +157,9 @@ namespace RENLATIA.YJK.Slab
 
         public NameWrapper(byte[] data, int nStartPos, int nIndex, int nCount):base(data,nStartPos)
         {
-            // nCount is always set to sizeof(int), which is 4, here. The constructor argument only
-            // decides whether _Child is parsed, so every nCount >= 51 branch in the getters is
-            // never taken.
-            this.nCount = sizeof(int);
+            // nCount is taken from the constructor argument, which also decides whether _Child is
+            // parsed and which layout the getters read.
+            this.nCount = nCount;
             if (nCount >= 51)
             {
                 _Child = new ParaIntTwosWrapper();
