@@ -4,8 +4,8 @@ using RENLATIA.YJK.Base;
 namespace RENLATIA.YJK.Slab
 {
     /// <summary>
-    /// Corner-reference record: an 8-byte signature, three ints, a double, and then Num
-    /// coordinates.
+    /// Corner-reference record: an 8-byte signature, three ints, a double, two ints, a double,
+    /// and then nCount coordinates.
     /// </summary>
     class Sign1Wrapper : ElementWrapper
     {
@@ -15,8 +15,8 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                // Example: with Num = 2 the size is 8+4+4+8+2*CoordinateWrapper.SizeOf.
-                return 8 + sizeof(int) + sizeof(int) + sizeof(double) + CoordinateWrapper.SizeOf * Num; ;
+                // Example: with nCount = 2 the size is 8+5*4+2*8+2*CoordinateWrapper.SizeOf.
+                return 8 + 5 * sizeof(int) + 2 * sizeof(double) + CoordinateWrapper.SizeOf * nCount; ;
             }
         }
         //构件序号
@@ -61,7 +61,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 4 * (3 * sizeof(int)) + sizeof(double));
+                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 4 * sizeof(int) + sizeof(double));
             }
         }
         public double U4
@@ -74,9 +74,8 @@ namespace RENLATIA.YJK.Slab
         public Sign1Wrapper(byte[] data, int nStartPos, YJKVersion version)
             : base(data, nStartPos)
         {
-            // The coordinate count comes from nCount, but Size multiplies by Num, so the two stay
-            // consistent only while they are equal.
-            _Coordinates = new CoordinatesWrapper(nCount, m_data, nStartPos + 8 + sizeof(int) + sizeof(int) + sizeof(double));
+            // The coordinate count comes from nCount, and Size multiplies by nCount as well.
+            _Coordinates = new CoordinatesWrapper(nCount, m_data, nStartPos + 8 + 5 * sizeof(int) + 2 * sizeof(double));
         }
 
         public override string ToString()
