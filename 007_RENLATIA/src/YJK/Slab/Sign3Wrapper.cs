@@ -3,7 +3,7 @@ using System;
 namespace RENLATIA.YJK.Slab
 {
     /// <summary>
-    /// Fixed-size record: an 8-byte signature, 8 ints and 2 doubles, which is 8+32+16 = 56 bytes.
+    /// Fixed-size record: an 8-byte signature, 4 ints and 5 doubles, which is 8+16+40 = 64 bytes.
     /// </summary>
     class Sign3Wrapper : ElementWrapper
     {
@@ -11,7 +11,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return 8 + 8 * sizeof(int) + 2 * sizeof(double);
+                return 8 + 4 * sizeof(int) + 5 * sizeof(double);
             }
         }
         //构件序号
@@ -52,8 +52,8 @@ namespace RENLATIA.YJK.Slab
             }
         }
         /// <summary>
-        /// The four corner coordinates run from offset 8+16+8 = 32 up to 64 bytes. This goes past
-        /// the 56 bytes that Size reports, so Y2 overlaps whatever follows.
+        /// The four corner coordinates run from offset 8+16+8 = 32 up to 64 bytes, the end of
+        /// the record as Size reports it.
         /// </summary>
         public double X1
         {
