@@ -78,7 +78,13 @@ namespace RENLATIA.YJK
                 sid = new string[] { null, null, _id[0] + "0" };
             }
 
-            SupportCal support = _mSlabPub.tblSupportCal?.FirstOrDefault(a => a.ID == int.Parse(sid[2]));
+            int key;
+            if (sid.Length < 3 || !int.TryParse(sid[2], out key))
+            {
+                return null;
+            }
+
+            SupportCal support = _mSlabPub.tblSupportCal?.FirstOrDefault(a => a.ID == key);
             if (support == null)
             {
                 return null;
