@@ -8,15 +8,18 @@ namespace RENLATIA.YJK
     {
         public StartPosWrapper _Start;
         public ParametersWrapper _Parameter;
+        private int _nReadSize;
         /// <summary>
         /// 返回元素的字节数
         /// </summary>
         public override int Size
         {
             // Size grows with the point list: 16 bytes (two doubles) per point. For 4 points it is
-            // 96 + 64 = 160.
+            // 96 + 64 = 160. A record read from bytes reports the bytes it consumed.
             get
             {
+                if (_nReadSize > 0)
+                    return _nReadSize;
                 return 96 + 16 * (int)_Parameter.LineNum;
             }
         }
@@ -108,6 +111,7 @@ namespace RENLATIA.YJK
                 nPos += 16;
                 _Start.Position.Add(ref_i);
             }
+            _nReadSize = nPos - nStartPos;
             // Size depends on _Parameter, so Size must not be read before this assignment.
             _Parameter = new ParametersWrapper(顶部标高, 定位距离, Direction);
         }
