@@ -130,9 +130,8 @@ namespace RENLATIA.YJK
         {
             get
             {
-                // Read straight from _buf rather than through GetInt32, and likewise for Width,
-                // Length and Material below.
-                return BitConverter.ToInt32(this._buf, MessageStart + 244);
+                // Read through GetInt32, and likewise for Width, Length and Material below.
+                return GetInt32(MessageStart + 244);
             }
             set
             {
@@ -144,7 +143,7 @@ namespace RENLATIA.YJK
         {
             get
             {
-                return BitConverter.ToInt32(this._buf, MessageStart + 48);
+                return GetInt32(MessageStart + 48);
             }
             set
             {
@@ -156,7 +155,7 @@ namespace RENLATIA.YJK
         {
             get
             {
-                return BitConverter.ToInt32(this._buf, MessageStart + 104);
+                return GetInt32(MessageStart + 104);
             }
             set
             {
@@ -168,7 +167,7 @@ namespace RENLATIA.YJK
         {
             get
             {
-                return BitConverter.ToInt32(this._buf, MessageStart + 304);
+                return GetInt32(MessageStart + 304);
             }
             set
             {
