@@ -244,7 +244,7 @@ namespace RENLATIA.YJK
             // Walks the per-floor results, moving down one nesting level each time a null entry is
             // hit, until the element ID matches the next floor's entry. The match index also picks
             // the wall-beam result.
-            if (index <= config.KeceilAst.settingsApply.Count - 1)
+            if (index >= 0 && index <= config.KeceilAst.settingsApply.Count - 1)
             {
                 int astindex = index + 1;
                 if (config.KeceilAst.settingsApply[index] != null)
@@ -377,11 +377,10 @@ namespace RENLATIA.YJK
             HoopRebarInfo hri2 = new HoopRebarInfo(HoopRebarInfo.Grade, end.Lenth2, End.Count, End.Lenth4, End.Space, End.Lenth3, Lenth1, Lenth3, 100);
             SlabSide bcenter = BCenter;
             HoopRebarInfo hri3 = new HoopRebarInfo(HoopRebarInfo.Grade, Lenth2, Count, Lenth4, bcenter.Space, Lenth, Lenth1, Lenth3, 100);
-            // Same search as ToRebar, but with no null handling and no bounds check on
-            // WallBeamAstGroup.
+            // Same search as ToRebar, but without descending a level at null entries.
             var index = config.FloorList.FindIndex(s => s.Index == this.Floor + 1);
             WallBeamRebarInfoAst _wallbeam = null;
-            if (index <= config.KeceilAst.settingsApply.Count - 1)
+            if (index >= 0 && index <= config.KeceilAst.settingsApply.Count - 1)
             {
                 int astindex =index+1;
                 if (config.KeceilAst.settingsApply[index] != null)
@@ -390,9 +389,9 @@ namespace RENLATIA.YJK
                     var icount = 0;
                     while (icount < asts.settingsApply.Count)
                     {
-                        if (astindex < config.KeceilAst.settingsApply.Count &&asts.settingsApply[icount].ElementId == config.KeceilAst.settingsApply[astindex].ElementId)
+                        if (astindex < config.KeceilAst.settingsApply.Count && config.KeceilAst.settingsApply[astindex] != null && asts.settingsApply[icount].ElementId == config.KeceilAst.settingsApply[astindex].ElementId)
                         {
-                            _wallbeam = asts.containerWallBeam.WallBeamAstGroup[icount];
+                            _wallbeam = (icount >= asts.containerWallBeam.WallBeamAstGroup.Count) ? null : asts.containerWallBeam.WallBeamAstGroup[icount];
                             astindex++;
                             break;
                         }
@@ -403,9 +402,9 @@ namespace RENLATIA.YJK
                             icount = 0;
                             while (icount < asts2.settingsApply.Count)
                             {
-                                if (astindex < config.KeceilAst.settingsApply.Count && asts2.settingsApply[icount].ElementId == config.KeceilAst.settingsApply[astindex].ElementId)
+                                if (astindex < config.KeceilAst.settingsApply.Count && config.KeceilAst.settingsApply[astindex] != null && asts2.settingsApply[icount].ElementId == config.KeceilAst.settingsApply[astindex].ElementId)
                                 {
-                                    _wallbeam = asts2.containerWallBeam.WallBeamAstGroup[icount];
+                                    _wallbeam = (icount >= asts2.containerWallBeam.WallBeamAstGroup.Count) ? null : asts2.containerWallBeam.WallBeamAstGroup[icount];
                                     astindex++;
                                     break;
                                 }
