@@ -380,9 +380,9 @@ namespace RENLATIA.YJK
                 for (int j = 0; j < numbers; j++)
                 {
                     
-                    // Reads Sizes1[i][j] for every i below LayerNum, although Sizes1 holds only
+                    // Treats a missing Sizes1[i][j] as zero, since Sizes1 holds only
                     // LayerNum - 1 entries.
-                    if (Sizes1[i][j] == 0)
+                    if (i >= Sizes1.Count || j >= Sizes1[i].Length || Sizes1[i][j] == 0)
                     {
                         
                         array[j] = 0;
@@ -409,6 +409,11 @@ namespace RENLATIA.YJK
                 int number2 = 0;
                 // Two empty neighbouring nodes produce no wall.
                 if (array[i] == 0 && array[i + 1] == 0)
+                {
+                    continue;
+                }
+
+                if (i + 1 >= Sizes2.Count || Sizes2[i + 1].Length < 2 || Sizes1[i].Length == 0 || Sizes1[i + 1].Length == 0)
                 {
                     continue;
                 }
