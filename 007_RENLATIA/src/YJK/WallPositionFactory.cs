@@ -12,13 +12,13 @@ namespace RENLATIA.YJK
     class WallPositionDeleteFactory : CreateElementFactory
     {
         /// <summary>
-        /// Parses at nPos and then rebuilds the wrapper from only its start and parameter parts, so
-        /// the other parsed fields are not carried over.
+        /// Parses at nPos and returns the parsed wrapper, so all parsed fields are
+        /// carried over.
         /// </summary>
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
             var parsed = new WallPositionWrapper(data, nPos, version);
-            var element = new WallPositionWrapper(parsed._Start, parsed._Parameter, version);
+            var element = parsed;
             return element;
         }
 
@@ -33,13 +33,13 @@ namespace RENLATIA.YJK
     class WallPositionFactory : CreateElementFactory
     {
         /// <summary>
-        /// Same construction as the delete factory; the returned element keeps only _Start and
-        /// _Parameter.
+        /// Same construction as the delete factory; the returned element keeps all parsed
+        /// fields.
         /// </summary>
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
             var parsed = new WallPositionWrapper(data, nPos, version);
-            var element = new WallPositionWrapper(parsed._Start, parsed._Parameter, version);
+            var element = parsed;
 
             return element;
         }
