@@ -201,9 +201,9 @@ namespace RENLATIA.YJK
             for (var i = 0; i < CustomBlackCout; i += 4)
             {
                 var stringBuilder = new StringBuilder();
-                // Shifting right and padding to 32 digits means plag[0] to plag[3] are the top
-                // bits, not the bits at i.
-                var plag = Convert.ToString(CustomBlackCout >> i, 2).PadLeft(32, '0');
+                // Shifting right, padding to 32 digits and reversing means plag[0] to plag[3] are
+                // the bits at i to i + 3.
+                var plag = new string(Convert.ToString(CustomBlackCout >> i, 2).PadLeft(32, '0').Reverse().ToArray());
                 for (var j = 0; j < 4; ++j)
                 {
                     // 下段为自定义命名偏移量，需要忽略
@@ -263,7 +263,7 @@ namespace RENLATIA.YJK
                 }
 
                 var stringBuilder = new StringBuilder();
-                var plag = Convert.ToString(SectionBlackCout >> i, 2).PadLeft(32, '0');
+                var plag = new string(Convert.ToString(SectionBlackCout >> i, 2).PadLeft(32, '0').Reverse().ToArray());
                 for (var j = 0; j < 4; ++j)
                 {
                     if (plag[j] == '1')
