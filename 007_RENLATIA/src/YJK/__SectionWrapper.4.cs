@@ -21,10 +21,10 @@ namespace RENLATIA.YJK
             var components = GetPartList(new Type[] { typeof(Component_Basic) }, tempYJKStyle);
             Component_Basic targetComp = (Component_Basic)components["主构件信息"];
 
-            // As in the round-tube wrapper, the overall sizes are the character counts of m_lf and
-            // m_lLw rather than parsed numbers.
-            总宽度 = targetComp.m_lf.Length;
-            总高度 = targetComp.m_lLw.Length;
+            // As in the round-tube wrapper, the overall sizes are parsed from the text of m_lf and
+            // m_lLw.
+            总宽度 = int.Parse(targetComp.m_lf);
+            总高度 = int.Parse(targetComp.m_lLw);
             // The four edge thicknesses are taken from four integer fields in the order top, left,
             // bottom, right.
             上边缘厚度 = targetComp.m_StyleRadius;

@@ -27,10 +27,10 @@ namespace RENLATIA.YJK
             // field is set.
             Component_Basic targetComp = (Component_Basic)components["主材信息"];
 
-            // Width and height come from the string lengths of m_lf and m_lLw, not from parsing
-            // them, and a null string throws here.
-            截面总宽度 = targetComp.m_lf.Length;
-            截面总高度 = targetComp.m_lLw.Length;
+            // Width and height are parsed from the text of m_lf and m_lLw, and a null string
+            // throws here.
+            截面总宽度 = int.Parse(targetComp.m_lf);
+            截面总高度 = int.Parse(targetComp.m_lLw);
             圆环外径 = targetComp.m_StyleRadius;
             圆环内径 = targetComp.m_CaveRadius;
         }
