@@ -119,8 +119,8 @@ namespace ZaltaVo
                     if (index != -1)
                     {
                         blnHave = true;
-                        // Members found in the type string turn certain flags into 0, 2 or 3.
-                        // Those entries zero the matching reinforcement in the loop below.
+                        // Girders, columns and walls found in the type string drop flags 0, 2 and
+                        // 3 (walls also 5). Entries left zero the matching reinforcement below.
                         List<int> flags = new List<int> { 0, 1, 2, 3, 4, 5 };
                         var temp1 = concreteCollector[index].GirType;
                         int type = 0;
@@ -129,7 +129,7 @@ namespace ZaltaVo
                             if (vv == '梁')
                             {
                                 flags.Remove(4);
-                                flags.Add(0);
+                                flags.Remove(0);
                                 // GirderInfor and ColumnInfor are indexed by the character's
                                 // position in GirType, so the data arrays must line up with that
                                 // string.
@@ -138,14 +138,14 @@ namespace ZaltaVo
                             }
                             else if (vv == '柱')
                             {
-                                flags.Remove(3); flags.Add(2);
+                                flags.Remove(2);
                                 concreteCollector[index].ColTensionSteelReinfArea = item.FloorLiveAndLine[0].ColumnInfor[type].STColumn_STLSum;
 
                             }
                             else if (vv == '墙')
                             {
                                 flags.Remove(5);
-                                flags.Add(3);
+                                flags.Remove(3);
                                 concreteCollector[index].WallTensionSteelReinfArea = item.FloorLiveAndLine[0].WallParam[0].STWall_STLSum;
 
                             }
@@ -185,10 +185,10 @@ namespace ZaltaVo
                                     t.WallTensionSteelReinfArea = 0;
                                     continue;
                                 }
-                                // Flags 1, 4 and 5 reach this point. Their index flag-5 is
-                                // negative, so the arrays throw unless they accept negative
-                                // indices.
+                                // Flags 1, 4 and 5 reach this point. Flags whose index flag-5 is
+                                // negative have no floor entry and are skipped.
                                 int i1 = flag - 5;
+                                if (i1 < 0) continue;
                                 t.FloorTensionSteelReinfAreaX[i1] = 0;
                                 t.FloorTensionSteelReinfAreaY[i1] = 0;
                                 t.FloorTensionSteelReinfAreaXY[i1] = 0;
@@ -323,18 +323,18 @@ namespace ZaltaVo
             {
                 fi.Location.Rotate(Line.CreateBound((fi.Location as LocationPoint).Point, (fi.Location as LocationPoint).Point + new XYZ(0, 0, 1)), Math.PI);
                 XYZ orit = fi.HandOrientation;
-                // The move uses the millimetre value, but Revit works in feet.
-                fi.Location.Move(-orit.Multiply(offset));
+                // The move converts the millimetre value back to feet, as Revit works in feet.
+                fi.Location.Move(-orit.Multiply(offset / 304.8));
                 doc.Regenerate();
                 fi.LookupParameter("偏移").Set(0.0);
             }
             else if (fi.HandOrientation.Y < -0.5)
             {
-                XYZ oldOffset = fi.HandOrientation.Multiply(offset);
+                XYZ oldOffset = fi.HandOrientation.Multiply(offset / 304.8);
                 fi.Location.Rotate(Line.CreateBound((fi.Location as LocationPoint).Point, (fi.Location as LocationPoint).Point + new XYZ(0, 0, 1)), Math.PI);
                 doc.Regenerate();
                 fi.LookupParameter("偏移").Set(-fi.LookupParameter("偏移").AsDouble());
-                XYZ newMoveOffset = fi.HandOrientation.Multiply(offset) - oldOffset;
+                XYZ newMoveOffset = fi.HandOrientation.Multiply(offset / 304.8) - oldOffset;
                 doc.Regenerate();
                 fi.Location.Move(newMoveOffset);
                 doc.Regenerate();
