@@ -46,9 +46,10 @@ namespace RENLATIA.CADTools
                 if (item != null)
                 {
                     var wall = _doc.GetElement(item.Id);
-                    // A second table row matching the same wall makes Dictionary.Add throw, so the
-                    // result never holds duplicate walls.
-                    dic.Add(wall, wallRebarInfo.WallName);
+                    // A second table row matching the same wall is skipped, so the first row wins
+                    // and the result never holds duplicate walls.
+                    if (!dic.ContainsKey(wall))
+                        dic.Add(wall, wallRebarInfo.WallName);
                 }
             }
             return dic;
