@@ -242,7 +242,7 @@ namespace RENLATIA.CADTools.Model
                         var tempDics = dicLocAndLen.ToDictionary(i => i.Key.Add(pt.Subtract(tempLine.GetEndPoint(1))), p => p.Value);
                         dicLocAndLen = tempDics;
                     }
-                    else if (rebarStartLocation.Contains("梁外侧"))  //起点为梁外侧
+                    else if (rebarStartLocation.Contains("梁外侧") && !rebarStartLocation.Contains("梁外侧主钢筋"))  //起点为梁外侧
                     {
                         tempLine = XcLineEx.Create(XcDirection.XAxisDirection, pt, tempLine.Length - (Math.Round((supportElement as FamilyInstance).GetParamValue<double>("偏移值"), 5) - 785 / 304.8));
                         var tempDics = dicLocAndLen.ToDictionary(i => i.Key.Add(pt.Subtract(tempLine.GetEndPoint(1))), p => p.Value);
@@ -361,9 +361,9 @@ namespace RENLATIA.CADTools.Model
                         basisElem = supportElements.Count >= 2 ? supportElements[0] : supportElements.FirstOrDefault(o => o is FamilyInstance);
                         if (basisElem == null)
                             return false;
-                        var color = new Color((byte)basisElem.LookupParameter("形状编辑颜色_红").AsInteger(),
-                            (byte)basisElem.LookupParameter("形状编辑颜色_绿").AsInteger(),
-                            (byte)basisElem.LookupParameter("形状编辑颜色_蓝").AsInteger());
+                        var color = new Color((byte)(basisElem.LookupParameter("形状编辑颜色_红")?.AsInteger() ?? 0),
+                            (byte)(basisElem.LookupParameter("形状编辑颜色_绿")?.AsInteger() ?? 0),
+                            (byte)(basisElem.LookupParameter("形状编辑颜色_蓝")?.AsInteger() ?? 0));
                         if (color.Red == 64 && color.Green == 128 && color.Blue == 128)
                             newRebarMainLine = XcLineEx.Create(newRebarMainLine.Direction, newRebarMainLine2.Length, newRebarMainLine2.GetEndPoint(1));
                         else
