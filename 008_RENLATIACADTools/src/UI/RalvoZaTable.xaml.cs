@@ -47,6 +47,7 @@ namespace RENLATIA.CADTools.UI
             UiApp = uiapp;
             _levels = lstLevel;
             _path = path;
+            _changeColHeaderContextMenu = CreateColumnHeaderContextMenu();
 
             // A non-empty level list selects level mode; otherwise floor mode uses lstTitle for
             // column headers.
@@ -74,6 +75,21 @@ namespace RENLATIA.CADTools.UI
         /// 表头右键菜单
         /// </summary>
         private DataGridColumnHeader CurrentHeader { get; set; }
+
+        private ContextMenu CreateColumnHeaderContextMenu()
+        {
+            var menu = new ContextMenu();
+            var changeItem = new MenuItem { Header = "修改表头" };
+            changeItem.Click += ChangeHeaderMenuItem_Click;
+            menu.Items.Add(changeItem);
+            foreach (var header in new[] { "向左插入一列", "向右插入一列", "左复制一列", "右复制一列", "删除该列" })
+            {
+                var item = new MenuItem { Header = header };
+                item.Click += ColumnMenuItem_Click;
+                menu.Items.Add(item);
+            }
+            return menu;
+        }
 
         private void ColumnHeader_Click(object sender, RoutedEventArgs e)
         {
@@ -450,8 +466,8 @@ namespace RENLATIA.CADTools.UI
                 double lastElevation = double.Parse(TbLevelEnd.Text.Trim()) * 1000 ;
                 // Both bounds come from the same elevation window, and First and Last throw when
                 // it is empty. Which of them is lower depends on the order of _levels.
-                var firstLevel = _levels.Where(o => o.Elevation >= firstElevation/304.8 & o.Elevation <= lastElevation/304.8).Last();
-                var lastLevel = _levels.Where(o => o.Elevation >= firstElevation/304.8 & o.Elevation <= lastElevation/304.8).First();
+                var firstLevel = _levels.Where(o => o.Elevation >= firstElevation/304.8 & o.Elevation <= lastElevation/304.8).First();
+                var lastLevel = _levels.Where(o => o.Elevation >= firstElevation/304.8 & o.Elevation <= lastElevation/304.8).Last();
                 var firstNum = _levels.IndexOf(firstLevel);
                 var lastNum = _levels.IndexOf(lastLevel);
                 string num = string.Empty;
