@@ -103,12 +103,23 @@ namespace RENLATIA.CADTools.UI
             // 2 is never read.
             string[] borderRebarInfoStrArr = TbRebarInfo.Text.Trim().Split(new[] { ' ' },
                     StringSplitOptions.RemoveEmptyEntries);
+            if (borderRebarInfoStrArr.Length < 2)
+            {
+                System.Windows.MessageBox.Show("钢筋信息格式不正确");
+                return;
+            }
             // '%' is accepted in place of '*'. For example, "8%B" becomes "8*B" and splits into
-            // "8" and "B". The first piece must parse as an int or confirm throws before anything
+            // "8" and "B". The first piece must parse as an int or confirm stops before anything
             // is saved.
             string[] cBorderRebarInfoStrArr = borderRebarInfoStrArr[0].Trim().Replace('%', '*').Split('*');
 
-            SlabInfo.BorderRebarDiameterNum = int.Parse(cBorderRebarInfoStrArr[0]);
+            int borderRebarDiameterNum;
+            if (cBorderRebarInfoStrArr.Length < 2 || !int.TryParse(cBorderRebarInfoStrArr[0], out borderRebarDiameterNum))
+            {
+                System.Windows.MessageBox.Show("钢筋信息格式不正确");
+                return;
+            }
+            SlabInfo.BorderRebarDiameterNum = borderRebarDiameterNum;
             // Only A, B or C are handled. Any other letter leaves BorderRebarType and
             // BorderRebarDiameter at their previous values. B/C build the lookup key from letter
             // and number, e.g. "B 8mm".
