@@ -59,6 +59,7 @@ namespace RENLATIA.CADTools.UI
         {
             // Each read builds a new table and drops earlier edits and matches.
             ReadCad = true;
+            _lastSelectedIndex.Clear();
             DataSource = XcExcelHelper.InitDataTable();
 
             var readCadContentCmd = new XcReadCadContentCmd(_path);
@@ -229,7 +230,7 @@ namespace RENLATIA.CADTools.UI
             var beamRef = _uiapp.ActiveUIDocument.Document.GetElement(beam);
             // The pick reads INSTANCE_REFERENCE_LEVEL_PARAM, while confirm groups beams by
             // FAMILY_LEVEL_PARAM.
-            var levelName = beamRef.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM).AsValueString();
+            var levelName = beamRef.get_Parameter(BuiltInParameter.INSTANCE_REFERENCE_LEVEL_PARAM)?.AsValueString();
             string beamNum = string.Empty;
             bool isFind = false;
             // For each table row, a beam on the picked level matches when its mark, whole or
@@ -267,7 +268,7 @@ namespace RENLATIA.CADTools.UI
             }
             if (isFind == false)
             {
-                TaskDialog.Show("提示：", $"表中没有此梁:{beamRef.LookupParameter("梁编号").AsString()},请到表中输入配筋信息");
+                TaskDialog.Show("提示：", $"表中没有此梁:{beamRef.LookupParameter("梁编号")?.AsString()},请到表中输入配筋信息");
                 ownerWindow.WindowState = WindowState.Normal;
                 return;
             }
@@ -295,8 +296,8 @@ namespace RENLATIA.CADTools.UI
 
             var theSelectItem = _selectRowIndex;
             // Targets are the selected rows plus every row recorded at earlier edit starts, minus
-            // the right-clicked row. _lastSelectedIndex is only ever added to, so earlier rows
-            // stay targets.
+            // the right-clicked row. _lastSelectedIndex is only emptied when the table is read or
+            // cleared, so earlier rows stay targets.
             List<int> selectedIndex = DgBeamTableInfo.SelectedItems.Cast<DataRowView>().Select(GetRowIndex).
             Union(_lastSelectedIndex).Where(o => o != _selectRowIndex).ToList();
             if (selectedIndex.Count == 0)
@@ -359,6 +360,11 @@ namespace RENLATIA.CADTools.UI
         private void BtnClearAll_Click(object sender, RoutedEventArgs e)
         {
             // Columns stay; only the rows and the matches from the last confirm are dropped.
+            if (DataSource == null)
+            {
+                return;
+            }
+            _lastSelectedIndex.Clear();
             DataSource.Rows.Clear();
             DgBeamTableInfo.ItemsSource = DataSource.DefaultView;
             DicBeamRebarInfo = new Dictionary<Element, XcBeamTableInfo>();
