@@ -305,11 +305,15 @@ namespace RENLATIA.CADTools.UI
                 return;
             }
             //将构件更新到选定的行
-            object[] itemArray = ((DataRowView)DgBeamTableInfo.SelectedItem).Row.ItemArray;
+            if (_selectRowIndex < 0 || _selectRowIndex >= DataSource.Rows.Count)
+            {
+                return;
+            }
+            object[] itemArray = DataSource.Rows[_selectRowIndex].ItemArray;
             foreach (var i in selectedIndex)
             {
                 var dgItem = DataSource.Rows[i];
-                // Values come from the selected item, and all columns except the last six are
+                // Values come from the right-clicked source row, and all columns except the last six are
                 // copied; with 10 columns, columns 0 to 3 are overwritten.
                 for (int j = 0; j < itemArray.Length - 6; j++)
                 {

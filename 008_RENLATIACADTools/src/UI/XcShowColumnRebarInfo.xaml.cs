@@ -58,6 +58,7 @@ namespace RENLATIA.CADTools.UI
         {
             // Each read builds a new table and drops earlier edits and matches.
             ReadCad = true;
+            _lastSelectedIndex.Clear();
             DataSource = XcExcelHelper.InitDataTable();
 
             var readCadContentCmd = new XcReadCadContentCmd(_path);
@@ -271,8 +272,8 @@ namespace RENLATIA.CADTools.UI
 
             var theSelectItem = _selectRowIndex;
             // Targets are the selected rows plus every row recorded at earlier edit starts, minus
-            // the right-clicked row. _lastSelectedIndex is only ever added to, so earlier rows
-            // stay targets.
+            // the right-clicked row. _lastSelectedIndex is added to until the table is cleared or
+            // reread, so earlier rows stay targets.
             List<int> selectedIndex = DgColTableInfo.SelectedItems.Cast<DataRowView>().Select(GetRowIndex).
             Union(_lastSelectedIndex).Where(o => o != _selectRowIndex).ToList();
             if (selectedIndex.Count == 0)
@@ -280,11 +281,15 @@ namespace RENLATIA.CADTools.UI
                 return;
             }
             //将构件更新到选定的行
-            object[] itemArray = ((DataRowView)DgColTableInfo.SelectedItem).Row.ItemArray;
+            if (_selectRowIndex < 0 || _selectRowIndex >= DataSource.Rows.Count)
+            {
+                return;
+            }
+            object[] itemArray = DataSource.Rows[_selectRowIndex].ItemArray;
             foreach (var i in selectedIndex)
             {
                 var dgItem = DataSource.Rows[i];
-                // Values come from the selected item, and all columns except the last two are
+                // Values come from the right-clicked source row, and all columns except the last two are
                 // copied; with 10 columns, columns 0 to 7 are overwritten.
                 for (int j = 0; j < itemArray.Length - 2; j++)
                 {
@@ -317,6 +322,11 @@ namespace RENLATIA.CADTools.UI
         private void BtnClearAll_Click(object sender, RoutedEventArgs e)
         {
             // Columns stay; only the rows and the matches from the last confirm are dropped.
+            if (DataSource == null)
+            {
+                return;
+            }
+            _lastSelectedIndex.Clear();
             DataSource.Rows.Clear();
             DgColTableInfo.ItemsSource = DataSource.DefaultView;
             DicColumnRebarInfo = new Dictionary<Element, XcColumnTableInfo>();
