@@ -243,6 +243,8 @@ namespace RENLATIA.CADTools.UI
                 }
             }
 
+            _selectRowIndex = 0;
+
             // Also removes the stored data file in _path.
             if (File.Exists(_path + "/墙作图工具数据.json"))
                 File.Delete(_path + "/墙作图工具数据.json");
