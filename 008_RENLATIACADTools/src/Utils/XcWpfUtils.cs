@@ -38,13 +38,13 @@ namespace RENLATIA.CADTools.Utils
             {
                 // The visual tree under the cell content's parent is changed directly, not the
                 // bound row data.
-                DataGridCell cell = XcWpfUtils.GetChildObject<System.Windows.Controls.DataGridCell>(cellInfo.Column.GetCellContent(cellInfo.Item).Parent, null);
+                DataGridCell cell = cellInfo.Column.GetCellContent(cellInfo.Item).Parent as System.Windows.Controls.DataGridCell ?? XcWpfUtils.GetChildObject<System.Windows.Controls.DataGridCell>(cellInfo.Column.GetCellContent(cellInfo.Item).Parent, null);
                 XcWpfUtils.GetChildObject<TextBlock>(cell, null).Text = text;
             }
             else if (cellInfo.Column is DataGridTemplateColumn)
             {
                 // The ComboBox's SelectedItem must be a TextBlock for the text to be set.
-                DataGridCell cell = XcWpfUtils.GetChildObject<System.Windows.Controls.DataGridCell>(cellInfo.Column.GetCellContent(cellInfo.Item).Parent, null);
+                DataGridCell cell = cellInfo.Column.GetCellContent(cellInfo.Item).Parent as System.Windows.Controls.DataGridCell ?? XcWpfUtils.GetChildObject<System.Windows.Controls.DataGridCell>(cellInfo.Column.GetCellContent(cellInfo.Item).Parent, null);
                 (XcWpfUtils.GetChildObject<ComboBox>(cell, null).SelectedItem as TextBlock).Text = text;
             }
         }
