@@ -29,12 +29,15 @@ namespace RENLATIA.Common.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int Compare(XcNewXYZ xyz1, XcNewXYZ xyz2)
         {
-            // Exact equality gives 0; every other pair returns -1, so this defines no consistent
-            // ordering.
+            // Exact equality gives 0; every other pair is ordered by X, then Y, then Z.
             if (xyz1.X == xyz2.X && xyz1.Y == xyz2.Y && xyz1.Z == xyz2.Z)
                 return 0;
+            else if (xyz1.X != xyz2.X)
+                return xyz1.X.CompareTo(xyz2.X);
+            else if (xyz1.Y != xyz2.Y)
+                return xyz1.Y.CompareTo(xyz2.Y);
             else
-                return -1;
+                return xyz1.Z.CompareTo(xyz2.Z);
         }
     }
 }
