@@ -86,13 +86,11 @@ namespace RENLATIA.Common.Model
             }
 
             /// <summary>
-            /// Sums hashes of Text and the box corners; Text may be null here but not in Equals.
+            /// Hashes Text only, since points are compared with a tolerance; Text may be null here but not in Equals.
             /// </summary>
             public int GetHashCode(XcText obj)
             {
-                return (obj.Text?.GetHashCode() ?? 0) +
-                       obj.MaxXYZ.GetHashCode() +
-                       obj.MinXYZ.GetHashCode();
+                return obj.Text?.GetHashCode() ?? 0;
             }
 
             #endregion
