@@ -10,6 +10,8 @@ namespace Autodesk.Revit.DB
 
         public LogicalOrFilter(IList<ElementFilter> filters) { this.filters = new List<ElementFilter>(filters); }
 
+        public LogicalOrFilter(ElementFilter filter1, ElementFilter filter2) { filters = new List<ElementFilter> { filter1, filter2 }; }
+
         public override bool PassesFilter(Element element) => filters.Any(f => f.PassesFilter(element));
     }
 }

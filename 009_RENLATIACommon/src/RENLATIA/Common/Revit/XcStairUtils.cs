@@ -146,16 +146,15 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
             XcRestPlatform rest = new XcRestPlatform();
             rest.BasePlatFormElementId = beam.Id.IntegerValue;
 
-            // Width and thickness come from the type parameters and are in millimetres, while the
-            // plan extents and Length stay in feet.
-            var width = beam.Symbol.LookupParameter("宽").AsDouble().FeetToMm();
-            var heigh = beam.Symbol.LookupParameter("高").AsDouble().FeetToMm();
-            // Extents are taken straight from the end points in order, so east/north only exceed
-            // west/south when the line runs toward positive X and Y.
-            rest.Easting = line.GetEndPoint(1).X;
-            rest.Westing = line.GetEndPoint(0).X;
-            rest.Southing = line.GetEndPoint(0).Y;
-            rest.Northing = line.GetEndPoint(1).Y;
+            // Width and thickness come from the type parameters and, like the plan extents and
+            // Length, stay in feet.
+            var width = beam.Symbol.LookupParameter("宽").AsDouble();
+            var heigh = beam.Symbol.LookupParameter("高").AsDouble();
+            // Extents are the minimum and maximum of the end points, whatever the line direction.
+            rest.Easting = Math.Max(line.GetEndPoint(0).X, line.GetEndPoint(1).X);
+            rest.Westing = Math.Min(line.GetEndPoint(0).X, line.GetEndPoint(1).X);
+            rest.Southing = Math.Min(line.GetEndPoint(0).Y, line.GetEndPoint(1).Y);
+            rest.Northing = Math.Max(line.GetEndPoint(0).Y, line.GetEndPoint(1).Y);
             rest.Elevation = line.GetEndPoint(0).Z;
             rest.Width = width;
             rest.Length = line.Length;
@@ -173,9 +172,14 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
         public static XcRestPlatform GetRestPlatform(Document doc, XYZ center, XYZ direction)
         {
             // Search box around the point: it starts at STAIR_DEFAULT_RANGE and grows by 500 each
-            // pass until a platform is found.
+            // pass until a platform is found or the box spans every floor and framing element.
             var box = new BoundingBoxXYZ();
             double range = RalvoZaConstValue.STAIR_DEFAULT_RANGE;
+            double maxSpan = new FilteredElementCollector(doc).WhereElementIsNotElementType()
+                .WherePasses(new LogicalOrFilter(new ElementCategoryFilter(BuiltInCategory.OST_Floors), new ElementCategoryFilter(BuiltInCategory.OST_StructuralFraming)))
+                .ToElements().Select(e => e.get_BoundingBox(null)).Where(b => b != null)
+                .Select(b => Math.Max(Math.Abs(b.Min.Z - center.Z), Math.Abs(b.Max.Z - center.Z)))
+                .DefaultIfEmpty(0).Max();
 
             bool flag = false;
 
@@ -228,7 +232,8 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
                     }
                 }
                 if (flag) break;
-                // Range grows without a cap, so the loop only ends once some candidate is found.
+                // Range grows until it spans every floor and framing element vertically.
+                if (range > maxSpan) break;
                 range += 500;
             } while (true);
             return null;
