@@ -175,20 +175,21 @@ namespace RENLATIA.Common.Revit
             if (!string.IsNullOrEmpty(rebarLevel))
             {
                 string result;
-                // Only the first character upper-cased is switched on, so the two-character cases
-                // never match. Ⅳ and unknown letters fall through to null.
+                // Only the first character upper-cased is switched on. Unknown letters fall
+                // through to null.
                 switch (result = rebarLevel.ToUpper()[0].ToString())
                 {
                     case "A":
-                    case "ⅠA":
+                    case "Ⅰ":
                         return "HPB300";
                     case "B":
-                    case "ⅡB":
+                    case "Ⅱ":
                         return "HRB335";
-                    case "ⅢC":
+                    case "Ⅲ":
                     case "C":
                         return "HRB400";
-                    case "ⅣD":
+                    case "Ⅳ":
+                    case "D":
                         return "HRB500";
                 }
             }
@@ -216,13 +217,13 @@ namespace RENLATIA.Common.Revit
                 return RalvoZaUtility.GetNum1(GetN(rebarInfo));
             }
             var v = rebarInfo.Split(new[] { "(),", "@" }, StringSplitOptions.RemoveEmptyEntries);
-            // Throws when the split gives fewer than two pieces.
-            return RalvoZaUtility.GetNum1(GetN(v[1]));
+            // With fewer than two pieces the first piece is read.
+            return RalvoZaUtility.GetNum1(GetN(v.Length > 1 ? v[1] : v[0]));
         }
         public static int DistributionDiameter(string rebarInfo)
         {
-            // With ")/" in the text the number after the second marker is used. The length check
-            // still allows only two parts, and then index 2 throws.
+            // With ")/" in the text the number after the second marker is used, or 0 when there
+            // is no second marker.
             var v = Regex.Split(rebarInfo, @"C|Ⅰ|Ⅱ|φ|H");
             if (rebarInfo.IndexOf(")/") < 0)
             {
@@ -230,7 +231,7 @@ namespace RENLATIA.Common.Revit
                 return v.Length >= 2 ? RalvoZaUtility.GetNum1(GetN(v[1])) : 0;
             }
 
-            return v.Length >= 2 ? RalvoZaUtility.GetNum1(GetN(v[2])) : 0;
+            return v.Length >= 3 ? RalvoZaUtility.GetNum1(GetN(v[2])) : 0;
 
         }
         public static int LongRebarNums(string rebarInfo)
@@ -240,9 +241,8 @@ namespace RENLATIA.Common.Revit
                 int xPlaceIndex = rebarInfo.IndexOf("x");
                 int atSymbolIndex = rebarInfo.IndexOf("@");
 
-                // An "@" before the "x" would give a negative length in Substring, so this only
-                // guards the case where one of them is missing.
-                if (xPlaceIndex == -1 || atSymbolIndex == -1)
+                // A missing "x" or "@", or an "@" before the "x", gives 0.
+                if (xPlaceIndex == -1 || atSymbolIndex == -1 || atSymbolIndex < xPlaceIndex)
                 {
                     return 0;
                 }
@@ -265,8 +265,8 @@ namespace RENLATIA.Common.Revit
             return 0;
         }
         /// <summary>
-        /// Returns 20000 when there is no "(),". Otherwise space2 and the result are both the
-        /// number after it, and the part before it is read and then overwritten.
+        /// Returns 20000 when there is no "(),". Otherwise the result is the number before it and
+        /// space2 is the number after it.
         /// </summary>
         public static int StretchingSpace(string rebarInfo,out int space2)
         {
@@ -280,7 +280,7 @@ namespace RENLATIA.Common.Revit
                 }, StringSplitOptions.RemoveEmptyEntries);
                 result = RalvoZaUtility.GetNum1(GetN(array[0]));
                 space2= RalvoZaUtility.GetNum1(GetN(rebarInfo.Substring(rebarInfo.IndexOf("(),") + 3)));
-                return RalvoZaUtility.GetNum1(GetN(rebarInfo.Substring(rebarInfo.IndexOf("(),") + 3)));
+                return result;
 
             }
 
@@ -293,12 +293,12 @@ namespace RENLATIA.Common.Revit
         }
 
         /// <summary>
-        /// Throws when no segment is longer than ten characters.
+        /// When no segment is longer than ten characters the whole text is read as one bar.
         /// </summary>
         private static RalvoZaGeo GetRebar(string str)
         {
             List<RalvoZaGeo> ralvoZaGeos = GetRalvoZaGeos(str);
-            return ralvoZaGeos[0];
+            return ralvoZaGeos.Count > 0 ? ralvoZaGeos[0] : new RalvoZaGeo(ProcessSpecilWorlds(str).Replace(" ", ""), str);
         }
 
         private static List<RalvoZaGeo> GetRalvoZaGeos(string str)
@@ -348,7 +348,7 @@ namespace RENLATIA.Common.Revit
                     var index = rebarData.IndexOf('@');
                     var str1 = rebarData.Substring(0, index);
                     var str2 = rebarData.Substring(index + 1);
-                    if (str2.Contains("("))
+                    if (str2.Contains("(") && !str2.Contains("(/)"))
                     {
                         var index1 = str2.IndexOf("(");
                         var st = str2.Substring(0, index1);
@@ -393,12 +393,12 @@ namespace RENLATIA.Common.Revit
             else
             {
                 // Only text that does not contain "(/)" reaches here, so IndexOf returns -1 and
-                // Substring throws.
+                // the whole text is read.
                 var b = !rebarData.Contains("(/)");
                 if (b)
                 {
                     var index = rebarData.IndexOf("(/)", StringComparison.Ordinal);
-                    var st = rebarData.Substring(0, index);
+                    var st = index < 0 ? rebarData : rebarData.Substring(0, index);
 
 
                     var result = "1x" + RalvoZaUtility.GetNum1(st);
@@ -482,12 +482,16 @@ namespace RENLATIA.Common.Revit
                     items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[0]), strInput));
                     items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[1]), strInput));
                 }
+                if (items.Count < 2)
+                {
+                    return items.Count == 1 ? items[0] : new RalvoZaGeo(str1, strInput) { NotInSupportCount = notInSupportCount };
+                }
                 // When the spacings differ, the second bar is taken only if its spacing is
                 // smaller; otherwise the first bar is kept.
                 var item = new KeyValuePair<bool, RalvoZaGeo>(items[0].Spacing != items[1].Spacing, items[0]);
                 if (item.Key)
                 {
-                    item = new KeyValuePair<bool, RalvoZaGeo>(items[1].Spacing < items[0].Spacing, items[1]);
+                    item = new KeyValuePair<bool, RalvoZaGeo>(items[1].Spacing < items[0].Spacing, items[1].Spacing < items[0].Spacing ? items[1] : items[0]);
                 }
                 var pair = item;
                 return pair.Value;
