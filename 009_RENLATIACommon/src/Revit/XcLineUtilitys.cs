@@ -300,11 +300,11 @@ namespace RENLATIA.Common.Revit
                 for (int num = list.Count - 1; num > -1; num--)
                 {
                     Line lineTemp = list[num];
-                    // This match checks only that the kept line is not more than the tolerance
+                    // This match checks that the kept line is not more than the tolerance
                     // longer than the current one (the difference is signed, not absolute). Since
                     // kept lines are at least as long, this in effect finds the first kept line of
-                    // near-equal length.
-                    int num2 = list2.FindIndex((Line o) => o.Length - lineTemp.Length < 0.16404199475065617);
+                    // near-equal length that lies on the same line.
+                    int num2 = list2.FindIndex((Line o) => o.Length - lineTemp.Length < 0.16404199475065617 && o.Direction.IsParallel(lineTemp.Direction) && (lineTemp.GetEndPoint(0) - o.GetEndPoint(0)).CrossProduct(o.Direction).GetLength() < 0.16404199475065617);
                     if (num2 == -1)
                     {
                         num2 = list2.Count;
@@ -416,16 +416,15 @@ namespace RENLATIA.Common.Revit
             var endPoint = baseLine.GetEndPoint(0);
             for (var i = 1; i <= num; i++)
             {
-                // Each new point is the midpoint of one step from the previous point, so points
-                // advance by half the distance, not the full distance. For example, a distance of
-                // 3 gives points 1.5, 2.25 and so on from the start.
-                endPoint = Line.CreateBound(endPoint, endPoint + xyz).Evaluate(0.5, true);
+                // Each new point is one full step from the previous point. For example, a
+                // distance of 3 gives points 3, 6 and so on from the start.
+                endPoint = endPoint + xyz;
                 xyzList.Add(endPoint);
             }
-            var item = Line.CreateBound(endPoint, baseLine.GetEndPoint(1));
-            // The end point is left out when the remaining piece is longer than the line length
-            // minus half the distance.
-            if (baseLine.Length - distance / 2.0 < item.Length)
+            var item = endPoint.DistanceTo(baseLine.GetEndPoint(1));
+            // The end point is left out when the last step already ends on it, or when the
+            // remaining piece is longer than the line length minus half the distance.
+            if (baseLine.Length - distance / 2.0 < item || item.IsAlmostEqual(0))
             {
                 return xyzList;
             }
@@ -855,12 +854,18 @@ namespace RENLATIA.Common.Revit
                 lineLists.Add(lineList);
                 lineList = new List<Line>();
             }
-            // At most one more remaining line is added to a group here, so lines left over after
-            // that are not returned.
-            if (lstLine.Count >= 1)
+            // Each remaining line starts a further group, so every line left over is returned.
+            while (lstLine.Count >= 1)
             {
-                lineList.Add(lstLine.First());
-                lstLine.Remove(lstLine.First());
+                var firstLine = lstLine.First();
+                GetIntersectLineListRecursive(ref lstLine, firstLine, ref lineList);
+                lstLine.Remove(firstLine);
+                if (!lineList.Contains(firstLine))
+                {
+                    lineList.Add(firstLine);
+                }
+                lineLists.Add(lineList);
+                lineList = new List<Line>();
             }
             if (lineList.Count > 0)
             {
@@ -892,11 +897,11 @@ namespace RENLATIA.Common.Revit
                         // against.
                         if (pointTemp11.DistanceTo(pointTemp21) <= 0.012 || pointTemp11.DistanceTo(pointTemp22) <= 0.012)
                         {
-                            lstLine[i] = Line.CreateBound(pointTemp12, pointTemp21);
+                            lstLine[i] = Line.CreateBound(pointTemp12, pointTemp21.DistanceTo(pointTemp12) >= pointTemp22.DistanceTo(pointTemp12) ? pointTemp21 : pointTemp22);
                         }
                         else if (pointTemp12.DistanceTo(pointTemp21) <= 0.012 || pointTemp12.DistanceTo(pointTemp22) <= 0.012)
                         {
-                            lstLine[i] = Line.CreateBound(pointTemp11, pointTemp21);
+                            lstLine[i] = Line.CreateBound(pointTemp11, pointTemp21.DistanceTo(pointTemp11) >= pointTemp22.DistanceTo(pointTemp11) ? pointTemp21 : pointTemp22);
                         }
                     }
                 }
@@ -1194,15 +1199,13 @@ namespace RENLATIA.Common.Revit
         public static List<Line> PolyLineToLines(PolyLine pLine)
         {
             var lineList = new List<Line>();
-            // Points are sorted by X and then Y, and paired as 0-1, 2-3 and so on, so the
-            // polyline's own order is lost and an odd final point is dropped.
-            var xyzList = pLine.GetCoordinates().OrderBy(n => n.X).ThenBy(o => o.Y).ToList();
+            // Points keep the polyline's own order, and each point is joined to the next one.
+            var xyzList = pLine.GetCoordinates().ToList();
             for (var i = 0; i < xyzList.Count; i++)
             {
                 if (i < xyzList.Count - 1)
                 {
                     lineList.Add(Line.CreateBound(xyzList[i], xyzList[i + 1]));
-                    i++;
                 }
             }
             return lineList;
