@@ -136,9 +136,9 @@ namespace RENLATIA.Common.Revit
             var list = new List<PlanarFace>();
             foreach (var face in faceArray)
             {
-                // The cross product test accepts faces facing either way along the normal, both up
-                // and down, so GetTopFace and GetBottomFace can return the same face.
-                if (face is PlanarFace planarFace && normal.CrossProduct(planarFace.FaceNormal).GetLength().IsAlmostEqual(0))
+                // The cross product test accepts faces parallel to the normal, and the dot product
+                // test keeps only those facing the same way as the normal.
+                if (face is PlanarFace planarFace && normal.CrossProduct(planarFace.FaceNormal).GetLength().IsAlmostEqual(0) && normal.DotProduct(planarFace.FaceNormal) > 0)
                 {
                     list.Add(planarFace);
                 }
