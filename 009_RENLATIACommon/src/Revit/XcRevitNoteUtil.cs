@@ -26,12 +26,12 @@ namespace RENLATIA.Common.Revit
         }
 
         /// <summary>
-        /// Adds a subcategory under Generic Annotation. NewSubcategory throws if the name is
+        /// Adds a subcategory under Lines. NewSubcategory throws if the name is
         /// already in use.
         /// </summary>
         public static Element CreateLineStyle(Document doc,string p_strName, Color c, int lineWeight = 1)
         {
-            Category category = doc.Settings.Categories.NewSubcategory(doc.Settings.Categories.get_Item(BuiltInCategory.OST_GenericAnnotation), p_strName);
+            Category category = doc.Settings.Categories.NewSubcategory(doc.Settings.Categories.get_Item(BuiltInCategory.OST_Lines), p_strName);
             if (c != null)
             {
                 category.LineColor = c;

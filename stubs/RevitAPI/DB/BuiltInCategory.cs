@@ -16,6 +16,7 @@ namespace Autodesk.Revit.DB
         OST_GenericModel = -2000151,
         OST_MechanicalEquipment = -2001140,
         OST_GenericAnnotation = -2000150,
+        OST_Lines = -2000051,
         OST_StairsStringers = -2000940
     }
 }
