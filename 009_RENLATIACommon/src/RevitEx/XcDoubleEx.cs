@@ -68,8 +68,11 @@ namespace RENLATIA.Common.RevitEx
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int Rounding(this double v, XcRoundingType type)
         {
-            // Truncates toward zero, and the rounding type is ignored; e.g. -2.7 gives -2.
-            int ret = (int)v;
+            // Rounds up, half away from zero, or down according to the rounding type.
+            double r = type == XcRoundingType.RoundUp || type == XcRoundingType.RoundUpAdd ? Math.Ceiling(v)
+                : type == XcRoundingType.RoundDown || type == XcRoundingType.RoundDownAdd ? Math.Floor(v)
+                : Math.Round(v, MidpointRounding.AwayFromZero);
+            int ret = (int)r;
             return ret;
         }
 
