@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
@@ -24,12 +25,13 @@ namespace RENLATIA.Common.RevitEx
             UV centerUV = new UV(uvCenter.U, uvCenter.V);
             XYZ center = planarFace.Evaluate(centerUV);
 
-            UV uv = planarFace.Project(point).UVPoint;
+            // The (u, v) of the point's foot on the plane, which may lie outside the face.
+            XYZ offset = point - planarFace.Origin;
+            UV uv = new UV(offset.DotProduct(planarFace.XVector), offset.DotProduct(planarFace.YVector));
             XYZ pointOnPlane = planarFace.Evaluate(uv);
 
-            // Because the point projected onto the plane is never farther from the centre than the
-            // point itself, this comparison holds for nearly any input.
-            if (center.DistanceTo(pointOnPlane) <= center.DistanceTo(point))
+            // Tests that foot against the face's actual boundary.
+            if (planarFace.IsInside(uv))
             {
                 return true;
             }
@@ -77,10 +79,14 @@ namespace RENLATIA.Common.RevitEx
             UV centerUV = new UV(uvCenter.U, uvCenter.V);
             XYZ center = cylindricalFace.Evaluate(centerUV);
 
-            UV uv = cylindricalFace.Project(point).UVPoint;
+            // The (u, v) of the point's foot on the whole cylinder, which may lie outside the face.
+            XYZ offset = point - cylindricalFace.Origin;
+            double u = Math.Atan2(offset.DotProduct(cylindricalFace.get_Radius(1).Normalize()), offset.DotProduct(cylindricalFace.get_Radius(0).Normalize()));
+            while (u < bb.Min.U) u += 2 * Math.PI;
+            UV uv = new UV(u, offset.DotProduct(cylindricalFace.Axis));
             XYZ pointOnPlane = cylindricalFace.Evaluate(uv);
 
-            if (center.DistanceTo(pointOnPlane) <= center.DistanceTo(point))
+            if (cylindricalFace.IsInside(uv))
             {
                 return true;
             }

@@ -22,6 +22,9 @@ namespace Autodesk.Revit.DB
         public XYZ Origin { get; }
         public XYZ Axis { get; }
 
+        /// <summary>The radius vectors: 0 along u = 0, 1 along u = π/2.</summary>
+        public XYZ get_Radius(int index) => index == 0 ? xRadius : yRadius;
+
         public override XYZ Evaluate(UV @params) => Origin + xRadius * Math.Cos(@params.U) + yRadius * Math.Sin(@params.U) + Axis * @params.V;
 
         public override BoundingBoxUV GetBoundingBox() => new BoundingBoxUV(startAngle, bottom, endAngle, top);

@@ -13,5 +13,12 @@ namespace Autodesk.Revit.DB
         public abstract IntersectionResult Project(XYZ point);
 
         public abstract BoundingBoxUV GetBoundingBox();
+
+        /// <summary>Whether (u, v) lies on the face: here, within its parameter ranges.</summary>
+        public virtual bool IsInside(UV point)
+        {
+            BoundingBoxUV box = GetBoundingBox();
+            return point.U >= box.Min.U && point.U <= box.Max.U && point.V >= box.Min.V && point.V <= box.Max.V;
+        }
     }
 }

@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>Whether (u, v) lies inside the loop or on its edges.</summary>
-        public bool IsInside(UV point)
+        public override bool IsInside(UV point)
         {
             List<UV> uvs = loop.Select(ToUV).ToList();
             bool inside = false;
