@@ -149,9 +149,9 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         public void Cal_wallRightVerticalRebar()
         {
 
-            // The offset along VectorX is half Thickness minus Bcleft, so Thickness 200 with
-            // Bcleft 25 gives 75.
-            XYZ originPoint = rebargeo.BottomCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcleft - rebargeo.VectorZ * rebargeo.ConcealedHeight + rebargeo.DisToBeamBottomX;
+            // The offset along VectorX is half Thickness minus Bcright, so Thickness 200 with
+            // Bcright 25 gives 75.
+            XYZ originPoint = rebargeo.BottomCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcright - rebargeo.VectorZ * rebargeo.ConcealedHeight + rebargeo.DisToBeamBottomX;
             this.wallStirrupRightDownStartPoint = originPoint;
         }
 
