@@ -19,7 +19,7 @@ namespace RENLATIA.Rebar.Core.FramedBeam
             this._zmc = this.GetOutputInfo(ADOutputInfoType.一个值, "XgjCount")?.Value;
 
             List<RalvoZaDataForShape> datasForShape = CoreRebarMethod.SetTopNodeRebar(baseElem1, baseElem2,
-                 this._wt, w => baseElem1.RacFromRebarDataForShapes.FirstOrDefault(o => o.RacFromRebarName.Contains(this._zmc)));
+                 this._wt, w => baseElem1.RacFromRebarDataForShapes.FirstOrDefault(o => this._zmc != null && o.RacFromRebarName.Contains(this._zmc)));
 
             RalvoZaDataForShape beamUpRebar = datasForShape.FirstOrDefault(o => (o.Name == XcCoreName.m_strBeamUpRebar 
                 || o.Name == XcCoreName.m_strRightRebar) && o.HookE != null);
