@@ -35,13 +35,15 @@ namespace RENLATIA.Rebar.Core.FramedBeam
         public void Execute(XcBaseElem baseElem, RalvoZaDataForCurve data)
         {
             // Wraps the single data in a one-item list. The list overload reads datas[0] to
-            // datas[6], so it needs at least seven entries.
+            // datas[6] and does nothing with fewer than seven entries, so this does nothing.
             List<RalvoZaDataForCurve> datas = new List<RalvoZaDataForCurve>() { data };
             Execute(baseElem, datas);
         }
 
         public void Execute(XcBaseElem baseElem, List<RalvoZaDataForCurve> datas)
         {
+            if (datas.Count < 7)
+                return;
             XcFramingBeam framingBeam = new XcFramingBeam(baseElem) { SupportType = GetStruType(GetSupportType(_supportType)) };
             // If BeamInfo has no "WT" key, this is the default pair with a null Value, and
             // Convert.ToInt32(null) gives 0, so every offset below collapses to "0-0" or "0+0".

@@ -44,10 +44,12 @@ namespace RENLATIA.Rebar.Core.FramedBeam
         }
 
         /// <summary>
-        /// Reads datas[0] to datas[2], so the list needs at least three entries.
+        /// Reads datas[0] to datas[2]; a list of fewer than three entries does nothing.
         /// </summary>
         public void Execute(XcBaseElem baseElem, List<RalvoZaDataForCurve> datas)
         {
+            if (datas.Count < 3)
+                return;
             XcFramingBeam framingBeam = new XcFramingBeam(baseElem) { SupportType = GetStruType(GetSupportType(_supportType)) };
             string spacing = _data.GetNodeRebarParameter(XcCoreParameterSet.m_strSpacingParameterName, baseElem.NodeRebarParameterSets);
             RalvoZaHelper.SetHookNotRotate(datas[1]);
