@@ -25,7 +25,9 @@ namespace RENLATIA.Rebar.Core.FramedBeam
             IXcNodeModel iActiveuiNodeModel = XcUINodeModelHelper.cActiveuiNodeModel;
             RalvoZaDataForShape[] datasForShape = XgRebarLibHelper.GetSNodeRebarInfo(baseElem1.Uid).ToArray();
 
-            if (datasForShape != null && datasForShape.Length > 0)
+            if (datasForShape != null && datasForShape.Length > 0
+                && datasForShape.Any(o => o.Name == XcCoreName.m_strLeftRebar)
+                && datasForShape.Any(o => o.Name == XcCoreName.m_strRightRebar))
             {
                 base.DeleteSNodeRebarInfo(baseElem1);
                 base.DeleteSNodeRebarInfo(baseElem2);
