@@ -25,7 +25,9 @@ namespace RENLATIA.Rebar.Core.FramedBeam
             IXcNodeModel cActiveuiNodeModel = XcUINodeModelHelper.cActiveuiNodeModel;
             RalvoZaDataForShape[] dataForShapes = XgRebarLibHelper.GetSNodeRebarInfo(baseElem1.Uid).ToArray();
 
-            if (dataForShapes != null && dataForShapes.Length > 0)
+            if (dataForShapes != null && dataForShapes.Length > 0
+                && dataForShapes.Any(o => o.Name == XcCoreName.m_strLeftRebar)
+                && dataForShapes.Any(o => o.Name == XcCoreName.m_strRightRebar))
             {
                 base.DeleteSNodeRebarInfo(baseElem1);
                 base.DeleteSNodeRebarInfo(baseElem2);
