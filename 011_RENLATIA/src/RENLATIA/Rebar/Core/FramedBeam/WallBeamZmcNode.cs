@@ -106,14 +106,14 @@ namespace RENLATIA.Rebar.Core.FramedBeam
             {
                 InvokActionAndSyncRebar(item, () =>
                 {
-                    // On the right end bars, WT is 1 and WT1 carries ZMC. This is the reverse of
+                    // On the right end bars, ZMC carries the value and ZMC1 is 1. This matches
                     // the ZMC/ZMC1 pairing on the left end bars.
                     if (_supportType == "梁墙" || _supportType == "墙梁")
                     {
                         if (int.TryParse(_zmc, out int zmc))
                         {
-                            item.WT = 1;
-                            item.WT1 = zmc;
+                            item.ZMC = zmc;
+                            item.ZMC1 = 1;
                         }
                     }
                     else if(_supportType=="梁柱" || _supportType=="柱梁")
