@@ -27,8 +27,8 @@ namespace RENLATIA.Rebar.Core.RaftSlab._17_筏型基础端部无外伸下部钢�
         public override void Execute(XcBaseElem baseElem, RalvoZaDataForShape data)
         {
             // Keys match ignoring case, and the first match wins.
-            _wT = Convert.ToDouble(_formula.FirstOrDefault(o => "WT1".Equals(o.Key, StringComparison.OrdinalIgnoreCase)).Value);
-            _wT1 = Convert.ToDouble(_formula.FirstOrDefault(o => "WT".Equals(o.Key, StringComparison.OrdinalIgnoreCase)).Value);
+            _wT = Convert.ToDouble(_formula.FirstOrDefault(o => "WT".Equals(o.Key, StringComparison.OrdinalIgnoreCase)).Value);
+            _wT1 = Convert.ToDouble(_formula.FirstOrDefault(o => "WT1".Equals(o.Key, StringComparison.OrdinalIgnoreCase)).Value);
 
             var firstPoint = _project.数据结构.Xyz(data.First());
             var lastPoint = _project.数据结构.Xyz(data.Last());
