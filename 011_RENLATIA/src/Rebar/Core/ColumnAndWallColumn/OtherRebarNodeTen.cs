@@ -167,7 +167,7 @@ namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
             CreateCurveTransform(newDatas, out Transform trans, out double curveLength, out XYZ point);
             curve.TransformCurveForDwg(trans, curveLength, point);
 
-            RalvoZa rebar = CreateRebar(baseElem, curve);
+            RalvoZa rebar = CreateRebar(baseElem, curve, newDatas);
 
             // An empty datas throws here. Only the first chain's two extensions are linked to the
             // bar.
