@@ -125,10 +125,10 @@ namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
                             temp = datas[0].Points.Max(s => s.DistanceTo(xyzt)) == datas[0].Points.Last().DistanceTo(xyzt) ? datas[0].Points.Last() : datas[0].Points.OrderByDescending(s =>
                                s.DistanceTo(xyzt)).ToList()[1];
                         }
-                        // The chosen point is added again and the list is re-sorted by distance
+                        // The test point xyzt is added and the list is re-sorted by distance
                         // from data.Origin. Points needs at least two entries for index [1]. Any
                         // exception is swallowed, and creation runs with the points as they stand.
-                        datas[0].Points.Add(temp);
+                        datas[0].Points.Add(xyzt);
                         datas[0].Points.Sort(delegate (XYZ a, XYZ b)
                         {
                             return a.DistanceTo(data.Origin).CompareTo(b.DistanceTo(data.Origin));

@@ -123,10 +123,10 @@ namespace RENLATIA.Rebar.Core.ColumnAndWallColumn
                             temp = datas[1].Points.Max(s => s.DistanceTo(xyzt)) == datas[1].Points.Last().DistanceTo(xyzt) ? datas[1].Points.Last() : datas[1].Points.OrderByDescending(s =>
                                s.DistanceTo(xyzt)).ToList()[1];
                         }
-                        // The chosen point is duplicated into Points and the list is re-sorted by
+                        // The test point xyzt is added to Points and the list is re-sorted by
                         // distance from data.Origin. Exceptions here are swallowed and creation
                         // still runs.
-                        datas[1].Points.Add(temp);
+                        datas[1].Points.Add(xyzt);
                         datas[1].Points.Sort(delegate (XYZ a, XYZ b)
                         {
                             return a.DistanceTo(data.Origin).CompareTo(b.DistanceTo(data.Origin));
