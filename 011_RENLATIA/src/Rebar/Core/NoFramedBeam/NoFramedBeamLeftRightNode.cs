@@ -72,10 +72,10 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
                 // not add an extra piece to the count.
                 string item2 = item.Replace(Environment.NewLine, string.Empty).Trim();
                 this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{item2}");
-                // A segment is classified by how many pieces remain after splitting on "25" with
-                // empty pieces dropped. For example, "2C25 2C25 2C25" gives "2C", " 2C" and " 2C",
-                // which is 3 pieces, while "4C25" gives 1.
-                var dataArr = item2.Split(new string[1] { "25" }, StringSplitOptions.RemoveEmptyEntries);
+                // A segment is classified by how many pieces remain after splitting on white space
+                // with empty pieces dropped. For example, "2C25 2C25 2C25" gives 3 pieces, while
+                // "4C25" gives 1.
+                var dataArr = item2.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 this.LogInfo.Logger.Information($"【梁筋信息】:处理{item}:{dataArr.Length}");
                 // Both the 3-piece and 6-piece layouts are accepted. The first matching segment
                 // wins, so segment order in 【梁筋信息】 decides which one is reported.

@@ -68,7 +68,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
                 if (item.Contains("C") == false) continue;
                 string item2 = item.Replace(Environment.NewLine, string.Empty).Trim();
                 this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{item2}");
-                var dataArr = item2.Split(new string[1] { "25" }, StringSplitOptions.RemoveEmptyEntries);
+                var dataArr = item2.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 this.LogInfo.Logger.Information($"【梁筋信息】:处理{item}:{dataArr.Length}");
                 // Only a 3-piece segment qualifies here, unlike the stagger node, which also
                 // accepts 6. For example, "2C25 2C25 2C25" splits into 3 pieces and is taken,
