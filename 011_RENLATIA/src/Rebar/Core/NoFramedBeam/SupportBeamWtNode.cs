@@ -94,10 +94,10 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             //datas必须是图形类型数据或点击类型数据
             if (datas[0] is RalvoZaDataForShape || datas[0] is RalvoZaDataForPlacement)
             {
-                // Only the first element's type is checked. Cast applies reference conversions
-                // only, so any element that is not an RalvoZaDataForShape makes ToList throw
-                // InvalidCastException.
-                this.Execute(baseElem, datas.Cast<RalvoZaDataForShape>().ToList());
+                // Shape and placement items are kept; items that are not shape data are wrapped
+                // in a new RalvoZaDataForShape, as in the single-item overload.
+                this.Execute(baseElem, datas.Where(o => o is RalvoZaDataForShape || o is RalvoZaDataForPlacement)
+                    .Select(o => o as RalvoZaDataForShape ?? new RalvoZaDataForShape(o)).ToList());
             }
         }
         #endregion
