@@ -34,15 +34,15 @@ namespace RENLATIA.Rebar.Model.ColumnCap
 
         public Dictionary<XYZ, List<Line>> NormalAndNoParallelines { get; set; }
         /// <summary>
-        /// Exact zero comparison with no tolerance, so only a dot product of exactly 0 passes.
+        /// Perpendicular test using the Revit default tolerance on the projected component.
         /// </summary>
         private bool checkNoUpAndDownFacesX(PlanarFace n)
         {
-            return n.FaceNormal.DotProduct(bottomLinex.Direction) == 0;
+            return bottomLinex.Direction.Multiply(n.FaceNormal.DotProduct(bottomLinex.Direction)).IsAlmostEqualTo(XYZ.Zero);
         }
         private bool checkNoUpAndDownFacesY(PlanarFace n)
         {
-            return n.FaceNormal.DotProduct(bottomLiney.Direction) == 0;
+            return bottomLiney.Direction.Multiply(n.FaceNormal.DotProduct(bottomLiney.Direction)).IsAlmostEqualTo(XYZ.Zero);
         }
         /// <summary>
         /// Tested against the Y bottom line, so this keeps lines that CheckDirection does not match
