@@ -32,6 +32,7 @@ namespace RENLATIA.Rebar.UI
     private List<Button> _buttons;
     private DataGrid _currentDataGrid;
     private TextBox _text;
+    private string _appliedRebarGrade;
 
         /// <summary>
         /// 钢筋文字
@@ -219,6 +220,7 @@ namespace RENLATIA.Rebar.UI
           this.DGrid_OtherDatas.Items.Refresh();
         }
       }
+      this._appliedRebarGrade = str;
 
       FileStream fileStream = null;
       string path1 = Directory.GetParent(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName).FullName + "\\RebarConfig";
@@ -341,9 +343,9 @@ namespace RENLATIA.Rebar.UI
     }
 
     /// <summary>
-    /// For HRB400, "6+2*16" becomes "HRB4006+HRB400*16". Each '+' piece drops leading 1, 2, 3 or H
-    /// characters, gets the grade prefixed and keeps its '-' parts. At least one piece must be
-    /// non-empty, or removing the trailing '+' throws ArgumentOutOfRangeException.
+    /// For HRB400, "6+2*16" becomes "HRB4006+HRB400*16". Each '+' piece drops the grade applied
+    /// earlier, or else leading 1, 2, 3 or H characters, gets the grade prefixed and keeps its '-'
+    /// parts. When every piece is empty, the result is empty.
     /// </summary>
     private string TranslateRebarGrade(string selectText)
     {
@@ -354,11 +356,17 @@ namespace RENLATIA.Rebar.UI
         if (!string.IsNullOrEmpty(strArray[index]))
         {
           string[] strArray1 = strArray[index].Split('-');
-          strArray1[0] = this._ralvoZa.SelectedRebarGrade + strArray1[0].TrimStart('1', '2', '3', 'H');
+          string piece = strArray1[0];
+          if (!string.IsNullOrEmpty(this._appliedRebarGrade) && piece.StartsWith(this._appliedRebarGrade))
+            piece = piece.Substring(this._appliedRebarGrade.Length);
+          else
+            piece = piece.TrimStart('1', '2', '3', 'H');
+          strArray1[0] = this._ralvoZa.SelectedRebarGrade + piece;
           stringBuilder.Append(string.Join("-", strArray1) + "+");
         }
       }
-      stringBuilder.Remove(stringBuilder.Length - 1, 1);
+      if (stringBuilder.Length > 0)
+        stringBuilder.Remove(stringBuilder.Length - 1, 1);
       return stringBuilder.ToString();
     }
 
