@@ -304,7 +304,7 @@ namespace RENLATIA.Rebar.UI
                     var match_new = Regex.Match(strTemp, @"(\d+)\/\((\d+)(?:(.*?))(\))");
                     if (match_new.Success)
                     {
-                        var string2 = match_new.Groups[3].ToString();
+                        var string2 = match_new.Groups[2].ToString() + match_new.Groups[3].ToString();
                         var strKey2 = "#" + icount;
                         dicData.Add(strKey2, string2);
 
@@ -342,7 +342,7 @@ namespace RENLATIA.Rebar.UI
                             icount2 = icount2 + 1;
                         }
 
-                        str = str.Replace("(" + string2 + ")", strKey2);
+                        str = str.Replace(match_new.Value, strKey2);
                     }
                     else
                         break;
