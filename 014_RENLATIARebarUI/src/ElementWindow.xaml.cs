@@ -46,12 +46,13 @@ namespace RENLATIA.Rebar.UI
         }
 
         /// <summary>
-        /// The selection is read from the new window's combo box right after it is built. When
+        /// The selection is read from the new window's combo box after it is shown as a dialog. When
         /// there is one, a reserved record is added to ElemList only, with no database write.
         /// </summary>
         private void BtnAddNode_Click(object sender, RoutedEventArgs e)
         {
             AddNodeWindow addNodeWindow = new AddNodeWindow();
+            addNodeWindow.ShowDialog();
             if (addNodeWindow.CboProName.SelectedIndex != -1)
             {
                 var itemChild = (PropertyNodeItem)addNodeWindow.CboProName.SelectedItem;
@@ -158,6 +159,7 @@ namespace RENLATIA.Rebar.UI
                     txtBoxAdd.CboProName.Text = parents[0].Name;
                 }
             }
+            txtBoxAdd.ShowDialog();
             // "请选择" counts as no choice, and a blank name also stops the add.
             if (txtBoxAdd.CboProName.Text != "请选择" && String.IsNullOrWhiteSpace(txtBoxAdd.TxtElemName.Text) == false)
             {
@@ -272,10 +274,12 @@ namespace RENLATIA.Rebar.UI
                     // changed list throws.
                     foreach (ElementInfo item in ElemList)
                     {
-                        if (item.Id == ((ElementInfo)dgr.Item).Id)
+                        if (item.Id == ((ElementInfo)DgridElementInfo.SelectedItem).Id)
                         {
                             DBSugar._db.Deleteable(item).ExecuteCommand();
                             ElemList.Remove(item);
+                            (DgridElementInfo.ItemsSource as List<ElementInfo>)?.Remove(item);
+                            DgridElementInfo.Items.Refresh();
                             break;
                         }
                     }
@@ -303,7 +307,7 @@ namespace RENLATIA.Rebar.UI
                             }
                             else
                             {
-                                NodeItemList.Remove(NodeItemList[0].Children.Where(a => a.Id == selectedItem.Id).ToList()[0]);
+                                NodeItemList[0].Children.Remove(NodeItemList[0].Children.Where(a => a.Id == selectedItem.Id).ToList()[0]);
                                 DBSugar._db.Deleteable<PropertyNodeItem>().Where(a => a.Id == selectedItem.Id).ExecuteCommand();
                             }
                         }
