@@ -163,8 +163,8 @@ namespace RENLATIA.Rebar.UI.FenleVio
             bool isExceptionString = (value.StartsWith(".") || value.EndsWith("."));
             bool isStringEmpty = string.IsNullOrEmpty(value);
 
-            // Only the failing case changes anything. A valid value leaves the background and the
-            // buttons as they were, and nothing in this handler re-enables them.
+            // A failing value greys the box and disables the buttons. A valid value restores the
+            // background and re-enables the buttons.
             if (isStringEmpty || isExistsDot || isExistsCom || isExistsSpace || isExceptionString)
             {
                 textBox.Background = new SolidColorBrush((System.Windows.Media.Color)ColorConverter.ConvertFromString("#ffeeeeee"));
@@ -172,6 +172,11 @@ namespace RENLATIA.Rebar.UI.FenleVio
                 // are touched.
                 FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.IsEnabled = false);
                 FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.CommandParameter = null);
+            }
+            else
+            {
+                textBox.ClearValue(TextBox.BackgroundProperty);
+                FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.IsEnabled = true);
             }
         }
 
@@ -208,12 +213,12 @@ namespace RENLATIA.Rebar.UI.FenleVio
         /// <param name="e"></param>
         private void comboBox_Selected(object sender, RoutedEventArgs e)
         {
-            // Unlike the text box handlers, no value test is made here. Every Selected event greys
-            // the box and disables the buttons.
+            // Unlike the text box handlers, no value test is made here. Every Selected event clears
+            // the grey background and enables the buttons.
             ComboBox textBox = (ComboBox)sender;
 
-            textBox.Background = new SolidColorBrush((System.Windows.Media.Color)ColorConverter.ConvertFromString("#ffeeeeee"));
-            FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.IsEnabled = false);
+            textBox.ClearValue(ComboBox.BackgroundProperty);
+            FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.IsEnabled = true);
             FindVisualChild<Grid>(this).Children.OfType<Button>().ToList().ForEach(b => b.CommandParameter = null);
         }
 
