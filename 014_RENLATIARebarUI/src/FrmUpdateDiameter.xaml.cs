@@ -30,7 +30,13 @@ namespace RENLATIA.Rebar.UI
         /// <param name="e"></param>
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-            Diameter = int.Parse(txtDiameter.Text);
+            int diameter;
+            if (!int.TryParse(txtDiameter.Text, out diameter))
+            {
+                MessageBox.Show("请输入有效的钢筋直径");
+                return;
+            }
+            Diameter = diameter;
             // Any radio state other than Jb or Zb gives All, including the XAML default where
             // rbAll is checked.
             if (rbJb.IsChecked == true)
