@@ -280,24 +280,16 @@ namespace RENLATIA.Rebar.UI
             this.TemplateName.Text = xcSettingInfo.ProjectInfo.Loss;
 
             //直径
-            var collection2 = new ObservableCollection<WasteSetting>();
-
             // First throws when no wastage template has the project's Loss name.
             TemplateSetting template = xcSettingInfo.Loss.WasteTemplateSetting
                 .Where(s => s.Name == xcSettingInfo.ProjectInfo.Loss).First();
 
-            // Rows are copied into a new collection. Cell edits change the template's row objects,
-            // but adding or removing rows does not change the template's lists.
-            template.WasteSettings.ForEach(d => collection2.Add(d));
-
-            this.dg_wasteDiaSettings.ItemsSource = collection2;
+            // The grids show the template's own lists, so cell edits and added or removed rows
+            // change the template.
+            this.dg_wasteDiaSettings.ItemsSource = template.WasteSettings;
 
             //其它
-            var collection3 = new ObservableCollection<OtherWasteSettings>();
-
-            template.OtherWasteSettings.ForEach(d => collection3.Add(d));
-
-            this.dg_wasteOthSettings.ItemsSource = collection3;
+            this.dg_wasteOthSettings.ItemsSource = template.OtherWasteSettings;
         }
 
         /// <summary>
@@ -1147,7 +1139,8 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_ColumnWallColumn.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_ColumnWallColumn.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
@@ -1155,9 +1148,9 @@ namespace RENLATIA.Rebar.UI
             // Particulars are filled only while the node being shown is also the node being
             // edited; otherwise the field is cleared. First throws when no node item passes the
             // filter.
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1230,14 +1223,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_Calwall.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_Calwall.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1304,14 +1298,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_CalFrameBeam.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_CalFrameBeam.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1378,14 +1373,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_CalNoFrameBeam.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_CalNoFrameBeam.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1452,14 +1448,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_Calslab.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_Calslab.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1526,14 +1523,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_Calbase.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_Calbase.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1600,14 +1598,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_Calbasebeam.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_Calbasebeam.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1674,14 +1673,15 @@ namespace RENLATIA.Rebar.UI
             ListBox lb = this.nd_Calbasenextbeam.lb;
             //当前选中的设置项
             RichItemViewModel selected = lb.SelectedItem as RichItemViewModel;
-            if (selected == null || this.currentInfos == null)
+            XcNodeItems infos = this.nd_Calbasenextbeam.SourceNodeItemsData;
+            if (selected == null || infos == null)
             {
                 return;
             }
 
-            if (this.currentInfos.NodeName == this.currentInfos.NodeEditName)
+            if (infos.NodeName == infos.NodeEditName)
             {
-                selected.Particulars = this.currentInfos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
+                selected.Particulars = infos.First(PropertyInfoExtend.GetParticularsInfo).Particulars;
             }
             else
             {
@@ -1966,10 +1966,9 @@ namespace RENLATIA.Rebar.UI
             ss.Number = ss.HNum * 100 + ss.BNum;
             this.XcColumnStirrup.StirrupSettings[this.XcColumnStirrup.SelectedRow] = ss;
 
-            // The collection is rebuilt from custom rows only, so after an edit the grid holds
-            // only rows whose BelongTo is "自定义".
+            // The collection is rebuilt from every row, built-in and custom.
             this.xcColumnStirrupItemssource = new ObservableCollection<XcColumnStirrup>(
-                    XcColumnStirrup.StirrupSettings.Where(p => p.BelongTo == "自定义"))
+                    XcColumnStirrup.StirrupSettings)
                 .OrderByName();
             this.XcColumnStirrup.StirrupSettings = xcColumnStirrupItemssource;
             this.XcColumnStirrup.gd_stirrup.ItemsSource = XcColumnStirrup.StirrupSettings;
@@ -2052,9 +2051,9 @@ namespace RENLATIA.Rebar.UI
             xcCol.HNum = hnum;
             this.xcColumnStirrupItemssource.Add(xcCol);
 
-            // As in the edit path, only custom rows are kept when the collection is rebuilt.
+            // The collection is rebuilt from every row, built-in and custom.
             this.xcColumnStirrupItemssource = new ObservableCollection<XcColumnStirrup>(
-                    XcColumnStirrup.StirrupSettings.Where(p => p.BelongTo == "自定义"))
+                    XcColumnStirrup.StirrupSettings)
                 .OrderByName();
 
             this.XcColumnStirrup.StirrupSettings = xcColumnStirrupItemssource;
@@ -3055,8 +3054,8 @@ namespace RENLATIA.Rebar.UI
             this.SaveXcColumnStirrup(this.XcColumnStirrup.StirrupSettings.ToList()); //箍筋设置保存
             this.SaveXcLapSetting(this.dg_Lap.ItemsSource.Cast<XcLapSetting>().ToList()); //钢筋搭接设置保存
             //文件参数保存写入或覆盖
-            FileUtils.SaveProjectSettingJson(xcSettingInfo); //将修改后的设置保存到本地文件中
             this.SaveXcNodesetting(); //保存节点图片设置
+            FileUtils.SaveProjectSettingJson(xcSettingInfo); //将修改后的设置保存到本地文件中
         }
 
         /// <summary>
@@ -3085,9 +3084,9 @@ namespace RENLATIA.Rebar.UI
             //模板名称
             this.TemplateName.Text = template.Name;
             //直径
-            this.dg_wasteDiaSettings.ItemsSource = new ObservableCollection<WasteSetting>(template.WasteSettings);
+            this.dg_wasteDiaSettings.ItemsSource = template.WasteSettings;
             //其它
-            this.dg_wasteOthSettings.ItemsSource = new ObservableCollection<OtherWasteSettings>(template.OtherWasteSettings);
+            this.dg_wasteOthSettings.ItemsSource = template.OtherWasteSettings;
         }
 
 
@@ -3588,63 +3587,63 @@ namespace RENLATIA.Rebar.UI
             }
 
             //柱墙设置
-            if (cal_columnAndWall_PG.SelectedObject == null || !this.calColumnIsLoaded)
+            if (cal_columnAndWall_PG.PropertiesSource == null || !this.calColumnIsLoaded)
             {
                 this.InitXcCalColumnAndWallColumn(xcCalProperty.XcCalColumnAndWallColumn);
                 this.calColumnIsLoaded = true;
             }
 
             //剪力墙
-            if (cal_wall_PG.SelectedObject == null || !this.calWallIsLoaded)
+            if (cal_wall_PG.PropertiesSource == null || !this.calWallIsLoaded)
             {
                 this.InitXcCalWall(xcCalProperty.XcCalWall);
                 this.calWallIsLoaded = true;
             }
 
             //有框梁
-            if (cal_FrameBeam_PG.SelectedObject == null || !this.calFrameBeamIsLoaded)
+            if (cal_FrameBeam_PG.PropertiesSource == null || !this.calFrameBeamIsLoaded)
             {
                 this.InitXcCalFramBeam(xcCalProperty.XcCalFramBeam);
                 this.calFrameBeamIsLoaded = true;
             }
 
             //无框梁
-            if (cal_NoFrameBeam_PG.SelectedObject == null || !this.calNoFrameBeamIsLoaded)
+            if (cal_NoFrameBeam_PG.PropertiesSource == null || !this.calNoFrameBeamIsLoaded)
             {
                 this.InitXcCalNoFramBeam(xcCalProperty.XcCalNoFramBeam);
                 this.calNoFrameBeamIsLoaded = true;
             }
 
             //板
-            if (cal_Slab_PG.SelectedObject == null || !this.calSlabIsLoaded)
+            if (cal_Slab_PG.PropertiesSource == null || !this.calSlabIsLoaded)
             {
                 this.InitXcCalSlab(xcCalProperty.XcCalSlab);
                 this.calSlabIsLoaded = true;
             }
 
             //独基
-            if (cal_Base_PG.SelectedObject == null || !this.calBaseIsLoaded)
+            if (cal_Base_PG.PropertiesSource == null || !this.calBaseIsLoaded)
             {
                 this.InitXcCalBase(xcCalProperty.XcCalBase);
                 this.calBaseIsLoaded = true;
             }
 
             //主梁
-            if (cal_MainBeam_PG.SelectedObject == null || !this.calBaseMainBeamIsLoaded)
+            if (cal_MainBeam_PG.PropertiesSource == null || !this.calBaseMainBeamIsLoaded)
             {
                 this.InitXcCalBaseMainBeam(xcCalProperty.XcCalBaseMainBeam);
                 this.calBaseMainBeamIsLoaded = true;
             }
 
             //次梁
-            if (cal_NextBeam_PG.SelectedObject == null || !this.calBaseNextBeamIsLoaded)
+            if (cal_NextBeam_PG.PropertiesSource == null || !this.calBaseNextBeamIsLoaded)
             {
                 this.InitXcCalBaseNextBeam(xcCalProperty.XcCalBaseNextBeam);
                 this.calBaseNextBeamIsLoaded = true;
             }
 
             //砌体加筋
-            if (cal_MasonryStructure_PG.SelectedObject == null || !this.calMasonryStructureIsLoaded)
+            if (cal_MasonryStructure_PG.PropertiesSource == null || !this.calMasonryStructureIsLoaded)
             {
                 this.InitInitXcCalMasonryStr(xcCalProperty.XcCalMasonryStr);
                 this.calMasonryStructureIsLoaded = true;
