@@ -61,20 +61,13 @@ namespace RENLATIA.Rebar.UI
         }
         private void SearchCommandExecute(object obj)
         {
-            var selectedLogItems = LogItems.Where(i => i.IsSelected).ToArray();
-            // With nothing selected the list is simply reloaded from the database.
-            if (selectedLogItems.Length == 0)
+            // The list is reloaded from the database and keeps the rows whose text holds the
+            // search text.
+            LoadLogItems();
+            if (!string.IsNullOrEmpty(SearchText))
             {
-                LoadLogItems();
-                return;
-            }
-
-            foreach (var i in selectedLogItems)
-            {
-                var row = this._sqliteHelper.GetRecordByID(i.Programlog.Id);
-                row["Processed"] = 1;
-
-                this._sqliteHelper.Update(row);
+                foreach (var i in LogItems.Where(a => !a.Programlog.LogText.Contains(SearchText)).ToArray())
+                    LogItems.Remove(i);
             }
 
         }
@@ -122,8 +115,10 @@ namespace RENLATIA.Rebar.UI
             LogItems.Clear();
             foreach (var i in programlogs)
             {
-                // Only the exact text 未处理 gets the unprocessed prefix; any other state is shown as
-                // 已处理.
+                // Rows marked 已删除 are skipped. Only the exact text 未处理 gets the unprocessed prefix;
+                // any other state is shown as 已处理.
+                if (i.State == "已删除")
+                    continue;
                 if (i.State == "未处理")
                 {
                     LogItems.Add(new LogItemViewModel() { Programlog = i, LogState = "【未处理】" + i.LogText });
