@@ -155,7 +155,8 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         [DisplayName("面筋（单标注跨板受力筋）伸入支座的锚固长度")]
         [PropertyOrder(2)]
-        [Editor(typeof(Xceed.Wpf.Toolkit.PropertyGrid.Editors.PropertyGridEditorComboBox), typeof(Xceed.Wpf.Toolkit.PropertyGrid.Editors.PropertyGridEditorComboBox))]
+        [Editor(typeof(PropertyIItemsSource.FbararinbearlaLeItemsSource), typeof(PropertyIItemsSource.FbararinbearlaLeItemsSource))]
+        [ItemsSource(typeof(PropertyIItemsSource.FbararinbearlaLeItemsSource))]
         [Category("受力筋"), Description("提供十一种选择，支持输入函数为max、min及+、—、*、/运算符；支持代码：d：钢筋直径；Labe：基本锚固；lae：锚固；llE：搭接；h：板厚；ha：支座宽；bhc：保护层。来源16G101-1第99页。")]
         public string FbararinbearlaLe { get; set; }
 
