@@ -7,7 +7,7 @@ using RENLATIA.Common;
 
 namespace RENLATIA.Rebar.UI.Model
 {
-    public class XcLoss
+    public class XcLoss : INotifyPropertyChanged
     {
         private string templateName;
         public string TemplateName
