@@ -138,7 +138,7 @@ namespace RENLATIA.Rebar.UI.Model
             FjctmetwhoNd = Init("筏形、承台基础遇集水坑节点");
             FjdwhighdifNd = Init("筏形基础底部高差节点");
             FjxjyaGz = Init("筏形基础斜交阳角构造");
-            FjxjyiGz = Init("基础斜交阴角构造");
+            FjxjyiGz = Init("筏形基础斜交阴角构造");
             FjendmidbarGz = Init("筏形基础端部中间层钢筋构造");
             FjendoutupbarGz = Init("筏形基础端部外伸上部钢筋构造");
             FjendoutdwbarGz = Init("筏形基础端部外伸下部钢筋构造");
