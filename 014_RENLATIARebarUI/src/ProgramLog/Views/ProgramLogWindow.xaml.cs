@@ -55,10 +55,10 @@ namespace RENLATIA.Rebar.UI.ProgramLog.Views
         {
             MainWindowViewModel programLogWindowVM = this.DataContext as MainWindowViewModel;
             int cnt = programLogWindowVM.LogItems.Count;
-            // Each assignment raises SelectionChanged, so the zoom handler runs once per row.
+            // Each addition raises SelectionChanged, so the zoom handler runs once per row.
             for (int i = 0; i < cnt; i++)
             {
-                Dg_LogDatas.SelectedIndex = i;
+                Dg_LogDatas.SelectedItems.Add(Dg_LogDatas.Items[i]);
             }
         }
 
@@ -79,9 +79,11 @@ namespace RENLATIA.Rebar.UI.ProgramLog.Views
             foreach (long id in selectedLst)
             {
                 Element element = _uiDoc.Document.GetElement(new ElementId(id));
+                if (element == null) continue;
 
                 //找出BoundingBoxXYZ的最大点和最小点
                 BoundingBoxXYZ boundingBoxXYZ = element.get_BoundingBox(_uiDoc.ActiveView);
+                if (boundingBoxXYZ == null) continue;
                 XYZ max = boundingBoxXYZ.Max;
                 XYZ min = boundingBoxXYZ.Min;
 
