@@ -75,8 +75,11 @@ namespace RENLATIA.Rebar.UI
             System.Xml.Serialization.XmlSerializer KeySerializer = new System.Xml.Serialization.XmlSerializer(typeof(TKey));
             System.Xml.Serialization.XmlSerializer ValueSerializer = new System.Xml.Serialization.XmlSerializer(typeof(TValue));
             // Steps past the wrapping element before reading the items.
+            bool isEmpty = reader.IsEmptyElement;
             reader.Read();
-            while(true)
+            if (isEmpty)
+                return;
+            while(reader.MoveToContent() != XmlNodeType.EndElement)
             {
             reader.ReadStartElement("item");
             reader.ReadStartElement("key");
@@ -86,14 +89,13 @@ namespace RENLATIA.Rebar.UI
             {
                 continue;
             }
-            else
-            {
-                reader.Read();
-            }
 
-            string str = reader.ReadString();
+            string str;
             if(typeof(TKey).Name == "Guid")
-                   key = (TKey)Convert.ChangeType(str, typeof(TKey));
+            {
+                   str = reader.ReadElementString();
+                   key = (TKey)(object)new Guid(str);
+            }
             else
                  key = (TKey)KeySerializer.Deserialize(reader);
             reader.ReadEndElement();
@@ -104,22 +106,21 @@ namespace RENLATIA.Rebar.UI
             {
                 continue;
             }
-            else
-            {
-                reader.Read();
-            }
 
-            str = reader.ReadString();
-            if (typeof(TValue).Name != "String" && typeof(TValue).Name != "List`1")
+            if (typeof(TValue).Name != "String")
                 value = (TValue)ValueSerializer.Deserialize(reader);
             else
+            {
+                str = reader.ReadElementString();
                 value = (TValue)Convert.ChangeType(str, typeof(TValue));
+            }
 
             reader.ReadEndElement();
 
             this.Add(key, value);
             reader.ReadEndElement();
             }
+            reader.ReadEndElement();
         }
 
         public System.Xml.Schema.XmlSchema GetSchema()
