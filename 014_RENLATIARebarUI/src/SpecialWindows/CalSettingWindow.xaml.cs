@@ -1223,7 +1223,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             switch (GetTabControlName())
             {
                 case "tabItem_columnAndWall":
-                    cal_columnAndWall_PG.PropertiesSource = columnAndWallColumnItemsSources;
+                    cal_columnAndWall_PG.PropertiesSource = columnAndWallColumnItemsSources ?? xcCalWallItemsSources;
                     if (!calColumnIsLoaded)
                     {
                         // Deferred with BeginInvoke so it runs after the current dispatcher work,
