@@ -110,6 +110,10 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
 
         private void btn_Cancell_Click(object sender, RoutedEventArgs e)
         {
+            if (xcColumnStirrupNum != null && bkStirrupNum != null)
+            {
+                xcColumnStirrupNum.StirrupBeamType = bkStirrupNum.StirrupBeamType;
+            }
             this.Close();
         }
 
