@@ -59,10 +59,11 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
 
             // imagePath is narrowed to its "单筋" subfolder here. The later folder searches in
             // GetSuitImageToBH use the narrowed path.
-            imagePath = Path.Combine(imagePath, "单筋");
+            if (imagePath != null)
+                imagePath = Path.Combine(imagePath, "单筋");
             // The first list items and xcColumnStirrup are created only when KZGJ_C0_0.png exists
             // in that folder. Otherwise only a message is shown.
-            if (File.Exists(Path.Combine(imagePath, fileName)))
+            if (imagePath != null && File.Exists(Path.Combine(imagePath, fileName)))
             {
                 BitmapImage bitmapImg = new BitmapImage();
 
@@ -110,10 +111,11 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
         /// </summary>
         private void GetSuitImageToBH(string bCount, string hCount)
         {
-            // Both lists are cleared even when IsInit is false, and then stay empty.
-            BImageListBox.Items.Clear();
+            // Each list whose count is given is cleared even when IsInit is false, and then stays empty.
+            if (bCount != null)
+                BImageListBox.Items.Clear();
             //取得新的B边可能的状态
-            if (xcColumnStirrup.IsInit)
+            if (bCount != null && xcColumnStirrup.IsInit)
             {
                 // B files are matched by name substring, so bCount 3 matches any file containing
                 // "B_2.3.". The match is case-sensitive, so "b_2.3." does not count. H files use
@@ -129,10 +131,11 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
                     BImageListBox.Items.Add(b1);
                 }
             }
-            HImageListBox.Items.Clear();
+            if (hCount != null)
+                HImageListBox.Items.Clear();
             //取得新的H边可能的状态
 
-            if (xcColumnStirrup.IsInit)
+            if (hCount != null && xcColumnStirrup.IsInit)
             {
                
                 string value = $"1.{hCount}.";
@@ -155,7 +158,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
         private void BlimbCountComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             var sender1 = sender as ComboBox;
-            if (sender1.SelectedValue == null)
+            if (sender1.SelectedValue == null || xcColumnStirrup == null)
                 return;
             // Convert.ToInt32 throws FormatException if the selected value is not a whole number.
             xcColumnStirrup.BLimbCount = Convert.ToInt32(sender1.SelectedValue);
@@ -169,7 +172,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
         private void HlimbCountComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             var sender1 = sender as ComboBox;
-            if (sender1.SelectedValue == null)
+            if (sender1.SelectedValue == null || xcColumnStirrup == null)
                 return;
             xcColumnStirrup.HLimbCount = Convert.ToInt32(sender1.SelectedValue);
             GetSuitImageToBH(xcColumnStirrup.BLimbCount.ToString(), xcColumnStirrup.HLimbCount.ToString());
@@ -193,11 +196,12 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             string imageSource = (((ListBoxItem)sender1.SelectedItem).Content as BitmapImage).UriSource.AbsolutePath;
             xcColumnStirrup.BImageSource = imageSource;
             string fileName = Path.GetFileName(xcColumnStirrup.BImageSource);
-            // The name must have at least three dot-separated parts. For example, "B_2.3.4.png"
-            // gives "3" as the B count and "4" as the H count for the refilled lists.
+            // A name with at least three dot-separated parts refills the H list while it has no
+            // selection. For example, "B_2.3.4.png" gives "4" as the H count.
             string[] items = fileName.Split('.');
             //获取H的所有可能
-            GetSuitBH(items[1], items[2]);
+            if (items.Length > 2 && HImageListBox.SelectedItem == null)
+                GetSuitBH(null, items[2]);
             Image img = new Image();
             img.Source = new BitmapImage(new Uri(imageSource));
             canvasImage.Children.Add(img);
@@ -217,7 +221,8 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             xcColumnStirrup.HImageSource = imageSource;
             string fileName = Path.GetFileName(xcColumnStirrup.HImageSource);
             string[] items = fileName.Split('.');
-            GetSuitBH(items[1], items[2]);
+            if (items.Length > 2 && BImageListBox.SelectedItem == null)
+                GetSuitBH(items[1], null);
             Image img = new Image();
             img.Source = new BitmapImage(new Uri(imageSource));
             canvasImage.Children.Add(img);
