@@ -19,7 +19,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
     {
         TextBox textBox = new TextBox();
         /// <summary>
-        /// The caller's list, kept by reference. This is what UpdateLap broadcasts.
+        /// The caller's list, kept by reference. UpdateLap broadcasts the edited grid rows instead.
         /// </summary>
         List<XcLapSetting> list = new List<XcLapSetting>();
         /// <summary>
@@ -110,8 +110,8 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
         private bool CheckValueChanged()
         {
             #region 模型广播对象
-            // The message carries this.list, the list passed in by the caller.
-            var msgModel_7 = new MessageCenter<List<XcLapSetting>>(MessageType.UpdateLap, this.list);
+            // The message carries the rows bound to the grid, including the user's edits.
+            var msgModel_7 = new MessageCenter<List<XcLapSetting>>(MessageType.UpdateLap, new List<XcLapSetting>(this.xcLapItemsSource));
             #endregion
 
             return true;
