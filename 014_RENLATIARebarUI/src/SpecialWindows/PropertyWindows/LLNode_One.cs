@@ -22,11 +22,12 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
 
 
         /// <summary>
-        /// NodeName stays null because the base parameterless constructor runs. right_LAE goes to
-        /// base Right_LAE1; the other three fill this class's own unsuffixed properties.
+        /// right_LAE goes to base Right_LAE1; the other three fill this class's own unsuffixed
+        /// properties.
         /// </summary>
         public LLNode_One(string nodeName, string left_LAE, string right_LAE, string brokenLineRebar, string diagonalRebar)
         {
+            this.NodeName = nodeName;
             this.Left_LAE = left_LAE;
             this.Right_LAE1 = right_LAE;
             this.BrokenLineReabr = brokenLineRebar;

@@ -37,12 +37,19 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
         }
 
         /// <summary>
-        /// Of all parameters, only sizeR is kept, stored in base SizeR3. NodeName and every other
-        /// property stay null.
+        /// right_LAE goes to base Right_LAE3 and sizeR also to base SizeR3; the others fill this
+        /// class's own unsuffixed properties.
         /// </summary>
         public LLNode_Three(string nodeName, string right_LAE, string diagonalACVerRebar,
                                 string diagonalACStirrupRebar, string diagonalACDragRebar, string sizeL, string sizeR)
         {
+            this.NodeName = nodeName;
+            this.Right_LAE3 = right_LAE;
+            this.DiagonalACVerRebar = diagonalACVerRebar;
+            this.DiagonalACStirrupRebar = diagonalACStirrupRebar;
+            this.DiagonalACDragRebar = diagonalACDragRebar;
+            this.SizeL = sizeL;
+            this.SizeR = sizeR;
             this.SizeR3 = sizeR;
         }
     }

@@ -11,10 +11,14 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             set;
         }
         /// <summary>
-        /// Only jzDiagonalRebar is kept, stored in base JZDiagonalRebar2.
+        /// right_LAE goes to base Right_LAE2; jzDiagonalRebar is stored in JZDiagonalRebar and in
+        /// base JZDiagonalRebar2.
         /// </summary>
         public LLNode_Two(string nodeName, string right_LAE, string jzDiagonalRebar)
         {
+            this.NodeName = nodeName;
+            this.Right_LAE2 = right_LAE;
+            this.JZDiagonalRebar = jzDiagonalRebar;
             this.JZDiagonalRebar2 = jzDiagonalRebar;
         }
     }
