@@ -47,8 +47,8 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             foreach (var rebar in m_data)
             {
                 // 3.14 stands in for pi and 7850 is the steel density. For a 20 mm bar: 3.14 × 10²
-                // × 7850 / 1e9 ≈ 0.002465 per unit length, then × CalculateLength / 1000.
-                rebar.SingleWeight = (3.14 * Math.Pow(rebar.BarDiameter / 2.0, 2) * 7850 / 1000000000.0) * rebar.CalculateLength / 1000;
+                // × 7850 / 1e9 ≈ 0.002465 per unit length, then × CalculateLength.
+                rebar.SingleWeight = (3.14 * Math.Pow(rebar.BarDiameter / 2.0, 2) * 7850 / 1000000000.0) * rebar.CalculateLength;
                 rebar.RebarTotalWeight = rebar.SingleWeight * rebar.BarCount;
             }
             CalRebarLen_Weight(); 
