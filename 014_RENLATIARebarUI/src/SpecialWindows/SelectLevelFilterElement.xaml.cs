@@ -170,7 +170,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
                             foreach (var item in v.Items)
                             {
                                 var tmpI = (CommonTreeView)item;
-                                var subModel = levelModel.SubInformationElementModels.FirstOrDefault(s => s.ElementCatagory == (int)tmpI.Element);
+                                var subModel = tmpI.Element is int ? levelModel.SubInformationElementModels.FirstOrDefault(s => s.ElementCatagory == (int)tmpI.Element) : null;
                                 if (subModel != null)
                                     tmpI.Text += " " + subModel.ToString();
                                 else
