@@ -52,9 +52,12 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.XcCalculateWindows
 
                 }
             }
-            // The all-spread radio is checked whatever the model holds. Its Checked handler then
-            // hides sprStackPanel.
-            rad_AllSpread.IsChecked = true;
+            // The all-spread radio is checked only when the model holds that setting. Its Checked
+            // handler then hides sprStackPanel.
+            if (_model.AllSpreadProperty == (int)SlabSpreadRebarModel.SingleSpreadSetting.AllSpread)
+            {
+                rad_AllSpread.IsChecked = true;
+            }
 
             this.Tex_Spread.Focus();
         }
@@ -90,12 +93,15 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.XcCalculateWindows
             {
                 return;
             }
-            // Choosing single spread hides the grid panel. Neither handler ever makes a panel
-            // visible again.
+            // Choosing single spread hides the grid panel and shows the other panel.
             if (this.sameSprStackpanel.Visibility != Visibility.Collapsed)
             {
                 this.sameSprStackpanel.Visibility = Visibility.Collapsed;
 
+            }
+            if (this.sprStackPanel != null)
+            {
+                this.sprStackPanel.Visibility = Visibility.Visible;
             }
         }
 
