@@ -157,9 +157,8 @@ namespace RENLATIA.Rebar.UI.Utils
             //已经经过排序，逆时针方向
             _dic.Add("Jj", _jjPts);
             #region 计算筋是否排列好一圈了            
-            // Middle bars are merged only when the B side has middle bars. When it has none,
-            // H-side middle bars are not merged into "Jj" either.
-            if (p_Detail.BMJ.LongBarInfos.Count>0)
+            // Middle bars are merged when either the B side or the H side has middle bars.
+            if (p_Detail.BMJ.LongBarInfos.Count>0 || p_Detail.HMJ.LongBarInfos.Count>0)
             {
                 //将B边的长度写成点阵数据
                 List<double> xlens = p_Detail.GetBXLens();
@@ -598,7 +597,7 @@ namespace RENLATIA.Rebar.UI.Utils
             //右上矩形
             XYZ pmax1 = -pmin;
             //大的x方向
-            XYZ lx = pmax1 - pman;
+            XYZ lx = new XYZ(pmax1.X - pman.X, pmax1.Y - pman.Y, 0);
             //大的y方向
             XYZ ly = pmax - pmax1;
             //小的x方向
@@ -608,9 +607,8 @@ namespace RENLATIA.Rebar.UI.Utils
             //原点偏移量
             XYZ t_loc = pman.Add(minx, miny, p_Detail.BFaceLoc);
 
-            // users_k and users_j scale the source rectangle onto the target window. With BFaceLoc
-            // 0, lx and ly have lengths 2·|pman.X| and 2·|pman.Y|. A nonzero BFaceLoc also adds a
-            // Z part to lx, because pmax1 negates pman's Z.
+            // users_k and users_j scale the source rectangle onto the target window. lx and ly
+            // have lengths 2·|pman.X| and 2·|pman.Y|.
             double users_k = tx.GetLength() / lx.GetLength();
             double users_j = ty.GetLength() / ly.GetLength();
             #endregion
@@ -759,13 +757,13 @@ namespace RENLATIA.Rebar.UI.Utils
             //右上矩形
             XYZ pmax1 = new XYZ(i_Right, j_Right, v1.Z);
             //大的x方向
-            XYZ lx =( pmax1 - pman).Convert2Inch();
+            XYZ lx = pmax1 - pman;
             //大的y方向
             XYZ ly = pmax - pmax1;
             //小的x方向
-            XYZ tx =( new XYZ(maxx , 0, 0)-porigin).Convert2Inch();
+            XYZ tx = new XYZ(maxx - minx, 0, 0);
             //小的y方向
-            XYZ ty =( new XYZ(0, maxy , 0)-porigin).Convert2Inch();
+            XYZ ty = new XYZ(0, maxy - miny, 0);
             //原点偏移量
             XYZ t_loc = porigin.Convert2Inch()+ new XYZ(minx,miny,0);
 
