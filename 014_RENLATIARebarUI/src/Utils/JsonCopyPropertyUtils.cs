@@ -38,7 +38,8 @@ namespace RENLATIA.Rebar.UI.Utils
             if (fromElem.StructuralType == StructuralType.Column && toElem.StructuralType == StructuralType.Column)
             {
                 //地下管廊柱特殊情况处理
-                var typeName = toElem.ParametersMap.get_Item("类型").AsString();
+                var typeParam = toElem.ParametersMap.get_Item("类型");
+                var typeName = typeParam.AsString() ?? typeParam.AsValueString() ?? string.Empty;
 
                 //地下管廊特战局钢筋保存调用
                 if (typeName.Contains("GLZ"))
