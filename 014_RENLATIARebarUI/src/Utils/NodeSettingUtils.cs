@@ -58,8 +58,11 @@ namespace RENLATIA.Rebar.UI.Utils
         {
             using (var ms = new MemoryStream(buffer))
             {
-                Bitmap bitmap = new Bitmap(ms);
-                return bitmap;
+                using (Bitmap source = new Bitmap(ms))
+                {
+                    Bitmap bitmap = new Bitmap(source);
+                    return bitmap;
+                }
             }
         }
         /// <summary>
