@@ -202,6 +202,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
             // levelOrSelected is false.
             if (this.chkListBoxLevel.SelectedItems.Count > 0) {
                 this.levelList = new List<Level>();
+                this.levelOrSelected = true;
                 int lstCount = this.chkListBoxLevel.SelectedItems.Count;
                 string temp;
                 for (int i = 0; i < lstCount; i++) {
@@ -230,11 +231,13 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
             // column and bar fields are read.
             if (this.beamHeigth <= 0) {
                 MetroMessageBox.Show(this, "梁的高度值有误，请输入大于0的值");
+                this.Istrue = false;
                 this.DialogResult = false;
                 return;
             }
             if (this.beamWidth <= 0) {
                 MetroMessageBox.Show(this, "梁的宽度值有误，请输入大于0的值");
+                this.Istrue = false;
                 this.DialogResult = false;
                 return;
             }
@@ -250,11 +253,13 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
 
                 if (this.colunmHeigth <= 0) {
                     MetroMessageBox.Show(this, "柱子的高度值有误，请输入大于0的值");
+                    this.Istrue = false;
                     this.DialogResult = false;
                     return;
                 }
                 if (this.columnWidth <= 0) {
                     MetroMessageBox.Show(this, "柱子的宽度值有误，请输入大于0的值");
+                    this.Istrue = false;
                     this.DialogResult = false;
                     return;
                 }
@@ -273,12 +278,18 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
 
 
         private void btnSure_Click(object sender, RoutedEventArgs e) {
-
-            this.Hide();
-            this.isCreateByTwoPoint = false;
-            this.Istrue = true;
-            this.DialogResult = true;
-            GetValue();
+            try {
+                this.Hide();
+                this.isCreateByTwoPoint = false;
+                this.Istrue = true;
+                this.DialogResult = true;
+                GetValue();
+            } catch (Exception) {
+                this.Hide();
+                this.Istrue = false;
+                this.DialogResult = false;
+                return;
+            }
         }
 
 

@@ -142,6 +142,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
         private void GetVelues() {
             if (chkListBoxLevel.SelectedItems.Count > 0) {
                 this.levelList = new List<Level>();
+                this.levelOrSelected = true;
                 int lstCount = this.chkListBoxLevel.SelectedItems.Count;
                 string temp;
                 for (int i = 0; i < lstCount; i++) {
