@@ -67,11 +67,19 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView
                 isBeamBottom = true;
             }
 
-            beamB = double.Parse(txtWidth.Text);
-            beamH = double.Parse(txtHeight.Text);
-            centerOffset = double.Parse(txtCenterOffset.Text);
-            startOffset = double.Parse(txtStartOffset.Text);
-            endOffset = double.Parse(txtEndOffset.Text);
+            if (!double.TryParse(txtWidth.Text, out double b) || !double.TryParse(txtHeight.Text, out double h)
+                || !double.TryParse(txtCenterOffset.Text, out double co) || !double.TryParse(txtStartOffset.Text, out double so)
+                || !double.TryParse(txtEndOffset.Text, out double eo))
+            {
+                MessageBox.Show("创建开洞配筋---尺寸或偏移为空或不是数字，请重新输入", "提示信息",
+                    MessageBoxButton.OK);
+                return;
+            }
+            beamB = b;
+            beamH = h;
+            centerOffset = co;
+            startOffset = so;
+            endOffset = eo;
             //搭接长度判断
             if (rdoHasHook.IsChecked == true)
             {
