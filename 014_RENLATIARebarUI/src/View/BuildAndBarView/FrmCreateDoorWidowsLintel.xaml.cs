@@ -124,15 +124,23 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
 
 
         /// <summary>
-        /// DialogResult is set to true before the values are read. GetVelues sets it to false when
+        /// DialogResult is set to true after the values are read. GetVelues sets it to false when
         /// a check fails.
         /// </summary>
         private void btnSure_Click(object sender, RoutedEventArgs e) {
-            this.Hide();
             this.isCreateByPickTwoPiont = false;
+            try {
+                GetVelues();
+            } catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
+                MetroMessageBox.Show(this, "输入的数值有误，请输入数字");
+                return;
+            }
+            if (this.DialogResult == false) {
+                return;
+            }
+            this.Hide();
             this.Istrue = true;
             this.DialogResult = true;
-            GetVelues();
 
         }
 
