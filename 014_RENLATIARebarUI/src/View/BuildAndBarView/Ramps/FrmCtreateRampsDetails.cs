@@ -138,7 +138,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView.Ramps
             // reset to fixed numbers.
             txb_SingleLength.Text = SingleLenth.ToString();
 
-            RdbSingleSide.IsChecked = false;
+            RdbDoubleSide.IsChecked = true;
             GbDoubleSide.IsEnabled = true;
 
 
