@@ -102,6 +102,38 @@ namespace MetafileParsing.Tests
         }
 
         [Fact]
+        public void WideFontNamesAndWmfFontsAreDecoded()
+        {
+            // EMF+ font: a name with characters at or above 0x8000, padded to four bytes.
+            byte[] rec = Bytes(0, BitConverter.GetBytes(2.5f), 0, 0, 0, 3, Encoding.Unicode.GetBytes("黑体字"), new byte[2]);
+            Assert.Equal("黑体字", FontRecordReader.ReadRecord(rec, EmfTypeRecords.EmfPlus).fontName);
+
+            // CREATEFONTINDIRECT: LOGFONT16 with height, width, escapement, orientation, weight,
+            // the flag bytes and the face name at 18.
+            byte[] face = new byte[32];
+            Encoding.ASCII.GetBytes("Arial").CopyTo(face, 0);
+            rec = Bytes((short)-12, (short)0, (short)900, (short)0, (short)700, (byte)1, (byte)0, (byte)0, (byte)0, new byte[4], face);
+            FontObject font = FontRecordReader.ReadRecord(rec, EmfTypeRecords.Wmf);
+            Assert.Equal("Arial", font.fontName);
+            Assert.Equal(900, font.m_escapement);
+            Assert.Equal(700, font.m_weight);
+            Assert.Equal(12f, font.text_size);
+        }
+
+        [Fact]
+        public void WmfPenAndCombinedEmfPlusPenFlags()
+        {
+            // CREATEPENINDIRECT: style, the width as a point (x, y), COLORREF.
+            PenObject pen = PenRecordReader.ReadRecord(Bytes((short)0, (short)3, (short)0, new byte[] { 0x10, 0x20, 0x30, 0 }), new MetaForm(), EmfTypeRecords.Wmf);
+            Assert.Equal(3f, pen.penWidth);
+            Assert.Equal(0x102030, pen.penColor);
+
+            // Start and end cap; miter limit and line style: 4 bytes each.
+            Assert.Equal(28, RecordDataHelper.SplitPenData(new byte[28], 0x06));
+            Assert.Equal(28, RecordDataHelper.SplitPenData(new byte[28], 0x30));
+        }
+
+        [Fact]
         public void PointsAndTransformsFollowTheirFormat()
         {
             Assert.Equal(new System.Drawing.Point(7, -3), PointRecordReader.ReadRecord(Bytes((short)-3, (short)7), EmfTypeRecords.Wmf));

@@ -68,6 +68,21 @@ namespace MetafileParsing.Tests
         }
 
         [Fact]
+        public void FlatPolylinesSnapOnTheirOwnEdges()
+        {
+            FlatPoly poly = new FlatPoly();
+            poly.Points.AddRange(new double[] { 0, 0, 40, 0, 40, 40 });
+            poly.Counts.Add(3);
+            DRect box = DRect.BadRect;
+            box.Expand(P(37, 17));
+            box.Expand(P(43, 23));
+            SnapTracker snap = new SnapTracker();
+
+            Assert.Equal(P(40, 20), snap.SetRealSnapPoint(poly, P(41, 21), box));
+            Assert.Equal(SnapMode.Middle, snap.SnapMode);
+        }
+
+        [Fact]
         public void PropertyPagesWriteEditsBackToTheEntity()
         {
             ObjEntity.cadImage = new CADImage();
