@@ -1,4 +1,5 @@
 using System;
+using RENLATIA.SydeTro.Section;
 using RENLATIA.XcGeometry;
 using Xunit;
 
@@ -167,6 +168,15 @@ namespace RENLATIA.SydeTro.Tests
                 Near(300, ring[i].DistanceTo(ring[(i + 1) % ring.Length]));
             }
             Near(ring[0].Y, ring[ring.Length - 1].Y);
+        }
+
+        [Fact]
+        public void BoxSectionAreasCountEveryWall()
+        {
+            // A tube is its outer rectangle less the inner one; a welded box has two webs.
+            Near(300 * 200 - 280 * 180, new SectionBoxRectangle { RHeight = 300, RWidth = 200, T = 10 }.GetArea());
+            Near(200 * 12 + 150 * 10 + 2 * (400 - 12 - 10) * 8,
+                new SectionBoxAsymmetricWeld { Hheight = 400, Bf1 = 200, Tf1 = 12, Bf2 = 150, Tf2 = 10, Tw = 8 }.GetArea());
         }
     }
 }

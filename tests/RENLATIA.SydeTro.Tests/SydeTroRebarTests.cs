@@ -1,5 +1,6 @@
 using System.IO;
 using System.Xml.Serialization;
+using RENLATIA.SydeTro.Beam.Cross;
 using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Rebar.Outline;
 using Xunit;
@@ -57,6 +58,20 @@ namespace RENLATIA.SydeTro.Tests
             var copy = layers.Clone();
             Assert.Equal(8, copy.GetCount());
             Assert.Equal(layers.Area, copy.Area, 6);
+        }
+
+        [Fact]
+        public void MergedTopBarsOfACrossBeamKeepEveryBarAndCountTheirAreaOnce()
+        {
+            STBeamCCrossROut Output() => new STBeamCCrossROut
+            {
+                Bwidth = 300, H = 600, ConcreteCover = 25,
+                TopStartString = "2Φ25+2Φ22", TopCenterString = "2Φ25", TopEndString = "2Φ25+2Φ22",
+            };
+
+            // The merge lists the groups of all three positions: six bars of 25 and four of 22.
+            Assert.Equal(10, Output().TopOLong.GetCount());
+            Assert.Equal(OutlineBase.PI4 * (6 * 625 + 4 * 484), Output().TopOLongArea, 6);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
+using RENLATIA.SydeTro.Floor;
+using RENLATIA.SydeTro.Rebar.Outline;
 using RENLATIA.SydeTro.Utils;
 using Xunit;
 
@@ -103,6 +105,18 @@ namespace RENLATIA.SydeTro.Tests
             // Doubles are compared at three decimals, so 1.2344 is no change after 1.2341.
             Assert.Equal(new[] { "Name", "Length", "Length" }, changes);
             Assert.Equal(1.3, watched.Length);
+        }
+
+        [Fact]
+        public void AnEditOfTheSharedSlabBarsReachesTheSlabsOfTheSet()
+        {
+            var shared = new BottomBar();
+            var slab = new STFloorC { RebarInput = new STFloorCRIn { BotX = new OCHoop("BotX") } };
+            shared.Floors.Add(slab);
+
+            shared.BotX.Diameters = new[] { 10, 12 };
+
+            Assert.Equal(new[] { 10, 12 }, slab.RebarInput.BotX.Diameters);
         }
     }
 }
