@@ -1,6 +1,9 @@
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Xml.Serialization;
+using RENLATIA.SydeTro.Beam.Rect;
 using RENLATIA.XcCore;
 using Xunit;
 
@@ -55,6 +58,37 @@ namespace RENLATIA.SydeTro.Tests
             Assert.Equal("0,0,0", doc.CSection.Value);
             Assert.Equal("1,2,3", doc.CSection.ReferPoint);
             Assert.Equal("0", doc.CSection.OffsetLocation);
+        }
+
+        [Fact]
+        public void DocumentOfLayout10IsUpgradedWhereTheCultureGroupsDigitsWithADot()
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                DocumentHead doc = Read("<Document><Version>1.0</Version><Description>old</Description></Document>", out _);
+
+                // Read as 1.0, not 10: the old elements go.
+                Assert.Null(doc.Description);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
+        public void AModelObjectTakenOutOfTheDocumentIsNoLongerFoundBySid()
+        {
+            var doc = new Document();
+            var beam = new STBeamCRect { SID = "B1", UniqueId = "u1" };
+            doc.ModelObjects.Add(beam);
+            Assert.Same(beam, doc.GetObject<STBeamCRect>("B1"));
+
+            doc.ModelObjects.Remove(beam);
+
+            Assert.Null(doc.GetObject<STBeamCRect>("B1"));
         }
     }
 }

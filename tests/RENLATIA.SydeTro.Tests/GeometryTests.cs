@@ -90,6 +90,22 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
+        public void ASystemTransformedIsCarriedWholeOntoTheTarget()
+        {
+            var from = new GeCoordinateSystem3d(new GePoint3d(1, 0, 0), GeDirection3d.AxisZ, GeDirection3d.AxisX);
+            var to = new GeCoordinateSystem3d(new GePoint3d(0, 0, 10), GeDirection3d.AxisZ, GeDirection3d.AxisY);
+            var t = new GeTransformation3d();
+            t.FromCS(from);
+            t.ToCS(to);
+
+            GeCoordinateSystem3d moved = from.Transformed(t);
+            Near(to.Location, moved.Location);
+            Near(GeVector3d.YAxis, moved.XDirection.GetAsVector3d());
+            Near(new GeVector3d(-1, 0, 0), moved.YDirection.GetAsVector3d());
+            Near(GeVector3d.ZAxis, moved.Direction.GetAsVector3d());
+        }
+
+        [Fact]
         public void PlaneCoordinatesRoundTrip()
         {
             var plane = new GePlane(new GePoint3d(0, 0, 0), new GePoint3d(3, 4, 0), new GePoint3d(0, 0, 2));

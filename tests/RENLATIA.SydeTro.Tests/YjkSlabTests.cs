@@ -104,7 +104,7 @@ namespace RENLATIA.SydeTro.Tests
             // 06 00 is both the non-span edit marker and the line delete marker: the edit record
             // wins; 06 followed by another byte is a command code record; 29 01 deletes a column.
             var doc = new YjkSlabPmDocument(PmFile(version, 140,
-                Record(new byte[] { 06, 00 }, 56), new byte[] { 29, 01 }, Sign2Record, new byte[] { 0xFF, 0, 0, 0 }));
+                Record(new byte[] { 06, 00 }, 64), new byte[] { 29, 01 }, Sign2Record, new byte[] { 0xFF, 0, 0, 0 }));
 
             Assert.Equal(new[] { typeof(Sign3Wrapper), typeof(DeleteElementWrapper), typeof(Sign2Wrapper) },
                 doc.Elements.Select(o => o.GetType()));
