@@ -46,5 +46,18 @@ namespace RENLATIA.Rebar.Core.Tests
                 "2、箍筋伸到支座内，避免与梁底部筋打架"
             }, lines);
         }
+
+        [Fact]
+        public void WideAndLeftRightNodesNoteTheBarSegmentOfAnyDiameter()
+        {
+            var doc = new Document();
+            XcBaseElem beam = Beam(doc, out Parameter comments);
+
+            new NoFramedBeamWideNode(NodeInfo("A8@100/200(2)", "4C22;2C22 2C22 2C22")).Execute(beam, null);
+            Assert.Contains("1、左侧底部为2C22 2C22 2C22,底部钢筋锚入支座内", comments.AsString());
+
+            new NoFramedBeamLeftRightNode(NodeInfo("A8@100/200(2)", "4C22;2C22 2C22 2C22")).Execute(beam, null);
+            Assert.Contains("1、暗柱和跨中筋根数要错开2C22 2C22 2C22排布筋根数", comments.AsString());
+        }
     }
 }
