@@ -60,8 +60,20 @@ namespace RENLATIA.Rebar.UI.Tests
             model.LogItems[0].IsSelected = true;
             model.DeleteCommand.Execute(null);
             Assert.Equal("已删除", helper.ExecuteScalar("SELECT State FROM T_XcProgramlog WHERE ElemId = '101'"));
-            Assert.Equal(2, model.LogItems.Count);
-            Assert.StartsWith("【已处理】", model.LogItems[0].LogState);
+            Assert.Equal(new[] { "【已处理】板钢筋已修改" }, model.LogItems.Select(i => i.LogState).ToArray());
+        }
+
+        [Fact]
+        public void SearchListsTheLogsHoldingTheTextAndMarksNothing()
+        {
+            var model = new MainWindowViewModel();
+            model.LogItems[0].IsSelected = true;
+            model.SearchText = "板";
+
+            model.SearchCommand.Execute(null);
+
+            Assert.Equal(new[] { "【已处理】板钢筋已修改" }, model.LogItems.Select(i => i.LogState).ToArray());
+            Assert.Equal(0L, Convert.ToInt64(helper.ExecuteScalar("SELECT Processed FROM T_XcProgramlog WHERE ElemId = '101'")));
         }
     }
 }
