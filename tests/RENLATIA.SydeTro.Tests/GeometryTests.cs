@@ -1,4 +1,5 @@
 using System;
+using RENLATIA.SydeTro.Section;
 using RENLATIA.XcGeometry;
 using Xunit;
 
@@ -89,6 +90,22 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
+        public void ASystemTransformedIsCarriedWholeOntoTheTarget()
+        {
+            var from = new GeCoordinateSystem3d(new GePoint3d(1, 0, 0), GeDirection3d.AxisZ, GeDirection3d.AxisX);
+            var to = new GeCoordinateSystem3d(new GePoint3d(0, 0, 10), GeDirection3d.AxisZ, GeDirection3d.AxisY);
+            var t = new GeTransformation3d();
+            t.FromCS(from);
+            t.ToCS(to);
+
+            GeCoordinateSystem3d moved = from.Transformed(t);
+            Near(to.Location, moved.Location);
+            Near(GeVector3d.YAxis, moved.XDirection.GetAsVector3d());
+            Near(new GeVector3d(-1, 0, 0), moved.YDirection.GetAsVector3d());
+            Near(GeVector3d.ZAxis, moved.Direction.GetAsVector3d());
+        }
+
+        [Fact]
         public void PlaneCoordinatesRoundTrip()
         {
             var plane = new GePlane(new GePoint3d(0, 0, 0), new GePoint3d(3, 4, 0), new GePoint3d(0, 0, 2));
@@ -167,6 +184,15 @@ namespace RENLATIA.SydeTro.Tests
                 Near(300, ring[i].DistanceTo(ring[(i + 1) % ring.Length]));
             }
             Near(ring[0].Y, ring[ring.Length - 1].Y);
+        }
+
+        [Fact]
+        public void BoxSectionAreasCountEveryWall()
+        {
+            // A tube is its outer rectangle less the inner one; a welded box has two webs.
+            Near(300 * 200 - 280 * 180, new SectionBoxRectangle { RHeight = 300, RWidth = 200, T = 10 }.GetArea());
+            Near(200 * 12 + 150 * 10 + 2 * (400 - 12 - 10) * 8,
+                new SectionBoxAsymmetricWeld { Hheight = 400, Bf1 = 200, Tf1 = 12, Bf2 = 150, Tf2 = 10, Tw = 8 }.GetArea());
         }
     }
 }
