@@ -61,6 +61,12 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView.Ramps
         /// <param name="e"></param>
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
+            double thickness;
+            if (!double.TryParse(txtThickness.Text, out thickness))
+            {
+                System.Windows.MessageBox.Show("厚度必须为数字");
+                return;
+            }
             Save();
             DialogResult = true;
             this.Close();
