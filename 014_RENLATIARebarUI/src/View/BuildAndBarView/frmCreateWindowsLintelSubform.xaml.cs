@@ -31,14 +31,14 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView
                 if (windowsCillHeigth <= 300)
                 {
                     MetroMessageBox.Show(this, "下窗垫高度过小，请重新输入");
-                    this.DialogResult = false;
+                    this.IsTrue = false;
                     return;
                 }
             }
             catch (Exception)
             {
                 MetroMessageBox.Show(this, "下窗垫高度值填入信息有误，请重新填写");
-                this.DialogResult = false;
+                this.IsTrue = false;
                 return;
             }
 
@@ -50,14 +50,14 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView
                 if (windowsHeigth <= 1000)
                 {
                     MetroMessageBox.Show(this, "窗户高度过小，请重新输入");
-                    this.DialogResult = false;
+                    this.IsTrue = false;
                     return;
                 }
             }
             catch (Exception)
             {
                 MetroMessageBox.Show(this, "窗户高度填入信息有误，请重新填写");
-                this.DialogResult = false;
+                this.IsTrue = false;
                 return;
             }
 
