@@ -21,7 +21,7 @@ namespace RENLATIA.Rebar.UI.View
         public bool IsBoxSelected = false;
         public IList<Level> LevelList;
         /// <summary>
-        /// Assigned only in checkedListBox1_SelectionChanged.
+        /// Assigned in InitLevelList, the "反选" handlers and checkedListBox1_SelectionChanged.
         /// </summary>
         public IList<ElementId> SelectLevelList;
         private ObservableCollection<CheckLevelModel> checkLevelModel;
@@ -80,7 +80,7 @@ namespace RENLATIA.Rebar.UI.View
 
         private void btn_OK_Click(object sender, RoutedEventArgs e)
         {
-            if (chk_All.IsChecked == false)
+            if (chk_All.IsChecked == true)
             {
                 colCutWall.IsChecked = wallCutCol.IsChecked = true;
                 colCutBeam.IsChecked = beamCutCol.IsChecked = true;
@@ -242,6 +242,7 @@ namespace RENLATIA.Rebar.UI.View
                 models.Add(model);
             }
             checkLevelModel = new ObservableCollection<CheckLevelModel>(models);
+            SelectLevelList = (from Check in checkLevelModel where Check.IsChecked select Check.ID).ToList();
             checkedListBox1.ItemsSource = checkLevelModel;
         }
 
@@ -299,6 +300,7 @@ namespace RENLATIA.Rebar.UI.View
             {
                 item.IsChecked = !item.IsChecked;
             }
+            SelectLevelList = (from Check in checkLevelModel where Check.IsChecked select Check.ID).ToList();
         }
 
         private void chk_Inverse_Unchecked(object sender, RoutedEventArgs e)
@@ -307,10 +309,11 @@ namespace RENLATIA.Rebar.UI.View
             {
                 item.IsChecked = !item.IsChecked;
             }
+            SelectLevelList = (from Check in checkLevelModel where Check.IsChecked select Check.ID).ToList();
         }
 
         /// <summary>
-        /// Rebuilt from the IsChecked flags only when the list box selection changes.
+        /// Rebuilt from the IsChecked flags when the list box selection changes.
         /// </summary>
         private void checkedListBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
