@@ -63,8 +63,15 @@ namespace RENLATIA.Rebar.UI.View
             {
                 rad_Arc.IsChecked = true;
             }
-            // DialogResult is set before the conversions below. If one of them throws, the model
-            // has already been marked as accepted.
+            // The side lengths are checked before DialogResult is set, so the model is not marked
+            // as accepted when one of them is not a number.
+            int sideLen;
+            if ((this.text_left_down.Text != "" && !int.TryParse(this.text_left_down.Text, out sideLen))
+                || (!model.IsSignleSideEmit && this.text_right_up.Text != "" && !int.TryParse(this.text_right_up.Text, out sideLen)))
+            {
+                System.Windows.MessageBox.Show("边长必须为整数");
+                return;
+            }
             this.model.DialogResult = true;
                         this.model.otherrebarLen =  ConvertUtil.ToInt32(this.textBox.Text);
             // Placement is "是" only when the box is definitely checked; both null and false give
@@ -84,8 +91,8 @@ namespace RENLATIA.Rebar.UI.View
             //单边类型
             if (model.IsSignleSideEmit)
             {
-                // An empty box defaults to 100. Text that is not a number makes Convert.ToInt32
-                // throw a FormatException. In single-side mode, rightdown is not written.
+                // An empty box defaults to 100; other text was checked above. In single-side mode,
+                // rightdown is not written.
                 this.model.leftup = this.text_left_down.Text == "" ? Convert.ToInt32("100") : Convert.ToInt32(this.text_left_down.Text);
             }
             else//双边类型
