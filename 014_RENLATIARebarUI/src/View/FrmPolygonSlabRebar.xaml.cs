@@ -174,19 +174,24 @@ namespace RENLATIA.Rebar.UI.View
         {
             btn_DrawLine.IsEnabled = false;
             btn_Cancel.IsEnabled = false;
-            // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-            // OverflowException outside the Int32 range.
+            // Empty, non-numeric or out-of-range text is stored as 0.
             RebarMessage rebarModel = new RebarMessage()
             {
-                TwoRebarSpace = Convert.ToInt32(txt_UpDirX.Text),
-                UpRebarX = Convert.ToInt32(txt_UpDirY.Text),
-                UpRebarY = Convert.ToInt32(txt_DownDirX.Text),
-                DownRebarX = Convert.ToInt32(txt_DownDirY.Text),
-                DownRebarY = 0
+                TwoRebarSpace = 0,
+                UpRebarX = ToIntOrZero(txt_UpDirX.Text),
+                UpRebarY = ToIntOrZero(txt_UpDirY.Text),
+                DownRebarX = ToIntOrZero(txt_DownDirX.Text),
+                DownRebarY = ToIntOrZero(txt_DownDirY.Text)
             };
             //传值到TXT中
             WriterIniTxt.WriterTxt_Rebarinput("异形板", rebarModel);
             this.DialogResult = true;
+        }
+
+        private static int ToIntOrZero(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }
