@@ -62,11 +62,16 @@ namespace RENLATIA.Rebar.UI.View
         /// <param name="e"></param>
         private void btn_Ok_Click(object sender, RoutedEventArgs e)
         {
-            // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-            // OverflowException outside the Int32 range.
+            // int.TryParse rejects empty, non-numeric or out-of-range text without throwing.
+            int space;
+            if (!int.TryParse(txt_AttachRebar.Text, out space))
+            {
+                MessageBox.Show("请输入有效的整数");
+                return;
+            }
             RebarMessage rebarModel = new RebarMessage()
             {
-                TwoRebarSpace = Convert.ToInt32(txt_AttachRebar.Text),
+                TwoRebarSpace = space,
             };
             //传值到TXT中
             WriterIniTxt.WriterTxt_Rebarinput("阳台板", rebarModel);
