@@ -94,7 +94,10 @@ namespace RENLATIA.Rebar.UI.View
         /// <param name="e"></param>
         private void OK_Click(object sender, RoutedEventArgs e)
         {
-            SelectedTkId = (cbxTk.SelectedValue as FamilySymbol).Id;
+            var selectedTk = cbxTk.SelectedValue as FamilySymbol;
+            if (selectedTk == null)
+                return;
+            SelectedTkId = selectedTk.Id;
             SelectedDmType = (cbxBz.SelectedItem as DimensionType);
             // With no style chosen the dialog stays open, but SelectedTkId has already been
             // assigned.
