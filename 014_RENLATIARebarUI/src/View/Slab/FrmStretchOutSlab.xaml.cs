@@ -160,57 +160,58 @@ namespace RENLATIA.Rebar.UI.View.Slab
             // allowed. The "-1" fallback would make empty text fail the range test, but the
             // whitespace check before it already catches that case. Unhooked rows skip both length
             // checks.
+            double len;
             if (chk_UpXHook.IsChecked == true
-                && (txt_UpXAnchor.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_UpXAnchor.Text.IsNotNullAndNotEmpty() ? txt_UpXAnchor.Text : "-1") < 0))
+                && (txt_UpXAnchor.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_UpXAnchor.Text.IsNotNullAndNotEmpty() ? txt_UpXAnchor.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写上部X方向弯锚长度");
                 return;
             }
 
             if (chk_UpXHook.IsChecked == true
-                && (txt_UpXBend.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_UpXBend.Text.IsNotNullAndNotEmpty() ? txt_UpXBend.Text : "-1") < 0))
+                && (txt_UpXBend.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_UpXBend.Text.IsNotNullAndNotEmpty() ? txt_UpXBend.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写上部X方向弯折长度");
                 return;
             }
 
             if (chk_UpYHook.IsChecked == true
-                && (txt_UpYAnchor.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_UpYAnchor.Text.IsNotNullAndNotEmpty() ? txt_UpYAnchor.Text : "-1") < 0))
+                && (txt_UpYAnchor.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_UpYAnchor.Text.IsNotNullAndNotEmpty() ? txt_UpYAnchor.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写上部Y方向锚长");
                 return;
             }
 
             if (chk_UpYHook.IsChecked == true
-                && (txt_UpYBend.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_UpYBend.Text.IsNotNullAndNotEmpty() ? txt_UpYBend.Text : "-1") < 0))
+                && (txt_UpYBend.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_UpYBend.Text.IsNotNullAndNotEmpty() ? txt_UpYBend.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写上部Y方向弯折长度");
                 return;
             }
 
             if (chk_DownXHook.IsChecked == true
-                && (txt_DownXAnchor.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_DownXAnchor.Text.IsNotNullAndNotEmpty() ? txt_DownXAnchor.Text : "-1") < 0))
+                && (txt_DownXAnchor.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_DownXAnchor.Text.IsNotNullAndNotEmpty() ? txt_DownXAnchor.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写下部X方向锚长");
                 return;
             }
 
             if (chk_DownXHook.IsChecked == true
-                && (txt_DownXBend.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_DownXBend.Text.IsNotNullAndNotEmpty() ? txt_DownXBend.Text : "-1") < 0))
+                && (txt_DownXBend.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_DownXBend.Text.IsNotNullAndNotEmpty() ? txt_DownXBend.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写下部X方向弯折长度");
                 return;
             }
 
             if (chk_DownYHook.IsChecked == true
-                && (txt_DownYAnchor.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_DownYAnchor.Text.IsNotNullAndNotEmpty() ? txt_DownYAnchor.Text : "-1") < 0))
+                && (txt_DownYAnchor.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_DownYAnchor.Text.IsNotNullAndNotEmpty() ? txt_DownYAnchor.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写下部Y方向锚长");
                 return;
             }
 
             if (chk_DownYHook.IsChecked == true
-                && (txt_DownYBend.Text.IsNullOrEmptyOrWhiteSpace() || double.Parse(txt_DownYBend.Text.IsNotNullAndNotEmpty() ? txt_DownYBend.Text : "-1") < 0))
+                && (txt_DownYBend.Text.IsNullOrEmptyOrWhiteSpace() || !double.TryParse(txt_DownYBend.Text.IsNotNullAndNotEmpty() ? txt_DownYBend.Text : "-1", out len) || len < 0))
             {
                 MessageBox.Show("请填写下部Y方向弯折长度");
                 return;
