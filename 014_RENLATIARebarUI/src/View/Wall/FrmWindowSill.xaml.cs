@@ -141,6 +141,14 @@ namespace RENLATIA.Rebar.UI.View.Wall
                     return;
                 }
 
+                //横向主筋
+                if (txt_HorRebar.Text.IsNullOrEmptyOrWhiteSpace())
+                {
+                    MessageBox.Show("横向主筋不能为空，请输入值。");
+                    return;
+                }
+                HorRebar = txt_HorRebar.Text;
+
                 //竖向主筋
                 if (txt_VerRebar.Text.IsNullOrEmptyOrWhiteSpace())
                 {
@@ -177,10 +185,9 @@ namespace RENLATIA.Rebar.UI.View.Wall
             }
             catch
             {
-                // Setting DialogResult closes the modal window, so a parse error ends the dialog
-                // as cancelled instead of returning to the form.
+                // A parse error shows a message and returns to the form, leaving the dialog open.
                 MessageBox.Show("数据输入不正确，请输入有效值");
-                this.DialogResult = false;
+                return;
             }
         }
         #endregion
