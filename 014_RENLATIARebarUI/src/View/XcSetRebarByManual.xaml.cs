@@ -158,14 +158,14 @@ namespace RENLATIA.Rebar.UI.View
         }
 
         /// <summary>
-        /// Raft mode deletes only SelectedItem. Slab mode deletes every selected row inside one
-        /// "删除楼板" transaction.
+        /// Raft mode deletes every selected row in one call. Slab mode deletes every selected row
+        /// inside one "删除楼板" transaction.
         /// </summary>
         private void BtnDelete_Click(object sender, RoutedEventArgs e)
         {
             if (_isRaftSlab)
             {
-                _doc.DirectlyDeletedElement<Floor>(new List<int> { (DgRebarInfo.SelectedItem as XcUIRaftSlab).Id.IntegerValue });
+                _doc.DirectlyDeletedElement<Floor>(DgRebarInfo.SelectedItems.Cast<XcUIRaftSlab>().Select(slab => slab.Id.IntegerValue).ToList());
             }
             else
             {
