@@ -92,9 +92,11 @@ namespace RENLATIA.Rebar.UI
 
             RebarInfoDrawOption.DelZeroWeight = _settingInfo.DelZeroWeight;
             RebarInfoDrawOption.OneRowTransfer = _settingInfo.OneRowTransfer;
-            // The old dictionary is emptied before being replaced. Afterwards RebarInfoDrawOption
-            // and the settings object refer to the same dictionary instance.
-            RebarInfoDrawOption.DictRebarNameData.Clear();
+            // The old dictionary is emptied before being replaced, unless it is already the settings'
+            // own instance. Afterwards RebarInfoDrawOption and the settings object refer to the same
+            // dictionary instance.
+            if (!ReferenceEquals(RebarInfoDrawOption.DictRebarNameData, _settingInfo.DictRebarNameData))
+                RebarInfoDrawOption.DictRebarNameData.Clear();
             RebarInfoDrawOption.DictRebarNameData = _settingInfo.DictRebarNameData;
 
             RebarInfoDrawOption.DefaultFont = _settingInfo.DefaultFont;
