@@ -177,7 +177,10 @@ namespace RENLATIA.Rebar.UI.其他钢筋.Views
                 bool isCopyLabel = MsgBox.Ask("是否同时复制文字编号?");
                 // If several rows are checked, only the first in list order is copied.
                 var otherRebar = _viewModel.Rebars.FirstOrDefault(a => a.IsSelected);
-                TextBox.RebarText = otherRebar.RebarTextInfo;
+                if (isCopyLabel)
+                {
+                    TextBox.RebarText = otherRebar.RebarTextInfo;
+                }
                 TextBox.Length = otherRebar.Length;
                 // Setting DialogResult closes a window opened with ShowDialog and returns true.
                 this.DialogResult = true;
