@@ -519,8 +519,8 @@ namespace RENLATIA.Rebar.UI.ElemData
                 {
                     var solid = g.GetSolid();
                     // Only upward planar faces are used (a wall's side faces can be larger than its
-                    // top); a non-planar face makes the Cast throw, and the catch returns an empty list.
-                    var face = solid.Faces.Cast<PlanarFace>().Where(o => o.FaceNormal.Z > 0);
+                    // top); non-planar faces are skipped.
+                    var face = solid.Faces.OfType<PlanarFace>().Where(o => o.FaceNormal.Z > 0);
                     var edges = face.OrderByDescending(o => o.Area).FirstOrDefault().EdgeLoops;
                     foreach (EdgeArray n in edges)
                     {

@@ -47,6 +47,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             _elem = p_elem;
             GjDiameter = p_gjDia;
             Jjdiameter = p_Jjdia;
+            InnerOffset = p_conver / 304.8;
             // GetDetail runs before GjBarType is assigned, so it receives null.
             WallColDetail = GetDetail();
             ObjCommon = new AutoSetRebarCom();
@@ -58,8 +59,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             if (column.IsSlantedColumn || ObjCommon.IsContain(LstOutPoint, pt))
             {
                 InitInnerLine();
-                // InnerOffset is never assigned in this constructor, so it is 0 here and the guide
-                // lines lie on the outline itself.
+                // InnerOffset holds the cover converted to feet, so the guide lines lie inside the outline.
                 LstGuideLines = ObjCommon.GetguideLines(LstOutPoint, -InnerOffset);
                 LstJjPoints = ObjCommon.ReSortGj(LstGuideLines.Select(o => o.GetEndPoint(0)).ToList());
             }
@@ -135,9 +135,9 @@ namespace RENLATIA.Rebar.UI.ElemData
             {
                 if (elment is FamilyInstance familyInstance)
                 {
-                    // Takes the largest downward-facing planar face. A non-planar face makes Cast
-                    // throw; no such face makes First throw.
-                    var face = solid.Faces.Cast<PlanarFace>().Where(o => o.FaceNormal.Z < 0).OrderByDescending(n => n.Area)
+                    // Takes the largest downward-facing planar face. Non-planar faces are skipped;
+                    // no such face makes First throw.
+                    var face = solid.Faces.OfType<PlanarFace>().Where(o => o.FaceNormal.Z < 0).OrderByDescending(n => n.Area)
                         .First();
                     var edgearrays = face.EdgeLoops;
                     foreach (EdgeArray n in edgearrays)
@@ -159,8 +159,8 @@ namespace RENLATIA.Rebar.UI.ElemData
             var solid = elment.GetSolid();
             if (solid != null && elment is FamilyInstance familyInstance)
             {
-                // Takes the largest face with normal Z >= 0, so vertical side faces are included.
-                face = solid.Faces.Cast<PlanarFace>().Where(o => o.FaceNormal.Z >= 0).OrderByDescending(n => n.Area)
+                // Takes the largest planar face with normal Z > 0, so vertical side faces are excluded.
+                face = solid.Faces.OfType<PlanarFace>().Where(o => o.FaceNormal.Z > 0).OrderByDescending(n => n.Area)
                     .First();
                 var edgearrays = face.EdgeLoops;
                 foreach (EdgeArray n in edgearrays)
@@ -180,9 +180,9 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// </summary>
         private void InitInnerLine()
         {
-            var tlst = new List<Line>();
-            // Casting to Line throws on arc edges.
-            LstOutCurve.ForEach(o => tlst.Add((Line) o));
+            var tlst = new List<Curve>();
+            // Edges are kept as curves, so arc edges contribute their start point.
+            LstOutCurve.ForEach(o => tlst.Add(o));
             var points = new List<XYZ>();
             tlst.ForEach(o => points.Add(o.GetEndPoint(0) - XYZ.BasisZ * o.GetEndPoint(0).Z));
             // Duplicate points are removed only when X and Y match exactly, with no tolerance.
