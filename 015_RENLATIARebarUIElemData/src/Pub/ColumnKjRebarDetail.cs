@@ -110,6 +110,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
         /// </summary>
         public XcColumnDetail GetInitDetail()
         {
+            columndetail = new XcColumnDetail();
             //布筋
             //1.初始化外线
             InitOutLine();
@@ -197,9 +198,9 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
             rebarspoints = StirrupPartMother_Test(bottomEdge, bottomEdge.Length, this._baseColumn.StirrupYVector, _baseColumn.StirrupXVector, 1, 7, "EndHook", stirrupInfo);
             //所有的箍筋类型
             //2
-            rebarspoints = Type3_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type3_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //4.1
-            rebarspoints = Type4_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type4_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //4.2
             HNum += 3;
             // HNum was just raised by 3, so this branch runs only when the incoming HNum was 1 and
@@ -211,7 +212,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
                 if (_baseColumn.Upbh.LastCentrePoints[0] == _baseColumn.Upbh.LastCentrePoints[1])
                 {
                     //可用4.1替代
-                    Type4_2_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+                    Type4_2_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
                 }
             }
             // Y of the first guide line's start point, later used as a curve parameter on the
@@ -232,11 +233,11 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
             rebarspoints = Type5_1_Test(LstGuideLines[1], LstGuideLines[1].Length, _baseColumn.StirrupXVector, points[points.Count - 1]);
 
             //6.1
-            rebarspoints = Type6_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type6_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //6.2
-            rebarspoints = Type6_2_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type6_2_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //6.3
-            rebarspoints = Type6_3_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type6_3_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //加缩进
             Line r = LstGuideLines[0] as Line;
             // Line.Evaluate with normalized false takes a raw parameter in model length units, not
@@ -257,11 +258,11 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
             //7.1
             rebarspoints = Type7_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //8.1
-            rebarspoints = Type8_1_Test(LstGuideLines[0], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupYVector, points[points.Count - 1]);
+            rebarspoints = Type8_1_Test(LstGuideLines[0], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupYVector, points[points.Count - 1]);
             //9.1
-            rebarspoints = Type9_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupXVector, points[points.Count - 1]);
+            rebarspoints = Type9_1_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //10.1
-            rebarspoints = Type10_1_Test(LstGuideLines[0], rebarspoints[rebarspoints.Count - 1][2].DistanceTo(rebarspoints[rebarspoints.Count - 1][3]), _baseColumn.StirrupYVector, points[points.Count - 1]);
+            rebarspoints = Type10_1_Test(LstGuideLines[0], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupYVector, points[points.Count - 1]);
             // Only the set returned by the last layout call, Type10_1_Test, is turned into stirrup
             // records.
             AddStirrupt(rebarspoints);
@@ -347,8 +348,8 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
         public List<List<XYZ>> Type3_1_Test(Line mainLine, double lenght, XYZ vDirection, List<XYZ> points)
         {
             // Each Type method returns a list of three-point stirrups built from the base points.
-            // The caller reads [2] and [3] of the last entry, so it needs four or more points
-            // there.
+            // The caller takes the next length from [0] and [1] of the last entry; only Type7_1_Test
+            // gets it from [2] and [3], after the inset points are appended.
             List<List<XYZ>> rebarspoints = new List<List<XYZ>>();
             XYZ xvec = mainLine.Direction;
             XYZ lastPoint = null;
