@@ -14,10 +14,10 @@ namespace RENLATIA.Rebar.UI.ElemData
     {
         /// <summary>
         /// Bar rows (RalvoZaDBDal): the twenty columns of its insert, then the columns its deletes
-        /// by bar id, bar name and group read.
+        /// by bar id and group read.
         /// </summary>
         private const string DBJingFa = "DBJingFa (构件ID INTEGER,构件唯一ID,构件名称,构件长度,构件高度,构件厚度,楼层名称,钢筋名称,钢筋间距,钢筋直径," +
-            "钢筋分布类型,钢筋唯一ID,钢筋根数,计算方式,钢筋计算长度,钢筋长度,钢筋初始长度,钢筋结构长度,指北针角度,构件类别,钢筋ID INTEGER,rebarName,组ID INTEGER)";
+            "钢筋分布类型,钢筋唯一ID,钢筋根数,计算方式,钢筋计算长度,钢筋长度,钢筋初始长度,钢筋结构长度,指北针角度,构件类别,钢筋ID INTEGER,组ID INTEGER)";
 
         /// <summary>
         /// Host rows (XcHostDal): the columns of its insert.

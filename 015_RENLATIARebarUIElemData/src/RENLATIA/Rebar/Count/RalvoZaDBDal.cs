@@ -321,7 +321,7 @@ WHERE 组ID IN ({0})";
 		public int DeleteRebar(int hostId, string rebarName)
 		{
 			string sql = @"DELETE  FROM DBJingFa
-WHERE 构件ID=? and rebarName = ?";
+WHERE 构件ID=? and 钢筋名称 = ?";
 
 			IDataParameter[] dips = GetSqliteParameters(hostId, rebarName);
 			return SqliteHelper.ExecuteSqlCommand(sql, dips);
