@@ -208,15 +208,15 @@ namespace RENLATIA.Rebar.UI.ElemData
             IDataParameter[] parameters = null;
             foreach (var id in lstIds)
             {
-                // The parameter name includes the id so that every entry gets a distinct name.
-                string name = $"@parameter{id}";
+                // The parameter name matches the ElemId column that SQL.GenerateBpFiller reads.
+                string name = "@ElemId";
                 parameters = DBHelper.DBHelper.MakeInParam(name, id, "@Stirrup", string.Empty);
                 sql = SQL.GenerateBpFiller("rebar_beam_info", parameters);
                 // 将当前批次的SQL语句和参数集合添加到集合中
                 if (!string.IsNullOrEmpty(sql))
                 {
                     lstSqlAndParameters.Add(new XcSqlAndParameter
-                        { Sql = quertSql, Parameters = parameters.ToArray() });
+                        { Sql = sql, Parameters = parameters.ToArray() });
                 }
 
                 selectByPage++;
@@ -235,9 +235,9 @@ namespace RENLATIA.Rebar.UI.ElemData
                 ExecuteSqlTran(lstSqlAndParameters);
             }
 
-            // The final query reuses the last generated SQL string, and the blank-stirrup filter
-            // is applied again in memory.
-            var dataTable2 = QuerySql(sql);
+            // The final query reads the table with no extra condition, and the blank-stirrup filter
+            // is applied in memory.
+            var dataTable2 = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], string.Empty));
             return dataTable2.IsEmpty()
                 ? new List<XcUIBaseBeam>()
                 : dataTable2.ToList<XcUIBaseBeam>()
