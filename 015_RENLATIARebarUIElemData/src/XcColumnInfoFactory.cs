@@ -66,10 +66,10 @@ namespace RENLATIA.Rebar.UI.ElemData
             // holding the printed digits, in internal units, not a converted length.
             var d = double.Parse(r.AsDouble().ToString());
 
-            // int.Parse succeeds only when the span prints as a whole number. A span such as 400.5
-            // throws FormatException here.
-            var intD = int.Parse(b.ToString());
-            var intH = int.Parse(h.ToString());
+            // The span is parsed as a double and rounded to the nearest whole number, so a span
+            // such as 400.5 is accepted.
+            var intD = (int)Math.Round(double.Parse(b.ToString()));
+            var intH = (int)Math.Round(double.Parse(h.ToString()));
 
             // The database row is loaded once per factory and reused on later calls. The
             // initializer values are overwritten only for properties that have a non-null column
