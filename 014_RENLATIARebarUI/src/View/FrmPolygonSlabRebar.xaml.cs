@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using RENLATIA.Common;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.UIHelper;
 
@@ -178,20 +179,14 @@ namespace RENLATIA.Rebar.UI.View
             RebarMessage rebarModel = new RebarMessage()
             {
                 TwoRebarSpace = 0,
-                UpRebarX = ToIntOrZero(txt_UpDirX.Text),
-                UpRebarY = ToIntOrZero(txt_UpDirY.Text),
-                DownRebarX = ToIntOrZero(txt_DownDirX.Text),
-                DownRebarY = ToIntOrZero(txt_DownDirY.Text)
+                UpRebarX = ConvertUtil.ToInt32(txt_UpDirX.Text),
+                UpRebarY = ConvertUtil.ToInt32(txt_UpDirY.Text),
+                DownRebarX = ConvertUtil.ToInt32(txt_DownDirX.Text),
+                DownRebarY = ConvertUtil.ToInt32(txt_DownDirY.Text)
             };
             //传值到TXT中
             WriterIniTxt.WriterTxt_Rebarinput("异形板", rebarModel);
             this.DialogResult = true;
-        }
-
-        private static int ToIntOrZero(string text)
-        {
-            int value;
-            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }
