@@ -134,7 +134,7 @@ namespace RENLATIA.CADTools
                 result.Add(beam, info);
                 BeamsWithName.Add(beam, info.Code);
             }
-            foreach (var text in specialTexts.Where(o => IsMainBarText1(o) || IsPlainMainBarText(o)))
+            foreach (var text in specialTexts.Where(IsPlainMainBarText))
             {
                 var beam = NearestBeam(result.Keys.Cast<FamilyInstance>().ToList(), text.Position);
                 if (beam == null) continue;
@@ -169,7 +169,7 @@ namespace RENLATIA.CADTools
                     info.StirrupRebar = value;
                 else if (IsMidBarText1(text))
                     info.SideRebar = value;
-                else if (IsMainBarText1(text) || IsPlainMainBarText(text))
+                else if (IsPlainMainBarText(text))
                 {
                     var bars = value.Split(';', '；');
                     info.UpLongRebar = bars[0].Trim();
@@ -180,7 +180,7 @@ namespace RENLATIA.CADTools
         }
 
         /// <summary>
-        /// 不带“+”的纵筋文字，如 2C22;4C25（先排除箍筋、腰筋后使用）
+        /// 纵筋文字，带不带“+”都算，如 2C22;4C25（先排除箍筋、腰筋后使用）
         /// </summary>
         private bool IsPlainMainBarText(XcText o)
         {

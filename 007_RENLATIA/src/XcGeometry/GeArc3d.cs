@@ -244,8 +244,8 @@ namespace RENLATIA.XcGeometry
         {
             // Moving the points by the negated centre makes the vectors used below point from
             // the centre to each point.
-            end = new GePoint3d(end.X - center.X, end.Y - center.Y, end.Z - center.Z);
-            star = new GePoint3d(star.X - center.X, star.Y - center.Y, star.Z - center.Z);
+            end = end - center;
+            star = star - center;
 
             // Equal points, or a point at the centre, give null
             // instead of an arc.

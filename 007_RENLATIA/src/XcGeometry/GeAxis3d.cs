@@ -98,7 +98,7 @@ namespace RENLATIA.XcGeometry
 		public double AngleTo(GeAxis3d Other)
 		{
 			// The angle comes from the dot product of the two unit directions, using all three components.
-			double computeArc = Math.Acos(Math.Max(-1.0, Math.Min(1.0, this.vdir.X * Other.vdir.X + this.vdir.Y * Other.vdir.Y + this.vdir.Z * Other.vdir.Z)));
+			double computeArc = this.vdir.AngleTo(Other.vdir);
 			// Angles above pi are folded back, e.g. 3pi/2 becomes pi/2.
 			if (computeArc > Math.PI)
 			{

@@ -308,7 +308,7 @@ namespace RENLATIA.XcGeometry
 		/// </summary>
 		private static double NormalOffset(GeCoordinateSystem3d A, GeCoordinateSystem3d B)
 		{
-			return A.axis.Direction.X * (B.axis.Location.X - A.axis.Location.X) + A.axis.Direction.Y * (B.axis.Location.Y - A.axis.Location.Y) + A.axis.Direction.Z * (B.axis.Location.Z - A.axis.Location.Z);
+			return A.axis.Direction.DotProduct((B.axis.Location - A.axis.Location).GetAsVector3d());
 		}
 		/// <summary>
 		/// 坐标系与一轴是否在同一面

@@ -56,7 +56,7 @@ namespace RENLATIA.Rebar.Core
         /// </summary>
         public override void Process()
         {
-            ExecuteNodes(_column, _datas.SelectMany(o => new[] { o.StartNodeName, o.EndNodeName }).Distinct().ToArray());
+            ExecuteNodes(_column, _datas.SelectMany(o => new[] { o.StartNodeName, o.EndNodeName }).ToArray());
         }
     }
 }

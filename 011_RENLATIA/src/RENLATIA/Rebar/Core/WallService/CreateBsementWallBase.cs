@@ -47,7 +47,7 @@ namespace RENLATIA.Rebar.Core.WallService
             this.baseWall = baseWall;
             objBseWallRebar = baseWall.BasementWallRebar;
             xcWallFinalParameter.LstParameters.Add(new XcFinalParameter(objBseWallRebar));
-            Curve line = ((LocationCurve)baseWall.Wall.Location).Curve;
+            Curve line = baseWall.LocationLine;
             double bottom = objBseWallRebar.BottomHeight.MmToFeet();
             XYZ start = line.GetEndPoint(0), end = line.GetEndPoint(1);
             origin = new XYZ(start.X, start.Y, bottom);
@@ -55,7 +55,7 @@ namespace RENLATIA.Rebar.Core.WallService
             length = along.GetLength();
             wallDirection = along.Normalize();
             outerDirection = XYZ.BasisZ.CrossProduct(wallDirection);
-            height = baseWall.Wall.get_Parameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).AsDouble();
+            height = baseWall.Gemotry.Height;
             width = objBseWallRebar.Width.MmToFeet();
             cover = (baseWall.Cover > 0 ? baseWall.Cover : XcWallRebarNormalService.DefaultCover).MmToFeet();
             rebarLineA = VerticalLine(1);
