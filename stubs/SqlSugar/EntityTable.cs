@@ -3,7 +3,6 @@
 // property "Id" as key; a property marked SugarColumn IsJson as JSON text), makes the table on
 // first use and reads, writes and deletes rows.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
@@ -15,8 +14,6 @@ namespace SqlSugar
 {
     internal class EntityTable
     {
-        private static readonly ConcurrentDictionary<string, bool> Made = new ConcurrentDictionary<string, bool>();
-
         public string Name { get; }
         public List<PropertyInfo> Columns { get; }
         public PropertyInfo Key { get; }
@@ -61,12 +58,9 @@ namespace SqlSugar
         {
             var conn = new SQLiteConnection(_connectionString);
             conn.Open();
-            if (Made.TryAdd(conn.FileName + "|" + Name, true))
-            {
-                var cols = Columns.Select(c => "[" + c.Name + "] " + SqlType(c.PropertyType) + (c == Key ? " PRIMARY KEY" : ""));
-                using (var cmd = new SQLiteCommand("CREATE TABLE IF NOT EXISTS [" + Name + "] (" + string.Join(", ", cols) + ")", conn))
-                    cmd.ExecuteNonQuery();
-            }
+            var cols = Columns.Select(c => "[" + c.Name + "] " + SqlType(c.PropertyType) + (c == Key ? " PRIMARY KEY" : ""));
+            using (var cmd = new SQLiteCommand("CREATE TABLE IF NOT EXISTS [" + Name + "] (" + string.Join(", ", cols) + ")", conn))
+                cmd.ExecuteNonQuery();
             return conn;
         }
 

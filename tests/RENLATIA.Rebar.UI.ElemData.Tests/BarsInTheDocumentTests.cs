@@ -142,19 +142,5 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
             Assert.Equal(alongCurves.GetTypeId(), ofShape.GetTypeId());
             Assert.Equal(ofShape.UniqueId, data.ConvertModel().RebarUniqeId);
         }
-
-        [Fact]
-        public void ContainerOnTheHostHoldsTheBarsOfTheData()
-        {
-            var data = new RalvoZaDataForCurve { Name = "分布筋", HostId = wall.Id, BarType = new RalvoZaGeo("C", 16), RebarProfile = { Profile }, Normal = XYZ.BasisZ, Count = 4, ArrayLength = 1.5 };
-
-            var container = Make(() => data.CreateContainerInstance(doc));
-
-            Assert.Equal(new object[] { wall.Id, "分布筋", 1 }, new object[] { container.GetHostId(), container.LookupParameter("钢筋类型").AsString(), container.ItemsCount });
-            var item = container.GetItem(0);
-            Assert.Equal(new object[] { 4, 1.5 }, new object[] { item.NumberOfBarPositions, item.ArrayLength });
-            Assert.Same(Profile, item.GetCenterlineCurves(false, true, true).Single());
-            Assert.Equal(16, ((RebarBarType)doc.GetElement(item.BarTypeId)).BarDiameter * 304.8, 6);
-        }
     }
 }

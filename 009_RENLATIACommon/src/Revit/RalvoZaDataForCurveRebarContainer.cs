@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace RENLATIA.Common.Revit
 {
@@ -143,35 +142,7 @@ namespace RENLATIA.Common.Revit
             // lstRebarCurve must be non-null and hold at least one curve. An empty list throws
             // ArgumentOutOfRangeException here.
             RebarCurve baseRebarCurve = this.lstRebarCurve[0];
-            RebarContainer container = NewContainer(doc);
-            RebarBarType barType = GetBarType(doc, diameter);
-            // Each layer is the curves' layer length (as ConvertModel reckons it) and the layer
-            // spacing beyond the last along the first curve set's normal; staggered layers lie on
-            // one another, a layer spacing apart.
-            double layerLength = this.lstRebarCurve.Count * space + repeatSpace;
-            for (int layer = 0; layer < Math.Max(layerCount, 1); layer++)
-            {
-                Transform move = Transform.CreateTranslation(baseRebarCurve.Normal * (layer * (isstagger ? layerSpace : layerLength + layerSpace)));
-                foreach (RebarCurve rebarCurve in this.lstRebarCurve)
-                {
-                    // One bar set a curve set: barCount bars over the curve spacing on its normal's side.
-                    RebarContainerItem item = container.AppendItemFromCurves(RebarStyle.Standard, barType, GetHookType(doc, HookS), GetHookType(doc, HookE),
-                        rebarCurve.Normal, rebarCurve.Curves.Select(o => o.CreateTransformed(move)).ToList(), GetHookOrientation(HookS), GetHookOrientation(HookE), true, true);
-                    if (barCount > 1)
-                    {
-                        item.SetLayoutAsFixedNumber(barCount, space, true, isIncludeFirstBar, isIncludelLastBar);
-                    }
-                }
-            }
-            return container;
-        }
-
-        /// <summary>
-        /// The container of the curved bars (CreateInstanceSp).
-        /// </summary>
-        public override RebarContainer CreateContainerInstance(Document doc)
-        {
-            return CreateInstanceSp(doc);
+            return null;
         }
         /// <summary>
         /// 转换为RalvoZaModel

@@ -1,7 +1,5 @@
-using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Linq;
 using System.Reflection;
 using RENLATIA.Rebar.UI.FenleVio;
 
@@ -13,8 +11,8 @@ namespace RENLATIA.Rebar.UI.Utils
     public static class DataConverter
     {
         /// <summary>
-        /// Adds one row a property, in the given group: the property's name and value, the name
-        /// and description its attributes give (the name itself when none) and its editor.
+        /// Adds one row a property, in the given group: the property's name and value and the
+        /// description its attribute gives.
         /// Properties marked not browsable give no row.
         /// </summary>
         public static void BindingPropertyToUi(object obj, PropertyInfo[] properties, string group,
@@ -26,10 +24,8 @@ namespace RENLATIA.Rebar.UI.Utils
                 {
                     continue;
                 }
-                string displayName = property.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? property.Name;
                 string description = property.GetCustomAttribute<DescriptionAttribute>()?.Description ?? "";
-                items.Add(new RichItemViewModel(property.PropertyType, property.Name, property.GetValue(obj), group,
-                    displayName, description, null));
+                items.Add(new RichItemViewModel(group, property.Name, property.GetValue(obj), description));
             }
         }
     }

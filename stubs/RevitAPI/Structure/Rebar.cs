@@ -28,16 +28,6 @@ namespace Autodesk.Revit.DB.Structure
             bool useExistingShapeIfPossible, bool createNewShape) =>
             doc.Add(FromCurves(doc, style, barType, startHook, endHook, host, norm, curves, startHookOrient, endHookOrient));
 
-        /// <summary>A bar set along the curves, of the given shape; needs an open transaction.</summary>
-        public static Rebar CreateFromCurvesAndShape(Document doc, RebarShape rebarShape, RebarBarType barType, RebarHookType startHook, RebarHookType endHook,
-            Element host, XYZ norm, IList<Curve> curves, RebarHookOrientation startHookOrient, RebarHookOrientation endHookOrient)
-        {
-            if (rebarShape == null) throw new ArgumentNullException(nameof(rebarShape));
-            var rebar = FromCurves(doc, rebarShape.RebarStyle, barType, startHook, endHook, host, norm, curves, startHookOrient, endHookOrient);
-            rebar.RebarShapeId = rebarShape.Id;
-            return doc.Add(rebar);
-        }
-
         /// <summary>A bar set of the shape, fitted to the box of origin, xVec and yVec; needs an open transaction.</summary>
         public static Rebar CreateFromRebarShape(Document doc, RebarShape rebarShape, RebarBarType barType, Element host, XYZ origin, XYZ xVec, XYZ yVec) =>
             doc.Add(FromShape(doc, rebarShape, barType, host, origin, xVec, yVec));

@@ -59,13 +59,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
             model.RebarLength = GetLength(RebarProfile);
             return model;
         }
-		/// <summary>
-		/// The bar set along RebarProfile.
-		/// </summary>
-		protected override RebarContainerItem AppendItem(RebarContainer container, Document doc)
-		{
-            return AppendItemFromCurves(container, doc, Normal ?? GetNormal(), RebarProfile);
-        }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RalvoZaDataForCurve()
 		{

@@ -79,14 +79,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
             return base.ConvertModel();
         }
 
-		/// <summary>
-		/// The bar set of the shape named Shape where the document has it, else along RebarProfile.
-		/// </summary>
-		protected override RebarContainerItem AppendItem(RebarContainer container, Document doc)
-		{
-            return GetRebarShape(doc) == null ? base.AppendItem(container, doc) : AppendItemFromShape(container, doc);
-        }
-
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string ToString()
 		{

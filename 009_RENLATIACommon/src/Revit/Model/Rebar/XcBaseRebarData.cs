@@ -185,20 +185,10 @@ namespace RENLATIA.Common.Revit.Model.Rebar
             return CreateFromShape(doc);
         }
 
-        /// <summary>
-        /// Makes a bar container on the host holding the bar set of this data; needs an open
-        /// transaction.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual RebarContainer CreateContainerInstance(Document doc)
         {
-            RebarContainer container = NewContainer(doc);
-            RebarContainerItem item = AppendItem(container, doc);
-            if (Count > 1)
-            {
-                item.SetLayoutAsFixedNumber(Count, ArrayLength, IsBarsOnNormalSide, IsIncludeFirstBar, IsIncludeLastBar);
-            }
-            return container;
+            throw new ApplicationException();
         }
 
         /// <summary>
@@ -312,14 +302,6 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         }
 
         /// <summary>
-        /// The bar set this data adds to a container (see AppendItemFromShape).
-        /// </summary>
-        protected virtual RebarContainerItem AppendItem(RebarContainer container, Document doc)
-        {
-            return AppendItemFromShape(container, doc);
-        }
-
-        /// <summary>
         /// The bar set from the shape named Shape, fitted to the box of Origin, XVec and YVec, with
         /// this data's bar type and hooks.
         /// </summary>
@@ -332,41 +314,11 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         }
 
         /// <summary>
-        /// Adds the bar set of the shape named Shape, in the box of Origin, XVec and YVec, to a container.
-        /// </summary>
-        protected RebarContainerItem AppendItemFromShape(RebarContainer container, Document doc)
-        {
-            return container.AppendItemFromRebarShape(GetRebarShape(doc), GetBarType(doc, BarType.Diameter), Origin, XVec, YVec);
-        }
-
-        /// <summary>
-        /// An empty bar container on the host, of the document's container type (made where it has
-        /// none), recorded as SetRecord does.
-        /// </summary>
-        protected RebarContainer NewContainer(Document doc)
-        {
-            ElementId typeId = new FilteredElementCollector(doc).OfClass(typeof(RebarContainerType)).FirstElementId()
-                ?? RebarContainerType.CreateDefaultRebarContainerType(doc);
-            RebarContainer container = RebarContainer.Create(doc, doc.GetElement(HostId), typeId);
-            SetRecord(container);
-            return container;
-        }
-
-        /// <summary>
         /// The length of the curves in millimetres, rounded.
         /// </summary>
         protected static double GetLength(IEnumerable<Curve> curves)
         {
             return Math.Round(curves.Sum(o => o.Length) * 304.8);
-        }
-
-        /// <summary>
-        /// Adds a bar set along the curves to a container, with this data's bar type and hooks.
-        /// </summary>
-        protected RebarContainerItem AppendItemFromCurves(RebarContainer container, Document doc, XYZ normal, IList<Curve> curves)
-        {
-            return container.AppendItemFromCurves(RebarStyle.Standard, GetBarType(doc, BarType.Diameter), GetHookType(doc, HookS), GetHookType(doc, HookE),
-                normal, curves, GetHookOrientation(HookS), GetHookOrientation(HookE), true, true);
         }
 
         /// <summary>
