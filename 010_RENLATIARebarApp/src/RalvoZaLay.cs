@@ -54,7 +54,7 @@ namespace RENLATIA.Rebar.App
             {
                 return Result.Cancelled;
             }
-            Result result = LayRebar(_doc, window.LstResultLevel, window.IsDeleteDB, window.IsCustomChcek);
+            Result result = LayRebar(_doc, window.LstResultLevel, window.IsDeleteDB);
             if (NoRebarElems.Count > 0)
             {
                 var handler = new XcExecuteEventHandler();
@@ -66,9 +66,9 @@ namespace RENLATIA.Rebar.App
         /// <summary>
         /// 在各楼层的墙、结构柱、结构梁与楼板上按其钢筋文字布筋：一个事务中创建钢筋，钢筋行记入 DBJingFa，
         /// 构件行记入 HostProperty；没有得到钢筋的构件记入 NoRebarElems。
-        /// isDeleteDB：先删去构件原有的钢筋、钢筋行与构件行再布筋。isCustomChcek：窗口的“自定义检查”，布筋规则不读它。
+        /// isDeleteDB：先删去构件原有的钢筋、钢筋行与构件行再布筋。
         /// </summary>
-        public Result LayRebar(Document doc, List<Level> levels, bool isDeleteDB, bool isCustomChcek)
+        public Result LayRebar(Document doc, List<Level> levels, bool isDeleteDB)
         {
             string dbPath = XcRevitGlobleData.GetDBConnectString(doc);
             var rows = new List<RalvoZaDB>();

@@ -10,6 +10,7 @@ using log4net.Appender;
 using log4net.Repository.Hierarchy;
 using RENLATIA.Common;
 using RENLATIA.Common.Helper;
+using RENLATIA.Common.RevitEx;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
@@ -32,10 +33,8 @@ namespace RENLATIA.Rebar.App.Tests
         {
             connection = XcRevitGlobleData.GetDBConnectString(doc);
             level = Make(() => Level.Create(doc, 0));
-            upper = Make(() => Level.Create(doc, F(3000)));
+            upper = Make(() => Level.Create(doc, 3000.0.MmToFeet()));
         }
-
-        private static double F(double mm) => mm / 304.8;
 
         /// <summary>A 3000 mm long, 3000 mm high, 200 mm thick wall along X on the level, with the given bar texts.</summary>
         private Wall AddWall(Level on, params string[] texts)
@@ -44,9 +43,9 @@ namespace RENLATIA.Rebar.App.Tests
             {
                 var type = doc.Add(new WallType(doc));
                 type.AddParameter("功能").Set("外部");
-                var wall = doc.Add(new Wall(doc) { Width = F(200), LevelId = on.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, on.Elevation), new XYZ(F(3000), 0, on.Elevation))) });
+                var wall = doc.Add(new Wall(doc) { Width = 200.0.MmToFeet(), LevelId = on.Id, Location = new LocationCurve(Line.CreateBound(new XYZ(0, 0, on.Elevation), new XYZ(3000.0.MmToFeet(), 0, on.Elevation))) });
                 wall.WallType = type;
-                wall.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(F(3000));
+                wall.AddParameter(BuiltInParameter.WALL_USER_HEIGHT_PARAM).Set(3000.0.MmToFeet());
                 string[] names = { "水平分布筋", "垂直分布筋", "拉筋" };
                 for (int i = 0; i < texts.Length; i++) wall.AddParameter(names[i]).Set(texts[i]);
                 return wall;
@@ -75,7 +74,7 @@ namespace RENLATIA.Rebar.App.Tests
             return column;
         }
 
-        private Result Lay(RalvoZaLay command, bool isDeleteDB = false) => command.LayRebar(doc, new List<Level> { level }, isDeleteDB, false);
+        private Result Lay(RalvoZaLay command, bool isDeleteDB = false) => command.LayRebar(doc, new List<Level> { level }, isDeleteDB);
 
         private List<Bar> Bars(Element host) => Bars().Where(o => o.GetHostId() == host.Id).ToList();
 
@@ -125,7 +124,7 @@ namespace RENLATIA.Rebar.App.Tests
         public void BeamGetsTopBottomAndSideBarsAndItsStirrupsFromTheRecognisedRow()
         {
             var beam = AddInstance(BuiltInCategory.OST_StructuralFraming, new XYZ(0, -125, 2400), new XYZ(6000, 125, 3000),
-                new LocationCurve(Line.CreateBound(new XYZ(0, 0, F(3000)), new XYZ(F(6000), 0, F(3000)))));
+                new LocationCurve(Line.CreateBound(new XYZ(0, 0, 3000.0.MmToFeet()), new XYZ(6000.0.MmToFeet(), 0, 3000.0.MmToFeet()))));
             // The row as the beam recognition writes it: long bars, stirrup, G side bars; and a
             // node whose rule logs its run.
             var dal = new XcBeamInfoDal(connection);
@@ -153,7 +152,7 @@ namespace RENLATIA.Rebar.App.Tests
             var floor = Make(() =>
             {
                 var made = doc.Add(new Floor(doc) { LevelId = level.Id });
-                made.GeometryObjects.Add(new Solid(new XYZ(0, 0, F(-120)), new XYZ(F(4000), F(3000), 0)));
+                made.GeometryObjects.Add(new Solid(new XYZ(0, 0, (-120.0).MmToFeet()), new XYZ(4000.0.MmToFeet(), 3000.0.MmToFeet(), 0)));
                 return made;
             });
             new XcSlabInfoDal(connection).ExecuteSqlTran(new List<string>

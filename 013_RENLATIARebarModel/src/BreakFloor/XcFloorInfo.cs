@@ -3,6 +3,7 @@ using Autodesk.Revit.DB.Structure;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RENLATIA.Common.Revit;
 
 namespace RENLATIA.Rebar.Model.BreakFloor
 {
@@ -55,7 +56,7 @@ namespace RENLATIA.Rebar.Model.BreakFloor
         /// </summary>
         public List<Line> GetFloorLine(List<XYZ> points)
         {
-            return points.Select((o, i) => Line.CreateBound(o, points[(i + 1) % points.Count])).ToList();
+            return XcLineUtilitys.GetCloseLines(points);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using RENLATIA.Common.Model;
@@ -162,64 +161,16 @@ namespace RENLATIA.Rebar.Model.Column
         }
 
         /// <summary>
-        /// The elements of the document that the solid at one end (i = 1 downColumnSolid, else
-        /// upColumnSolid) meets, the column itself left out; empty lists without that solid.
+        /// IXcColumn's solid and section queries; no job calls them, so they stay unfilled.
         /// </summary>
         public XcJoinElems GetElemsBySolid(int i)
         {
-            Solid solid = i == 1 ? downColumnSolid : upColumnSolid;
-            if (solid == null || Doc == null)
-                return new XcJoinElems();
-            var elems = new FilteredElementCollector(Doc).WhereElementIsNotElementType()
-                .WherePasses(new ElementIntersectsSolidFilter(solid)).Where(e => e.Id != Id);
-            return new XcJoinElems(elems.ToList());
+            throw new ApplicationException();
         }
 
-        /// <summary>
-        /// How the section changes at one end (i = 1 below, else above): face is the face of the
-        /// joined column's solid that meets this column (its bottom face above, its top face
-        /// below). A rectangle is compared with that face side by side along the axes of SecFace:
-        /// all four sides flush is no change (None), three, two opposite, two meeting at a corner
-        /// or one flush give Aligning3, Aligning2, AligningCorner, Aligning1; none flush,
-        /// InningCenter when the centres meet, else InningNoCenter. A round section gives Circle,
-        /// any other shape Strange. None, with no face, where nothing is joined.
-        /// </summary>
         public XcSectionChange GetSection(int i, out PlanarFace face)
         {
-            const double tol = 1e-3;
-            Solid solid = i == 1 ? downColumnFamilySolid : upColumnFamilySolid;
-            double towards = i == 1 ? 1 : -1;
-            face = solid?.Faces.OfType<PlanarFace>().FirstOrDefault(f => f.FaceNormal.Z * towards > 1 - tol);
-            PlanarFace own = Gemotry?.SecFace;
-            if (GetJoinColumn(i, Shape) == null || face == null || own == null)
-                return XcSectionChange.None;
-            if (Shape == XcColumnShape.Cricle)
-                return XcSectionChange.Circle;
-            if (Shape != XcColumnShape.Rectangle)
-                return XcSectionChange.Strange;
-            double[] a = Extent(own, own), b = Extent(face, own);//minU, minV, maxU, maxV
-            bool[] flush = Enumerable.Range(0, 4).Select(k => Math.Abs(a[k] - b[k]) < tol).ToArray();
-            switch (flush.Count(f => f))
-            {
-                case 4: return XcSectionChange.None;
-                case 3: return XcSectionChange.Aligning3;
-                case 2: return flush[0] == flush[2] ? XcSectionChange.Aligning2 : XcSectionChange.AligningCorner;
-                case 1: return XcSectionChange.Aligning1;
-            }
-            bool centred = Math.Abs(a[0] + a[2] - b[0] - b[2]) < tol && Math.Abs(a[1] + a[3] - b[1] - b[3]) < tol;
-            return centred ? XcSectionChange.InningCenter : XcSectionChange.InningNoCenter;
-        }
-
-        /// <summary>
-        /// The extent of the face's corners along the axes of the frame face: min u, min v, max u,
-        /// max v.
-        /// </summary>
-        private static double[] Extent(PlanarFace face, PlanarFace frame)
-        {
-            var points = face.TriangulationMesh();
-            var u = points.Select(p => (p - frame.Origin).DotProduct(frame.XVector)).ToList();
-            var v = points.Select(p => (p - frame.Origin).DotProduct(frame.YVector)).ToList();
-            return new[] { u.Min(), v.Min(), u.Max(), v.Max() };
+            throw new ApplicationException();
         }
     }
 }

@@ -87,8 +87,8 @@ namespace RENLATIA.Rebar.Model.Slab
             // are its top and bottom; its openings are those cut through it.
             Cover = elem.LookupParameter("保护层厚度")?.HasValue == true ? elem.LookupParameter("保护层厚度").AsInteger() : 25;
             ElemSolid = elem.GetSolid();
-            TopFace = ElemSolid?.Faces.OfType<PlanarFace>().FirstOrDefault(o => o.FaceNormal.IsAlmostEqualTo(XYZ.BasisZ));
-            BottomFace = ElemSolid?.Faces.OfType<PlanarFace>().FirstOrDefault(o => o.FaceNormal.IsAlmostEqualTo(XYZ.BasisZ.Negate()));
+            TopFace = ElemSolid == null ? null : XcPlanUtilitys.GetTopFace(ElemSolid.Faces);
+            BottomFace = ElemSolid == null ? null : XcPlanUtilitys.GetBottomFace(ElemSolid.Faces);
             SlabCaveCurves = new FilteredElementCollector(Doc).OfClass(typeof(Opening)).Cast<Opening>().Where(o => o.Host?.Id == Id)
                 .SelectMany(o => o.BoundaryCurves.Cast<Curve>()).ToList();
             HasRoundCave = SlabCaveCurves.Any(o => o is Arc);
