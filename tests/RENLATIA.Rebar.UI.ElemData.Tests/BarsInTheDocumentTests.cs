@@ -8,6 +8,7 @@ using RENLATIA.Common.Helper;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
 using RENLATIA.DBHelper;
+using RENLATIA.Rebar.App.Tests;
 using RENLATIA.Rebar.Count.Bll;
 using Xunit;
 
@@ -17,17 +18,15 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
     /// Bars in the document: its element-data database, made beside the model file with its tables
     /// on first use, bar and host rows recorded there and deleted again; bar data made into bars.
     /// </summary>
-    public class BarsInTheDocumentTests : IDisposable
+    public class BarsInTheDocumentTests : SavedModel
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "renlatia-bars-" + Guid.NewGuid().ToString("N"));
-        private readonly Document doc;
+        private readonly string folder;
         private readonly Wall wall;
         private readonly string connection;
 
         public BarsInTheDocumentTests()
         {
-            Directory.CreateDirectory(folder);
-            doc = new Document("Tower") { PathName = Path.Combine(folder, "Tower.rvt") };
+            folder = Path.GetDirectoryName(doc.PathName);
             connection = XcRevitGlobleData.GetDBConnectString(doc);
             // The project binds the bar-kind parameter to the rebar category.
             string shared = Path.Combine(folder, "shared.txt");
@@ -40,28 +39,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
             wall = Make(() => doc.Add(new Wall(doc)));
         }
 
-        public void Dispose()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Directory.Delete(folder, true);
-        }
-
-        private T Make<T>(Func<T> make)
-        {
-            using (var transaction = new Transaction(doc, "bars"))
-            {
-                transaction.Start();
-                T made = make();
-                transaction.Commit();
-                return made;
-            }
-        }
-
         private static RalvoZaDB Row(int host, string name, string uniqueId) =>
             new RalvoZaDB { HostId = host, HostName = "Q" + host, RebarName = name, RebarDiameter = 12, RebarUniqeId = uniqueId, RebarCount = 5 };
 
-        private string[] Rows() => new RalvoZaBll(connection).GetAllRebars().OrderBy(r => r.RebarUniqeId).Select(r => r.HostId + "|" + r.RebarName + "|" + r.RebarUniqeId).ToArray();
+        private new string[] Rows() => new RalvoZaBll(connection).GetAllRebars().OrderBy(r => r.RebarUniqeId).Select(r => r.HostId + "|" + r.RebarName + "|" + r.RebarUniqeId).ToArray();
 
         [Fact]
         public void BarAndHostRowsGoIntoTheDatabaseBesideTheModel()

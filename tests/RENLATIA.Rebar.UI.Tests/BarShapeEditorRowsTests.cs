@@ -11,7 +11,6 @@ namespace RENLATIA.Rebar.UI.Tests
     /// The bar rows that the bar-shape library's main window writes through RebarInfoService and
     /// reads back through RebarData, in a temporary database.
     /// </summary>
-    [Collection("DBSugar")]
     public class BarShapeEditorRowsTests : BarShapeLibraryDatabase
     {
         [Fact]

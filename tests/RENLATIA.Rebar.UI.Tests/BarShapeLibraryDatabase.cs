@@ -7,7 +7,6 @@ namespace RENLATIA.Rebar.UI.Tests
 {
     /// <summary>
     /// Points DBSugar at a new database in the temporary folder for one test, and back after it.
-    /// The test classes that use it share the collection "DBSugar", so they do not run at once.
     /// </summary>
     public abstract class BarShapeLibraryDatabase : IDisposable
     {

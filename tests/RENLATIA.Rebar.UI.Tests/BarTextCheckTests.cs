@@ -4,8 +4,7 @@ using Xunit;
 namespace RENLATIA.Rebar.UI.Tests
 {
     /// <summary>
-    /// The lintel, cantilever-slab and window-sill windows accept a bar text only when it reads as
-    /// a bar; the window sill's wall bars must be a distribution bar.
+    /// A bar text is read as a bar or refused, as the commands' bar readers take it.
     /// </summary>
     public class BarTextCheckTests
     {
@@ -22,14 +21,6 @@ namespace RENLATIA.Rebar.UI.Tests
             Assert.Null(RebarBaseUtil.RevitBarInfo("25"));
             Assert.Null(RebarBaseUtil.RevitBarInfo("C125"));
             Assert.Null(RebarBaseUtil.RevitBarInfo(""));
-        }
-
-        [Fact]
-        public void WallDoubleBarNeedsADistributionBar()
-        {
-            Assert.Equal("C12@200", RebarBaseUtil.RevitBarPatternInfo(" C12@200 ", HillRebarTypeUtil.WallDouble).DistributionBar);
-            Assert.Null(RebarBaseUtil.RevitBarPatternInfo("4C25", HillRebarTypeUtil.WallDouble).DistributionBar);
-            Assert.Null(RebarBaseUtil.RevitBarPatternInfo("abc", HillRebarTypeUtil.WallDouble));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.ViewModel.DrawCommon;
@@ -34,7 +35,7 @@ namespace RENLATIA.Rebar.UI.Tests
             Assert.Contains(model.Rebars, o => o.IsAlmostEqualTo(Mm(215, 30), 1e-6));
             var hoop = Assert.Single(model.Stirrups);
             // The hoop goes round the corner bars in the outline's order.
-            Assert.Equal(new[] { Mm(30, 170), Mm(30, 30), Mm(770, 30), Mm(770, 170) }, hoop, new XyzEquality());
+            Assert.Equal(new[] { Mm(30, 170), Mm(30, 30), Mm(770, 30), Mm(770, 170) }, hoop, new XcComparer.XcXyzComparer(6));
 
             var detail = model.GetGroupDetail();
             Assert.Equal(4, detail.JJ.LongBarInfos.Count);
@@ -97,7 +98,7 @@ namespace RENLATIA.Rebar.UI.Tests
             Assert.True(model.GetHookState());
             model.PickHookBar(Mm(220, 160));
             Assert.False(model.GetHookState());
-            Assert.Equal(new[] { Mm(215, 30), Mm(215, 170) }, Assert.Single(model.HookBars), new XyzEquality());
+            Assert.Equal(new[] { Mm(215, 30), Mm(215, 170) }, Assert.Single(model.HookBars), new XcComparer.XcXyzComparer(6));
 
             foreach (var point in new[] { Mm(30, 30), Mm(215, 30), Mm(215, 170), Mm(30, 170) })
                 model.PickStirrupBar(point);
@@ -126,12 +127,6 @@ namespace RENLATIA.Rebar.UI.Tests
             model.SetDiameter(20, XcZjRebarType.All);
             detail = model.GetGroupDetail();
             Assert.All(detail.JJ.LongBarInfos.Concat(detail.BMJ.LongBarInfos), o => Assert.Equal(20, o.Diameter));
-        }
-
-        private class XyzEquality : IEqualityComparer<XYZ>
-        {
-            public bool Equals(XYZ a, XYZ b) => a.IsAlmostEqualTo(b, 1e-6);
-            public int GetHashCode(XYZ o) => 0;
         }
     }
 }
