@@ -1,78 +1,90 @@
 namespace RENLATIA.SydeTro
 {
     /// <summary>
-    /// 项目拆图类型
+    /// 基础类型
     /// </summary>
-    public enum PlotType
+    public enum STType
     {
         /// <summary>
-        /// 未定义
+        /// Zero is the default value of an uninitialised field, so unset types read as Unknow.
         /// </summary>
-        Unknow ,
+        Unknow=0,
         /// <summary>
-        /// 梁配筋图
+        /// 梁
         /// </summary>
-        Beam = 10,
+        L=100,
         /// <summary>
-        /// 梁详图
+        /// Beam subtypes take values near 100 and column subtypes take values from 200, so callers
+        /// may group a type by its hundreds value.
         /// </summary>
-        BeamDetail,
+        QL_LL=110,//梁梁
+        QL_LL_JC=111,
+        QL_LL_JX=112,
+        QL_LL_DX=113,
+        QL_AL=114,//暗梁
+        QL_BKL=115,//边框梁
         /// <summary>
-        /// 柱配筋图
+        /// L_KL and L_WKL take values 150 and 151, while the other L_ members take values from 132
+        /// to 135. Group beam types by range rather than by name prefix.
         /// </summary>
-        Column = 20,
+        L_KL=150,//框架梁
+        L_WKL=151,//屋面框架梁
+        L_KZL=132,
+        L_L=133,
+        L_XL=134,
+        L_JZL=135,
         /// <summary>
-        /// 柱详图
+        /// 柱
         /// </summary>
-        ColumnDetail,
+        Z=200,
+        Z_KZ=201,  /*框架柱*/
+        Z_KZZ=202,
+        Z_XZ=203,
+        Z_LZ=204,
+        Z_QZ = 205,
         /// <summary>
-        /// 柱表
+        /// 板
         /// </summary>
-        ColumnTable,
+        B_B =300,
+        STFloorC = 301,//普通板块
         /// <summary>
-        /// 板平面图
+        /// 墙
         /// </summary>
-        Plate = 30,
+        Q_Wall=400,
         /// <summary>
-        /// 板筋表
+        /// Z_ZZ uses 500, outside the 200 column band, although its prefix matches the column
+        /// members.
         /// </summary>
-        PlateRebar,
+        Z_ZZ=500,
+        Grid = 1000,
         /// <summary>
-        /// Template and TemplateTZ have no XML summary.
+        /// The kinds of object a document holds, as STObject.StType gives them: members (Beam,
+        /// Column, Plate, Brace, Wall), components and their fittings, and other models.
         /// </summary>
-        Template = 40,
-        TemplateTZ = 41,
+        Beam = 2000,
+        Column = 2001,
+        Plate = 2002,
+        Brace = 2003,
+        Wall = 2004,
+        Component = 2005,
+        Anchor = 2006,
+        Connector = 2007,
+        Hole = 2008,
+        StairBoard = 2009,
+        Template = 2010,
+        Stair = 2011,
+        Slab = 2012,
+        Others = 2013,
         /// <summary>
-        /// 截面
+        /// The beam kinds the drawing identifiers tell apart (Plot.STypeToIdentifier).
         /// </summary>
-        Section = 50,
-        /// <summary>
-        /// 集料器原始记录表
-        /// </summary>
-        JLQ_Original = 60,
-        /// <summary>
-        /// 集料器统计表
-        /// </summary>
-        JLQ_Table = 61
+        OverhangingBeam = 2014,
+        ConstructionBeam = 2015,
+        OutcopingJoint = 2016,
+        CornerBeam = 2017,
+        Beam2 = 2018,
+        ConvertBeamUnderWall = 2019,
+        ConvertBeamBesideWall = 2020,
+        ConvertBeamIntheWall = 2021,
     }
-
-    #region 轴网
-    /// <summary>
-    /// 轴网文字位置
-    /// </summary>
-    public enum STGridHeadLocation
-    {
-        /// <summary>
-        /// None=0 means no head text is placed.
-        /// </summary>
-        None=0,
-        /// <summary>
-        /// Let and Rit are the left and right positions, used as written.
-        /// </summary>
-        Let=1,
-        Rit=2,
-        Top=3,
-        Bot=4
-    }
-    #endregion 
 }
