@@ -27,8 +27,7 @@ namespace LoginApplication
         {
             try
             {
-                var type = GetType();
-                var props = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+                var props = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
                 RegistryKey keyRoot = RegistryKey.OpenBaseKey(RegRoot, RegView);
                 RegistryKey key = null;
                 // Read-only rights are requested; if the key is absent, key stays null and every

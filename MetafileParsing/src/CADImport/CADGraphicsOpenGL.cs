@@ -285,8 +285,7 @@ namespace CADImport
 			WindowsFunctions.SetPixelFormat(oDevice, PixelFormat, ref pfd);
 
 			// create rendering context
-			nint RC = WGL.CreateContext(oDevice);
-			WGL.MakeCurrent(oDevice, RC);
+			WGL.MakeCurrent(oDevice, WGL.CreateContext(oDevice));
 			// Extension entry points such as glMultiDrawArrays are resolved here. This needs a
 			// current context, so it has to come after MakeCurrent.
 			GL.InitializeExtensions();
@@ -453,7 +452,7 @@ namespace CADImport
 			alpha = CADMath.Radian(alpha);
 			beta = CADMath.Radian(beta);
 
-            DynamicArray<Vector3d> ptetr = new DynamicArray<Vector3d>(NN);
+            DynamicArray<Vector3d> ellipsePoints = new DynamicArray<Vector3d>(NN);
 			double Da = (beta - alpha) / NN;
 			double t;
 			double rad1, rad2;
@@ -468,11 +467,11 @@ namespace CADImport
 				// coordinates through UnprojectPoint, so the ellipse follows the current view.
 				newPoint.X = (float)(Cx + rad2 * scale - rad1 * TransAng);
 				newPoint.Y = (float)(Cy + rad2 * TransAng + rad1 * scale);
-				ptetr.Add(UnprojectPoint(newPoint));
+				ellipsePoints.Add(UnprojectPoint(newPoint));
 				alpha += Da;
 			}
-			DrawPolyPolyLine(ptetr, OpenGL.BeginMode.LineLoop, OpenGL.BeginMode.Undefined, new Color4(aCol));
-			ptetr = null;
+			DrawPolyPolyLine(ellipsePoints, OpenGL.BeginMode.LineLoop, OpenGL.BeginMode.Undefined, new Color4(aCol));
+			ellipsePoints = null;
 		}
 
 		/// <summary>
@@ -864,7 +863,7 @@ namespace CADImport
 			// glDrawArrays reads client arrays during the call, so freeing the handle after
 			// drawing is enough.
 			System.Runtime.InteropServices.GCHandle vertexesPinned = System.Runtime.InteropServices.GCHandle.Alloc(vertexList, System.Runtime.InteropServices.GCHandleType.Pinned);
-			GL.glVertexPointer(3, VertexPointerType.Double, (int)0, vertexesPinned.AddrOfPinnedObject());
+			GL.glVertexPointer(3, VertexPointerType.Double, 0, vertexesPinned.AddrOfPinnedObject());
 			GL.glDrawArrays(mainBeginMode, 0, vertexList.Length);
 			if (auxBeginMode != OpenGL.BeginMode.Undefined)
 			{
@@ -888,7 +887,7 @@ namespace CADImport
 			// set color state
 			GL.glColor4f(color.R, color.G, color.B, color.A);
 			System.Runtime.InteropServices.GCHandle vertexesPinned = System.Runtime.InteropServices.GCHandle.Alloc(vertexList, System.Runtime.InteropServices.GCHandleType.Pinned);
-			GL.glVertexPointer(3, VertexPointerType.Double, (int)0, vertexesPinned.AddrOfPinnedObject());
+			GL.glVertexPointer(3, VertexPointerType.Double, 0, vertexesPinned.AddrOfPinnedObject());
 			// glMultiDrawArrays is an extension and can be null. When it is, each run is drawn
 			// with its own glDrawArrays call.
 			if (GL.Extensions.glMultiDrawArrays != null)
@@ -901,10 +900,10 @@ namespace CADImport
 				{
 					first[i] = F; F += pnts[i];
 				}
-				System.Runtime.InteropServices.GCHandle lengthPinned = System.Runtime.InteropServices.GCHandle.Alloc(first, System.Runtime.InteropServices.GCHandleType.Pinned);
+				System.Runtime.InteropServices.GCHandle firstPinned = System.Runtime.InteropServices.GCHandle.Alloc(first, System.Runtime.InteropServices.GCHandleType.Pinned);
 				System.Runtime.InteropServices.GCHandle countPinned = System.Runtime.InteropServices.GCHandle.Alloc(pnts, System.Runtime.InteropServices.GCHandleType.Pinned);
-				GL.Extensions.glMultiDrawArrays(mainBeginMode, lengthPinned.AddrOfPinnedObject(), countPinned.AddrOfPinnedObject(), first.Length);
-				lengthPinned.Free();
+				GL.Extensions.glMultiDrawArrays(mainBeginMode, firstPinned.AddrOfPinnedObject(), countPinned.AddrOfPinnedObject(), first.Length);
+				firstPinned.Free();
 				countPinned.Free();
 			}
 			else
@@ -926,27 +925,27 @@ namespace CADImport
 		/// Performs drawing vertex array with OpenGL functions for two main editors modes
 		/// without changing of global vertex state
 		/// </summary>
-		void DrawPolyPolyLine(DynamicArray<Vector3d> vertexList, DynamicArray<int> countArray, OpenGL.BeginMode mainBeginMode, Color4 color)
+		void DrawPolyPolyLine(DynamicArray<Vector3d> vertexList, DynamicArray<int> indexArray, OpenGL.BeginMode mainBeginMode, Color4 color)
 		{
 			// The int array is used as an index list for glDrawElements, not as run lengths. Every
 			// entry must be a valid 0-based position in vertexList.
-			DrawIndexedElements(vertexList.GetBuffer(), countArray.GetBuffer(), mainBeginMode, color);
+			DrawIndexedElements(vertexList.GetBuffer(), indexArray.GetBuffer(), mainBeginMode, color);
 		}
 
 		/// <summary>
 		/// Performs drawing vertex array with OpenGL functions for two main editors modes
 		/// without changing of global vertex state
 		/// </summary>
-		void DrawIndexedElements(Vector3d[] vertexList, int[] countArray, OpenGL.BeginMode mainBeginMode, Color4 color)
+		void DrawIndexedElements(Vector3d[] vertexList, int[] indexArray, OpenGL.BeginMode mainBeginMode, Color4 color)
 		{
-			System.Runtime.InteropServices.GCHandle indexGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(countArray, System.Runtime.InteropServices.GCHandleType.Pinned);
+			System.Runtime.InteropServices.GCHandle indexGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(indexArray, System.Runtime.InteropServices.GCHandleType.Pinned);
 			System.Runtime.InteropServices.GCHandle vertGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(vertexList, System.Runtime.InteropServices.GCHandleType.Pinned);
 			VertexArrayStatus = true;
 			GL.glColor4f(color.R, color.G, color.B, color.A);
 			// Vertex array state and arrays should be set before
-			GL.glVertexPointer(3, VertexPointerType.Double, (int)0, vertGcHandle.AddrOfPinnedObject());
+			GL.glVertexPointer(3, VertexPointerType.Double, 0, vertGcHandle.AddrOfPinnedObject());
 			// Draw ver array by given mode
-			GL.glDrawElements(mainBeginMode, countArray.Length, IndexElementsType.UnsignedInt, indexGcHandle.AddrOfPinnedObject());
+			GL.glDrawElements(mainBeginMode, indexArray.Length, IndexElementsType.UnsignedInt, indexGcHandle.AddrOfPinnedObject());
 			// Free the gc handle
 			indexGcHandle.Free();
 			vertGcHandle.Free();
@@ -959,16 +958,16 @@ namespace CADImport
 
 			// The normal and vertex buffers are pinned together and matched by position. Normals
 			// must have at least as many entries as vertexList.
-			System.Runtime.InteropServices.GCHandle indexGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(normals.GetBuffer(), System.Runtime.InteropServices.GCHandleType.Pinned);
+			System.Runtime.InteropServices.GCHandle normalsGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(normals.GetBuffer(), System.Runtime.InteropServices.GCHandleType.Pinned);
 			System.Runtime.InteropServices.GCHandle vertGcHandle = System.Runtime.InteropServices.GCHandle.Alloc(vertexList.GetBuffer(), System.Runtime.InteropServices.GCHandleType.Pinned);
 			NormalArrayStatus = true;
 			VertexArrayStatus = true;
 			GL.glColor4f(color.R, color.G, color.B, color.A);
-			GL.glNormalPointer(NormalPointerType.Double, 0, indexGcHandle.AddrOfPinnedObject());
-			GL.glVertexPointer(3, VertexPointerType.Double, (int)0, vertGcHandle.AddrOfPinnedObject());
+			GL.glNormalPointer(NormalPointerType.Double, 0, normalsGcHandle.AddrOfPinnedObject());
+			GL.glVertexPointer(3, VertexPointerType.Double, 0, vertGcHandle.AddrOfPinnedObject());
 			GL.glDrawArrays(mainBeginMode, 0, vertexList.Length);
 			vertGcHandle.Free();
-			indexGcHandle.Free();
+			normalsGcHandle.Free();
 		}
 
 		/// <summary>
@@ -1066,9 +1065,8 @@ namespace CADImport
 				SaveRc.right = Wx + SaveRc.Height * wy2 / 2.0;
 			}
 
-			SizeF visibleArea = new SizeF((float)size.Width, (float)size.Height);
 			// The window size is stored on the image as the visible area, for other code to use.
-			CadImage.visibleArea = visibleArea;
+			CadImage.visibleArea = new SizeF((float)size.Width, (float)size.Height);
 
 			return SaveRc;
 		}

@@ -13,9 +13,9 @@ namespace EntityProperties
 		//Contain a cntral point of the CADArc class entity
 		private Point3D point;
 		
-		internal ArcProperties(CADArc cd)
+		internal ArcProperties(CADArc arc)
 		{
-			cadObject = cd;
+			cadObject = arc;
 			// The grid edits a copy of the center, and OnCenterChanged writes edits back to the
 			// arc.
 			point = new Point3D(((CADArc)cadObject).Point);

@@ -94,12 +94,12 @@ namespace EntityProperties
 			}
 		}
 		#endregion
-		internal DimensionProperties(CADImport.CADDimension cdll)
+		internal DimensionProperties(CADImport.CADDimension dimension)
 		{
-			cadObject = cdll;
+			cadObject = dimension;
 			// The grid edits a copy of the control point, and changes come back through
 			// ChangeValue.
-			controlPoint = new CADImport.Point3D(cdll.ControlPoint);
+			controlPoint = new CADImport.Point3D(dimension.ControlPoint);
 			controlPoint.pointer();
 			controlPoint.ChangeValue += new CADImport.PointValueChange(OnControlPointChanged);
 		}

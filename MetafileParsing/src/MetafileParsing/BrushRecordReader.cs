@@ -21,23 +21,23 @@ namespace MetafileParsing
 
 		public static BrushObject ReadWMFRecord(byte[] arr, MetaForm mf)
         {
-			BrushObject hh = new BrushObject();
-			hh.brushStyle = RecordByteReader.cez(arr, LogBrush16Style);
-			hh.brushColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, LogBrush16Color));
-			hh.hatchStyle = RecordByteReader.cez(arr, LogBrush16Hatch);
-			return hh;
+			BrushObject brush = new BrushObject();
+			brush.brushStyle = RecordByteReader.cez(arr, LogBrush16Style);
+			brush.brushColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, LogBrush16Color));
+			brush.hatchStyle = RecordByteReader.cez(arr, LogBrush16Hatch);
+			return brush;
 		}
 		/// <summary>
 		/// Each field is read one slot past its constant's name, because the Id takes offset 0.
 		/// </summary>
 		public static BrushObject ReadEMFRecord(byte[] arr, MetaForm mf)
         {
-			BrushObject hh = new BrushObject();
-			hh.Id = (int)RecordByteReader.cey(arr, LogBrushStyle);
-			hh.brushStyle = RecordByteReader.gcu(arr, LogBrushColor);
-			hh.brushColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, LogBrushHatch));
-			hh.hatchStyle = RecordByteReader.gcu(arr, LogBrushSize);
-			return hh;
+			BrushObject brush = new BrushObject();
+			brush.Id = (int)RecordByteReader.cey(arr, LogBrushStyle);
+			brush.brushStyle = RecordByteReader.gcu(arr, LogBrushColor);
+			brush.brushColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, LogBrushHatch));
+			brush.hatchStyle = RecordByteReader.gcu(arr, LogBrushSize);
+			return brush;
 		}
 		public static BrushObject ReadEMFPlusRecord(byte[] arr, MetaForm mf)
         {
@@ -49,8 +49,7 @@ namespace MetafileParsing
 		/// </summary>
 		public static BrushObject ReadRecord(byte[] arr, MetaForm mf, EmfTypeRecords emfTpRec)
         {
-			EmfTypeRecords emfRecord = emfTpRec;
-			switch (emfRecord)
+			switch (emfTpRec)
 			{
 			case EmfTypeRecords.Wmf:
 				return ReadWMFRecord(arr, mf);

@@ -45,8 +45,7 @@ namespace MetafileParsing
 			// The weight is read from offset 8 and the escapement from offset 4.
 			ret.m_weight = RecordByteReader.cez(arr, 8);
 			ret.m_escapement = RecordByteReader.cez(arr, 4);
-			byte[] b = RecordByteReader.cey(arr, 18, 32);
-			ret.fontName = Encoding.Default.GetString(b);
+			ret.fontName = Encoding.Default.GetString(RecordByteReader.cey(arr, 18, 32));
 			ret.fontName = ret.fontName.Replace(RecordByteReader.cek,"");
 
 			// Only italic sets text_style, to 2; bold and underline leave it at 0.
@@ -72,8 +71,7 @@ namespace MetafileParsing
 		}
 		public static FontObject ReadRecord(byte[] arr, EmfTypeRecords emfTpRec)
         {
-			EmfTypeRecords emfRecord = emfTpRec;
-			switch (emfRecord)
+			switch (emfTpRec)
 			{
 			case EmfTypeRecords.Wmf:
 				return ReadWMFRecord(arr);

@@ -6,11 +6,11 @@ namespace MetafileParsing
     {
 		public static PenObject ReadWMFRecord(byte[] arr, MetaForm mf)
         {
-			PenObject hh = new PenObject();
-			hh.penStyle = RecordByteReader.cez(arr, 0);
-			hh.penWidth = RecordByteReader.cez(arr, 2);
-			hh.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 6));
-			return hh;
+			PenObject pen = new PenObject();
+			pen.penStyle = RecordByteReader.cez(arr, 0);
+			pen.penWidth = RecordByteReader.cez(arr, 2);
+			pen.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 6));
+			return pen;
 		}
 		/// <summary>
 		/// The EMF record carries an object Id first, which moves the style to offset 4; the WMF
@@ -18,12 +18,12 @@ namespace MetafileParsing
 		/// </summary>
 		public static PenObject ReadEMFRecord(byte[] arr, MetaForm mf)
         {
-			PenObject hh = new PenObject();
-			hh.Id = RecordByteReader.cey(arr, 0);
-			hh.penStyle = RecordByteReader.gcu(arr, 4);
-			hh.penWidth = RecordByteReader.gcu(arr, 8);
-			hh.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 16));
-			return hh;
+			PenObject pen = new PenObject();
+			pen.Id = RecordByteReader.cey(arr, 0);
+			pen.penStyle = RecordByteReader.gcu(arr, 4);
+			pen.penWidth = RecordByteReader.gcu(arr, 8);
+			pen.penColor = CADImport.Export.SimpleCADtoDXF.DXFExport.ColorToDXF(RecordByteReader.gcz(arr, 16));
+			return pen;
 		}
 		public static PenObject ReadEMFPlusRecord(byte[] arr, MetaForm mf)
         {
@@ -36,8 +36,7 @@ namespace MetafileParsing
 		/// </summary>
 		public static PenObject ReadRecord(byte[] arr, MetaForm mf, EmfTypeRecords emfTpRec)
         {
-			EmfTypeRecords emfRecord = emfTpRec;
-			switch (emfRecord)
+			switch (emfTpRec)
 			{
 			case EmfTypeRecords.Wmf:
 				return ReadWMFRecord(arr, mf);

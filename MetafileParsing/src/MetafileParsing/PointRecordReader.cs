@@ -40,8 +40,7 @@ namespace MetafileParsing
         {
 			Point pnt = Point.Empty;
 
-			EmfTypeRecords emfRecord = emfTpRec;
-			switch (emfRecord)
+			switch (emfTpRec)
 			{
 			case EmfTypeRecords.Wmf:
 				pnt = ReadWMFRecord(arr);

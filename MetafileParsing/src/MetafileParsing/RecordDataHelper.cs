@@ -88,38 +88,38 @@ namespace MetafileParsing
 		/// </summary>
 		public static int SplitPenData(byte[] arr, int val)
         {
-			int cn = val & 15;
-			int unitCode = GetTypeObjectInt(val & 240, 4);
-			int BrushType = GetTypeObjectInt(val & 3840, 8);
-			int CustomStartCapSize = GetTypeObjectInt(val, 12);
+			int flags0To3 = val & 15;
+			int flags4To7 = GetTypeObjectInt(val & 240, 4);
+			int flags8To11 = GetTypeObjectInt(val & 3840, 8);
+			int flagsFrom12 = GetTypeObjectInt(val, 12);
 
 			int repOffset = 20;
 			// Flag 1 adds a 24-byte block; the other single-bit flags add 4 bytes each.
-			if ((cn & 0x01) != 0)
+			if ((flags0To3 & 0x01) != 0)
 				repOffset += 24;
 
-			if ((cn & 0x02) != 0)
+			if ((flags0To3 & 0x02) != 0)
 				repOffset += 4;
 
-			if ((cn & 0x04) != 0)
+			if ((flags0To3 & 0x04) != 0)
 				repOffset += 4;
 
-			if ((cn & 0x08) != 0)
+			if ((flags0To3 & 0x08) != 0)
 				repOffset += 4;
 
-			if ((unitCode & 0x01) != 0)
+			if ((flags4To7 & 0x01) != 0)
 				repOffset += 4;
 
-			if ((unitCode & 0x02) != 0)
+			if ((flags4To7 & 0x02) != 0)
 				repOffset += 4;
 
-			if ((unitCode & 0x04) != 0)
+			if ((flags4To7 & 0x04) != 0)
 				repOffset += 4;
 
-			if ((unitCode & 0x08) != 0)
+			if ((flags4To7 & 0x08) != 0)
 				repOffset += 4;
 
-			if ((BrushType & 0x01) != 0)
+			if ((flags8To11 & 0x01) != 0)
 			{
 				int count = 0;
 				// The count is read only when four bytes are present; otherwise it counts as 0.
@@ -130,10 +130,10 @@ namespace MetafileParsing
 				repOffset += count * 4;
 			}
 
-			if ((BrushType & 0x02) != 0)
+			if ((flags8To11 & 0x02) != 0)
 				repOffset += 4;
 
-			if ((BrushType & 0x04) != 0)
+			if ((flags8To11 & 0x04) != 0)
 			{
 				int count2 = 0;
 				if (arr.Length >= repOffset + 4)
@@ -143,7 +143,7 @@ namespace MetafileParsing
 				repOffset += count2 * 4;
 			}
 
-			if ((BrushType & 0x08) != 0)
+			if ((flags8To11 & 0x08) != 0)
 			{
 				int count3 = 0;
 				if (arr.Length >= repOffset + 4)
@@ -155,7 +155,7 @@ namespace MetafileParsing
 			}
 
 
-			switch (CustomStartCapSize)
+			switch (flagsFrom12)
 			{
 				case 0x01:
 					int count = 0;

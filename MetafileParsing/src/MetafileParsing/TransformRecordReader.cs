@@ -31,8 +31,7 @@ namespace MetafileParsing
 		}
 		public static TransformData ReadRecord(byte[] arr, EmfTypeRecords emfTpRec)
         {
-			EmfTypeRecords emfRecord = emfTpRec;
-			switch (emfRecord)
+			switch (emfTpRec)
 			{
 			case EmfTypeRecords.Wmf:
 				return ReadWMFRecord(arr);

@@ -132,16 +132,16 @@ namespace SnapTracking
                 return ent;
             // The hit test returns a Marker, an entity or null. A Marker carries both its entity
             // and an exact point.
-            object objobj = img.Selector.eab.GetMatrix(x, y, true);
-            if (objobj is Marker)
+            object hit = img.Selector.eab.GetMatrix(x, y, true);
+            if (hit is Marker)
             {
-                ent = (objobj as Marker).Entity;
-                _Marker = (objobj as Marker).Point;
+                ent = (hit as Marker).Entity;
+                _Marker = (hit as Marker).Point;
                 _IsMarker = true;
             }
             else
             {
-                ent = objobj as CADEntity;
+                ent = hit as CADEntity;
                 _IsMarker = false;
             }
             if (ent != null)

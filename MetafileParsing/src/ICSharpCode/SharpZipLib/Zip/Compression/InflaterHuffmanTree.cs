@@ -61,7 +61,7 @@ namespace ICSharpCode.SharpZipLib.Zip.Compression
 		    j=0;
 		    int maxTreeSize=512;
 		    
-		    for(i=1;i<=15;i++)
+		    for(i=1;i<=MaxBitLen;i++)
 		    {
 				tree[i]=j;
 				// j is the next code, left-aligned in 16 bits. For example, one 1-bit code
@@ -84,7 +84,7 @@ namespace ICSharpCode.SharpZipLib.Zip.Compression
 		    
 		    int treeRound=512;
 		    
-		    for(i=15;i>=10;i--)
+		    for(i=MaxBitLen;i>=10;i--)
 		    {
 				int end=j&130944;
 				j-=blcount[i]<<(16-i);
