@@ -12,6 +12,7 @@ using RENLATIA.Common;
 using RENLATIA.Common.Helper;
 using RENLATIA.Common.RevitEx;
 using RENLATIA.DBHelper;
+using RENLATIA.Model;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
 using Xunit;
@@ -58,7 +59,7 @@ namespace RENLATIA.Rebar.App.Tests
             return Make(() =>
             {
                 var instance = doc.Add(new FamilyInstance(doc) { Category = Category.GetCategory(doc, category), LevelId = level.Id, Location = location });
-                instance.GeometryObjects.Add(new Solid(min / 304.8, max / 304.8));
+                instance.GeometryObjects.Add(new Solid(min / SysConfigModel.NUMBER_FOOT, max / SysConfigModel.NUMBER_FOOT));
                 return instance;
             });
         }
@@ -80,7 +81,7 @@ namespace RENLATIA.Rebar.App.Tests
 
         /// <summary>Each bar set as "count x diameter @ spacing" (mm), with how many such sets.</summary>
         private string[] BarSets(Element host) => Bars(host)
-            .Select(o => $"{o.NumberOfBarPositions}x{Math.Round(((RebarBarType)doc.GetElement(o.GetTypeId())).BarDiameter * 304.8)}@{Math.Round(o.MaxSpacing * 304.8)}")
+            .Select(o => $"{o.NumberOfBarPositions}x{Math.Round(((RebarBarType)doc.GetElement(o.GetTypeId())).BarDiameter * SysConfigModel.NUMBER_FOOT)}@{Math.Round(o.MaxSpacing * SysConfigModel.NUMBER_FOOT)}")
             .GroupBy(o => o).Select(g => g.Key + " *" + g.Count()).OrderBy(o => o).ToArray();
 
         /// <summary>Each row of the host as "name count x diameter @ spacing", with how many such rows.</summary>
@@ -103,7 +104,7 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Equal(new[] { "垂直分布筋 16x12@200 *2", "拉筋 6x6@600 *6", "水平分布筋 16x10@200 *2" }, Rows(wall));
             // The horizontal bars lie outermost, 15 mm cover plus half the bar from each face.
             Assert.Equal(new[] { -80.0, 80.0 }, Bars(wall).Where(o => o.Normal.IsAlmostEqualTo(XYZ.BasisZ))
-                .Select(o => Math.Round(o.GetCenterlineCurves(false, false, false)[0].GetEndPoint(0).Y * 304.8, 6)).OrderBy(o => o));
+                .Select(o => Math.Round(o.GetCenterlineCurves(false, false, false)[0].GetEndPoint(0).Y * SysConfigModel.NUMBER_FOOT, 6)).OrderBy(o => o));
         }
 
         [Fact]

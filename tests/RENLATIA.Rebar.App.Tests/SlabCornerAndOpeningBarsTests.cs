@@ -4,6 +4,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Model;
 using RENLATIA.Rebar.Factory;
 using RENLATIA.Rebar.Model.Slab;
 using Xunit;
@@ -25,7 +26,7 @@ namespace RENLATIA.Rebar.App.Tests
             floor.GeometryObjects.Add(new Solid(P(0, 0, -120), P(6000, 4000, 0)));
         }
 
-        private static XYZ P(double x, double y, double z) => new XYZ(x / 304.8, y / 304.8, z / 304.8);
+        private static XYZ P(double x, double y, double z) => new XYZ(x / SysConfigModel.NUMBER_FOOT, y / SysConfigModel.NUMBER_FOOT, z / SysConfigModel.NUMBER_FOOT);
 
         private void AddOpening(params Curve[] curves)
         {
@@ -44,7 +45,7 @@ namespace RENLATIA.Rebar.App.Tests
         {
             IList<Curve> curves = bar.GetCenterlineCurves(false, true, true);
             return string.Join(" ", curves.Select(o => o.GetEndPoint(0)).Concat(new[] { curves.Last().GetEndPoint(1) })
-                .Select(p => $"{Math.Round(p.X * 304.8)},{Math.Round(p.Y * 304.8)},{Math.Round(p.Z * 304.8)}"));
+                .Select(p => $"{Math.Round(p.X * SysConfigModel.NUMBER_FOOT)},{Math.Round(p.Y * SysConfigModel.NUMBER_FOOT)},{Math.Round(p.Z * SysConfigModel.NUMBER_FOOT)}"));
         }
 
         [Fact]
@@ -60,7 +61,7 @@ namespace RENLATIA.Rebar.App.Tests
 
             List<Bar> bars = Bars();
             Assert.Equal(8, bars.Count);
-            Assert.All(bars, o => Assert.Equal(new object[] { floor.Id, 9, 1200.0, true }, new object[] { o.GetHostId(), o.NumberOfBarPositions, Math.Round(o.ArrayLength * 304.8, 6), o.IsHidden(doc.ActiveView) }));
+            Assert.All(bars, o => Assert.Equal(new object[] { floor.Id, 9, 1200.0, true }, new object[] { o.GetHostId(), o.NumberOfBarPositions, Math.Round(o.ArrayLength * SysConfigModel.NUMBER_FOOT, 6), o.IsHidden(doc.ActiveView) }));
             // Cover and half a diameter in from the corner and the top; laid towards the other edge.
             Bar alongX = bars.Single(o => Points(o) == "30,30,-30 1230,30,-30");
             Assert.True(alongX.Normal.IsAlmostEqualTo(XYZ.BasisY));
@@ -95,7 +96,7 @@ namespace RENLATIA.Rebar.App.Tests
         public void OpeningBarsRunToTheSlabEdgesAndRoundOpeningsGetRings()
         {
             AddRectangularOpening();
-            AddOpening(Arc.Create(P(4500, 3200, 0), 300 / 304.8, 0, Math.PI, XYZ.BasisX, XYZ.BasisY), Arc.Create(P(4500, 3200, 0), 300 / 304.8, Math.PI, 2 * Math.PI, XYZ.BasisX, XYZ.BasisY));
+            AddOpening(Arc.Create(P(4500, 3200, 0), 300 / SysConfigModel.NUMBER_FOOT, 0, Math.PI, XYZ.BasisX, XYZ.BasisY), Arc.Create(P(4500, 3200, 0), 300 / SysConfigModel.NUMBER_FOOT, Math.PI, 2 * Math.PI, XYZ.BasisX, XYZ.BasisY));
             XcSlab slab = Slab();
 
             Assert.True(slab.HasRoundCave);
@@ -107,7 +108,7 @@ namespace RENLATIA.Rebar.App.Tests
             Assert.Contains("1969,3969,-89 1969,31,-89", paths);
             Arc[] rings = Bars().Select(o => o.GetCenterlineCurves(false, true, true).Single()).OfType<Arc>().ToArray();
             Assert.Equal(4, rings.Length);
-            Assert.All(rings, o => Assert.Equal(331, Math.Round(o.Radius * 304.8, 6)));
+            Assert.All(rings, o => Assert.Equal(331, Math.Round(o.Radius * SysConfigModel.NUMBER_FOOT, 6)));
         }
 
         [Fact]
