@@ -16,9 +16,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseCushionCap Create(Element element, XcUICushionCap model)
         {
-            XcBaseCushionCap cushionCap = null;
-            cushionCap = new XcStructCapInfo(element, model);
-            return cushionCap;
+            return new XcStructCapInfo(element, model);
         }
     }
 }

@@ -15,9 +15,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBasePile Create(Element element, XcUIPile model)
         {
-            XcBasePile xcPile = null;
-            xcPile = new XcStructPile(element, model);
-            return xcPile;
+            return new XcStructPile(element, model);
         }
     }
 }

@@ -16,9 +16,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseSlab Create(Element slab)
         {
-            XcBaseSlab baseSlab = null;
-            baseSlab = new XcStructSlab(slab); ;
-            return baseSlab;
+            return new XcStructSlab(slab);
         }
 
         /// <summary>
@@ -27,9 +25,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseSlab Create(Element slab, Line line, SlabEmitModel model)
         {
-            XcBaseSlab baseSlab = null;
-            baseSlab = new XcStructSlab(slab, line, model); ;
-            return baseSlab;
+            return new XcStructSlab(slab, line, model);
         }
 
         /// <summary>
@@ -38,9 +34,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseSlab Create(Element slab, Arc arc, List<XYZ> arcPoints, SlabEmitModel model)
         {
-            XcBaseSlab baseSlab = null;
-            baseSlab = new XcStructSlab(slab, arc, arcPoints, model); ;
-            return baseSlab;
+            return new XcStructSlab(slab, arc, arcPoints, model);
         }
 
         /// <summary>
@@ -49,9 +43,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcDetailGroup Create(Group detailGroup)
         {
-            XcDetailGroup detailGroupInfo = null;
-            detailGroupInfo = new XcDetailGroup(detailGroup);
-            return detailGroupInfo;
+            return new XcDetailGroup(detailGroup);
         }
     }
 }

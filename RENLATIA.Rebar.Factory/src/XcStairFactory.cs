@@ -14,9 +14,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseStair Create(Element element)
         {
-            XcBaseStair xcStair = null;
-            xcStair = new XcStructStair(element);
-            return xcStair;
+            return new XcStructStair(element);
         }
     }
 }

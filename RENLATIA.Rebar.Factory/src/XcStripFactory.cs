@@ -13,9 +13,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcStripFoundation Create(Element elem)
         {
-            XcStripFoundation result = null;
-            result = new XcStripFoundation(elem);
-            return result;
+            return new XcStripFoundation(elem);
         }
     }
 }

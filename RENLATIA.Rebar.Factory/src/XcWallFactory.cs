@@ -13,9 +13,7 @@ namespace RENLATIA.Rebar.Factory
         /// </summary>
         public XcBaseWall Create(Element wall)
         {
-            XcBaseWall xcWall = null;
-            xcWall = new XcStructWall(wall);
-            return xcWall;
+            return new XcStructWall(wall);
         }
     }
 }

@@ -83,7 +83,7 @@ namespace RENLATIA.Rebar.Model
             Cover = RENLATIA.Common.XcValidateEx.ToInt(result[3]);
             // The Wall cast needs elem to be a Wall; any other element type throws here. The type
             // must also carry the named parameter.
-            Category = ((Wall)Wall).WallType.LookupParameter("功能").AsValueString();
+            Category = Wall.WallType.LookupParameter("功能").AsValueString();
         }
 
         #endregion

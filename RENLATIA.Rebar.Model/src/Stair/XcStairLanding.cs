@@ -53,11 +53,11 @@ namespace RENLATIA.Rebar.Model.Stair
             {
                 // Every geometry object is cast to Solid. Only planar faces whose normal passes
                 // CheckDirection against BasisZ with mode 2 are kept.
-                Faces = ((Element)element).GetGeometryElement().SelectMany(o => ((Solid)o).Faces.OfType<PlanarFace>()).Where(o => XcLineUtilitys.CheckDirection(o.FaceNormal, XYZ.BasisZ, 2)).ToList();
+                Faces = element.GetGeometryElement().SelectMany(o => ((Solid)o).Faces.OfType<PlanarFace>()).Where(o => XcLineUtilitys.CheckDirection(o.FaceNormal, XYZ.BasisZ, 2)).ToList();
                 // Each edge curve of those faces is taken as Line; an edge that is not straight is
                 // split into lines between the points of its tessellation.
                 Profiles = Faces.Select(o => o.GetEdgesAsCurveLoops()).SelectMany(o => o.ToList()).SelectMany(o => o.SelectMany(l => l is Line ln ? new List<Line> { ln } : l.Tessellate().Zip(l.Tessellate().Skip(1), (p, q) => Line.CreateBound(p, q)).ToList()).ToList()).ToList();
-                StairLandingSolid = ((Element)element).GetSolidOfStairsLanding();
+                StairLandingSolid = element.GetSolidOfStairsLanding();
                 Thickness = XcBuShiStair.GetStadLandThick((Autodesk.Revit.DB.Architecture.StairsLanding)element);
             }
         }

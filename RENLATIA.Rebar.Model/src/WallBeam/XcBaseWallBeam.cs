@@ -117,14 +117,14 @@ namespace RENLATIA.Rebar.Model.WallBeam
 
             #region 替换乘法运算;比如：2*2%=4%   将4%改为0.04，否则会报错
             // Percent signs are dropped first so that "2*2%" becomes "2*2".
-            string str1 = result[4].Replace("%", null);
+            string ratioText = result[4].Replace("%", null);
             // The product is taken only when both factors around '*' are the same text. For
             // example, "2*2" gives 2*2*0.01 = 0.04. Other text is kept as is, minus any '%'.
-            if ((str1.Contains("*")) && (str1.Split('*').FirstOrDefault() == str1.Split('*').LastOrDefault()))
+            if ((ratioText.Contains("*")) && (ratioText.Split('*').FirstOrDefault() == ratioText.Split('*').LastOrDefault()))
             {
-                str1 = (Convert.ToDouble(str1.Split('*').FirstOrDefault()) * Convert.ToDouble(str1.Split('*').LastOrDefault()) * 0.01).ToString();
+                ratioText = (Convert.ToDouble(ratioText.Split('*').FirstOrDefault()) * Convert.ToDouble(ratioText.Split('*').LastOrDefault()) * 0.01).ToString();
             }
-            result[4] = str1;
+            result[4] = ratioText;
             #endregion
 
             Seismic = result[2];
@@ -160,8 +160,7 @@ namespace RENLATIA.Rebar.Model.WallBeam
             double H =
                 beamType.LookupParameter(RENLATIA.Rebar.UI.Utilitys.ExtendedParameters.ParameterBIM.XC_NAME_H).AsDouble() -
                 beamType.LookupParameter(RENLATIA.Rebar.UI.Utilitys.ExtendedParameters.ParameterBIM.XC_NAME_H1).AsDouble();
-            var plinep = beamLocationLine.ApproximateParams();
-            var subNodes = plinep.ToList();
+            var subNodes = beamLocationLine.ApproximateParams().ToList();
             // Only interior tessellation points lying within 1e-5 of either curve end are kept.
             // The first and last points are never tested. The i-- re-checks the index after each
             // removal shifts the list.
@@ -179,8 +178,7 @@ namespace RENLATIA.Rebar.Model.WallBeam
             // One straight segment is built per pair of neighbouring kept points.
             for (var i = 0; i < subNodes.Count - 1; i++)
             {
-                var l = Line.CreateBound(subNodes[i], subNodes[i + 1]);
-                lstSegmentLocalLine.Add(l);
+                lstSegmentLocalLine.Add(Line.CreateBound(subNodes[i], subNodes[i + 1]));
             }
 
             // With more than one segment, the axis is rebuilt as a single line between the kept

@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using RENLATIA.Model;
 using RENLATIA.Rebar.Model;
 
 namespace RENLATIA.Rebar.Utilities
@@ -30,7 +31,7 @@ namespace RENLATIA.Rebar.Utilities
             switch (parameter.StorageType)
             {
                 case StorageType.Double:
-                    return parameter.AsDouble() * 304.8;
+                    return parameter.AsDouble() * SysConfigModel.NUMBER_FOOT;
                 case StorageType.Integer:
                     return parameter.AsInteger();
                 case StorageType.String:

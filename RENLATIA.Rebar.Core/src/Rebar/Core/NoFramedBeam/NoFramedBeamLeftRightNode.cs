@@ -70,18 +70,18 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
                 if (item.Contains("C")==false) continue;
                 // Line breaks are removed before the split so that a newline inside a segment does
                 // not add an extra piece to the count.
-                string item2 = item.Replace(Environment.NewLine, string.Empty).Trim();
-                this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{item2}");
+                string cleanedItem = item.Replace(Environment.NewLine, string.Empty).Trim();
+                this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{cleanedItem}");
                 // A segment is classified by how many pieces remain after splitting on white space
                 // with empty pieces dropped. For example, "2C25 2C25 2C25" gives 3 pieces, while
                 // "4C25" gives 1.
-                var dataArr = item2.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                var dataArr = cleanedItem.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 this.LogInfo.Logger.Information($"【梁筋信息】:处理{item}:{dataArr.Length}");
                 // Both the 3-piece and 6-piece layouts are accepted. The first matching segment
                 // wins, so segment order in 【梁筋信息】 decides which one is reported.
                 if ((dataArr.Length == 3) || (dataArr.Length == 6))
                 {
-                    // The note uses the original segment, not the cleaned item2, so any line break
+                    // The note uses the original segment, not cleanedItem, so any line break
                     // in it is kept.
                     middle = item;
                     break;
@@ -94,8 +94,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:通长筋区域:{rebarInfoArr}");
             //获取编码区域
             rebarInfoArr = rebarInfoArr == null ? string.Empty : rebarInfoArr;
-            var arrNotes = AddPrefixes(rebarInfoArr);
-            RebarInfoNotes(this._wt, this._zmc, arrNotes, baseElem1);
+            RebarInfoNotes(this._wt, this._zmc, AddPrefixes(rebarInfoArr), baseElem1);
             #endregion
         }
         #endregion

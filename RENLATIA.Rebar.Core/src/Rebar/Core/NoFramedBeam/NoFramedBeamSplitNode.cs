@@ -69,8 +69,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             //获取编码区域
             rebarInfoArr = rebarInfoArr == null ? string.Empty : rebarInfoArr;
             // The text gets its prefixes before it is written together with the raw info strings.
-            var arrNotes = AddPrefixes(rebarInfoArr);
-            RebarInfoNotes(this._wt, this._zmc, arrNotes, baseElem1);
+            RebarInfoNotes(this._wt, this._zmc, AddPrefixes(rebarInfoArr), baseElem1);
 
         }
         #endregion

@@ -3,6 +3,7 @@ using System.Linq;
 using RENLATIA.Common;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit.Model.Rebar;
+using RENLATIA.Model;
 using RENLATIA.Rebar.Core;
 using RENLATIA.Rebar.Model;
 using RENLATIA.Rebar.UI.Model;
@@ -68,7 +69,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             // the stirrup data, converted from Revit's internal feet to millimetres and truncated.
             // For example, 10.0015 ft gives 3048.457 mm, which prints as 3048. The stirrup data
             // must be an RalvoZaDataForCurve with at least two center-line points.
-            var rebarInfoArr = $"左边支座锚入左墙内 {Environment.NewLine}右边支座锚入右墙内 {Environment.NewLine}跨度范围:{(int)(solid.ComputeCentroid().DistanceTo(((RalvoZaDataForCurve)wt).CenterLineArray[1].Convert()) * 304.8)}";
+            var rebarInfoArr = $"左边支座锚入左墙内 {Environment.NewLine}右边支座锚入右墙内 {Environment.NewLine}跨度范围:{(int)(solid.ComputeCentroid().DistanceTo(((RalvoZaDataForCurve)wt).CenterLineArray[1].Convert()) * SysConfigModel.NUMBER_FOOT)}";
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:【箍筋信息】:{this._wt}");
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:【梁筋信息】:{this._zmc}");
             this.LogInfo.Logger.Information($"{Environment.NewLine}argsInitInfo:通长筋区域:{rebarInfoArr}");
@@ -76,8 +77,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             rebarInfoArr = rebarInfoArr == null ? string.Empty : rebarInfoArr;
             // Prefixes are added to the note text only. The raw 【箍筋信息】 and 【梁筋信息】 strings go to
             // RebarInfoNotes as read.
-            var arrNotes = AddPrefixes(rebarInfoArr);
-            RebarInfoNotes(this._wt, this._zmc, arrNotes, baseElem1);
+            RebarInfoNotes(this._wt, this._zmc, AddPrefixes(rebarInfoArr), baseElem1);
         }
         #endregion
     }

@@ -66,9 +66,9 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             {
                 //方法跳过条件：匹配【梁筋信息】未找到
                 if (item.Contains("C") == false) continue;
-                string item2 = item.Replace(Environment.NewLine, string.Empty).Trim();
-                this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{item2}");
-                var dataArr = item2.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                string cleanedItem = item.Replace(Environment.NewLine, string.Empty).Trim();
+                this.LogInfo.Logger.Information($"【梁筋信息】:进入:{item}-{cleanedItem}");
+                var dataArr = cleanedItem.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 this.LogInfo.Logger.Information($"【梁筋信息】:处理{item}:{dataArr.Length}");
                 // Only a 3-piece segment qualifies here, unlike the stagger node, which also
                 // accepts 6. For example, "2C25 2C25 2C25" splits into 3 pieces and is taken,
@@ -90,8 +90,7 @@ namespace RENLATIA.Rebar.Core.NoFramedBeam
             //获取编码区域
             rebarInfoArr = rebarInfoArr == null ? string.Empty : rebarInfoArr;
             // Prefixes apply to the generated note only. The info strings are written as read.
-            var arrNotes = AddPrefixes(rebarInfoArr);
-            RebarInfoNotes(this._wt, this._zmc, arrNotes, baseElem1);
+            RebarInfoNotes(this._wt, this._zmc, AddPrefixes(rebarInfoArr), baseElem1);
             #endregion
         }
         #endregion

@@ -151,8 +151,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
 
             // The offset along VectorX is half Thickness minus Bcright, so Thickness 200 with
             // Bcright 25 gives 75.
-            XYZ originPoint = rebargeo.BottomCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcright - rebargeo.VectorZ * rebargeo.ConcealedHeight + rebargeo.DisToBeamBottomX;
-            this.wallStirrupRightDownStartPoint = originPoint;
+            this.wallStirrupRightDownStartPoint = rebargeo.BottomCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcright - rebargeo.VectorZ * rebargeo.ConcealedHeight + rebargeo.DisToBeamBottomX;
         }
 
         /// <summary>
@@ -163,8 +162,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
 
             // The top points use no ConcealedHeight or side-cover term, only half Thickness and
             // DisToBeamTopX.
-            XYZ originPoint = rebargeo.TopCenterPoint - rebargeo.VectorX * rebargeo.Thickness * 0.5 + rebargeo.DisToBeamTopX;
-            this.wallStirrupLeftUpStartPoint = originPoint;
+            this.wallStirrupLeftUpStartPoint = rebargeo.TopCenterPoint - rebargeo.VectorX * rebargeo.Thickness * 0.5 + rebargeo.DisToBeamTopX;
         }
         /// <summary>
         /// 计算放坡墙右边竖向筋
@@ -174,8 +172,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
 
             // Half Thickness minus Bcright along VectorX, so Thickness 200 with Bcright 25 gives
             // 75.
-            XYZ originPoint = rebargeo.TopCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcright + rebargeo.DisToBeamTopX;
-            this.wallStirrupRightUpStartPoint = originPoint;
+            this.wallStirrupRightUpStartPoint = rebargeo.TopCenterPoint + rebargeo.VectorX * rebargeo.Thickness * 0.5 - rebargeo.VectorX * rebargeo.Bcright + rebargeo.DisToBeamTopX;
         }
         /// <summary>
         /// 放坡墙拉筋
@@ -236,8 +233,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         {
             // Moves (n - 1) full spacings along VectorZ to the far end of the centred row. Five
             // bars at 150 give 600.
-            XYZ startPoint = upFloorUpSpreadStartPoint + rebargeo.VectorZ * (this.downFloorUpSpreadRebarNum - 1) * upFloorDownXLength;
-            this.upFloorDownSpreadStartPoint = startPoint;
+            this.upFloorDownSpreadStartPoint = upFloorUpSpreadStartPoint + rebargeo.VectorZ * (this.downFloorUpSpreadRebarNum - 1) * upFloorDownXLength;
         }
 
         /// <summary>
@@ -282,8 +278,7 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         public void Cal_DownFloorDownSpreadRebar()
         {
             // This reads the point set by Cal_DownFloorUpSpreadRebar, so it must run after it.
-            XYZ startPoint = downFloorUpLongitudinalStartPoint + rebargeo.VectorZ * (this.downFloorUpSpreadRebarNum - 1) * upFloorDownXLength;
-            this.downFloorDownLongitudinalStartPoint = startPoint;
+            this.downFloorDownLongitudinalStartPoint = downFloorUpLongitudinalStartPoint + rebargeo.VectorZ * (this.downFloorUpSpreadRebarNum - 1) * upFloorDownXLength;
         }
 
         #region 钢筋数据

@@ -32,27 +32,17 @@ namespace RENLATIA.Rebar.Core.BreakFloor
         public List<XcBaseRebarData> GetDatas()
         {
             List<XcBaseRebarData> results = new List<XcBaseRebarData>();
-            var wallLeftVerticalDatas = GetLeftVerticalRebar();
-            results.AddRange(wallLeftVerticalDatas);
-            var walltieRebarDatas = GetTieRebar();
-            results.AddRange(walltieRebarDatas);
-            var UpFloorUpVerticalDatas = GetUpFloorUpVerticalRebar();
-            results.AddRange(UpFloorUpVerticalDatas);
-            var UpFloorDownVerticaDatas = GetUpFloorDownVerticalRebar();
-            results.AddRange(UpFloorDownVerticaDatas);
-            var UpFloorUpSpreadDatas = GetUpFloorUpSpreadRebar();
-            results.AddRange(UpFloorUpSpreadDatas);
-            var UpFloorDownSpreadDatas = GetUpFloorDownSpreadRebar();
-            results.AddRange(UpFloorDownSpreadDatas);
+            results.AddRange(GetLeftVerticalRebar());
+            results.AddRange(GetTieRebar());
+            results.AddRange(GetUpFloorUpVerticalRebar());
+            results.AddRange(GetUpFloorDownVerticalRebar());
+            results.AddRange(GetUpFloorUpSpreadRebar());
+            results.AddRange(GetUpFloorDownSpreadRebar());
 
-            var DownFloorUpVerticalDatas = GetDownFloorUpVerticalRebar();
-            results.AddRange(DownFloorUpVerticalDatas);
-            var DownFloorDownVerticalDatas = GetDownFloorDownVerticalRebar();
-            results.AddRange(DownFloorDownVerticalDatas);
-            var DownFloorupSpreadDatas = GetDownFloorUpSpreadRebar();
-            results.AddRange(DownFloorupSpreadDatas);
-            var DownFloorDownSpreadDatas = GetDownFloorDownSpreadRebar();
-            results.AddRange(DownFloorDownSpreadDatas);
+            results.AddRange(GetDownFloorUpVerticalRebar());
+            results.AddRange(GetDownFloorDownVerticalRebar());
+            results.AddRange(GetDownFloorUpSpreadRebar());
+            results.AddRange(GetDownFloorDownSpreadRebar());
             return results;
         }
     }

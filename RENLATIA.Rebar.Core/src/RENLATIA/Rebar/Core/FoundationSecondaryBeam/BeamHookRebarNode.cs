@@ -55,7 +55,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
                 Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strRightRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).Where(a => a.HookE != null).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             base.Execute(baseElem1);
             // The HookS pass runs after base.Execute, on the rebar data as the base leaves it. A
             // bar with both hooks gets the same value twice.
@@ -63,7 +63,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
                 Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strLeftRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).Where(a => a.HookS != null).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
         }
         #endregion
     }

@@ -84,7 +84,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             data.UseStirrupOrTieRebar =
                 (data.Name == XcCoreName.m_strBeamUpRebar ||
                 data.Name == XcCoreName.m_strBeamDownRebar) ?
-                (int)useStull : 2;
+                useStull : 2;
             base.Execute(baseElem);
         }
         /// <summary>
@@ -98,7 +98,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
             datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             // Only the four named bars change. Bars with other names keep their value here, though
             // the single overload would set them to 2. An empty list still runs the base.
             datas.Where(a => a.Name == XcCoreName.m_strLeftRebar).ToList().

@@ -84,7 +84,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             data.UseStirrupOrTieRebar =
                 (data.Name == XcCoreName.m_strBeamUpRebar ||
                 data.Name == XcCoreName.m_strBeamDownRebar) ?
-                (int)useStull : 2;
+                useStull : 2;
             base.Execute(baseElem);
         }
         /// <summary>
@@ -98,7 +98,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
             datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             // Left and right bars get 2 whatever the support type. Bars with other names are left
             // unchanged here, unlike the single overload. An empty list still reaches
             // base.Execute.

@@ -78,7 +78,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             data.UseStirrupOrTieRebar =
                 (data.Name == XcCoreName.m_strBeamUpRebar ||
                 data.Name == XcCoreName.m_strBeamDownRebar) ?
-                (int)useStull : 2;
+                useStull : 2;
             base.Execute(baseElem);
         }
         /// <summary>
@@ -92,7 +92,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
             datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             // Side bars are fixed at 2. Unnamed or other bars in the list keep their value, unlike
             // the single overload. An empty list still runs the base.
             datas.Where(a => a.Name == XcCoreName.m_strLeftRebar).ToList().

@@ -80,7 +80,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             data.UseStirrupOrTieRebar =
                 (data.Name == XcCoreName.m_strBeamUpRebar ||
                 data.Name == XcCoreName.m_strBeamDownRebar) ?
-                (int)useStull : 2;
+                useStull : 2;
             base.Execute(baseElem);
         }
         /// <summary>
@@ -94,7 +94,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
             datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             // Only the four named bars are set, and others keep their value, unlike the single
             // overload. An empty list sets nothing, but the base still runs.
             datas.Where(a => a.Name == XcCoreName.m_strLeftRebar).ToList().

@@ -80,7 +80,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             data.UseStirrupOrTieRebar =
                 (data.Name == XcCoreName.m_strBeamUpRebar ||
                 data.Name == XcCoreName.m_strBeamDownRebar) ?
-                (int)useStull : 2;
+                useStull : 2;
             base.Execute(baseElem);
         }
         /// <summary>
@@ -94,7 +94,7 @@ namespace RENLATIA.Rebar.Core.FoundationSecondaryBeam
             int useStull = baseStruct.UseStull == XbEnumHasStirrupOrRebar.HasRebar ? 0 : 1;
             datas.Where(a => a.Name == XcCoreName.m_strBeamUpRebar ||
                 a.Name == XcCoreName.m_strBeamDownRebar).
-                ToList().ForEach(a => a.UseStirrupOrTieRebar = (int)useStull);
+                ToList().ForEach(a => a.UseStirrupOrTieRebar = useStull);
             // Left and right are fixed at 2 regardless of the support. Other names in the list
             // stay unchanged, unlike the single overload. An empty list still reaches
             // base.Execute.
