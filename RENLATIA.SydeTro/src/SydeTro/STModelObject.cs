@@ -219,7 +219,7 @@ namespace RENLATIA.SydeTro
     {
       // A curve whose ends lie within 1.0E-06 of each other in plan is treated as degenerate: the
       // axis is dropped and false is returned.
-      if (Longitudinal is LongCurve curveAB && curveAB.Start.Distance2D(curveAB.End) <= 1.0E-06)
+      if (Longitudinal is LongCurve curveAB && curveAB.Start.Distance2D(curveAB.End) <= GeTol.DTOL)
       {
         Longitudinal = NullLongitudinal;
         return false;
@@ -238,18 +238,18 @@ namespace RENLATIA.SydeTro
     {
       // Name and LayerIndex are copied without raising the flag; only a changed axis, or the base
       // update, makes this return true.
-      bool flag = base.Update(obj);
+      bool changed = base.Update(obj);
       if (!(obj is STModelObject stObj))
-        return flag;
+        return changed;
       Name = stObj.Name;
       LayerIndex = stObj.LayerIndex;
       if (!Longitudinal.EqualsEx(stObj.Longitudinal))
       {
         // The axis is cloned so the two objects never share one mutable LongBase.
         Longitudinal = stObj.Longitudinal.Clone() as LongBase;
-        flag = true;
+        changed = true;
       }
-      return flag;
+      return changed;
     }
     /// <summary>
     /// 同步数据

@@ -333,8 +333,7 @@ namespace RENLATIA.XcGeometry
             bool bOnCircle = Math.Abs(pc.GetLength() - Radius) < 1e-8;
             if (!bOnCircle || !bOnPlane) return false;
             var c = XDirection.CrossProduct(dir);
-            var isSameNormal = c == Normal || c == Normal.Negate();
-            return isSameNormal;
+            return c == Normal || c == Normal.Negate();
         }
     }
 }

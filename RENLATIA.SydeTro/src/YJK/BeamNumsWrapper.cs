@@ -40,13 +40,13 @@ namespace RENLATIA.YJK
             {
                 if (FloorNumber == -10000)
                 {
-                    FloorNumber = (int)row.BeamNumWrapper.FloorNumber;
+                    FloorNumber = row.BeamNumWrapper.FloorNumber;
                 }
-                if (FloorNumber == (int)row.BeamNumWrapper.FloorNumber)
+                if (FloorNumber == row.BeamNumWrapper.FloorNumber)
                 {
                     // The key is the layer number, so two rows with the same layer on that floor
                     // make Add throw.
-                    Dictionary.Add((int)row.BeamNumWrapper.LayerNumber, (int)row.BeamNumWrapper.ID);
+                    Dictionary.Add(row.BeamNumWrapper.LayerNumber, row.BeamNumWrapper.ID);
                 }
 
             }

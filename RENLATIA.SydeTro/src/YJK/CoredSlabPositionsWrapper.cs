@@ -10,8 +10,7 @@ namespace RENLATIA.YJK
             {
                 // Each position record is 72 bytes, plus 4 bytes for the count; 3 positions give
                 // 220.
-                int nSize = _mCount * 72 + 4;
-                return nSize;
+                return _mCount * 72 + 4;
             }
         }
 
@@ -40,8 +39,7 @@ namespace RENLATIA.YJK
 
         protected override CoredSlabPositionWrapper Create(byte[] data, int nStartPos, int nIndex, int nCount)
         {
-            CoredSlabPositionWrapper coredslabpositionwrapper = new CoredSlabPositionWrapper(data, nStartPos, nIndex, nCount);
-            return coredslabpositionwrapper;
+            return new CoredSlabPositionWrapper(data, nStartPos, nIndex, nCount);
         }
 
         public override string ToString()

@@ -7,8 +7,7 @@ namespace RENLATIA.YJK
 	{
 		protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
 		{
-			ElementWrapper ele = new DeleteElementWrapper(m_Data, nPos, Sign.Length, version);
-			return ele;
+			return new DeleteElementWrapper(m_Data, nPos, Sign.Length, version);
 		}
 
 		protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)

@@ -22,8 +22,7 @@ namespace RENLATIA.YJK
     {
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            ElementWrapper ele = new HoistPositionWrapper(m_Data, nPos, version);
-            return ele;
+            return new HoistPositionWrapper(m_Data, nPos, version);
         }
 
         protected override void AddToDocument(YJKDoc doc, ElementWrapper ele)

@@ -33,7 +33,7 @@ namespace RENLATIA.YJK
                 // The record is a fixed 108-byte base plus one double per size entry for each
                 // moving load. For example, 2 loads with 3 entries each gives 2*3*8+108 = 156
                 // bytes.
-                return (int)this.移动荷载数 * (int)this.移动荷载Sizes.Count() * sizeof(double) + 108;//108是不定长结构体的基础长度
+                return this.移动荷载数 * this.移动荷载Sizes.Count() * sizeof(double) + 108;//108是不定长结构体的基础长度
             }
         }
         public int Num

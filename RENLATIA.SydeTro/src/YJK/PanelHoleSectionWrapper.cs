@@ -14,8 +14,7 @@ namespace RENLATIA.YJK
       {
         // This is a fixed 32-byte header plus both names at two bytes per character. For example,
         // names of 3 and 5 characters give 32 + 6 + 10 = 48. Either name being null throws here.
-        int rtv = 32 + this.CustomName.Length * 2 + this.SectionName.Length * 2;
-        return rtv;
+        return 32 + this.CustomName.Length * 2 + this.SectionName.Length * 2;
       }
     }
     #endregion

@@ -17,8 +17,7 @@ namespace RENLATIA.YJK
        
         // Fixed record of 20 bytes. U1 to U5 are read as ints at offsets 0, 4, 8, 12 and 16 from
         // the element start.
-        int rtv = 20;
-        return rtv;
+        return 20;
       }
     }
 
@@ -32,7 +31,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 0);
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 
@@ -43,7 +42,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 4);
+        return GetValue(m_data, m_nStartPos + 4);
       }
     }
 
@@ -54,7 +53,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 8);
+        return GetValue(m_data, m_nStartPos + 8);
       }
     }
 
@@ -65,7 +64,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 12);
+        return GetValue(m_data, m_nStartPos + 12);
       }
     }
 
@@ -77,8 +76,7 @@ namespace RENLATIA.YJK
       get
       {
        
-        int rtv = (int)GetValue(m_data, m_nStartPos + 16);
-        return rtv;
+        return GetValue(m_data, m_nStartPos + 16);
       }
     }
 

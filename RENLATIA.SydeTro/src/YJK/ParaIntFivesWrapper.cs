@@ -19,7 +19,7 @@ namespace RENLATIA.YJK
         if (m_nCount == 0)
         {
           int nOff = GetCountOffset();
-          m_nCount = (int)GetValue(m_data, m_nStartPos + nOff);
+          m_nCount = GetValue(m_data, m_nStartPos + nOff);
           if (m_nCount == 0)
           {
             m_nCount = 1;
@@ -42,8 +42,7 @@ namespace RENLATIA.YJK
       get
       {
         // Each element takes 16 bytes and no header is added. For example, Count 3 gives 48.
-        int rtv = 16 * Count;
-        return rtv;
+        return 16 * Count;
       }
     }
 
@@ -90,8 +89,7 @@ namespace RENLATIA.YJK
 
     public override string ToString()
     {
-      string rtv = base.ToString();
-      return rtv;
+      return base.ToString();
     }
     #endregion
   }

@@ -17,8 +17,7 @@ namespace RENLATIA.YJK
       {
        
         // Fixed record of 16 bytes. U1 to U4 read ints at offsets 0, 4, 8 and 12.
-        int rtv = 16;
-        return rtv;
+        return 16;
       }
     }
 
@@ -33,7 +32,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 0);
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 
@@ -44,7 +43,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 4);
+        return GetValue(m_data, m_nStartPos + 4);
       }
     }
 
@@ -55,7 +54,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 8);
+        return GetValue(m_data, m_nStartPos + 8);
       }
     }
 
@@ -67,8 +66,7 @@ namespace RENLATIA.YJK
       get
       {
        
-        int rtv = (int)GetValue(m_data, m_nStartPos + 12);
-        return rtv;
+        return GetValue(m_data, m_nStartPos + 12);
       }
     }
 

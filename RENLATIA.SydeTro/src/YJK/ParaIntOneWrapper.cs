@@ -18,8 +18,7 @@ namespace RENLATIA.YJK
        
         // Fixed record of 4 bytes holding one int. Note that the parent group steps 8 bytes per
         // element.
-        int rtv = 4;
-        return rtv;
+        return 4;
       }
     }
 
@@ -36,8 +35,7 @@ namespace RENLATIA.YJK
       {
        
         // The single int sits at the element start.
-        int rtv = (int)GetValue(m_data, m_nStartPos + 0);
-        return rtv;
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 

@@ -19,7 +19,7 @@ namespace RENLATIA.YJK
         if (m_nCount == 0)
         {
           int nOff = GetCountOffset();
-          m_nCount = (int)GetValue(m_data, m_nStartPos + nOff);
+          m_nCount = GetValue(m_data, m_nStartPos + nOff);
           if (m_nCount == 0)
           {
             m_nCount = 1;

@@ -16,8 +16,7 @@ namespace RENLATIA.YJK
       {
        
         // Fixed record of 12 bytes. U1 to U3 are ints at offsets 0, 4 and 8.
-        int rtv = 12;
-        return rtv;
+        return 12;
       }
     }
 
@@ -32,7 +31,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 0);
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 
@@ -43,7 +42,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 4);
+        return GetValue(m_data, m_nStartPos + 4);
       }
     }
 
@@ -55,8 +54,7 @@ namespace RENLATIA.YJK
       get
       {
        
-        int rtv = (int)GetValue(m_data, m_nStartPos + 8);
-        return rtv;
+        return GetValue(m_data, m_nStartPos + 8);
       }
     }
 

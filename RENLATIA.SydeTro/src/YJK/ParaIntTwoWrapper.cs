@@ -17,8 +17,7 @@ namespace RENLATIA.YJK
       {
        
         // Fixed record of 8 bytes. U1 and U2 are ints at offsets 0 and 4.
-        int rtv = 8;
-        return rtv;
+        return 8;
       }
     }
 
@@ -33,7 +32,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 0);
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 
@@ -45,8 +44,7 @@ namespace RENLATIA.YJK
       get
       {
        
-        int rtv = (int)GetValue(m_data, m_nStartPos + 4);
-        return rtv;
+        return GetValue(m_data, m_nStartPos + 4);
       }
     }
 

@@ -42,7 +42,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 0);
+        return GetValue(m_data, m_nStartPos + 0);
       }
     }
 
@@ -53,7 +53,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 4);
+        return GetValue(m_data, m_nStartPos + 4);
       }
     }
 
@@ -64,7 +64,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 8);
+        return GetValue(m_data, m_nStartPos + 8);
       }
     }
 
@@ -84,7 +84,7 @@ namespace RENLATIA.YJK
     {
       get
       {
-        return (int)GetValue(m_data, m_nStartPos + 12);
+        return GetValue(m_data, m_nStartPos + 12);
       }
     }
 
@@ -96,7 +96,7 @@ namespace RENLATIA.YJK
       get
       {
         // Read at byte 14, which lies two bytes into the NameCount int that starts at byte 12.
-        return (int)GetValue(m_data, m_nStartPos + 14);
+        return GetValue(m_data, m_nStartPos + 14);
       }
     }
 
@@ -120,7 +120,7 @@ namespace RENLATIA.YJK
       {
         // The length mark follows the name, which takes two bytes per character. Its position
         // therefore moves with NameCount.
-        return (int)GetValue(m_data, m_nStartPos + 12 + NameCount * 2);
+        return GetValue(m_data, m_nStartPos + 12 + NameCount * 2);
       }
     }
 

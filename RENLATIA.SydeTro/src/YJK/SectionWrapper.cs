@@ -308,24 +308,20 @@ namespace RENLATIA.YJK
         private SL形SectionWrapper CreateSSection(byte[] data, int nPos, YJKVersion version)
         {
             // These factories ignore data and nPos and build the wrapper from the shared _Start.
-            SL形SectionWrapper wrapper = new SL形SectionWrapper(_Start, version);
-            return wrapper;
+            return new SL形SectionWrapper(_Start, version);
         }
         private 实腹组合SectionWrapper CreateSolidSection(byte[] data, int nPos, YJKVersion version)
         {
-            实腹组合SectionWrapper wrapper = new 实腹组合SectionWrapper(_Start, version);
-            return wrapper;
+            return new 实腹组合SectionWrapper(_Start, version);
         }
         private 格构式组合SectionWrapper CreateLatticeSection(byte[] data, int nPos, YJKVersion version)
         {
-            格构式组合SectionWrapper wrapper = new 格构式组合SectionWrapper(_Start, version);
-            return wrapper;
+            return new 格构式组合SectionWrapper(_Start, version);
         }
 
         private 薄壁型钢SectionWrapper CreateThin_WallSection(byte[] data, int nPos, YJKVersion version)
         {
-            薄壁型钢SectionWrapper wrapper = new 薄壁型钢SectionWrapper(_Start, version);
-            return wrapper;
+            return new 薄壁型钢SectionWrapper(_Start, version);
         }
         public SectionWrapper CreateSection(byte[] data, int nPos, YJKVersion version)
         {

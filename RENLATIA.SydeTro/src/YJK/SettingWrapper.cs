@@ -82,8 +82,7 @@ namespace RENLATIA.YJK
         public override string ToString()
         {
             // Index is the one passed to the constructor, not a value read from the data.
-            string ret = string.Format("Item {0}: Num={1} U1={2} U2={3} U3={4} U4={5} U5={6} U6={7} U7={8} U8={9},U9={10} U10={11} U11={12} U12={13} U13={14} U14={15} U15={16} U16={17} U17={18} U18={19} U19={20}", Index, Num, U1, U2, U3, U4, U5, U6, U7, U8,U9, U10, U11,U12,U13,U14,U15,U16,U17,U18,U19);
-            return ret;
+            return string.Format("Item {0}: Num={1} U1={2} U2={3} U3={4} U4={5} U5={6} U6={7} U7={8} U8={9},U9={10} U10={11} U11={12} U12={13} U13={14} U14={15} U15={16} U16={17} U17={18} U18={19} U19={20}", Index, Num, U1, U2, U3, U4, U5, U6, U7, U8,U9, U10, U11,U12,U13,U14,U15,U16,U17,U18,U19);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace RENLATIA.YJK
             {
                 if (_nReadSize > 0)
                     return _nReadSize;
-                return 96 + 16 * (int)_Parameter.LineNum;
+                return 96 + 16 * _Parameter.LineNum;
             }
         }
 

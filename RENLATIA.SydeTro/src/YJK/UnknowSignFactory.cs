@@ -11,8 +11,7 @@ namespace RENLATIA.YJK
         /// </summary>
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            UnknowWrapper ele  = new UnknowWrapper(this._buffer, nPos, version);
-            return ele;
+            return new UnknowWrapper(this._buffer, nPos, version);
         }
 
         /// <summary>

@@ -17,9 +17,7 @@ namespace RENLATIA.YJK
         /// </summary>
         protected override ElementWrapper CreateElement(int nPos, YJKVersion version)
         {
-            var parsed = new WallPositionWrapper(data, nPos, version);
-            var element = parsed;
-            return element;
+            return new WallPositionWrapper(data, nPos, version);
         }
 
         /// <summary>

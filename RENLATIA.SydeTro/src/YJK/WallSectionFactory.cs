@@ -19,8 +19,7 @@ namespace RENLATIA.YJK
             // The parsed wrapper is temporary; its Thickness, names and type are not copied into
             // the returned element.
             var parsed = new WallSectionWrapper(data, nPos, version);
-            var element = new WallSectionWrapper(parsed._Start, version);
-            return element;
+            return new WallSectionWrapper(parsed._Start, version);
 
         }
 

@@ -12,55 +12,55 @@ namespace RENLATIA.YJK
         /// 钢板型号
         /// /48
         /// </summary>
-        public int SteelType1 { get { return buffer[nStartPos + (int)widgetToDataDic["SteelType1"].Origin]; } }
+        public int SteelType1 { get { return buffer[nStartPos + widgetToDataDic["SteelType1"].Origin]; } }
 
         /// <summary>
         /// 截面总宽，整数，单位：mm
         /// /52
         /// </summary>
-        public int Width { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Width"].Origin, 0); } }
+        public int Width { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Width"].Origin, 0); } }
 
         /// <summary>
         /// 截面总高，整数，单位：mm
         /// /56
         /// </summary>
-        public int Height { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Height"].Origin, 0); } }
+        public int Height { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Height"].Origin, 0); } }
 
         /// <summary>
         /// 钢板宽
         /// /44
         /// </summary>
-        public int 钢板宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢板宽"].Origin, 0); } }
+        public int 钢板宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢板宽"].Origin, 0); } }
 
         /// <summary>
         /// 截面高
         /// /60
         /// </summary>
-        public int 截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["截面高"].Origin, 0); } }
+        public int 截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["截面高"].Origin, 0); } }
 
         /// <summary>
         /// 钢板厚
         /// /64
         /// </summary>
-        public int 钢板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢板厚"].Origin, 0); } }
+        public int 钢板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢板厚"].Origin, 0); } }
 
         /// <summary>
         /// 截面翼缘厚
         /// /72
         /// </summary>
-        public int 截面翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["截面翼缘厚"].Origin, 0); } }
+        public int 截面翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["截面翼缘厚"].Origin, 0); } }
 
         /// <summary>
         /// 工形腹板厚
         /// /76
         /// </summary>
-        public int 工形腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["工形腹板厚"].Origin, 0); } }
+        public int 工形腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["工形腹板厚"].Origin, 0); } }
 
         /// <summary>
         /// 工形翼缘厚
         /// /80
         /// </summary>
-        public int 工形翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["工形翼缘厚"].Origin, 0); } }
+        public int 工形翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["工形翼缘厚"].Origin, 0); } }
 
         /// <summary>
         /// 将数据转成字符串

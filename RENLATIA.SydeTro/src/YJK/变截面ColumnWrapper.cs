@@ -18,32 +18,32 @@ namespace RENLATIA.YJK
         /// <summary>
         /// +3058
         /// </summary>
-        public int Num2 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Num2"].Origin, 0); } }
+        public int Num2 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Num2"].Origin, 0); } }
 
         /// <summary>
         /// +3066
         /// </summary>
-        public int Unknow1 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Unknow1"].Origin, 0); } }
+        public int Unknow1 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Unknow1"].Origin, 0); } }
 
         /// <summary>
         /// +3070
         /// </summary>
-        public int Unknow2 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Unknow2"].Origin, 0); } }
+        public int Unknow2 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Unknow2"].Origin, 0); } }
 
         /// <summary>
         /// +3074
         /// </summary>
-        public double Unknow3 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Unknow3"].Origin, 0); } }
+        public double Unknow3 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Unknow3"].Origin, 0); } }
 
         /// <summary>
         /// +3082
         /// </summary>
-        public double Unknow4 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Unknow4"].Origin, 0); } }
+        public double Unknow4 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Unknow4"].Origin, 0); } }
 
         /// <summary>
         /// +3090
         /// </summary>
-        public int NodeCount { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["NodeCount"].Origin, 0); } }
+        public int NodeCount { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["NodeCount"].Origin, 0); } }
 
         /// <summary>
         /// nodeSizes is not filled from the buffer in this class. It stays null until a caller
@@ -58,44 +58,44 @@ namespace RENLATIA.YJK
         /// <summary>
         /// +3578
         /// </summary>
-        public double Node_X { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Node_X"].Origin, 0); } }
+        public double Node_X { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Node_X"].Origin, 0); } }
 
         /// <summary>
         /// +3586
         /// </summary>
-        public double Node_Y { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Node_Y"].Origin, 0); } }
+        public double Node_Y { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Node_Y"].Origin, 0); } }
 
         /// <summary>
         /// +3594
         /// </summary>
-        public double Unknow5 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Unknow5"].Origin, 0); } }
+        public double Unknow5 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Unknow5"].Origin, 0); } }
 
         /// <summary>
         /// 节点本身偏心（可用于记录坐标，如果为0则为梁端、墙端节点）
         /// +3602
         /// </summary>
-        public double Origin_X { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Origin_X"].Origin, 0); } }
+        public double Origin_X { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Origin_X"].Origin, 0); } }
 
         /// <summary>
         /// 节点本身偏心
         /// +3610
         /// </summary>
-        public double Origin_Y { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Origin_Y"].Origin, 0); } }
+        public double Origin_Y { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Origin_Y"].Origin, 0); } }
 
         /// <summary>
         /// +3618
         /// </summary>
-        public double Unknow6 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["Unknow6"].Origin, 0); } }
+        public double Unknow6 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["Unknow6"].Origin, 0); } }
 
         /// <summary>
         /// +3626
         /// </summary>
-        public int Unknow7 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Unknow7"].Origin, 0); } }
+        public int Unknow7 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Unknow7"].Origin, 0); } }
 
         /// <summary>
         /// +3630
         /// </summary>
-        public int Unknow8 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["Unknow8"].Origin, 0); } }
+        public int Unknow8 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["Unknow8"].Origin, 0); } }
 
         /// <summary>
         /// 构造函数

@@ -14,8 +14,8 @@ namespace RENLATIA.YJK
         {
             // The value is an 8-byte double read at the mapped offset. The setter writes exactly 8
             // bytes back to the same place, so reading after writing gives back the same value.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["值q"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["值q"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["值q"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["值q"].Origin, 8); }
         }
 
         /// <summary>
@@ -25,8 +25,8 @@ namespace RENLATIA.YJK
         {
             // The setter writes into the shared buffer in place. It changes the stored record, not
             // a copy.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["参数X"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["参数X"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["参数X"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["参数X"].Origin, 8); }
         }
 
         /// <summary>

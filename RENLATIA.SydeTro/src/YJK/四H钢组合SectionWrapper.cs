@@ -15,77 +15,77 @@ namespace RENLATIA.YJK
         /// 支柱数
         /// /52
         /// </summary>
-        public int 支柱数 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支柱数"].Origin, 0); } }
+        public int 支柱数 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支柱数"].Origin, 0); } }
 
         /// <summary>
         /// 支管1截面宽
         /// /56
         /// </summary>
-        public int 支管1截面宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管1截面宽"].Origin, 0); } }
+        public int 支管1截面宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管1截面宽"].Origin, 0); } }
 
         /// <summary>
         /// 48
         /// </summary>
-        public int 截面分类 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["截面分类"].Origin, 0); } }
+        public int 截面分类 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["截面分类"].Origin, 0); } }
 
         /// <summary>
         /// 支管1截面高
         /// /60
         /// </summary>
-        public int 支管1截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管1截面高"].Origin, 0); } }
+        public int 支管1截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管1截面高"].Origin, 0); } }
 
         /// <summary>
         /// 支管2截面宽
         /// /64
         /// </summary>
-        public int 支管2截面宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管2截面宽"].Origin, 0); } }
+        public int 支管2截面宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管2截面宽"].Origin, 0); } }
 
         /// <summary>
         /// 支管2截面高
         /// /68
         /// </summary>
-        public int 支管2截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管2截面高"].Origin, 0); } }
+        public int 支管2截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管2截面高"].Origin, 0); } }
 
         /// <summary>
         /// 支管1腹板厚
         /// /72
         /// </summary>
-        public int 支管1腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管1腹板厚"].Origin, 0); } }
+        public int 支管1腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管1腹板厚"].Origin, 0); } }
 
         /// <summary>
         /// 支管1翼缘厚
         /// /76
         /// </summary>
-        public int 支管1翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管1翼缘厚"].Origin, 0); } }
+        public int 支管1翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管1翼缘厚"].Origin, 0); } }
 
         /// <summary>
         /// 支管2腹板厚
         /// /80
         /// </summary>
-        public int 支管2腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管2腹板厚"].Origin, 0); } }
+        public int 支管2腹板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管2腹板厚"].Origin, 0); } }
 
         /// <summary>
         /// 支管2翼缘厚
         /// /84
         /// </summary>
-        public int 支管2翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["支管2翼缘厚"].Origin, 0); } }
+        public int 支管2翼缘厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["支管2翼缘厚"].Origin, 0); } }
 
         /// <summary>
         /// 组合截面高
         /// /88
         /// </summary>
-        public double 组合截面高 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["组合截面高"].Origin, 0); } }
+        public double 组合截面高 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["组合截面高"].Origin, 0); } }
 
         /// <summary>
         /// 组合截面宽
         /// /96
         /// </summary>
-        public double 组合截面宽 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["组合截面宽"].Origin, 0); } }
+        public double 组合截面宽 { get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["组合截面宽"].Origin, 0); } }
 
         /// <summary>
         /// +104
         /// </summary>
-        public int U3 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["U3"].Origin, 0); } }
+        public int U3 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["U3"].Origin, 0); } }
 
         /// <summary>
         /// 创建四H钢组合截面

@@ -14,27 +14,27 @@ namespace RENLATIA.YJK
         /// <summary>
         /// 钢板型号
         /// </summary>
-        public int SteelType1 { get { return buffer[nStartPos + (int)widgetToDataDic["SteelType1"].Origin]; } }
+        public int SteelType1 { get { return buffer[nStartPos + widgetToDataDic["SteelType1"].Origin]; } }
 
         /// <summary>
         /// 钢板型号
         /// </summary>
-        public int SteelType2 { get { return buffer[nStartPos + (int)widgetToDataDic["SteelType2"].Origin]; } }
+        public int SteelType2 { get { return buffer[nStartPos + widgetToDataDic["SteelType2"].Origin]; } }
 
         /// <summary>
         /// 钢板宽
         /// </summary>
-        public int 钢板宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢板宽"].Origin, 0); } }
+        public int 钢板宽 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢板宽"].Origin, 0); } }
 
         /// <summary>
         /// 组合截面高
         /// </summary>
-        public int 组合截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["组合截面高"].Origin, 0); } }
+        public int 组合截面高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["组合截面高"].Origin, 0); } }
 
         /// <summary>
         /// 钢板厚
         /// </summary>
-        public int 钢板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢板厚"].Origin, 0); } }
+        public int 钢板厚 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢板厚"].Origin, 0); } }
 
         /// <summary>
         /// 创建四角钢截面

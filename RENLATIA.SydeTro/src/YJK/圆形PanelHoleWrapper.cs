@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         /// /48
         /// 24/4
         /// </summary>
-        public int 直径 { get { return BitConverter.ToInt32(buffer, nStartPos + (int)widgetToDataDic["直径"].Origin); } set { byte[] data = ConvertHelper.ConvertToByteArray(value); buffer.CopyFrom(data, 0, nStartPos + (int)widgetToDataDic["直径"].Origin, data.Length); } }
+        public int 直径 { get { return BitConverter.ToInt32(buffer, nStartPos + widgetToDataDic["直径"].Origin); } set { byte[] data = ConvertHelper.ConvertToByteArray(value); buffer.CopyFrom(data, 0, nStartPos + widgetToDataDic["直径"].Origin, data.Length); } }
 
         /// <summary>
         /// The hole outline is a circle of the record's diameter.

@@ -14,7 +14,7 @@ namespace RENLATIA.YJK
         /// /44
         /// 22/4
         /// </summary>
-        public int 直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["直径"].Origin, 4); } }
+        public int 直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["直径"].Origin, 4); } }
 
         #region 获得相应类型的截面
         /// <summary>

@@ -17,59 +17,59 @@ namespace RENLATIA.YJK
         /// 直径
         /// /44
         /// </summary>
-        public int 直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["直径"].Origin, 4); } }
+        public int 直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["直径"].Origin, 4); } }
 
         /// <summary>
         /// 纵向工形腹板厚度
         /// /48
         /// </summary>
-        public int 纵向工形腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["纵向工形腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["纵向工形腹板厚度"].Origin, 4); } }
+        public int 纵向工形腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["纵向工形腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["纵向工形腹板厚度"].Origin, 4); } }
 
         /// <summary>
         /// 纵向工形翼缘厚度
         /// /52
         /// </summary>
-        public int 纵向工形翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["纵向工形翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["纵向工形翼缘厚度"].Origin, 4); } }
+        public int 纵向工形翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["纵向工形翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["纵向工形翼缘厚度"].Origin, 4); } }
 
         /// <summary>
         /// 纵向工形截面总高,与直径一致
         /// /56
         /// </summary>
-        public int 纵向工形截面总高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["纵向工形截面总高"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["纵向工形截面总高"].Origin, 4); } }
+        public int 纵向工形截面总高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["纵向工形截面总高"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["纵向工形截面总高"].Origin, 4); } }
 
         /// <summary>
         /// 纵向工形翼缘宽度,与直径一致
         /// /60
         /// </summary>
-        public int 纵向工形翼缘宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["纵向工形翼缘宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["纵向工形翼缘宽度"].Origin, 4); } }
+        public int 纵向工形翼缘宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["纵向工形翼缘宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["纵向工形翼缘宽度"].Origin, 4); } }
 
         /// <summary>
         /// 横向工形腹板厚度
         /// /64 /横向工形腹板厚度
         /// /120
         /// </summary>
-        public int 横向工形腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["横向工形腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["横向工形腹板厚度"].Origin, 4); } }
+        public int 横向工形腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["横向工形腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["横向工形腹板厚度"].Origin, 4); } }
 
         /// <summary>
         /// 横向工形翼缘厚度
         /// /68 /横向工形翼缘厚度
         /// /124
         /// </summary>
-        public int 横向工形翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["横向工形翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["横向工形翼缘厚度"].Origin, 4); } }
+        public int 横向工形翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["横向工形翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["横向工形翼缘厚度"].Origin, 4); } }
 
         /// <summary>
         /// 横向工形截面总高,与直径一致
         /// /72 /横向工形截面总高
         /// /128
         /// </summary>
-        public int 横向工形截面总高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["横向工形截面总高"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["横向工形截面总高"].Origin, 4); } }
+        public int 横向工形截面总高 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["横向工形截面总高"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["横向工形截面总高"].Origin, 4); } }
 
         /// <summary>
         /// 横向工形截面宽度,与直径一致
         /// /76 /横向工形截面宽度
         /// /132
         /// </summary>
-        public int 横向工形截面宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["横向工形截面宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["横向工形截面宽度"].Origin, 4); } }
+        public int 横向工形截面宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["横向工形截面宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["横向工形截面宽度"].Origin, 4); } }
 
         #region 获得相应类型的截面
         /// <summary>

@@ -17,19 +17,19 @@ namespace RENLATIA.YJK
         /// 截面直径
         /// /44
         /// </summary>
-        public int 截面直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["截面直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["截面直径"].Origin, 4); } }
+        public int 截面直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["截面直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["截面直径"].Origin, 4); } }
 
         /// <summary>
         /// 钢管外径
         /// /48
         /// </summary>
-        public int 钢管外径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢管外径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["钢管外径"].Origin, 4); } }
+        public int 钢管外径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢管外径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["钢管外径"].Origin, 4); } }
 
         /// <summary>
         /// 钢管内径
         /// /52
         /// </summary>
-        public int 钢管内径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["钢管内径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["钢管内径"].Origin, 4); } }
+        public int 钢管内径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["钢管内径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["钢管内径"].Origin, 4); } }
 
         #region 获得相应类型的截面
         /// <summary>

@@ -17,31 +17,31 @@ namespace RENLATIA.YJK
         /// 圆形直径
         /// /44
         /// </summary>
-        public int 圆形直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["圆形直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["圆形直径"].Origin, 4); } }
+        public int 圆形直径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["圆形直径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["圆形直径"].Origin, 4); } }
 
         /// <summary>
         /// 腹板厚度
         /// /48
         /// </summary>
-        public int 腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["腹板厚度"].Origin, 4); } }
+        public int 腹板厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["腹板厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["腹板厚度"].Origin, 4); } }
 
         /// <summary>
         /// 高度
         /// /52
         /// </summary>
-        public int 高度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["高度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["高度"].Origin, 4); } }
+        public int 高度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["高度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["高度"].Origin, 4); } }
 
         /// <summary>
         /// 翼缘宽度
         /// /56
         /// </summary>
-        public int 翼缘宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["翼缘宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["翼缘宽度"].Origin, 4); } }
+        public int 翼缘宽度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["翼缘宽度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["翼缘宽度"].Origin, 4); } }
 
         /// <summary>
         /// 翼缘厚度
         /// /60
         /// </summary>
-        public int 翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["翼缘厚度"].Origin, 4); } }
+        public int 翼缘厚度 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["翼缘厚度"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["翼缘厚度"].Origin, 4); } }
 
         #region 获得相应类型的截面
         /// <summary>

@@ -14,14 +14,14 @@ namespace RENLATIA.YJK
         /// /48
         /// 24/4
         /// </summary>
-        public int 内径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["内径"].Origin, 0); } set { byte[] data = ConvertHelper.ConvertToByteArray(value); buffer.CopyFrom(data, 0, nStartPos + (int)widgetToDataDic["内径"].Origin, data.Length); } }
+        public int 内径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["内径"].Origin, 0); } set { byte[] data = ConvertHelper.ConvertToByteArray(value); buffer.CopyFrom(data, 0, nStartPos + widgetToDataDic["内径"].Origin, data.Length); } }
 
         /// <summary>
         /// 外径
         /// /52
         /// 26/4
         /// </summary>
-        public int 外径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + (int)widgetToDataDic["外径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["外径"].Origin, 4); } }
+        public int 外径 { get { return ConvertHelper.ConvertToInt32(buffer, nStartPos + widgetToDataDic["外径"].Origin, 0); } set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["外径"].Origin, 4); } }
 
         #region 获得相应类型的截面
         /// <summary>

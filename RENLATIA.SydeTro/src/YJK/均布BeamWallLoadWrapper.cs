@@ -15,8 +15,8 @@ namespace RENLATIA.YJK
         {
             // The getter reads an 8-byte double, and the setter overwrites exactly those 8 bytes
             // in the shared buffer.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["值q"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["值q"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["值q"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["值q"].Origin, 8); }
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace RENLATIA.YJK
         {
             // This has the same layout as the uniform load: one 8-byte double at the mapped
             // offset, written back in place.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["值q"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["值q"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["值q"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["值q"].Origin, 8); }
         }
 
         /// <summary>

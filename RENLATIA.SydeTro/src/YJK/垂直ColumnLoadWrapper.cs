@@ -15,8 +15,8 @@ namespace RENLATIA.YJK
         {
             // All three fields are 8-byte doubles. Each setter writes 8 bytes at its own mapped
             // offset, so overlapping entries in widgetToDataDic would overwrite each other.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["集中荷载"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["集中荷载"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["集中荷载"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["集中荷载"].Origin, 8); }
         }
 
         /// <summary>
@@ -26,8 +26,8 @@ namespace RENLATIA.YJK
         public double 距柱底高度
         {
             // The height is measured from the column base, as the name 距柱底高度 says.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["距柱底高度"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["距柱底高度"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["距柱底高度"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["距柱底高度"].Origin, 8); }
         }
 
         /// <summary>
@@ -36,8 +36,8 @@ namespace RENLATIA.YJK
         /// </summary>
         public double 偏心
         {
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["偏心"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["偏心"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["偏心"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["偏心"].Origin, 8); }
         }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace RENLATIA.YJK
         {
             // This trapezoid record holds two values and two positions, each an 8-byte double with
             // its own mapped offset.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["值q"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["值q"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["值q"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["值q"].Origin, 8); }
         }
 
         /// <summary>
@@ -25,8 +25,8 @@ namespace RENLATIA.YJK
         /// </summary>
         public double 值q1
         {
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["值q1"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["值q1"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["值q1"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["值q1"].Origin, 8); }
         }
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace RENLATIA.YJK
         /// </summary>
         public double 参数X
         {
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["参数X"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["参数X"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["参数X"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["参数X"].Origin, 8); }
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace RENLATIA.YJK
         {
             // The setters write in place with no check between 参数X and 参数X1, so any order between
             // them is not enforced.
-            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + (int)widgetToDataDic["参数X1"].Origin, 0); }
-            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + (int)widgetToDataDic["参数X1"].Origin, 8); }
+            get { return ConvertHelper.ConvertToDouble(buffer, nStartPos + widgetToDataDic["参数X1"].Origin, 0); }
+            set { buffer.CopyFrom(ConvertHelper.ConvertToByteArray(value), 0, nStartPos + widgetToDataDic["参数X1"].Origin, 8); }
         }
 
         /// <summary>

@@ -259,12 +259,12 @@ namespace ZaltaVo
             List<Element> lst = new List<Element>();
             // Finds model curves at the same elevation whose start-to-point direction lines up
             // with the start-to-end direction, within the DoubleComparable tolerance.
-            double get_Parameter = p_Element.LookupParameter("标高").AsDouble();
-            FilteredElementCollector source2 = new FilteredElementCollector(doc).OfClass(typeof(ModelCurve));
-            foreach (Element obj in source2)
+            double elevation = p_Element.LookupParameter("标高").AsDouble();
+            FilteredElementCollector modelCurves = new FilteredElementCollector(doc).OfClass(typeof(ModelCurve));
+            foreach (Element obj in modelCurves)
             {
                 ModelCurve p_ModelCurveVec        = obj as ModelCurve;
-                if (DoubleComparable.isZero(get_Parameter - p_ModelCurveVec.LookupParameter("标高").AsDouble(), false))
+                if (DoubleComparable.isZero(elevation - p_ModelCurveVec.LookupParameter("标高").AsDouble(), false))
                 {
                     XYZ start = p_ModelCurveVec.GeometryCurve.GetEndPoint(0);
                     XYZ end = p_ModelCurveVec.GeometryCurve.GetEndPoint(1);
@@ -272,7 +272,7 @@ namespace ZaltaVo
                     XYZ p = start.Subtract((p_Element.Location as LocationPoint).Point);
                     if (DoubleComparable.isZero(1 - p.Normalize().DotProduct(v.Normalize()), false))
                     {
-                        lst.Add((Element)p_ModelCurveVec);
+                        lst.Add(p_ModelCurveVec);
 
                     }
  
@@ -291,21 +291,21 @@ namespace ZaltaVo
         {
             foreach (GeometryObject obj in p_Geo)
             {
-                var p_obj = obj as Solid;
-                if (p_obj != null)
+                var solid = obj as Solid;
+                if (solid != null)
                 {
                     // Zero-volume solids are skipped; geometry instances are searched recursively.
-                    if (p_obj.Volume != 0.0)
+                    if (solid.Volume != 0.0)
                     {
-                        lstSolid.Add(p_obj);
+                        lstSolid.Add(solid);
                     }
                 }
                 else
                 {
-                    GeometryInstance p_obj1 = obj as GeometryInstance;
-                    if (p_obj1 != null)
+                    GeometryInstance instance = obj as GeometryInstance;
+                    if (instance != null)
                     {
-                        GetSolid(p_obj1.GetInstanceGeometry(), ref lstSolid);
+                        GetSolid(instance.GetInstanceGeometry(), ref lstSolid);
                     }
                 }
             }
@@ -317,7 +317,7 @@ namespace ZaltaVo
         /// </summary>
         internal void ResetWall(FamilyInstance fi, Document doc)
         {
-            double offset = (double)fi.LookupParameter("偏移").AsDouble() * 304.8;
+            double offset = fi.LookupParameter("偏移").AsDouble() * 304.8;
 
             if (fi.HandOrientation.X > 0.5)
             {

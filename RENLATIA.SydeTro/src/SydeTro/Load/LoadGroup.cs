@@ -58,8 +58,8 @@ namespace RENLATIA.SydeTro.Load
                 {
                     continue;
                 }
-                bool flag;
-                base.Initialize(p_obj, NodeIDEnum.NONE, false, out flag);
+                bool created;
+                base.Initialize(p_obj, NodeIDEnum.NONE, false, out created);
                 p_obj.Owner = this;
                 this.LoadCases.Add(p_obj);
             }

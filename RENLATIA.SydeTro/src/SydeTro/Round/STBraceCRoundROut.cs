@@ -52,9 +52,9 @@ namespace RENLATIA.SydeTro.Round
             {
                 Int32 hoopR1 = Hoop.RCommon;
                 Int32 hoopR2 = Hoop.RAdditional;
-                Int32 num = Math.Max(hoopR1, hoopR2);
+                Int32 maxDiameter = Math.Max(hoopR1, hoopR2);
                 Int32 result;
-                switch (num)
+                switch (maxDiameter)
                 {
                     case 0:
                         result = 0;
@@ -67,52 +67,52 @@ namespace RENLATIA.SydeTro.Round
                         break;
                     default:
                         {
-                            if (10 == num)
+                            if (10 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (12 == num)
+                            if (12 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (14 == num)
+                            if (14 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (16 == num)
+                            if (16 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (18 == num)
+                            if (18 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (20 == num)
+                            if (20 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (22 == num)
+                            if (22 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (25 == num)
+                            if (25 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (28 == num)
+                            if (28 == maxDiameter)
                             {
                                 result = 25;
                                 break;
                             }
-                            if (32 == num)
+                            if (32 == maxDiameter)
                             {
                                 result = 25;
                                 break;

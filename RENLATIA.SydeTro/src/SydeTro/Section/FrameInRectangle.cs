@@ -138,9 +138,8 @@ namespace RENLATIA.SydeTro.Section
         /// <returns>面积</returns>
         public override double GetArea(int bpt = 0)
         {
-            bool flag = bpt == 0;
             double result;
-            if (flag)
+            if (bpt == 0)
             {
                 // Type 0 returns the base Area; any other value returns the full outer rectangle
                 // BC × HC without subtracting the inner box.

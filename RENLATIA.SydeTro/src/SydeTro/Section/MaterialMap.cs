@@ -43,30 +43,26 @@ namespace RENLATIA.SydeTro.Section
         {
             // Only four types have text; every other type shows as "未知类型". The display ignores
             // Name.
-            bool flag = this.MaterialType == MaterialType.Concrete;
             string result;
-            if (flag)
+            if (this.MaterialType == MaterialType.Concrete)
             {
                 result = OtherExtension.GetDescription(MaterialType.Concrete);
             }
             else
             {
-                bool flag2 = this.MaterialType == MaterialType.MainRebar;
-                if (flag2)
+                if (this.MaterialType == MaterialType.MainRebar)
                 {
                     result = OtherExtension.GetDescription(MaterialType.MainRebar);
                 }
                 else
                 {
-                    bool flag3 = this.MaterialType == MaterialType.OpeningSideRebar;
-                    if (flag3)
+                    if (this.MaterialType == MaterialType.OpeningSideRebar)
                     {
                         result = OtherExtension.GetDescription(MaterialType.OpeningSideRebar);
                     }
                     else
                     {
-                        bool flag4 = this.MaterialType == MaterialType.StirrupRebar;
-                        if (flag4)
+                        if (this.MaterialType == MaterialType.StirrupRebar)
                         {
                             result = OtherExtension.GetDescription(MaterialType.StirrupRebar);
                         }

@@ -75,8 +75,7 @@ namespace RENLATIA.SydeTro.Section
         /// </summary>
         public override int GetHashCode()
         {
-            int hashCode = (ShortSpecification != null ? ShortSpecification.GetHashCode() : 0);
-            return hashCode;
+            return (ShortSpecification != null ? ShortSpecification.GetHashCode() : 0);
         }
     }
 }

@@ -94,11 +94,11 @@ namespace RENLATIA.SydeTro.Section
             get
             {
                 string specification = "";
-                int num = _points.Count;
-                for (int i = 0; i < num; i++)
+                int pointCount = _points.Count;
+                for (int i = 0; i < pointCount; i++)
                 {
                     specification += "(" + _points[i].X + "," + _points[i].Y + ")";
-                    if (i < num - 1)
+                    if (i < pointCount - 1)
                     {
                         specification += ";";
                     }

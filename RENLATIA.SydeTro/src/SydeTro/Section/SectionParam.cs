@@ -89,14 +89,14 @@ namespace RENLATIA.SydeTro.Section
             // remain; with two or fewer parameters nothing is inserted.
             while (p_obj.Count > 2)
             {
-                var flag = false;
+                var found = false;
                 for (max = p_obj.Count - 1; max > 0; max--)
                 {
                     for (min = max - 1; min >= 0; min--)
                     {
-                        if (flag = Judge(p_obj, p_obj[min], max)) break;
+                        if (found = Judge(p_obj, p_obj[min], max)) break;
                     }
-                    if (flag) break;
+                    if (found) break;
                 }
 
                 // The new entry goes into a local working list at the index found in the copy, so

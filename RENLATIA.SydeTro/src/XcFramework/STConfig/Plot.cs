@@ -310,18 +310,18 @@ namespace RENLATIA.XcFramework.STConfig
             using (var item = Root.Instance.ST.Project.Hoops.GetEnumerator())
                 while (item.MoveNext())
                 {
-                    // The delegate returns its argument unchanged, so A_2 is the raw project
+                    // The delegate returns its argument unchanged, so firstDiameter is the raw project
                     // value.
-                    var A_2 = fun(item.Current);
+                    var firstDiameter = fun(item.Current);
                     item.MoveNext();
-                    var A_1 = item.Current;
+                    var secondDiameter = item.Current;
 
                     // Passing -1 takes the unconditional branch in SetOwner: any table entry that
                     // matches gets this table as owner.
-                    SetOwner(_thoops, new THoop { Diameter = (double)A_2, Space = 0.0 }, -1);
-                    SetOwner(_thoops, new THoop { Diameter = (double)A_2, Space = _spaceMax }, -1);
-                    SetOwner(_thoops, new THoop { Diameter = (double)A_1, Space = 0.0 }, -1);
-                    SetOwner(_thoops, new THoop { Diameter = (double)A_1, Space = _spaceMax }, -1);
+                    SetOwner(_thoops, new THoop { Diameter = (double)firstDiameter, Space = 0.0 }, -1);
+                    SetOwner(_thoops, new THoop { Diameter = (double)firstDiameter, Space = _spaceMax }, -1);
+                    SetOwner(_thoops, new THoop { Diameter = (double)secondDiameter, Space = 0.0 }, -1);
+                    SetOwner(_thoops, new THoop { Diameter = (double)secondDiameter, Space = _spaceMax }, -1);
                 }
         }
     }

@@ -19,7 +19,7 @@ namespace RENLATIA.YJK.Slab
             {
                 if (nCount >= 51)
                 {
-                    return BitConverter.ToInt32(m_data, (int)_pO);
+                    return BitConverter.ToInt32(m_data, _pO);
                 }
                 return -1;
             }
@@ -36,11 +36,11 @@ namespace RENLATIA.YJK.Slab
             {
                 if (nCount >= 51)
                 {
-                    return BitConverter.ToInt32(m_data, (int)_pO + sizeof(int));
+                    return BitConverter.ToInt32(m_data, _pO + sizeof(int));
                 }
                 else
                 {
-                    return BitConverter.ToInt32(m_data, (int)_pO);
+                    return BitConverter.ToInt32(m_data, _pO);
                 }
             }
         }
@@ -51,11 +51,11 @@ namespace RENLATIA.YJK.Slab
             {
                 if (nCount >= 51)
                 {
-                    return BitConverter.ToInt32(m_data, (int)_pO + 2 * sizeof(int));
+                    return BitConverter.ToInt32(m_data, _pO + 2 * sizeof(int));
                 }
                 else
                 {
-                    return BitConverter.ToInt32(m_data, (int)_pO + sizeof(int));
+                    return BitConverter.ToInt32(m_data, _pO + sizeof(int));
                 }
             }
         }
@@ -67,11 +67,11 @@ namespace RENLATIA.YJK.Slab
                 {
                     // Encoding.Default follows the system ANSI code page, so names decode
                     // correctly only when that code page matches the exporting machine's.
-                    return Encoding.Default.GetString(m_data, (int)_pO + 3 * sizeof(int), NameCout);
+                    return Encoding.Default.GetString(m_data, _pO + 3 * sizeof(int), NameCout);
                 }
                 else
                 {
-                    return Encoding.Default.GetString(m_data, (int)_pO + 2 * sizeof(int), NameCout);
+                    return Encoding.Default.GetString(m_data, _pO + 2 * sizeof(int), NameCout);
                 }
             }
         }
@@ -87,11 +87,11 @@ namespace RENLATIA.YJK.Slab
                 {
                     if (nCount >= 51)
                     {
-                        return BitConverter.ToInt32(m_data, (int)_pO + (3 * sizeof(int) + NameCout));
+                        return BitConverter.ToInt32(m_data, _pO + (3 * sizeof(int) + NameCout));
                     }
                     else
                     {
-                        return BitConverter.ToInt32(m_data, (int)_pO + (2 * sizeof(int) + NameCout));
+                        return BitConverter.ToInt32(m_data, _pO + (2 * sizeof(int) + NameCout));
                     }
                 }
                 else
@@ -163,7 +163,7 @@ namespace RENLATIA.YJK.Slab
             if (nCount >= 51)
             {
                 _Child = new ParaIntTwosWrapper();
-                _Child.Parse(m_data, (int)_pO);
+                _Child.Parse(m_data, _pO);
             }
         }
 

@@ -24,7 +24,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8);
+                return BitConverter.ToInt32(m_data, _pO + 8);
             }
         }
         //构件层号
@@ -32,28 +32,28 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + sizeof(int));
             }
         }
         public int U2
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 2 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 2 * sizeof(int));
             }
         }
         public double U3
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 3 * sizeof(int));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 3 * sizeof(int));
             }
         }
         public int Sign
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 3 * sizeof(int) + sizeof(double));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 3 * sizeof(int) + sizeof(double));
             }
         }
 
@@ -61,14 +61,14 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 4 * sizeof(int) + sizeof(double));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 4 * sizeof(int) + sizeof(double));
             }
         }
         public double U4
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 5 * sizeof(int) + sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 5 * sizeof(int) + sizeof(double));
             }
         }
         public Sign1Wrapper(byte[] data, int nStartPos, YJKVersion version)

@@ -19,7 +19,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8);
+                return BitConverter.ToInt32(m_data, _pO + 8);
             }
         }
         //构件层号
@@ -27,28 +27,28 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + sizeof(int));
             }
         }
         public int U2
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 2 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 2 * sizeof(int));
             }
         }
         public double U3
         {
             get
             {
-                return BitConverter.ToDouble(m_data,(int)_pO+ 8 + 3 * sizeof(int));
+                return BitConverter.ToDouble(m_data,_pO+ 8 + 3 * sizeof(int));
             }
         }
         public int Sign
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 3 * sizeof(int) + sizeof(double));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 3 * sizeof(int) + sizeof(double));
             }
         }
         /// <summary>
@@ -59,28 +59,28 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 4 * sizeof(int) + sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 4 * sizeof(int) + sizeof(double));
             }
         }
         public double Y1
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 4 * sizeof(int) + 2 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 4 * sizeof(int) + 2 * sizeof(double));
             }
         }
         public double X2
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 4 * sizeof(int) + 3 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 4 * sizeof(int) + 3 * sizeof(double));
             }
         }
         public double Y2
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 4 * sizeof(int) + 4 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 4 * sizeof(int) + 4 * sizeof(double));
             }
         }
         public Sign3Wrapper(byte[] data, int nStartPos, YJKVersion version)

@@ -26,7 +26,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8);
+                return BitConverter.ToInt32(m_data, _pO + 8);
             }
         }
 
@@ -37,7 +37,7 @@ namespace RENLATIA.YJK.Slab
             // from, so the two fields share bytes.
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 6 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 6 * sizeof(int));
             }
         }
 
@@ -45,7 +45,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 10 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 10 * sizeof(int));
             }
         }
         //<命令简码>(保持，待优化).当前值为0001或00000001时，按主筋命令处理，
@@ -54,7 +54,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 11 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 11 * sizeof(int));
             }
         }
         //构件类型 =0 横向钢筋，=1 纵向钢筋，=2 横向跨越，=3 纵向跨越，=6 板洞边加强筋，=7 梁上洞边加强筋，
@@ -65,7 +65,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 12 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 12 * sizeof(int));
             }
         }
         //横向参考物属性 =1 柱上边线，=2 柱下边线，=3 柱中间线，=4 柱上面，=5 梁上边线，=6 梁下边线，
@@ -166,8 +166,8 @@ namespace RENLATIA.YJK.Slab
                // The names must be parsed before the coordinates, because the coordinate start
                // depends on _Names.Size.
                _Names = new NamesWrapper();
-               _Names.Parse(m_data, (int)_pO + 8 + 6 * sizeof(int));
-               _Coordinates = new CoordinatesWrapper(Num, m_data, nStartPos + (int)_Names.Size + 8 + 24 * sizeof(int));
+               _Names.Parse(m_data, _pO + 8 + 6 * sizeof(int));
+               _Coordinates = new CoordinatesWrapper(Num, m_data, nStartPos + _Names.Size + 8 + 24 * sizeof(int));
         }
 
         public override string ToString()

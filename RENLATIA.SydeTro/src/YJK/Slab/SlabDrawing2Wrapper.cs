@@ -24,7 +24,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8);
+                return BitConverter.ToInt32(m_data, _pO + 8);
             }
         }
         
@@ -49,7 +49,7 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 11 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 11 * sizeof(int));
             }
         }
 
@@ -61,42 +61,42 @@ namespace RENLATIA.YJK.Slab
         {
             get
             {
-                return BitConverter.ToInt32(m_data, (int)_pO + 8 + 12 * sizeof(int));
+                return BitConverter.ToInt32(m_data, _pO + 8 + 12 * sizeof(int));
             }
         }
         public double X
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 13 * sizeof(int));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 13 * sizeof(int));
             }
         }
         public double Y
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 13 * sizeof(int) + sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 13 * sizeof(int) + sizeof(double));
             }
         }
         public double U1
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 13 * sizeof(int) + 2 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 13 * sizeof(int) + 2 * sizeof(double));
             }
         }
         public double U2
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 13 * sizeof(int) + 3 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 13 * sizeof(int) + 3 * sizeof(double));
             }
         }
         public double U3
         {
             get
             {
-                return BitConverter.ToDouble(m_data, (int)_pO + 8 + 13 * sizeof(int) + 4 * sizeof(double));
+                return BitConverter.ToDouble(m_data, _pO + 8 + 13 * sizeof(int) + 4 * sizeof(double));
             }
         }
         
@@ -106,7 +106,7 @@ namespace RENLATIA.YJK.Slab
         {
               // The names list starts at the same offset as Num, which is 8+24.
               _Names = new NamesWrapper();
-               _Names.Parse(m_data, (int)_pO + 8 + 6 * sizeof(int));
+               _Names.Parse(m_data, _pO + 8 + 6 * sizeof(int));
         }
 
         public override string ToString()

@@ -99,9 +99,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
             {
                 // A missing or empty stirrup alone makes the result empty, whatever longitudinal
                 // bars exist.
-                bool flag = this.Hoop == null || this.Hoop.IsEmpty;
                 bool result;
-                if (flag)
+                if (this.Hoop == null || this.Hoop.IsEmpty)
                 {
                     result = true;
                 }
@@ -138,8 +137,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 // When parsing yields null, the layer is rebuilt from the bars already held, so
                 // the setter never leaves this field null.
                 this._topStart = OLayerCollection.Parse(value);
-                bool flag = this._topStart == null;
-                if (flag)
+                if (this._topStart == null)
                 {
                     this._topStart = this.CreateTopLayers();
                 }
@@ -153,9 +151,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.TopStart == null;
                 double result;
-                if (flag)
+                if (this.TopStart == null)
                 {
                     result = 0.0;
                 }
@@ -200,8 +197,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
             set
             {
                 this._topCenter = OLayerCollection.Parse(value);
-                bool flag = this._topCenter == null;
-                if (flag)
+                if (this._topCenter == null)
                 {
                     this._topCenter = this.CreateTopLayers();
                 }
@@ -215,9 +211,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.TopCenter == null;
                 double result;
-                if (flag)
+                if (this.TopCenter == null)
                 {
                     result = 0.0;
                 }
@@ -259,8 +254,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
             set
             {
                 this._topEnd = OLayerCollection.Parse(value);
-                bool flag = this._topEnd == null;
-                if (flag)
+                if (this._topEnd == null)
                 {
                     this._topEnd = this.CreateTopLayers();
                 }
@@ -274,9 +268,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.TopEnd == null;
                 double result;
-                if (flag)
+                if (this.TopEnd == null)
                 {
                     result = 0.0;
                 }
@@ -306,96 +299,85 @@ namespace RENLATIA.SydeTro.Beam.Cross
             // object.
             get
             {
-                int num = 0;
-                int num2 = 0;
-                int num3 = 0;
+                int extraStart = 0;
+                int extraCenter = 0;
+                int extraEnd = 0;
                 // The three counters are filled by IsDoubleTopFirst and each one reduces the
                 // usable width by 25 below.
-                this.IsDoubleTopFirst(ref num, ref num2, ref num3);
-                Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(this.TopStart);
-                Dictionary<string, OLongitudinal> dictionary2 = this.MergeByKey(this.TopCenter);
-                Dictionary<string, OLongitudinal> dictionary3 = this.MergeByKey(this.TopEnd);
-                int num4 = 0;
-                bool flag = this.TopStart != null;
-                if (flag)
+                this.IsDoubleTopFirst(ref extraStart, ref extraCenter, ref extraEnd);
+                Dictionary<string, OLongitudinal> startBars = this.MergeByKey(this.TopStart);
+                Dictionary<string, OLongitudinal> centerBars = this.MergeByKey(this.TopCenter);
+                Dictionary<string, OLongitudinal> endBars = this.MergeByKey(this.TopEnd);
+                int maxLayer = 0;
+                if (this.TopStart != null)
                 {
-                    // num4 becomes the largest bar-entry count among the three positions and is
+                    // maxLayer becomes the largest bar-entry count among the three positions and is
                     // used as the layer count.
-                    bool flag2 = num4 < this.TopStart.Longitudinals.Count<OLongitudinal>();
-                    if (flag2)
+                    if (maxLayer < this.TopStart.Longitudinals.Count<OLongitudinal>())
                     {
-                        num4 = this.TopStart.Longitudinals.Count<OLongitudinal>();
+                        maxLayer = this.TopStart.Longitudinals.Count<OLongitudinal>();
                     }
                 }
-                bool flag3 = this.TopCenter != null;
-                if (flag3)
+                if (this.TopCenter != null)
                 {
-                    bool flag4 = num4 < this.TopCenter.Longitudinals.Count<OLongitudinal>();
-                    if (flag4)
+                    if (maxLayer < this.TopCenter.Longitudinals.Count<OLongitudinal>())
                     {
-                        num4 = this.TopCenter.Longitudinals.Count<OLongitudinal>();
+                        maxLayer = this.TopCenter.Longitudinals.Count<OLongitudinal>();
                     }
                 }
-                bool flag5 = this.TopEnd != null;
-                if (flag5)
+                if (this.TopEnd != null)
                 {
-                    bool flag6 = num4 < this.TopEnd.Longitudinals.Count<OLongitudinal>();
-                    if (flag6)
+                    if (maxLayer < this.TopEnd.Longitudinals.Count<OLongitudinal>())
                     {
-                        num4 = this.TopEnd.Longitudinals.Count<OLongitudinal>();
+                        maxLayer = this.TopEnd.Longitudinals.Count<OLongitudinal>();
                     }
                 }
                 // Clear spacing is the width, less two covers, 36 and 25 per counter, split into
-                // num4 + 1 gaps. Example: 300 − (2×25 + 36) = 214, and 214 / 4 = 53 with three
+                // maxLayer + 1 gaps. Example: 300 − (2×25 + 36) = 214, and 214 / 4 = 53 with three
                 // entries. Integer division truncates.
-                int num5 = (this.Bwidth - (this.ConcreteCover * 2 + 36 + num * 25 + num2 * 25 + num3 * 25)) / (num4 + 1);
+                int spacing = (this.Bwidth - (this.ConcreteCover * 2 + 36 + extraStart * 25 + extraCenter * 25 + extraEnd * 25)) / (maxLayer + 1);
                 OLayerCollection oLayerCollection = new OLayerCollection();
-                oLayerCollection.MaxLayer = num4;
+                oLayerCollection.MaxLayer = maxLayer;
                 // Uses the start cover, or 25 when TopStart is null, as CreateTopLayers does.
                 oLayerCollection.Cover = (this.TopStart != null) ? this.TopStart.Cover : 25;
-                oLayerCollection.Longitudinals.AddRange(dictionary.Values);
-                oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
-                oLayerCollection.Longitudinals.AddRange(dictionary3.Values);
-                double num6 = 0.0;
-                bool flag7 = oLayerCollection.Longitudinals.Count > 0;
-                if (flag7)
+                oLayerCollection.Longitudinals.AddRange(startBars.Values);
+                oLayerCollection.Longitudinals.AddRange(centerBars.Values);
+                oLayerCollection.Longitudinals.AddRange(endBars.Values);
+                double barArea = 0.0;
+                if (oLayerCollection.Longitudinals.Count > 0)
                 {
-                    num6 = oLayerCollection.Longitudinals.Sum((OLongitudinal t) => t.Area);
+                    barArea = oLayerCollection.Longitudinals.Sum((OLongitudinal t) => t.Area);
                 }
-                double num7 = (double)this.Bwidth * (double)(this.H - oLayerCollection.Cover);
+                double sectionArea = (double)this.Bwidth * (double)(this.H - oLayerCollection.Cover);
                 // When the merged ratio is below 0.5 %, bars are added so that the layer reaches
                 // that minimum.
-                bool flag8 = num6 / num7 < 0.005;
-                if (flag8)
+                if (barArea / sectionArea < 0.005)
                 {
-                    double num8 = num7 * 0.005;
+                    double requiredArea = sectionArea * 0.005;
                     // The bar count needed is the required area divided by 28.27433, rounded to
                     // the nearest whole number.
-                    int num9 = Convert.ToInt32(num8 / 28.27433);
-                    bool flag9 = num9 <= dictionary.Count;
-                    if (flag9)
+                    int barCount = Convert.ToInt32(requiredArea / 28.27433);
+                    if (barCount <= startBars.Count)
                     {
                         // Throws if the start dictionary is empty, because First is called on it.
                         oLayerCollection.Longitudinals.Add(new OLongitudinal
                         {
-                            Count = dictionary.Count,
-                            Diameter = dictionary.Values.First<OLongitudinal>().Diameter,
+                            Count = startBars.Count,
+                            Diameter = startBars.Values.First<OLongitudinal>().Diameter,
                             Direction = Direction.Left,
                             BarType = BarType.Normal
                         });
                     }
                     else
                     {
-                        bool flag10 = num9 > dictionary.Count;
-                        if (flag10)
+                        if (barCount > startBars.Count)
                         {
-                            bool flag11 = dictionary.Count == 0;
-                            if (flag11)
+                            if (startBars.Count == 0)
                             {
                                 OLongitudinal item = new OLongitudinal
                                 {
-                                    Count = num9,
-                                    Diameter = (dictionary2.Count > 0) ? dictionary2.Values.First<OLongitudinal>().Diameter : ((dictionary3.Count > 0) ? dictionary3.Values.First<OLongitudinal>().Diameter : 6),
+                                    Count = barCount,
+                                    Diameter = (centerBars.Count > 0) ? centerBars.Values.First<OLongitudinal>().Diameter : ((endBars.Count > 0) ? endBars.Values.First<OLongitudinal>().Diameter : 6),
                                     Direction = Direction.Left,
                                     BarType = BarType.Normal
                                 };
@@ -405,7 +387,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                             {
                                 // Changes the count on the bar object shared with TopStart, not on
                                 // a copy.
-                                dictionary.Values.First<OLongitudinal>().Count = num9;
+                                startBars.Values.First<OLongitudinal>().Count = barCount;
                             }
                         }
                     }
@@ -414,22 +396,18 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 // with higher layers first and, within a layer, larger counts first.
                 oLayerCollection.Longitudinals.Sort(delegate(OLongitudinal left, OLongitudinal right)
                 {
-                    bool flag22 = left.BarType == BarType.EndT || right.BarType == BarType.EndT;
                     int result;
-                    if (flag22)
+                    if (left.BarType == BarType.EndT || right.BarType == BarType.EndT)
                     {
-                        bool flag23 = left.BarType == right.BarType && left.BarType == BarType.EndT;
-                        if (flag23)
+                        if (left.BarType == right.BarType && left.BarType == BarType.EndT)
                         {
-                            bool flag24 = left.LeftLength == right.LeftLength;
-                            if (flag24)
+                            if (left.LeftLength == right.LeftLength)
                             {
                                 result = 0;
                             }
                             else
                             {
-                                bool flag25 = left.LeftLength > right.LeftLength;
-                                if (flag25)
+                                if (left.LeftLength > right.LeftLength)
                                 {
                                     result = 1;
                                 }
@@ -441,8 +419,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                         }
                         else
                         {
-                            bool flag26 = left.BarType == BarType.EndT;
-                            if (flag26)
+                            if (left.BarType == BarType.EndT)
                             {
                                 result = -1;
                             }
@@ -454,18 +431,15 @@ namespace RENLATIA.SydeTro.Beam.Cross
                     }
                     else
                     {
-                        bool flag27 = left.Layer == right.Layer;
-                        if (flag27)
+                        if (left.Layer == right.Layer)
                         {
-                            bool flag28 = left.Count == right.Count;
-                            if (flag28)
+                            if (left.Count == right.Count)
                             {
                                 result = 0;
                             }
                             else
                             {
-                                bool flag29 = left.Count > right.Count;
-                                if (flag29)
+                                if (left.Count > right.Count)
                                 {
                                     result = -1;
                                 }
@@ -477,8 +451,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
                         }
                         else
                         {
-                            bool flag30 = left.Layer > right.Layer;
-                            if (flag30)
+                            if (left.Layer > right.Layer)
                             {
                                 result = -1;
                             }
@@ -494,34 +467,33 @@ namespace RENLATIA.SydeTro.Beam.Cross
                 // kept in the returned layer; the rest are set to layer 1. That collection is
                 // assigned to the three positions, but those assignments are overwritten right
                 // after the if block.
-                bool flag12 = oLayerCollection.Longitudinals.Count > 1 && num < 2;
-                if (flag12)
+                if (oLayerCollection.Longitudinals.Count > 1 && extraStart < 2)
                 {
-                    OLongitudinal oLongitudinal = oLayerCollection.Longitudinals.First<OLongitudinal>();
-                    OLongitudinal oLongitudinal2 = oLayerCollection.Longitudinals.Skip(1).First<OLongitudinal>();
-                    OLayerCollection oLayerCollection2 = new OLayerCollection();
-                    oLayerCollection2.MaxLayer = 2;
-                    oLayerCollection2.Cover = oLayerCollection.Cover;
-                    oLayerCollection2.Longitudinals.Add(oLongitudinal);
-                    oLayerCollection2.Longitudinals.Add(oLongitudinal2);
-                    oLayerCollection.Longitudinals.Remove(oLongitudinal);
-                    oLayerCollection.Longitudinals.Remove(oLongitudinal2);
-                    num4--;
-                    foreach (OLongitudinal oLongitudinal3 in oLayerCollection.Longitudinals)
+                    OLongitudinal firstBar = oLayerCollection.Longitudinals.First<OLongitudinal>();
+                    OLongitudinal secondBar = oLayerCollection.Longitudinals.Skip(1).First<OLongitudinal>();
+                    OLayerCollection twoLayers = new OLayerCollection();
+                    twoLayers.MaxLayer = 2;
+                    twoLayers.Cover = oLayerCollection.Cover;
+                    twoLayers.Longitudinals.Add(firstBar);
+                    twoLayers.Longitudinals.Add(secondBar);
+                    oLayerCollection.Longitudinals.Remove(firstBar);
+                    oLayerCollection.Longitudinals.Remove(secondBar);
+                    maxLayer--;
+                    foreach (OLongitudinal bar in oLayerCollection.Longitudinals)
                     {
-                        oLongitudinal3.Layer = 1;
+                        bar.Layer = 1;
                     }
-                    oLayerCollection.MaxLayer = num4;
-                    oLayerCollection.Longitudinals.AddRange(oLayerCollection2.Longitudinals);
-                    this.TopStart = oLayerCollection2;
-                    this.TopCenter = oLayerCollection2;
-                    this.TopEnd = oLayerCollection2;
+                    oLayerCollection.MaxLayer = maxLayer;
+                    oLayerCollection.Longitudinals.AddRange(twoLayers.Longitudinals);
+                    this.TopStart = twoLayers;
+                    this.TopCenter = twoLayers;
+                    this.TopEnd = twoLayers;
                 }
-                // The final order comes from the comparison a, which replaces the sort above for
+                // The final order comes from the comparison CompareTopBars, which replaces the sort above for
                 // the returned layer.
-                oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
-                oLayerCollection.MaxLayer = num4;
-                oLayerCollection.SpacingX = num5;
+                oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.CompareTopBars));
+                oLayerCollection.MaxLayer = maxLayer;
+                oLayerCollection.SpacingX = spacing;
                 this.TopStart = oLayerCollection;
                 this.TopCenter = oLayerCollection;
                 this.TopEnd = oLayerCollection;
@@ -547,9 +519,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
             {
                 // TopOLong is read once so that the merge runs a single time.
                 OLayerCollection topOLong = this.TopOLong;
-                bool flag = topOLong == null;
                 double result;
-                if (flag)
+                if (topOLong == null)
                 {
                     result = 0.0;
                 }
@@ -581,8 +552,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
             set
             {
                 this._bot = OLayerCollection.Parse(value);
-                bool flag = this._bot == null;
-                if (flag)
+                if (this._bot == null)
                 {
                     // A null bottom parse is replaced with an empty layer.
                     this._bot = new OLayerCollection();
@@ -597,9 +567,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.Bot == null;
                 double result;
-                if (flag)
+                if (this.Bot == null)
                 {
                     result = 0.0;
                 }
@@ -646,9 +615,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.Waist == null;
                 double result;
-                if (flag)
+                if (this.Waist == null)
                 {
                     result = 0.0;
                 }
@@ -697,9 +665,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.Hoop == null;
                 double result;
-                if (flag)
+                if (this.Hoop == null)
                 {
                     result = 0.0;
                 }
@@ -718,9 +685,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.Hoop == null;
                 double result;
-                if (flag)
+                if (this.Hoop == null)
                 {
                     result = 0.0;
                 }
@@ -739,9 +705,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             get
             {
-                bool flag = this.Hoop == null;
                 string result;
-                if (flag)
+                if (this.Hoop == null)
                 {
                     // With no stirrup this formats R1 from the base class as a percentage, for
                     // example 0.0025 → "0.25%".
@@ -827,99 +792,95 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// <returns>顶筋输出钢筋数据</returns>
         private OLayerCollection CreateTopLayers()
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int extraStart = 0;
+            int extraCenter = 0;
+            int extraEnd = 0;
             // Start, centre and end bars are each merged by standard key before the counts are
             // taken.
             Dictionary<string, OLongitudinal> startBars = this.MergeByKey(this._topStart);
-            Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(this._topCenter);
+            Dictionary<string, OLongitudinal> centerBars = this.MergeByKey(this._topCenter);
             Dictionary<string, OLongitudinal> endBars = this.MergeByKey(this._topEnd);
-            this.a(startBars, dictionary, endBars, ref num, ref num2, ref num3);
+            this.CountExtraGroups(startBars, centerBars, endBars, ref extraStart, ref extraCenter, ref extraEnd);
             // Counters two and three apply only to vertical beams; otherwise they are cleared.
             if (!this.IsBeamVertical)
             {
-                num3 = (num2 = 0);
+                extraEnd = (extraCenter = 0);
             }
-            bool hSGB = this.IsHSGB;
-            if (hSGB)
+            if (this.IsHSGB)
             {
                 // For HSGB the first counter takes the second one's value when IsHSGBVertical is
                 // set.
-                num = (this.IsHSGBVertical ? num2 : num);
+                extraStart = (this.IsHSGBVertical ? extraCenter : extraStart);
             }
             bool condition = startBars.Count > 0;
             // The base length is reserved from the width only when there are start bars.
-            int num4 = (condition ? this.BaseLength : 0);
+            int baseLength = (condition ? this.BaseLength : 0);
             condition = (this._topStart != null);
             // A null start layer defaults the cover to 25.
-            int num5 = (condition ? this._topStart.Cover : 25);
-            int num6 = this.ConcreteCover * 2 + num5 * 2;
+            int layerCover = (condition ? this._topStart.Cover : 25);
+            int covers = this.ConcreteCover * 2 + layerCover * 2;
             // Usable width is the width less two concrete covers, two layer covers, the base
             // length, 25 per counter and 21 for each of the two side counters.
-            int num7 = this.Bwidth - (num6 + num4 + 25 * num) - (21 + 25 * num2) - (21 + 25 * num3);
-            int num8 = startBars.Count + dictionary.Count + endBars.Count;
+            int usableWidth = this.Bwidth - (covers + baseLength + 25 * extraStart) - (21 + 25 * extraCenter) - (21 + 25 * extraEnd);
+            int entryCount = startBars.Count + centerBars.Count + endBars.Count;
             // Spacing splits the usable width into one more gap than the number of merged entries;
             // with zero entries the whole width is one gap.
-            int num9 = num7 / (num8 + 1);
+            int spacing = usableWidth / (entryCount + 1);
             OLayerCollection oLayerCollection = new OLayerCollection();
-            oLayerCollection.Cover = num5;
+            oLayerCollection.Cover = layerCover;
             oLayerCollection.Longitudinals.AddRange(startBars.Values);
-            oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+            oLayerCollection.Longitudinals.AddRange(centerBars.Values);
             oLayerCollection.Longitudinals.AddRange(endBars.Values);
-            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
-            oLayerCollection.MaxLayer = num8;
-            bool flag = this._topStart != null;
-            if (flag)
+            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.CompareTopBars));
+            oLayerCollection.MaxLayer = entryCount;
+            if (this._topStart != null)
             {
                 // A single-layer start holding two or more bars is rebuilt as a two-layer
                 // collection made from its first two bars.
-                bool flag2 = this._topStart.MaxLayer == 1 && this._topStart.Longitudinals.Count<OLongitudinal>() > 1;
-                if (flag2)
+                if (this._topStart.MaxLayer == 1 && this._topStart.Longitudinals.Count<OLongitudinal>() > 1)
                 {
-                    List<OLongitudinal> list = new List<OLongitudinal>();
+                    List<OLongitudinal> allBars = new List<OLongitudinal>();
                     foreach (OLongitudinal item in oLayerCollection.Longitudinals)
                     {
-                        list.Add(item);
+                        allBars.Add(item);
                     }
-                    Dictionary<string, OLongitudinal> dictionary2 = this.a(list);
-                    OLongitudinal item2 = this._topStart.Longitudinals[0];
-                    OLongitudinal item3 = this._topStart.Longitudinals[1];
+                    Dictionary<string, OLongitudinal> merged = this.MergeCopiesByKey(allBars);
+                    OLongitudinal startFirst = this._topStart.Longitudinals[0];
+                    OLongitudinal startSecond = this._topStart.Longitudinals[1];
                     // The bars are matched by TextReal; a missing match returns null, and the
                     // StdKey read below then throws.
-                    OLongitudinal oLongitudinal = dictionary2.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == item2.TextReal);
-                    OLongitudinal oLongitudinal2 = dictionary2.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == item3.TextReal);
+                    OLongitudinal firstBar = merged.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == startFirst.TextReal);
+                    OLongitudinal secondBar = merged.Values.FirstOrDefault((OLongitudinal l) => l.TextReal == startSecond.TextReal);
                     oLayerCollection = new OLayerCollection();
                     oLayerCollection.MaxLayer = 2;
                     oLayerCollection.Cover = this._topStart.Cover;
-                    oLayerCollection.Longitudinals.Add(oLongitudinal);
-                    oLayerCollection.Longitudinals.Add(oLongitudinal2);
-                    dictionary2.Remove(oLongitudinal.StdKey);
-                    dictionary2.Remove(oLongitudinal2.StdKey);
+                    oLayerCollection.Longitudinals.Add(firstBar);
+                    oLayerCollection.Longitudinals.Add(secondBar);
+                    merged.Remove(firstBar.StdKey);
+                    merged.Remove(secondBar.StdKey);
                     // The centre and end bars are already merged into the remaining bars, so those
                     // dictionaries are emptied before the layer is filled.
-                    dictionary.Clear();
+                    centerBars.Clear();
                     endBars.Clear();
-                    oLayerCollection.Longitudinals.AddRange(dictionary2.Values);
-                    oLayerCollection.Longitudinals.AddRange(dictionary.Values);
+                    oLayerCollection.Longitudinals.AddRange(merged.Values);
+                    oLayerCollection.Longitudinals.AddRange(centerBars.Values);
                     oLayerCollection.Longitudinals.AddRange(endBars.Values);
                 }
             }
-            // When the ratio is below OValueGeneral.BeamTopLevel, the result comes from a over the
+            // When the ratio is below OValueGeneral.BeamTopLevel, the result comes from MergeTopLayers over the
             // three positions and is also stored in _topStart.
-            bool flag3 = (double)oLayerCollection.Area / ((double)this.Bwidth * (double)(this.H - num5)) < OValueGeneral.BeamTopLevel;
-            if (flag3)
+            if (oLayerCollection.Area / ((double)this.Bwidth * (double)(this.H - layerCover)) < OValueGeneral.BeamTopLevel)
             {
                 // Reads TopStart through the property, which is the same field at this point.
-                this._topStart = this.a(this.TopStart, this._topCenter, this._topEnd);
+                this._topStart = this.MergeTopLayers(this.TopStart, this._topCenter, this._topEnd);
                 oLayerCollection = this._topStart;
             }
             else
             {
                 oLayerCollection.BarType = BarType.Normal;
-                oLayerCollection.MaxLayer = num8;
+                oLayerCollection.MaxLayer = entryCount;
                 oLayerCollection.Direction = Direction.Left;
-                oLayerCollection.SpacingX = num9;
+                oLayerCollection.SpacingX = spacing;
             }
             return oLayerCollection;
         }
@@ -932,16 +893,14 @@ namespace RENLATIA.SydeTro.Beam.Cross
         private Dictionary<string, OLongitudinal> MergeByKey(OLayerCollection layers)
         {
             Dictionary<string, OLongitudinal> dictionary = new Dictionary<string, OLongitudinal>();
-            bool flag = layers != null;
-            if (flag)
+            if (layers != null)
             {
                 foreach (OLongitudinal oLongitudinal in layers.Longitudinals)
                 {
                     // Bars with the same StdKey merge into the first instance and their counts add
                     // to it, so that object in the source layer is changed.
                     string stdKey = oLongitudinal.StdKey;
-                    bool flag2 = !dictionary.ContainsKey(stdKey);
-                    if (flag2)
+                    if (!dictionary.ContainsKey(stdKey))
                     {
                         dictionary.Add(stdKey, oLongitudinal);
                     }
@@ -967,8 +926,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
             {
                 string key = keyValuePair.Key;
                 OLongitudinal value = keyValuePair.Value;
-                bool flag = target.ContainsKey(key);
-                if (flag)
+                if (target.ContainsKey(key))
                 {
                     value.Count += target[key].Count;
                 }
@@ -985,14 +943,13 @@ namespace RENLATIA.SydeTro.Beam.Cross
         {
             spaceCompact = 0;
             space = 0;
-            bool flag = this.Hoop != null;
-            if (flag)
+            if (this.Hoop != null)
             {
                 // Spacing is the zone length over Count − 1 gaps. Example: 2000 / (21 − 1) = 100.
                 // A count of 1 divides by zero.
-                int num = this.Hoop.Count - 1;
-                spaceCompact = this.Hoop.WholeCompact1 / num;
-                space = this.Hoop.WholeNormal / num;
+                int gaps = this.Hoop.Count - 1;
+                spaceCompact = this.Hoop.WholeCompact1 / gaps;
+                space = this.Hoop.WholeNormal / gaps;
             }
         }
 
@@ -1003,8 +960,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         public override void CopyFrom(BaseOutput obj)
         {
             // Objects of any other type are ignored without error.
-            bool flag = !(obj is STBeamCCrossROut);
-            if (!flag)
+            if (obj is STBeamCCrossROut)
             {
                 STBeamCCrossROut stbeamCCrossROut = obj as STBeamCCrossROut;
                 // Layers are copied by serialising them to text and parsing that text again, so
@@ -1090,7 +1046,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// <summary>
         /// 由按键合并后的跨首、跨中、跨尾面筋求各处在第一组之外多出的纵筋组数
         /// </summary>
-        private void a(Dictionary<string, OLongitudinal> startBars, Dictionary<string, OLongitudinal> centerBars, Dictionary<string, OLongitudinal> endBars, ref int start, ref int center, ref int end)
+        private void CountExtraGroups(Dictionary<string, OLongitudinal> startBars, Dictionary<string, OLongitudinal> centerBars, Dictionary<string, OLongitudinal> endBars, ref int start, ref int center, ref int end)
         {
             start = Math.Max(startBars.Count - 1, 0);
             center = Math.Max(centerBars.Count - 1, 0);
@@ -1100,7 +1056,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// <summary>
         /// 按标准键合并一列纵筋的副本，根数相加
         /// </summary>
-        private Dictionary<string, OLongitudinal> a(List<OLongitudinal> bars)
+        private Dictionary<string, OLongitudinal> MergeCopiesByKey(List<OLongitudinal> bars)
         {
             Dictionary<string, OLongitudinal> dictionary = new Dictionary<string, OLongitudinal>();
             foreach (OLongitudinal oLongitudinal in bars)
@@ -1120,7 +1076,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// <summary>
         /// 面筋配筋率不足时，把跨首、跨中、跨尾的面筋按标准键合并为一层集合
         /// </summary>
-        private OLayerCollection a(OLayerCollection start, OLayerCollection center, OLayerCollection end)
+        private OLayerCollection MergeTopLayers(OLayerCollection start, OLayerCollection center, OLayerCollection end)
         {
             Dictionary<string, OLongitudinal> dictionary = this.MergeByKey(start);
             this.MergeInto(dictionary, this.MergeByKey(center));
@@ -1128,7 +1084,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
             OLayerCollection oLayerCollection = new OLayerCollection();
             oLayerCollection.Cover = (start != null) ? start.Cover : 25;
             oLayerCollection.Longitudinals.AddRange(dictionary.Values);
-            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.a));
+            oLayerCollection.Longitudinals.Sort(new Comparison<OLongitudinal>(this.CompareTopBars));
             oLayerCollection.BarType = BarType.Normal;
             oLayerCollection.Direction = Direction.Left;
             return oLayerCollection;
@@ -1137,7 +1093,7 @@ namespace RENLATIA.SydeTro.Beam.Cross
         /// <summary>
         /// 面筋的最终次序：直径大的在前，直径相同时根数多的在前
         /// </summary>
-        private int a(OLongitudinal left, OLongitudinal right)
+        private int CompareTopBars(OLongitudinal left, OLongitudinal right)
         {
             int result = STBeamCCrossROut.GetDiameter(right).CompareTo(STBeamCCrossROut.GetDiameter(left));
             return (result != 0) ? result : right.Count.CompareTo(left.Count);

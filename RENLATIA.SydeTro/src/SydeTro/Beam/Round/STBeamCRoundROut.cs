@@ -531,15 +531,15 @@ namespace RENLATIA.SydeTro.Beam.Round
             // fixed, so outputs with identical reinforcement produce identical strings and can be
             // grouped together.
             string str = "D";
-            string str2 = "";
-            string str3 = "ZJ";
+            string longitudinalPart = "";
+            string stirrupMarker = "ZJ";
             if (this.TopStart != null)
             {
                 // A section with more than one layer gives: the largest floored
                 // LowerThanSteelRebar diameter, then the first bar diameter of each layer joined
                 // by commas, then each layer's count joined by commas. For example, layers of 25
                 // and 20 with counts 4 and 2 under a limit of 28 give "1-28-25,20-4,2".
-                str2 = str2 + "1-";
+                longitudinalPart = longitudinalPart + "1-";
                 if (this.TopStart.Layers.Count > 1)
                 {
                     var query = from p in this.TopStart.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
@@ -548,7 +548,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query2 = from p in this.TopStart.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n,query1str, query2str);
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n,query1str, query2str);
                 }
                 else
                 {
@@ -557,7 +557,7 @@ namespace RENLATIA.SydeTro.Beam.Round
                     // key.
                     var query = Math.Floor(this.TopStart.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, Floor(TopStart.Layers[0].RebarSpecs[0].Diameter), Floor(TopStart.Layers[0].RebarSpecs[0].Count));
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, Floor(TopStart.Layers[0].RebarSpecs[0].Diameter), Floor(TopStart.Layers[0].RebarSpecs[0].Count));
                 }
             }
             else
@@ -565,13 +565,13 @@ namespace RENLATIA.SydeTro.Beam.Round
                 // This absent-section placeholder carries one more "-0" field than the ones used
                 // for centre, end and bottom. Changing either form changes the keys of existing
                 // groups.
-                str2 = str2 + "1-0-0-0-0";
+                longitudinalPart = longitudinalPart + "1-0-0-0-0";
             }
             
 
             if (this.TopCenter != null)
             {
-                str2 = str2 + "-2-";
+                longitudinalPart = longitudinalPart + "-2-";
                 if (this.TopCenter.Layers.Count > 1)
                 {
                     var query = from p in this.TopCenter.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
@@ -580,25 +580,25 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query2 = from p in this.TopCenter.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, query1str, query2str);
                 }
                 else
                 {
                     var query = Math.Floor(this.TopCenter.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, Floor(TopCenter.Layers[0].RebarSpecs[0].Diameter), Floor(TopCenter.Layers[0].RebarSpecs[0].Count));
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, Floor(TopCenter.Layers[0].RebarSpecs[0].Diameter), Floor(TopCenter.Layers[0].RebarSpecs[0].Count));
                 }
             }
             else
             {
-                str2 = str2 + "-2-0-0-0";
+                longitudinalPart = longitudinalPart + "-2-0-0-0";
             }
           
 
 
             if (this.TopEnd != null)
             {
-                str2 = str2 + "-3-";
+                longitudinalPart = longitudinalPart + "-3-";
                 if (this.TopEnd.Layers.Count > 1)
                 {
                     var query = from p in this.TopEnd.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
@@ -607,23 +607,23 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query2 = from p in this.TopEnd.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, query1str, query2str);
                 }
                 else
                 {
                     var query = Math.Floor(this.TopEnd.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, Floor(TopEnd.Layers[0].RebarSpecs[0].Diameter), Floor(TopEnd.Layers[0].RebarSpecs[0].Count));
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, Floor(TopEnd.Layers[0].RebarSpecs[0].Diameter), Floor(TopEnd.Layers[0].RebarSpecs[0].Count));
                 }
             }
             else
             {
-                str2 = str2 + "-3-0-0-0";
+                longitudinalPart = longitudinalPart + "-3-0-0-0";
             }
 
             if (this.Bot != null)
             {
-                str2 = str2 + "-4-";
+                longitudinalPart = longitudinalPart + "-4-";
                 if (this.Bot.Layers.Count > 1)
                 {
                     var query = from p in this.Bot.Layers select Math.Floor(p.LowerThanSteelRebar.Diameter);
@@ -632,19 +632,19 @@ namespace RENLATIA.SydeTro.Beam.Round
                     var query2 = from p in this.Bot.Layers select Floor(p.GetCount());
                     var query1str = String.Join(",", query1);
                     var query2str = String.Join(",", query2);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, query1str, query2str);
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, query1str, query2str);
                 }
                 else
                 {
                     var query = Math.Floor(this.Bot.LowerThanSteelRebar.Diameter);
                     int n = Convert.ToInt32(query);
-                    str2 = str2 + String.Format("{0}-{1}-{2}", n, Floor(Bot.Layers[0].RebarSpecs[0].Diameter), Floor(Bot.Layers[0].RebarSpecs[0].Count));
+                    longitudinalPart = longitudinalPart + String.Format("{0}-{1}-{2}", n, Floor(Bot.Layers[0].RebarSpecs[0].Diameter), Floor(Bot.Layers[0].RebarSpecs[0].Count));
                 }
           
             }
             else
             {
-                str2 = str2 + "-4-0-0-0";
+                longitudinalPart = longitudinalPart + "-4-0-0-0";
             }
 
            // Side bars are only encoded when present with a positive count, as
@@ -652,23 +652,23 @@ namespace RENLATIA.SydeTro.Beam.Round
            // not get a placeholder.
            if (this.Waist != null && this.Waist.Count>0)
             {
-                str2 = str2 + String.Format("-6-{0}-{1}-{2}", Floor(this.Waist.Diameter),Floor(this.Waist.Range),Floor(this.Waist.Count));
+                longitudinalPart = longitudinalPart + String.Format("-6-{0}-{1}-{2}", Floor(this.Waist.Diameter),Floor(this.Waist.Range),Floor(this.Waist.Count));
             }
             
             // The stirrup segment holds: the compact diameter, two flag digits, the leg count, a
             // constant filler block, then weights, ranges, diameters and counts. It ends with the
             // linear list from GetLongList. The empty strings at argument indexes 9 and 10 have no
             // placeholder; those extra arguments are ignored by String.Format.
-            string str4 = "Z";
-            str4 = str4 + Floor(this.Hoop.CompactDiameter);
-            str4 = str4 + (this.Hoop.IsFarBEq ? "1" : "0");
-            str4 = str4 + (this.Hoop.IsStickCompacted ? "1" : "0");
-            str4 = str4 + (this.Hoop.StickCount.ToString());
-            str4 = str4 + "-0-0-0-2-2-0-0";
-            string str5 = STBeamCRoundFun.GetLongList(this.Hoop.LinearList);
-            str4 = str4 + String.Format("-{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}-{8}-{11}",
-                 Floor(this.HoopR1), Floor(this.HoopR2), Floor(this.Hoop.CompactRange), Floor(this.Hoop.NormalDiameter), Floor(this.Hoop.NormalRange), Floor(this.Hoop.NormalCount), Floor(this.Hoop.RangeRange), Floor(this.Hoop.RangeCount), "", "","", str5);
-            return _key = str + str2 + str3 + str4;
+            string stirrupPart = "Z";
+            stirrupPart = stirrupPart + Floor(this.Hoop.CompactDiameter);
+            stirrupPart = stirrupPart + (this.Hoop.IsFarBEq ? "1" : "0");
+            stirrupPart = stirrupPart + (this.Hoop.IsStickCompacted ? "1" : "0");
+            stirrupPart = stirrupPart + (this.Hoop.StickCount.ToString());
+            stirrupPart = stirrupPart + "-0-0-0-2-2-0-0";
+            string linearList = STBeamCRoundFun.GetLongList(this.Hoop.LinearList);
+            stirrupPart = stirrupPart + String.Format("-{0}-{1}-{2}-{3}-{4}-{5}-{6}-{7}-{8}-{11}",
+                 Floor(this.HoopR1), Floor(this.HoopR2), Floor(this.Hoop.CompactRange), Floor(this.Hoop.NormalDiameter), Floor(this.Hoop.NormalRange), Floor(this.Hoop.NormalCount), Floor(this.Hoop.RangeRange), Floor(this.Hoop.RangeCount), "", "","", linearList);
+            return _key = str + longitudinalPart + stirrupMarker + stirrupPart;
         }
         /// <summary>
         /// CreateKey的结果，首次求出后保留

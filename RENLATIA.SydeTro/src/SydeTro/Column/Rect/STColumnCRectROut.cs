@@ -420,8 +420,7 @@ namespace RENLATIA.SydeTro.Column.Rect
             // HoopH to be set, and it reads HoopH strength even when only HoopB exists.
             get
             {
-                double cad_value= HoopR * 1.4 * ((ColumnRInput)((ISTSegment)ParentElement).RebarInput).FcMPa / _hoopH.StrengthMPa;
-                return cad_value;
+                return HoopR * 1.4 * ((ColumnRInput)((ISTSegment)ParentElement).RebarInput).FcMPa / _hoopH.StrengthMPa;
             }
         }
 

@@ -78,8 +78,7 @@ namespace RENLATIA.SydeTro.Rebar.R3D
         {
             // Ascending by Index. The subtraction can overflow if the two indices are far apart
             // and of opposite sign.
-            var num = p_obj1.Index - p_obj2.Index;
-            return num;
+            return p_obj1.Index - p_obj2.Index;
         }
         #endregion
 

@@ -20,8 +20,8 @@ namespace RENLATIA.SydeTro.Rebar.R3D
             // the same file name. Sid and Storey must not be null.
             get
             {
-                var flag = this.Sid.Replace(Storey, "Q");
-                return Wid + "_" + flag + "_" + Stype + "_" + Sname;
+                var genericSid = this.Sid.Replace(Storey, "Q");
+                return Wid + "_" + genericSid + "_" + Stype + "_" + Sname;
             }
         }
         /// <summary>
@@ -124,8 +124,7 @@ namespace RENLATIA.SydeTro.Rebar.R3D
             // by position.
             _Groups.Sort((p_obj1, p_obj2) =>
             {
-                var num = p_obj1.Index - p_obj2.Index;
-                return num;
+                return p_obj1.Index - p_obj2.Index;
             });
         }
         public void AddRange(IEnumerable<RRebarGroup> groups)
@@ -135,8 +134,7 @@ namespace RENLATIA.SydeTro.Rebar.R3D
             // The whole list is re-sorted once after the batch is added.
             gs.Sort((p_obj1, p_obj2) =>
             {
-                var num = p_obj1.Index - p_obj2.Index;
-                return num;
+                return p_obj1.Index - p_obj2.Index;
             });
         }
         static double GetWeight(RRebarGroup p_obj) => p_obj.WeightT;

@@ -187,8 +187,7 @@ namespace RENLATIA.SydeTro.Section.Factory
         /// </summary>
         public static SectionBase CreateInstance(SectionDataInfo info)
         {
-            var obj = GetSectionBase(info, PropertyString.Type);
-            return obj;
+            return GetSectionBase(info, PropertyString.Type);
         }
 
         /// <summary>

@@ -425,8 +425,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
         }
         private double Precision()
         {
-            const double tol = GeTol.DTOL;
-            return tol;
+            return GeTol.DTOL;
         }
 
         /// <summary>
