@@ -3,6 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using System;
 using System.Collections.Generic;
+using RENLATIA.Model;
 
 namespace RENLATIA.Common.Revit
 {
@@ -179,7 +180,7 @@ namespace RENLATIA.Common.Revit
             
             // 304.8 is millimetres per foot, Revit's internal length unit, so 2.5 ft becomes 762.
             // Math.Round sends halves to the even neighbour.
-            rebarModel.ArrayLength = Math.Round(arrayLength * 304.8);
+            rebarModel.ArrayLength = Math.Round(arrayLength * SysConfigModel.NUMBER_FOOT);
             // Example: 4 curves × 10 bars × 2 layers = 80. The int product wraps silently on
             // overflow.
             rebarModel.BarCount = item.lstRebarCurve.Count * item.barCount * item.layerCount; ;

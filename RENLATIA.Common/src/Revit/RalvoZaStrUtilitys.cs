@@ -74,8 +74,8 @@ namespace RENLATIA.Common.Revit
                 return 0;
             }
 
-            var list = new int?[4];
-            int num = 0;
+            var slots = new int?[4];
+            int slotCount = 0;
             // The pattern can match the empty string, so each character that is not a digit ends a
             // match that may hold an empty digit group.
             var matchCollection = Regex.Matches(tempString, @"(\d*)\D?");
@@ -86,23 +86,22 @@ namespace RENLATIA.Common.Revit
                 s = m.Groups[1].Value;
                 if ("" != s)
                 {
-                    var val = Convert.ToInt32(s);
-                    list[num] = val;
-                    num++;
+                    slots[slotCount] = Convert.ToInt32(s);
+                    slotCount++;
                 } else if (m.Value.Contains("@"))
                 {
-                    list[num] = 0;
-                    num++;
+                    slots[slotCount] = 0;
+                    slotCount++;
                 }
                 // Stop once four slots are filled so that the next write stays inside the array.
-                if (num == list.Length)
+                if (slotCount == slots.Length)
                 {
                     break;
                 }
             }
-            var n1 = list[0] == null ? 0 : list[0].Value;
-            var n2 = list[1] == null ? 0 : list[1].Value;
-            var n3 = list[2] == null ? 0 : list[2].Value;
+            var n1 = slots[0] == null ? 0 : slots[0].Value;
+            var n2 = slots[1] == null ? 0 : slots[1].Value;
+            var n3 = slots[2] == null ? 0 : slots[2].Value;
 
             return n1 + n2 + n3;
         }
@@ -111,16 +110,16 @@ namespace RENLATIA.Common.Revit
         /// </summary>
         public static string ReplaceBarText(string s)
         {
-            var list = new List<string>
+            var barWords = new List<string>
             {
                 "钢筋",
                 "筋"
             };
-            var varList =
-                (from x in list
+            var foundWords =
+                (from x in barWords
                  where s.Contains(x)
                  select x).ToList<string>();
-            foreach (var current in varList)
+            foreach (var current in foundWords)
             {
                 s = s.Replace(current, "");
             }
@@ -160,10 +159,10 @@ namespace RENLATIA.Common.Revit
                 int i = 0;
                 while (i < parts.Length)
                 {
-                    string text2 = parts[i];
-                    if (text2.StartsWith("@"))
+                    string part = parts[i];
+                    if (part.StartsWith("@"))
                     {
-                        return i != 1 ? 0 : RalvoZaUtility.GetNum1(text2);
+                        return i != 1 ? 0 : RalvoZaUtility.GetNum1(part);
                     }
                     i++;
                 }
@@ -174,10 +173,9 @@ namespace RENLATIA.Common.Revit
         {
             if (!string.IsNullOrEmpty(rebarLevel))
             {
-                string result;
                 // Only the first character upper-cased is switched on. Unknown letters fall
                 // through to null.
-                switch (result = rebarLevel.ToUpper()[0].ToString())
+                switch (rebarLevel.ToUpper()[0].ToString())
                 {
                     case "A":
                     case "Ⅰ":
@@ -326,8 +324,7 @@ namespace RENLATIA.Common.Revit
             if (str.IndexOf('@') < 0) { return ""; }
             var arr = str.Split('@');
            arr[1]= arr[1].ConvertToExpressionString();
-            var result =  $"1x{RalvoZaUtility.GetNum1(arr[1])}@{arr[0]}";
-            return result;
+            return $"1x{RalvoZaUtility.GetNum1(arr[1])}@{arr[0]}";
 
            
         }
@@ -346,43 +343,41 @@ namespace RENLATIA.Common.Revit
                 try
                 {
                     var index = rebarData.IndexOf('@');
-                    var str1 = rebarData.Substring(0, index);
-                    var str2 = rebarData.Substring(index + 1);
-                    if (str2.Contains("(") && !str2.Contains("(/)"))
+                    var beforeAt = rebarData.Substring(0, index);
+                    var afterAt = rebarData.Substring(index + 1);
+                    if (afterAt.Contains("(") && !afterAt.Contains("(/)"))
                     {
-                        var index1 = str2.IndexOf("(");
-                        var st = str2.Substring(0, index1);
-                        var result = !str2.Contains("(/)") 
-                            ? str1 + "@" + st 
-                            : string.Format("{0}@{1}({2})", str1, st,index1);
-                        return result;
+                        var index1 = afterAt.IndexOf("(");
+                        var st = afterAt.Substring(0, index1);
+                        return !afterAt.Contains("(/)") 
+                            ? beforeAt + "@" + st 
+                            : string.Format("{0}@{1}({2})", beforeAt, st,index1);
                     }
-                    else if (str2.Contains("(/)"))
+                    else if (afterAt.Contains("(/)"))
                     {
-                        if ("(/)".Equals(str2))
+                        if ("(/)".Equals(afterAt))
                         {
-                            notInSupportCount = RalvoZaUtility.GetNum1(str1);
+                            notInSupportCount = RalvoZaUtility.GetNum1(beforeAt);
                             return "";
                         }
-                        var array = str2.Split(new string[] { "(/)" }, StringSplitOptions.RemoveEmptyEntries);
+                        var array = afterAt.Split(new string[] { "(/)" }, StringSplitOptions.RemoveEmptyEntries);
                         if (array.Length == 1)
                         {
-                            return str1 + "@" + array[0];
+                            return beforeAt + "@" + array[0];
                         }
                         if (array.Length <= 1)
                         {
                             return "";
                         }
-                        notInSupportCount = RalvoZaUtility.GetNum1(str1);
-                        var str3 = array[0].Replace(";", "");
-                        var str4 = array[1].Replace(";", "");
-                        var item = new KeyValuePair<string, string>(str3, str4);
-                        return str1 + "@" + item.Key;
+                        notInSupportCount = RalvoZaUtility.GetNum1(beforeAt);
+                        var firstPart = array[0].Replace(";", "");
+                        var secondPart = array[1].Replace(";", "");
+                        var item = new KeyValuePair<string, string>(firstPart, secondPart);
+                        return beforeAt + "@" + item.Key;
                     }
                     else
                     {
-                        var str3 = str2.Replace(";", "");
-                        return str1 + "@" + str3;
+                        return beforeAt + "@" + afterAt.Replace(";", "");
                     }
                 }
                 catch (Exception e)
@@ -394,17 +389,13 @@ namespace RENLATIA.Common.Revit
             {
                 // Only text that does not contain "(/)" reaches here, so IndexOf returns -1 and
                 // the whole text is read.
-                var b = !rebarData.Contains("(/)");
-                if (b)
+                if (!rebarData.Contains("(/)"))
                 {
                     var index = rebarData.IndexOf("(/)", StringComparison.Ordinal);
                     var st = index < 0 ? rebarData : rebarData.Substring(0, index);
 
 
-                    var result = "1x" + RalvoZaUtility.GetNum1(st);
-
-
-                    return result;
+                    return "1x" + RalvoZaUtility.GetNum1(st);
                 }
 
                 if (rebarData == "(/)")
@@ -420,9 +411,9 @@ namespace RENLATIA.Common.Revit
 
                 if (array.Length > 1)
                 {
-                    var str3 = array[0].Replace(";", "");
-                    var str4 = array[1].Replace(";", "");
-                    var item = new KeyValuePair<string, string>(str3, str4);
+                    var firstPart = array[0].Replace(";", "");
+                    var secondPart = array[1].Replace(";", "");
+                    var item = new KeyValuePair<string, string>(firstPart, secondPart);
 
 
 
@@ -439,52 +430,51 @@ namespace RENLATIA.Common.Revit
         public static RalvoZaGeo GetRebarGeo(string strInput)
         {
             var modelName = "私有模型";
-            var str1 = ProcessSpecialStr(strInput, out var notInSupportCount);
+            var processedText = ProcessSpecialStr(strInput, out var notInSupportCount);
 
             if (strInput.Contains("(弧)"))
             {
                 modelName ="arc";
-                str1 = str1.Replace("(弧)","");
+                processedText = processedText.Replace("(弧)","");
             }
             if (modelName != "私有模型")
             {
-                return new RalvoZaGeo(str1, strInput, modelName);
+                return new RalvoZaGeo(processedText, strInput, modelName);
             }
             if (strInput.Contains("FD"))
             {
-                if(str1.Contains("[3022982]"))
+                if(processedText.Contains("[3022982]"))
                 {
-                    return new RalvoZaGeo(str1, strInput);
+                    return new RalvoZaGeo(processedText, strInput);
                 }
             }
 
-            if (str1.Contains("1x "))
+            if (processedText.Contains("1x "))
             {
-                var rebarData = str1.Substring(3);
+                var rebarData = processedText.Substring(3);
                 return new RalvoZaGeo(rebarData, strInput)
                 {
                     NotInSupportCount = notInSupportCount
                 };
             }
-            if (str1.Contains("(Z)"))
+            if (processedText.Contains("(Z)"))
             {
-                var rebarData = str1.Substring(0, str1.IndexOf("(Z)"));
+                var rebarData = processedText.Substring(0, processedText.IndexOf("(Z)"));
                 var items = new List<RalvoZaGeo>();
-                var b = !rebarData.Contains("(),");
-                if (b)
+                if (!rebarData.Contains("(),"))
                 {
                     items = GetRalvoZaGeos(rebarData);
                 }
                 else
                 {
-                    var strs = str1.Substring(0, str1.IndexOf("(Z)"))
+                    var strs = processedText.Substring(0, processedText.IndexOf("(Z)"))
                         .Split(new string[] { "(),", "(z)", "(Z)", "(x)", "(X)" }, StringSplitOptions.RemoveEmptyEntries);
                     items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[0]), strInput));
                     items.Add(new RalvoZaGeo(ProcessSpecilWorlds(strs[1]), strInput));
                 }
                 if (items.Count < 2)
                 {
-                    return items.Count == 1 ? items[0] : new RalvoZaGeo(str1, strInput) { NotInSupportCount = notInSupportCount };
+                    return items.Count == 1 ? items[0] : new RalvoZaGeo(processedText, strInput) { NotInSupportCount = notInSupportCount };
                 }
                 // When the spacings differ, the second bar is taken only if its spacing is
                 // smaller; otherwise the first bar is kept.
@@ -493,10 +483,9 @@ namespace RENLATIA.Common.Revit
                 {
                     item = new KeyValuePair<bool, RalvoZaGeo>(items[1].Spacing < items[0].Spacing, items[1].Spacing < items[0].Spacing ? items[1] : items[0]);
                 }
-                var pair = item;
-                return pair.Value;
+                return item.Value;
             }
-            return new RalvoZaGeo(str1, strInput)
+            return new RalvoZaGeo(processedText, strInput)
             {
                 NotInSupportCount = notInSupportCount
             };

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.Model;
 
 namespace RENLATIA.Common.Revit
 {
@@ -125,14 +126,14 @@ namespace RENLATIA.Common.Revit
             // A line shorter than this value (in feet) passes its own start Z to the center line;
             // when both lines are short, the second line's Z is used because it is applied last.
             double minLength = 1.3123359580052494;
-            int num = 0;
+            int index = 0;
             // This walks the list while removing matched pairs from it. The width argument is
             // never read. The input list is changed in place, and only merged center lines are
             // returned, never unpaired lines.
-            while (num < newlinelist.Count - 1)
+            while (index < newlinelist.Count - 1)
             {
-                Line lineTemp1 = newlinelist[num];
-                for (int j = num + 1; j < newlinelist.Count; j++)
+                Line lineTemp1 = newlinelist[index];
+                for (int j = index + 1; j < newlinelist.Count; j++)
                 {
                     Line lineTemp2 = newlinelist[j];
                     if (CheckDirection(lineTemp1, lineTemp2, 2))
@@ -151,17 +152,17 @@ namespace RENLATIA.Common.Revit
                                 line = SetZ(line, lineTemp2.GetEndPoint(0).Z);
                             }
                             linelistTemp.Add(line);
-                            // Both lines are removed, and num is decremented so that after num++
+                            // Both lines are removed, and index is decremented so that after index++
                             // the loop reads the same index again, which now holds the next
                             // remaining line.
                             newlinelist.Remove(lineTemp1);
                             newlinelist.Remove(lineTemp2);
-                            num--;
+                            index--;
                             break;
                         }
                     }
                 }
-                num++;
+                index++;
             }
             return linelistTemp;
         }
@@ -295,65 +296,60 @@ namespace RENLATIA.Common.Revit
             {
                 // Lines are visited from longest to shortest, and each one is compared against
                 // lines already kept.
-                List<Line> list = LineSort(lstLine);
-                List<Line> list2 = new List<Line>();
-                for (int num = list.Count - 1; num > -1; num--)
+                List<Line> sortedLines = LineSort(lstLine);
+                List<Line> keptLines = new List<Line>();
+                for (int i = sortedLines.Count - 1; i > -1; i--)
                 {
-                    Line lineTemp = list[num];
+                    Line lineTemp = sortedLines[i];
                     // This match checks that the kept line is not more than the tolerance
                     // longer than the current one (the difference is signed, not absolute). Since
                     // kept lines are at least as long, this in effect finds the first kept line of
                     // near-equal length that lies on the same line.
-                    int num2 = list2.FindIndex((Line o) => o.Length - lineTemp.Length < 0.16404199475065617 && o.Direction.IsParallel(lineTemp.Direction) && (lineTemp.GetEndPoint(0) - o.GetEndPoint(0)).CrossProduct(o.Direction).GetLength() < 0.16404199475065617);
-                    if (num2 == -1)
+                    int matchIndex = keptLines.FindIndex((Line o) => o.Length - lineTemp.Length < 0.16404199475065617 && o.Direction.IsParallel(lineTemp.Direction) && (lineTemp.GetEndPoint(0) - o.GetEndPoint(0)).CrossProduct(o.Direction).GetLength() < 0.16404199475065617);
+                    if (matchIndex == -1)
                     {
-                        num2 = list2.Count;
+                        matchIndex = keptLines.Count;
                     }
-                    if (num2 == list2.Count)
+                    if (matchIndex == keptLines.Count)
                     {
-                        list2.Add(lineTemp);
+                        keptLines.Add(lineTemp);
                     }
                     else
                     {
-                        var o = list2[num2];
-                        var n = lineTemp;
+                        var keptLine = keptLines[matchIndex];
                         // When the nearly equal lines are not parallel, the current line is
                         // dropped and not kept.
-                        if (n.Direction.IsParallel(o.Direction))
+                        if (lineTemp.Direction.IsParallel(keptLine.Direction))
                         {
-                            var xyz = o.Direction;
-                            var xyz2 = lineTemp.Direction;
                             // Take the end of the current line that agrees with the kept line's
                             // direction: its start if they point the same way, otherwise its end.
-                            var xyz3 = n.GetEndPoint(((!xyz.IsSameDirection(xyz2)) ? 1 : 0));
-                            var xyz4 = o.GetEndPoint(0);
-                            var xyz5 = o.GetEndPoint(1);
-                            XYZ xyz6 = xyz4, xyz7;
+                            var startPoint = lineTemp.GetEndPoint(((!keptLine.Direction.IsSameDirection(lineTemp.Direction)) ? 1 : 0));
+                            var keptStart = keptLine.GetEndPoint(0);
+                            var keptEnd = keptLine.GetEndPoint(1);
+                            XYZ farEnd;
                             // The far end of the kept line, measured from that point, becomes the
                             // end of the replacement line.
-                            if (xyz5.DistanceTo(xyz3) > xyz6.DistanceTo(xyz3))
+                            if (keptEnd.DistanceTo(startPoint) > keptStart.DistanceTo(startPoint))
                             {
-                                var xyz8 = xyz5;
-                                xyz7 = xyz8;
+                                farEnd = keptEnd;
                             }
                             else
                             {
-                                xyz7 = xyz6;
+                                farEnd = keptStart;
                             }
-                            var xyz9 = xyz7;
-                            var line2 = Line.CreateBound(xyz3, xyz9);
+                            var replacementLine = Line.CreateBound(startPoint, farEnd);
                             // When both ends of the kept line are equally far from the point, the
                             // second line runs to the end point; otherwise it runs to the start.
-                            var xyz10 = (!xyz4.DistanceTo(xyz3).IsAlmost(xyz9.DistanceTo(xyz3))) ? xyz6 : xyz5;
-                            var item = Line.CreateBound(xyz3, xyz10);
+                            var secondEnd = (!keptStart.DistanceTo(startPoint).IsAlmost(farEnd.DistanceTo(startPoint))) ? keptStart : keptEnd;
+                            var secondLine = Line.CreateBound(startPoint, secondEnd);
                             // The kept line is replaced and a second line is appended, so the list
                             // can grow for each merge.
-                            list2[num2] = line2;
-                            list2.Add(item);
+                            keptLines[matchIndex] = replacementLine;
+                            keptLines.Add(secondLine);
                         }
                     }
                 }
-                lstLine = list2;
+                lstLine = keptLines;
             }
         }
 
@@ -405,26 +401,26 @@ namespace RENLATIA.Common.Revit
             xyzList.Add(baseLine.GetEndPoint(0));
             // The number of whole steps that fit the line; for example a length of 10 with a
             // distance of 3 gives 3.
-            var num = (int)Math.Floor(baseLine.Length / distance);
+            var stepCount = (int)Math.Floor(baseLine.Length / distance);
             // With fewer than two steps, only the two endpoints are returned.
-            if (num < 2)
+            if (stepCount < 2)
             {
                 xyzList.Add(baseLine.GetEndPoint(1));
                 return xyzList;
             }
-            var xyz = baseLine.Direction * distance;
+            var step = baseLine.Direction * distance;
             var endPoint = baseLine.GetEndPoint(0);
-            for (var i = 1; i <= num; i++)
+            for (var i = 1; i <= stepCount; i++)
             {
                 // Each new point is one full step from the previous point. For example, a
                 // distance of 3 gives points 3, 6 and so on from the start.
-                endPoint = endPoint + xyz;
+                endPoint = endPoint + step;
                 xyzList.Add(endPoint);
             }
-            var item = endPoint.DistanceTo(baseLine.GetEndPoint(1));
+            var remaining = endPoint.DistanceTo(baseLine.GetEndPoint(1));
             // The end point is left out when the last step already ends on it, or when the
             // remaining piece is longer than the line length minus half the distance.
-            if (baseLine.Length - distance / 2.0 < item || item.IsAlmostEqual(0))
+            if (baseLine.Length - distance / 2.0 < remaining || remaining.IsAlmostEqual(0))
             {
                 return xyzList;
             }
@@ -463,11 +459,11 @@ namespace RENLATIA.Common.Revit
         public static List<XYZ> GetListIntesection(Curve cv1, Curve cv2)
         {
             var pXyz = default(XYZ);
-            var list2 = new List<XYZ>();
+            var points = new List<XYZ>();
             // The list is always empty at this check, so at most one point is returned.
-            if (list2.Count == 0 && GetIntersection(cv1, cv2, out pXyz))
-                list2.Add(pXyz);
-            return list2;
+            if (points.Count == 0 && GetIntersection(cv1, cv2, out pXyz))
+                points.Add(pXyz);
+            return points;
         }
 
         /// <summary>
@@ -477,17 +473,17 @@ namespace RENLATIA.Common.Revit
         /// <returns></returns>
         public static List<Line> GetCloseLines(List<XYZ> lstXYZ)
         {
-            var num = 0;
+            var nextIndex = 0;
             var lineList = new List<Line>();
-            // With a single point num stays 0 and one line from that point to itself is requested.
+            // With a single point nextIndex stays 0 and one line from that point to itself is requested.
             // An empty list throws on the index.
             for (var i = 0; i < lstXYZ.Count - 1; i++)
             {
-                num = i + 1;
-                lineList.Add(Line.CreateBound(lstXYZ[i], lstXYZ[num]));
+                nextIndex = i + 1;
+                lineList.Add(Line.CreateBound(lstXYZ[i], lstXYZ[nextIndex]));
             }
             // This closes the loop from the last point back to the first.
-            lineList.Add(Line.CreateBound(lstXYZ[num], lstXYZ[0]));
+            lineList.Add(Line.CreateBound(lstXYZ[nextIndex], lstXYZ[0]));
             return lineList;
         }
 
@@ -509,8 +505,7 @@ namespace RENLATIA.Common.Revit
                 intersectPoints.Add(tempIntersectPoint);
             }
 
-            var retPoints = RemoveSameLinePoint(intersectPoints);
-            return retPoints;
+            return RemoveSameLinePoint(intersectPoints);
         }
 
         /// <summary>
@@ -531,8 +526,7 @@ namespace RENLATIA.Common.Revit
             }
 
             intersectPoints = intersectPoints.DistinctXYZ().ToList();
-            var retPoints = RemoveSameLinePoint(intersectPoints);
-            return retPoints;
+            return RemoveSameLinePoint(intersectPoints);
         }
 
         /// <summary>
@@ -593,15 +587,15 @@ namespace RENLATIA.Common.Revit
             var inPoint2 = lstInPoint[1];
             var inPoint3 = lstInPoint[2];
             var inPoint4 = lstInPoint[3];
-            var x = false;
-            var flag = false;
-            CheckDirection(inPoint - inPoint2, ref x, ref flag);
-            var num = x ? flag ? offset : -offset : 0;
-            var num2 = x ? 0 : flag ? offset : -offset;
-            var xyz = new XYZ(inPoint.X + num, inPoint.Y + num2, inPoint.Z);
-            var xyz2 = new XYZ(inPoint2.X + num, inPoint2.Y + num2, inPoint2.Z);
-            var xyz3 = new XYZ(inPoint3.X - num, inPoint3.Y - num2, inPoint3.Z);
-            var xyz4 = new XYZ(inPoint4.X - num, inPoint4.Y - num2, inPoint4.Z);
+            var isAlongX = false;
+            var isPositive = false;
+            CheckDirection(inPoint - inPoint2, ref isAlongX, ref isPositive);
+            var offsetX = isAlongX ? isPositive ? offset : -offset : 0;
+            var offsetY = isAlongX ? 0 : isPositive ? offset : -offset;
+            var xyz = new XYZ(inPoint.X + offsetX, inPoint.Y + offsetY, inPoint.Z);
+            var xyz2 = new XYZ(inPoint2.X + offsetX, inPoint2.Y + offsetY, inPoint2.Z);
+            var xyz3 = new XYZ(inPoint3.X - offsetX, inPoint3.Y - offsetY, inPoint3.Z);
+            var xyz4 = new XYZ(inPoint4.X - offsetX, inPoint4.Y - offsetY, inPoint4.Z);
             return new List<XYZ>
             {
                 xyz,
@@ -625,7 +619,7 @@ namespace RENLATIA.Common.Revit
             var midleEndPoint = arc.Evaluate(0.5, true);
             // cover is in millimetres and 304.8 converts it to feet, so a cover of 50 reduces the
             // radius by about 0.164 ft. Too large a cover makes the radius zero or negative.
-            var radius = arc.Radius - cover / 304.8;
+            var radius = arc.Radius - cover / SysConfigModel.NUMBER_FOOT;
             var center = arc.Center;
             var newEndPoint = center + (endPoint - center).Normalize() * radius;
             var newEndPoint2 = center + (endPoint2 - center).Normalize() * radius;
@@ -959,9 +953,9 @@ namespace RENLATIA.Common.Revit
             // The recursion removes each neighbour before it descends, which keeps it from
             // cycling. The base case only returns false, so the outcome is that every connected
             // parallel line ends up in pallerLineList.
-            var list = lstLine.FindAll(o => CheckDirection(o, lineToPaller, 2) && (lineToPaller.GetEndPoint(0).DistanceTo(o.GetEndPoint(0)) <= 0.05 || lineToPaller.GetEndPoint(0).DistanceTo(o.GetEndPoint(1)) <= 0.05 || lineToPaller.GetEndPoint(1).DistanceTo(o.GetEndPoint(0)) <= 0.05 || lineToPaller.GetEndPoint(1).DistanceTo(o.GetEndPoint(1)) <= 0.05));
-            pallerLineList.AddRange(list);
-            foreach (var line in list)
+            var neighbours = lstLine.FindAll(o => CheckDirection(o, lineToPaller, 2) && (lineToPaller.GetEndPoint(0).DistanceTo(o.GetEndPoint(0)) <= 0.05 || lineToPaller.GetEndPoint(0).DistanceTo(o.GetEndPoint(1)) <= 0.05 || lineToPaller.GetEndPoint(1).DistanceTo(o.GetEndPoint(0)) <= 0.05 || lineToPaller.GetEndPoint(1).DistanceTo(o.GetEndPoint(1)) <= 0.05));
+            pallerLineList.AddRange(neighbours);
+            foreach (var line in neighbours)
             {
                 lstLine.Remove(line);
                 if (GetPallerLinesList(ref lstLine, line, ref pallerLineList))
@@ -988,9 +982,9 @@ namespace RENLATIA.Common.Revit
             {
                 // Only the first group is used as it is; every later group is reduced to center
                 // lines. CenterLines gets a copy, so the caller's lists are not changed.
-                var list = lineList.i != 0 ? CenterLines(new List<Line>(lineList.lineList), 0) : lineList.lineList;
+                var lines = lineList.i != 0 ? CenterLines(new List<Line>(lineList.lineList), 0) : lineList.lineList;
                 var xyzList = new List<XYZ>();
-                foreach (var line in list)
+                foreach (var line in lines)
                 {
                     // Points closer than 0.0027 feet to one already collected are treated as the
                     // same point.
@@ -1047,7 +1041,7 @@ namespace RENLATIA.Common.Revit
         public static List<PolyLine> NoLxListLineToPolyLine(List<List<Line>> listLLineList)
         {
             var polyLinesToCreate = new List<PolyLine>();
-            var list = new List<XYZ>();
+            var points = new List<XYZ>();
             // Points from all groups go into one list, so at most one polyline is returned in
             // total.
             foreach (var lineList in listLLineList.Select((lineList, i) => new
@@ -1060,46 +1054,45 @@ namespace RENLATIA.Common.Revit
                 {
                     foreach (var line in lineList.lineList)
                     {
-                        if (list.All(o => o.DistanceTo(line.GetEndPoint(0)) >= 0.0027))
+                        if (points.All(o => o.DistanceTo(line.GetEndPoint(0)) >= 0.0027))
                         {
-                            list.Add(line.GetEndPoint(0));
+                            points.Add(line.GetEndPoint(0));
                         }
-                        if (list.All(o => o.DistanceTo(line.GetEndPoint(1)) >= 0.0027))
+                        if (points.All(o => o.DistanceTo(line.GetEndPoint(1)) >= 0.0027))
                         {
-                            list.Add(line.GetEndPoint(1));
+                            points.Add(line.GetEndPoint(1));
                         }
                     }
                 }
             }
-            if (list.Any())
+            if (points.Any())
             {
-                for (var i = 0; i < list.Count; i++)
+                for (var i = 0; i < points.Count; i++)
                 {
-                    for (var j = 0; j < list.Count - 2; j++)
+                    for (var j = 0; j < points.Count - 2; j++)
                     {
-                        if (list[j].DistanceTo(list[j + 1]) > list[j].DistanceTo(list[j + 2]))
+                        if (points[j].DistanceTo(points[j + 1]) > points[j].DistanceTo(points[j + 2]))
                         {
-                            var value = list[j + 1];
-                            list[j + 1] = list[j + 2];
-                            list[j + 2] = value;
+                            var value = points[j + 1];
+                            points[j + 1] = points[j + 2];
+                            points[j + 2] = value;
                         }
                     }
                 }
-                for (var i = 0; i < list.Count - 1; i++)
+                for (var i = 0; i < points.Count - 1; i++)
                 {
-                    for (var j = i + 1; j < list.Count; j++)
+                    for (var j = i + 1; j < points.Count; j++)
                     {
-                        if (list[i].IsAlmostEqualTo(list[j]))
+                        if (points[i].IsAlmostEqualTo(points[j]))
                         {
-                            list.RemoveAt(j);
+                            points.RemoveAt(j);
                             j--;
                         }
                     }
                 }
-                if (list.Count > 1)
+                if (points.Count > 1)
                 {
-                    var item = PolyLine.Create(list);
-                    polyLinesToCreate.Add(item);
+                    polyLinesToCreate.Add(PolyLine.Create(points));
                 }
             }
             return polyLinesToCreate;

@@ -53,15 +53,15 @@ namespace RENLATIA.Common.Revit
                     definitionElec = group.Definitions.Create(definitionCreationOptions);
                 }
 
-                var insBind2 = XcSettingUtilitys.GetInstanceBindings(cmdData.Application.ActiveUIDocument.Document);
-                var catSet2 = insBind2.Categories;
+                var instanceBinding = XcSettingUtilitys.GetInstanceBindings(cmdData.Application.ActiveUIDocument.Document);
+                var categorySet = instanceBinding.Categories;
                 // The current category set is extended, so categories already bound stay bound.
-                if (!insBind2.Categories.Contains(cat))
+                if (!instanceBinding.Categories.Contains(cat))
                 {
-                    catSet2.Insert(cat);
+                    categorySet.Insert(cat);
                 }
                 // An instance binding: the commands read and write these parameters on the elements.
-                insBind2 = doc.Application.Create.NewInstanceBinding(catSet2);
+                instanceBinding = doc.Application.Create.NewInstanceBinding(categorySet);
 
                 //添加绑定过程
                 var projectBind = doc.ParameterBindings;
@@ -69,9 +69,9 @@ namespace RENLATIA.Common.Revit
                 // ReInsert is used when the definition is already bound, because Insert would fail
                 // for a definition that already exists.
                 if (projectBind.Contains(definitionElec))
-                    projectBind.ReInsert(definitionElec, insBind2, pbgf);
+                    projectBind.ReInsert(definitionElec, instanceBinding, pbgf);
                 else
-                    projectBind.Insert(definitionElec, insBind2, pbgf);
+                    projectBind.Insert(definitionElec, instanceBinding, pbgf);
             }
 
         }
@@ -109,8 +109,7 @@ namespace RENLATIA.Common.Revit
                 try
                 {
                     // A category string that does not parse becomes INVALID instead of throwing.
-                    var result = (BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString);
-                    return result;
+                    return (BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), o.BuiltInCategoryString);
                 }
                 catch
                 {
@@ -140,28 +139,27 @@ namespace RENLATIA.Common.Revit
                 {
                     try
                     {
-                        var result = (ParameterType)System.Enum.Parse(typeof(ParameterType), o.ParameterTypeString);
-                        return result;
+                        return (ParameterType)System.Enum.Parse(typeof(ParameterType), o.ParameterTypeString);
                     }
                     catch
                     {
                         return ParameterType.Invalid;
                     }
                 }).ToList();
-                var list5 = faAndSt.lstST_ParameterObjectClass.Select((param, i) =>
+                var paddedNames = faAndSt.lstST_ParameterObjectClass.Select((param, i) =>
                 {
                     var text = param.ParameterName;
                     // The number in a name is padded to two digits, for example "Bar3" becomes
                     // "Bar03". Replace changes every copy of that number text in the name.
                     if (text.ContainsNumber())
                     {
-                        var num = int.Parse(text.ToNumberString());
-                        text = num <= 9 ? text.Replace(num.ToString(), string.Format("0{0}", num)) : text.Replace(num.ToString(), string.Format("{0}", num));
+                        var number = int.Parse(text.ToNumberString());
+                        text = number <= 9 ? text.Replace(number.ToString(), string.Format("0{0}", number)) : text.Replace(number.ToString(), string.Format("{0}", number));
                     }
                     return text;
                 }).ToList();
                 // 同一类别的参数按其类型分组添加
-                foreach (var typeGroup in list5.Select((name, i) => new { Name = name, Type = paramList[i] }).GroupBy(o => o.Type))
+                foreach (var typeGroup in paddedNames.Select((name, i) => new { Name = name, Type = paramList[i] }).GroupBy(o => o.Type))
                 {
                     XcParameterUtilitys.AddParamName(commandData, typeGroup.Select(o => o.Name).ToList(), builtInCategory, typeGroup.Key, true);
                 }
@@ -257,8 +255,7 @@ namespace RENLATIA.Common.Revit
             // when none matches.
             var materials = elements.OfType<Material>().Where(mat => mat.Name.Contains("混凝土") && mat.Name.Contains("现场浇注")).ToList();
 
-            var c50Material = materials.First();
-            return c50Material;
+            return materials.First();
         }
     }
 }

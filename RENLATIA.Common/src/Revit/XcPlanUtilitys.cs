@@ -43,11 +43,11 @@ namespace RENLATIA.Common.Revit
             {
                 if (geoObj is Solid solid)
                 {
-                    foreach (var obj2 in solid.Faces)
+                    foreach (var face in solid.Faces)
                     {
                         // This is an exact normal match, so a face with the opposite normal does
                         // not qualify.
-                        if (obj2 is PlanarFace planarFace && planarFace.FaceNormal.IsAlmostEqualTo(direction))
+                        if (face is PlanarFace planarFace && planarFace.FaceNormal.IsAlmostEqualTo(direction))
                         {
                             return planarFace.Reference;
                         }
@@ -133,17 +133,17 @@ namespace RENLATIA.Common.Revit
         /// <returns></returns>
         public static List<PlanarFace> GetPlanarFacesList(FaceArray faceArray, XYZ normal)
         {
-            var list = new List<PlanarFace>();
+            var planarFaces = new List<PlanarFace>();
             foreach (var face in faceArray)
             {
                 // The cross product test accepts faces parallel to the normal, and the dot product
                 // test keeps only those facing the same way as the normal.
                 if (face is PlanarFace planarFace && normal.CrossProduct(planarFace.FaceNormal).GetLength().IsAlmostEqual(0) && normal.DotProduct(planarFace.FaceNormal) > 0)
                 {
-                    list.Add(planarFace);
+                    planarFaces.Add(planarFace);
                 }
             }
-            return list;
+            return planarFaces;
         }
 
         /// <summary>

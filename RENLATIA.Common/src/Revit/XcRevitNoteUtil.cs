@@ -71,10 +71,10 @@ namespace RENLATIA.Common.Revit
         public static ElementId CreateDetailLine(Document doc, string name, Line noteLine, View viewPlan, Color color, int lineWeight = 1)
         {
             var lineStyleByName = GetLineStyle(doc, name, null, color, lineWeight);
-            var dl = doc.Create.NewDetailCurve(viewPlan, noteLine);
+            var detailCurve = doc.Create.NewDetailCurve(viewPlan, noteLine);
 
-            dl.LineStyle = lineStyleByName;
-            return dl.Id;
+            detailCurve.LineStyle = lineStyleByName;
+            return detailCurve.Id;
         }
 
         public static ElementId CreateTextNote(Document doc, XYZ location, View viewPlan, Element noteType,

@@ -72,8 +72,7 @@ namespace RENLATIA.Common.RevitEx
             double r = type == XcRoundingType.RoundUp || type == XcRoundingType.RoundUpAdd ? Math.Ceiling(v)
                 : type == XcRoundingType.RoundDown || type == XcRoundingType.RoundDownAdd ? Math.Floor(v)
                 : Math.Round(v, MidpointRounding.AwayFromZero);
-            int ret = (int)r;
-            return ret;
+            return (int)r;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

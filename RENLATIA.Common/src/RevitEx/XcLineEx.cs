@@ -80,13 +80,13 @@ namespace RENLATIA.Common.RevitEx
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Line SetValueOfZ(this Line p_line, double p_Z)
         {
-            XYZ xyz1 = p_line.GetEndPoint(0);
-            XYZ xyz2 = p_line.GetEndPoint(1);
-            xyz1 = new XYZ(xyz1.X, xyz1.Y, p_Z);
-            xyz2 = new XYZ(xyz2.X, xyz2.Y, p_Z);
+            XYZ start = p_line.GetEndPoint(0);
+            XYZ end = p_line.GetEndPoint(1);
+            start = new XYZ(start.X, start.Y, p_Z);
+            end = new XYZ(end.X, end.Y, p_Z);
             // Always returns a bound line, even for an unbound input, and throws if the ends
             // collapse to one point.
-            return Line.CreateBound(xyz1, xyz2);
+            return Line.CreateBound(start, end);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,13 +139,13 @@ namespace RENLATIA.Common.RevitEx
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Curve SetValueOfZ(this Curve curve, double z)
         {
-            XYZ xyz1 = curve.GetEndPoint(0);
-            XYZ xyz2 = curve.GetEndPoint(1);
-            xyz1 = new XYZ(xyz1.X, xyz1.Y, z);
-            xyz2 = new XYZ(xyz2.X, xyz2.Y, z);
+            XYZ start = curve.GetEndPoint(0);
+            XYZ end = curve.GetEndPoint(1);
+            start = new XYZ(start.X, start.Y, z);
+            end = new XYZ(end.X, end.Y, z);
             // Any curve, an arc included, becomes a straight chord between its flattened end
             // points.
-            return Line.CreateBound(xyz1, xyz2);
+            return Line.CreateBound(start, end);
         }
 
         /// <summary>

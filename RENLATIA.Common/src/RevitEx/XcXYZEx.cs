@@ -137,15 +137,15 @@ namespace RENLATIA.Common.RevitEx
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static XYZ GetMidXYZ(this Curve p_line)
         {
-            XYZ emdXYZ = new XYZ();
+            XYZ midPoint = new XYZ();
 
-            emdXYZ = new XYZ(
+            midPoint = new XYZ(
                 (p_line.GetEndPoint(0).X + p_line.GetEndPoint(1).X) / 2,
                 (p_line.GetEndPoint(0).Y + p_line.GetEndPoint(1).Y) / 2,
                 (p_line.GetEndPoint(0).Z + p_line.GetEndPoint(1).Z) / 2
                 );
 
-            return emdXYZ;
+            return midPoint;
         }
 
         /// <summary>

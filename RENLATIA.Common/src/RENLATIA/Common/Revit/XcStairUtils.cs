@@ -88,21 +88,21 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
             symboles.OfCategory(BuiltInCategory.OST_StairsStringers);
             // Only stringer elements named after the configured stair-detail symbol are
             // candidates; fewer than three of them yields null.
-            IEnumerable<Element> tsymboles = symboles.ToElements().Where(a => a.Name == RalvoZaConstValue.RebarSymbolName.StairDetail);
-            if(null == tsymboles || tsymboles?.Count() < 3)
+            IEnumerable<Element> detailSymbols = symboles.ToElements().Where(a => a.Name == RalvoZaConstValue.RebarSymbolName.StairDetail);
+            if(null == detailSymbols || detailSymbols?.Count() < 3)
             {
                 return null;
             }
             if (null != elem.Level)
             {
-                foreach (var sb in tsymboles)
+                foreach (var sb in detailSymbols)
                 {
                     // Both elevations are whole millimetres, so the match is exact: a symbol whose
                     // box bottom sits 10 mm below the host level is chosen, e.g. 2990 against
                     // 3000.
-                    var ffd = Math.Round((double)sb.get_BoundingBox(null).Min.Z.FeetToMm(), 0);
-                    var wwww = Math.Round((double)elem.Level.Elevation.FeetToMm(), 0);
-                    if (ffd+10== wwww)
+                    var symbolBottomMm = Math.Round((double)sb.get_BoundingBox(null).Min.Z.FeetToMm(), 0);
+                    var levelElevationMm = Math.Round((double)elem.Level.Elevation.FeetToMm(), 0);
+                    if (symbolBottomMm+10== levelElevationMm)
                     {
                         return sb;
                     }
@@ -149,7 +149,7 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
             // Width and thickness come from the type parameters and, like the plan extents and
             // Length, stay in feet.
             var width = beam.Symbol.LookupParameter("宽").AsDouble();
-            var heigh = beam.Symbol.LookupParameter("高").AsDouble();
+            var height = beam.Symbol.LookupParameter("高").AsDouble();
             // Extents are the minimum and maximum of the end points, whatever the line direction.
             rest.Easting = Math.Max(line.GetEndPoint(0).X, line.GetEndPoint(1).X);
             rest.Westing = Math.Min(line.GetEndPoint(0).X, line.GetEndPoint(1).X);
@@ -158,7 +158,7 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
             rest.Elevation = line.GetEndPoint(0).Z;
             rest.Width = width;
             rest.Length = line.Length;
-            rest.Thickness = heigh;
+            rest.Thickness = height;
             return rest;
         }
 
@@ -181,7 +181,7 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
                 .Select(b => Math.Max(Math.Abs(b.Min.Z - center.Z), Math.Abs(b.Max.Z - center.Z)))
                 .DefaultIfEmpty(0).Max();
 
-            bool flag = false;
+            bool retried = false;
 
             do
             {
@@ -225,13 +225,13 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
                     {
                         return result.First();
                     }
-                    else if (!flag)
+                    else if (!retried)
                     {
-                        flag = true;
+                        retried = true;
                         continue;
                     }
                 }
-                if (flag) break;
+                if (retried) break;
                 // Range grows until it spans every floor and framing element vertically.
                 if (range > maxSpan) break;
                 range += 500;

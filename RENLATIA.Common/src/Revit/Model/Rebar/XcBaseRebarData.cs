@@ -4,6 +4,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using RENLATIA.Common.RevitEx;
+using RENLATIA.Model;
 
 namespace RENLATIA.Common.Revit.Model.Rebar
 {
@@ -204,7 +206,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
                 UniqueId = UniqueId, RebarUniqeId = UniqueId, RebarID = RebarID, Etid = hostId, HostId = hostId,
                 Name = Name, RebarName = Name, Shape = Shape, Description = Description, Formula = Formula,
                 Origin = Origin?.ToString(), XVec = XVec?.ToString(), YVec = YVec?.ToString(),
-                BarCount = Count, RebarCount = Count, ArrayLength = Math.Round(ArrayLength * 304.8),
+                BarCount = Count, RebarCount = Count, ArrayLength = Math.Round(ArrayLength * SysConfigModel.NUMBER_FOOT),
                 BarDiameter = BarType?.Diameter ?? 0, RebarDiameter = BarType?.Diameter ?? 0, BarGrade = BarType?.RebarGrade, RebarSpace = BarType?.Spacing ?? 0,
                 CalculateLength = CalculateLength, CalRebarLength = CalculateLength,
                 IsIncludeFirstBar = IsIncludeFirstBar, IsIncludeLastBar = IsIncludeLastBar,
@@ -240,9 +242,9 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         /// </summary>
         public static RebarBarType GetBarType(Document doc, double diameter)
         {
-            double feet = diameter / 304.8;
+            double feet = diameter / SysConfigModel.NUMBER_FOOT;
             RebarBarType barType = new FilteredElementCollector(doc).OfClass(typeof(RebarBarType)).Cast<RebarBarType>()
-                .FirstOrDefault(o => Math.Abs(o.BarDiameter - feet) < 1e-6);
+                .FirstOrDefault(o => Math.Abs(o.BarDiameter - feet) < XcDoubleEx.Precision);
             if (barType == null)
             {
                 barType = RebarBarType.Create(doc);
@@ -318,7 +320,7 @@ namespace RENLATIA.Common.Revit.Model.Rebar
         /// </summary>
         protected static double GetLength(IEnumerable<Curve> curves)
         {
-            return Math.Round(curves.Sum(o => o.Length) * 304.8);
+            return Math.Round(curves.Sum(o => o.Length) * SysConfigModel.NUMBER_FOOT);
         }
 
         /// <summary>
