@@ -14,6 +14,7 @@ using RENLATIA.CADTools.Utils;
 using System.Linq;
 using System.Text.RegularExpressions;
 using RENLATIA.CADTools.Model;
+using RENLATIA.Model;
 
 #endregion
 
@@ -84,7 +85,7 @@ namespace RENLATIA.CADTools
         /// Farthest a text of an annotation lies from its beam name, a leader's end from the
         /// annotation, and a beam from the point the annotation marks: 2000 mm.
         /// </summary>
-        public const double MaxMarkDistance = 2000 / 304.8;
+        public const double MaxMarkDistance = 2000 / SysConfigModel.NUMBER_FOOT;
 
         /// <summary>
         /// 读取CAD导入实例的文件中集中标注与原位标注图层的文字和线（按导入的变换放到模型中），再按上面的规则识别
@@ -115,7 +116,7 @@ namespace RENLATIA.CADTools
             var groups = names.ToDictionary(o => o, o => new List<XcText> { o });
             foreach (var text in centerTexts.Except(names))
             {
-                var name = names.Where(o => o.Position.Y >= text.Position.Y - 1 / 304.8 && o.Position.DistanceTo(text.Position) <= MaxMarkDistance)
+                var name = names.Where(o => o.Position.Y >= text.Position.Y - 1 / SysConfigModel.NUMBER_FOOT && o.Position.DistanceTo(text.Position) <= MaxMarkDistance)
                     .OrderBy(o => o.Position.DistanceTo(text.Position)).FirstOrDefault();
                 if (name != null) groups[name].Add(text);
             }

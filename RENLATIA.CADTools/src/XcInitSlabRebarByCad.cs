@@ -12,6 +12,7 @@ using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
+using RENLATIA.Model;
 
 namespace RENLATIA.CADTools
 {
@@ -23,7 +24,7 @@ namespace RENLATIA.CADTools
         /// <summary>
         /// Farthest a bar text lies from its bar line: 1000 mm.
         /// </summary>
-        public const double MaxTextDistance = 1000 / 304.8;
+        public const double MaxTextDistance = 1000 / SysConfigModel.NUMBER_FOOT;
 
         public XcInitSlabRebarByCad(Document doc)
         {

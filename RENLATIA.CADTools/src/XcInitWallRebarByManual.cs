@@ -71,11 +71,11 @@ namespace RENLATIA.CADTools
                 // cell holds "0", which parses, so that row is compared with a thickness of 0.
                 if (double.TryParse(wallRebarInfo.WallWidth?.Trim(), out double wallWidth))
                 {
-                    List<Wall> temp = walls.Where(o =>
+                    List<Wall> matchingWalls = walls.Where(o =>
                                                   {
                                                       // Wall type thickness is read in feet and converted
                                                       // to millimetres before the comparison.
-                                                      double tempWidth = XcDoubleEx.FeetToMm(
+                                                      double typeWidth = XcDoubleEx.FeetToMm(
                                                        o.WallType
                                                         .LookupParameter("厚度").AsDouble());
 
@@ -86,7 +86,7 @@ namespace RENLATIA.CADTools
                                                       // equal the storey name.
                                                       return (!isUpdateCurrentLevel || _doc.GetElement(o.LevelId)?.Name == currentLevel)
                                                              && o.LookupParameter("墙编号").AsString() == wallRebarInfo.WallNum
-                                                             && Math.Abs(tempWidth - wallWidth) < 0.5;
+                                                             && Math.Abs(typeWidth - wallWidth) < 0.5;
                                                   })
                                            .ToList();
 
@@ -98,7 +98,7 @@ namespace RENLATIA.CADTools
 
                         // Bars and ties go only to walls that already carry the row's number.
                         // A blank cell leaves that parameter unchanged.
-                        foreach (Wall wall in temp)
+                        foreach (Wall wall in matchingWalls)
                         {
                             if (!string.IsNullOrEmpty(wallRebarInfo.HDisRebar))
                             {
@@ -118,21 +118,21 @@ namespace RENLATIA.CADTools
                         // every storey. The current-storey option does not filter them.
                         List<Wall> nullNumWalls = walls.Where(o =>
                                                               {
-                                                                  double tempWidth =
+                                                                  double typeWidth =
                                                                       XcDoubleEx.FeetToMm(o.WallType
                                                                            .LookupParameter("厚度").AsDouble());
 
                                                                   return string.IsNullOrEmpty(o
                                                                                               .LookupParameter("墙编号")
                                                                                               .AsString())
-                                                                         && Math.Abs(tempWidth - wallWidth) < 0.5;
+                                                                         && Math.Abs(typeWidth - wallWidth) < 0.5;
                                                               })
                                                        .ToList();
 
                         // Number-less walls of that thickness get the row's number and
                         // elevation adjustments. Distribution bars and ties are not applied to
                         // them.
-                        List<Wall> wallsWallRebarInfo = temp.Union(nullNumWalls)
+                        List<Wall> wallsWallRebarInfo = matchingWalls.Union(nullNumWalls)
                                                             .Distinct()
                                                             .ToList();
 

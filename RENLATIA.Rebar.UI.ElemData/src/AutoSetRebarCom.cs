@@ -328,7 +328,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                 foreach (var o in lstInner)
                 {
                     // A line with no stirrup point on it (within 0.001 ft) counts as a short edge.
-                    if (!lstJjPoints.Any(p => ((Curve) o).Distance(p) < 0.001))
+                    if (!lstJjPoints.Any(p => o.Distance(p) < 0.001))
                     {
                         lstShortLine.Add(o);
                     }
@@ -371,8 +371,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                     .Where(l => XcLineUtilitys.CheckDirection(line.Direction, l.Direction, 2))
                     .OrderBy(l => l.Distance(pt))
                     .ToList();
-                var l1 = lineDirections1[0];
-                return l1;
+                return lineDirections1[0];
             }
             catch (Exception e)
             {
@@ -463,7 +462,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             {
                 var lstTempOrder = new List<XYZ>();
 
-                var temp = new List<Line>();
+                var loopEdges = new List<Line>();
                 // Each point is paired with the one before it, wrapping round to the last point,
                 // so the list is treated as a closed loop.
                 for (var i = 0; i < lstPs.Count; i++)
@@ -479,18 +478,18 @@ namespace RENLATIA.Rebar.UI.ElemData
                         ppPoint = lstPs[i - 1];
                     }
 
-                    temp.Add(Line.CreateBound(ppPoint, pPoint));
+                    loopEdges.Add(Line.CreateBound(ppPoint, pPoint));
                 }
 
                 // The start points of the loop edges are taken in order, starting from the last
                 // input point.
-                temp.ForEach(o => lstTempOrder.Add(o.GetEndPoint(0)));
+                loopEdges.ForEach(o => lstTempOrder.Add(o.GetEndPoint(0)));
 
-                var tempp = lstTempOrder.First();
+                var firstPoint = lstTempOrder.First();
                 // Input points within 0.027 ft of that first point are appended; the point itself
                 // is included, which closes the loop.
-                var temp2 = lstPs.Where(n => n.DistanceTo(tempp) <= 0.027);
-                foreach (var item in temp2)
+                var pointsNearFirst = lstPs.Where(n => n.DistanceTo(firstPoint) <= 0.027);
+                foreach (var item in pointsNearFirst)
                 {
                     lstTempOrder.Add(item);
                 }

@@ -152,8 +152,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         public override string ToString()
         {
             // For example, X=1 and Y=2 gives "X:1,Y2", with no colon after Y.
-            string strProject = "X:" + X + ",Y" + Y;
-            return strProject;
+            return "X:" + X + ",Y" + Y;
         }
 
     }

@@ -4,6 +4,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
+using RENLATIA.Model;
 using RENLATIA.Rebar.UI.ElemData.Model;
 
 namespace RENLATIA.Rebar.UI.ElemData
@@ -47,7 +48,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             _elem = p_elem;
             GjDiameter = p_gjDia;
             Jjdiameter = p_Jjdia;
-            InnerOffset = p_conver / 304.8;
+            InnerOffset = p_conver / SysConfigModel.NUMBER_FOOT;
             // GetDetail runs before GjBarType is assigned, so it receives null.
             WallColDetail = GetDetail();
             ObjCommon = new AutoSetRebarCom();
@@ -186,8 +187,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             var points = new List<XYZ>();
             tlst.ForEach(o => points.Add(o.GetEndPoint(0) - XYZ.BasisZ * o.GetEndPoint(0).Z));
             // Duplicate points are removed only when X and Y match exactly, with no tolerance.
-            var p = points.GroupBy(o => new {o.X, o.Y}).Select(o => o.First()).ToList();
-            LstOutPoint = p;
+            LstOutPoint = points.GroupBy(o => new {o.X, o.Y}).Select(o => o.First()).ToList();
         }
 
         /// <summary>
@@ -195,8 +195,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// </summary>
         private List<Line> GetInnerLine()
         {
-            var linelist = ObjCommon.GetguideLines(LstOutPoint, -InnerOffset);
-            return linelist;
+            return ObjCommon.GetguideLines(LstOutPoint, -InnerOffset);
         }
 
         /// <summary>
@@ -210,7 +209,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             // Vertex values are in millimetres: dividing by 304.8 gives feet, for example 609.6
             // becomes 2 ft, and the bounding box Min of the active view is added.
             lstOutLinePoints.AddRange(WallColDetail.ColVertexes.Select(d =>
-                new XYZ(d.X, d.Y, d.Z) / 304.8 + _elem.get_BoundingBox(_elem.Document.ActiveView).Min));
+                new XYZ(d.X, d.Y, d.Z) / SysConfigModel.NUMBER_FOOT + _elem.get_BoundingBox(_elem.Document.ActiveView).Min));
 
             return lstOutLinePoints;
         }

@@ -49,8 +49,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             var dataTable = xcSqliteHelper.ExecuteDataTable(sql);
             // Callers never receive null here; a missing or empty result becomes a fresh DataTable
             // with no columns.
-            dataTable = !dataTable.IsEmptyTable() ? dataTable : new DataTable();
-            return dataTable;
+            return !dataTable.IsEmptyTable() ? dataTable : new DataTable();
         }
 
         /// <summary>
@@ -60,8 +59,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// <returns></returns>
         public object GetScalar(string sql)
         {
-            var obj = xcSqliteHelper.ExecuteScalar(sql);
-            return obj;
+            return xcSqliteHelper.ExecuteScalar(sql);
         }
 
         /// <summary>

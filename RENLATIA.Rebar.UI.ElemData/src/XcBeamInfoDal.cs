@@ -26,7 +26,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             var sql = string.Empty;
             var lstchar = new List<char> { '?' };
-            var num = 0;
+            var affectedRows = 0;
             var lst = new List<XcSqlAndParameter>();
             // Each model is sent in its own one-statement transaction, so the return value counts
             // only the rows whose statement succeeded, and one failing beam does not roll back the
@@ -85,13 +85,13 @@ namespace RENLATIA.Rebar.UI.ElemData
                 sql = SQL.GenerateBpFiller("rebar_beam_info", parameters);
 
                 lst.Add(new XcSqlAndParameter { Sql = sql, Parameters = parameters });
-                num = ((!string.IsNullOrEmpty(sql)) ? (num + ExecuteSqlTran(lst)) : num);
+                affectedRows = ((!string.IsNullOrEmpty(sql)) ? (affectedRows + ExecuteSqlTran(lst)) : affectedRows);
                 // Clearing after each execute keeps the next iteration from re-running statements
                 // that were already sent.
                 lst.Clear();
             }
 
-            return num;
+            return affectedRows;
         }
 
         /// <summary>
@@ -117,22 +117,19 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// <returns></returns>
         public IList<XcUIBaseBeam> GetEmptyStirrup()
         {
-            var str = string.Empty;
+            var sql = string.Empty;
             // The query text is an empty string, so the rows returned depend entirely on how
             // XcSQLiteHelper handles it.
-            var dataTable = QuerySql(str);
+            var dataTable = QuerySql(sql);
             var isEmpty = dataTable.IsEmpty();
-            IList<XcUIBaseBeam> list;
 
             // Only beams that have a number name but a blank stirrup value are kept; an empty
             // table yields an empty list rather than null.
-            list = isEmpty
+            return isEmpty
                 ? new List<XcUIBaseBeam>()
-                : QuerySql(str).ToList<XcUIBaseBeam>()
+                : QuerySql(sql).ToList<XcUIBaseBeam>()
                     .Where(o => !string.IsNullOrWhiteSpace(o.NumberName) && string.IsNullOrWhiteSpace(o.Stirrup))
                     .ToList();
-
-            return list;
         }
 
         /// <summary>
@@ -142,25 +139,25 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// <returns></returns>
         public int UpdateStirrup(List<XcBeamHoopingRebarInfo> lstBeamInfo)
         {
-            var str = string.Empty;
-            var num = 0;
+            var sql = string.Empty;
+            var affectedRows = 0;
             var lst = new List<XcSqlAndParameter>();
             // Each beam is updated in its own transaction, and the summed return value counts only
             // the updates that succeeded.
-            foreach (XcBeamHoopingRebarInfo lstBeamInfo1 in lstBeamInfo)
+            foreach (XcBeamHoopingRebarInfo beamInfo in lstBeamInfo)
             {
                 var parameters = DBHelper.DBHelper.MakeParam(
-                    "@Stirrup", lstBeamInfo1.HoopingInfo
+                    "@Stirrup", beamInfo.HoopingInfo
                 );
                 // The WHERE clause takes Id directly, matching ElemId, and writes only the Stirrup
                 // column from HoopingInfo.
-                str = SQL.GenerateUpdateBpFiller("rebar_beam_info", parameters, $"where ElemId = {lstBeamInfo1.Id}", true);
-                lst.Add(new XcSqlAndParameter { Sql = str, Parameters = parameters });
-                num += ExecuteSqlTran(lst);
+                sql = SQL.GenerateUpdateBpFiller("rebar_beam_info", parameters, $"where ElemId = {beamInfo.Id}", true);
+                lst.Add(new XcSqlAndParameter { Sql = sql, Parameters = parameters });
+                affectedRows += ExecuteSqlTran(lst);
                 lst.Clear();
             }
 
-            return num;
+            return affectedRows;
         }
 
         /// <summary>
@@ -170,25 +167,25 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// <returns></returns>
         public int UpdateWebRebar(List<XcUIBaseBeam> lstBeamInfo)
         {
-            var str = string.Empty;
-            var num = 0;
+            var sql = string.Empty;
+            var affectedRows = 0;
             var lst = new List<XcSqlAndParameter>();
-            foreach (var lstBeamInfo1 in lstBeamInfo)
+            foreach (var beamInfo in lstBeamInfo)
             {
                 var parameters = DBHelper.DBHelper.MakeParam(
-                    "@BendingWeb", lstBeamInfo1.BendingWeb.ToString(),
-                    "@TorsionalReinforcement", lstBeamInfo1.TorsionalReinforcement.ToString()
+                    "@BendingWeb", beamInfo.BendingWeb.ToString(),
+                    "@TorsionalReinforcement", beamInfo.TorsionalReinforcement.ToString()
                 );
                 // Only the BendingWeb and TorsionalReinforcement columns are written, matched on
                 // ElemId.
-                str = SQL.GenerateUpdateBpFiller("rebar_beam_info", parameters, $"WHERE ElemId = {lstBeamInfo1.ElemId}",
+                sql = SQL.GenerateUpdateBpFiller("rebar_beam_info", parameters, $"WHERE ElemId = {beamInfo.ElemId}",
                     true);
-                lst.Add(new XcSqlAndParameter { Sql = str, Parameters = parameters });
-                num += ExecuteSqlTran(lst);
+                lst.Add(new XcSqlAndParameter { Sql = sql, Parameters = parameters });
+                affectedRows += ExecuteSqlTran(lst);
                 lst.Clear();
             }
 
-            return num;
+            return affectedRows;
         }
 
         /// <summary>
@@ -200,17 +197,16 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             var sql = string.Empty + " and Stirrup = ? ";
             var lstSqlAndParameters = new List<XcSqlAndParameter>();
-            var selectByPage = 0;
+            var batchCount = 0;
             var quertSql = string.Empty;
             // Statements are flushed in batches of this many ids, so no single transaction holds
             // more than 999 entries.
-            var openGeneralSelectSetting = 999;
+            var batchSize = 999;
             IDataParameter[] parameters = null;
             foreach (var id in lstIds)
             {
                 // The parameter name matches the ElemId column that SQL.GenerateBpFiller reads.
-                string name = "@ElemId";
-                parameters = DBHelper.DBHelper.MakeInParam(name, id, "@Stirrup", string.Empty);
+                parameters = DBHelper.DBHelper.MakeInParam("@ElemId", id, "@Stirrup", string.Empty);
                 sql = SQL.GenerateBpFiller("rebar_beam_info", parameters);
                 // 将当前批次的SQL语句和参数集合添加到集合中
                 if (!string.IsNullOrEmpty(sql))
@@ -219,13 +215,13 @@ namespace RENLATIA.Rebar.UI.ElemData
                         { Sql = sql, Parameters = parameters.ToArray() });
                 }
 
-                selectByPage++;
-                if (selectByPage == openGeneralSelectSetting)
+                batchCount++;
+                if (batchCount == batchSize)
                 {
                     ExecuteSqlTran(lstSqlAndParameters);
                     // 清空集合以便下一个批次使用
                     lstSqlAndParameters.Clear();
-                    selectByPage = 0;
+                    batchCount = 0;
                 }
             }
 
@@ -237,10 +233,10 @@ namespace RENLATIA.Rebar.UI.ElemData
 
             // The final query reads the table with no extra condition, and the blank-stirrup filter
             // is applied in memory.
-            var dataTable2 = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], string.Empty));
-            return dataTable2.IsEmpty()
+            var dataTable = QuerySql(SQL.GenerateBpImpl("rebar_beam_info", new string[0], new string[0], string.Empty));
+            return dataTable.IsEmpty()
                 ? new List<XcUIBaseBeam>()
-                : dataTable2.ToList<XcUIBaseBeam>()
+                : dataTable.ToList<XcUIBaseBeam>()
                     .Where(o => !string.IsNullOrWhiteSpace(o.NumberName) && string.IsNullOrWhiteSpace(o.Stirrup))
                     .ToList();
         }
@@ -257,12 +253,8 @@ namespace RENLATIA.Rebar.UI.ElemData
             var dataTable = QuerySql(sql);
             var isEmpty = dataTable.IsEmpty();
 
-            List<XcUIBaseBeam> list;
-
             // An empty result gives an empty list rather than null.
-            list = isEmpty ? new List<XcUIBaseBeam>() : QuerySql(sql).ToList<XcUIBaseBeam>();
-
-            return list;
+            return isEmpty ? new List<XcUIBaseBeam>() : QuerySql(sql).ToList<XcUIBaseBeam>();
         }
     }
 }

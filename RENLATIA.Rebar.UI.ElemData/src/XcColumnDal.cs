@@ -25,8 +25,8 @@ namespace RENLATIA.Rebar.UI.ElemData
             var sql = $"PRAGMA table_info(rebar_column_info)";
             var dataTable = QuerySql(sql);
             // A missing column is added with no declared type, which SQLite accepts.
-            var flag = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
-            if (flag)
+            var fieldMissing = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
+            if (fieldMissing)
             {
                 // The field name is spliced into the SQL text, so it must not contain a single
                 // quote.
@@ -59,7 +59,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             var sql = string.Empty;
             var lstchar = new List<char> { '?' };
-            var num = 0;
+            var affectedRows = 0;
             var lst = new List<XcSqlAndParameter>();
             // As with beams, every column model is committed in its own transaction.
             foreach (XcUIBaseElem model in lstModel)
@@ -83,11 +83,11 @@ namespace RENLATIA.Rebar.UI.ElemData
                 sql = SQL.GenerateBpFiller("rebar_column_info", parameters);
 
                 lst.Add(new XcSqlAndParameter { Sql = sql, Parameters = parameters });
-                num = ((!string.IsNullOrEmpty(sql)) ? (num + ExecuteSqlTran(lst)) : num);
+                affectedRows = ((!string.IsNullOrEmpty(sql)) ? (affectedRows + ExecuteSqlTran(lst)) : affectedRows);
                 lst.Clear();
             }
 
-            return num;
+            return affectedRows;
         }
 
         /// <summary>
@@ -123,8 +123,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             // Selects every column of the row whose ElemId matches; the id is an int, so
             // concatenating it cannot inject quotes.
-            var str = string.Format(SQL.GenerateBpImpl("rebar_column_info", new string[0], new string[0], "ElemId= " + id));
-            var dataTable = QuerySql(str);
+            var sql = string.Format(SQL.GenerateBpImpl("rebar_column_info", new string[0], new string[0], "ElemId= " + id));
+            var dataTable = QuerySql(sql);
             if (!dataTable.IsEmpty())
             {
                 return dataTable.ToModel<XcUIBaseColumn>();

@@ -24,8 +24,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             var sql = $@"PRAGMA table_info(rebar_slab_info)";
             var dataTable = QuerySql(sql);
-            var flag = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
-            if (flag)
+            var fieldMissing = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
+            if (fieldMissing)
             {
                 // The new column has no declared type, and the name must not contain a single
                 // quote.
@@ -55,7 +55,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         /// </summary>
         public override int Insert(List<XcUIBaseElem> lstModel)
         {
-            var num = 0;
+            var affectedRows = 0;
             foreach (XcUIBaseSlab slab in lstModel)
             {
                 IDataParameter[] parameters = DBHelper.DBHelper.MakeInParam("@ElemId", slab.ElemId,
@@ -66,9 +66,9 @@ namespace RENLATIA.Rebar.UI.ElemData
                     "@DownXRebar", slab.DownXRebar,
                     "@DownYRebar", slab.DownYRebar).Where(o => o.Value != System.DBNull.Value).ToArray();
                 var updated = ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateUpdateBpFiller("rebar_slab_info", parameters, "ElemId = @ElemId", true), Parameters = parameters } });
-                num += updated > 0 ? updated : ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateBpFiller("rebar_slab_info", parameters), Parameters = parameters } });
+                affectedRows += updated > 0 ? updated : ExecuteSqlTran(new List<XcSqlAndParameter> { new XcSqlAndParameter { Sql = SQL.GenerateBpFiller("rebar_slab_info", parameters), Parameters = parameters } });
             }
-            return num;
+            return affectedRows;
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         public override XcUIBaseElem GetModel(int id)
         {
             // Selects all columns for the matching ElemId.
-            var strSQL = string.Format(SQL.GenerateBpImpl("rebar_slab_info", new string[0], new string[0], "ElemId= " + id));
-            var dataTable = QuerySql(strSQL);
+            var sql = string.Format(SQL.GenerateBpImpl("rebar_slab_info", new string[0], new string[0], "ElemId= " + id));
+            var dataTable = QuerySql(sql);
             if (!dataTable.IsEmpty())
             {
                 return dataTable.ToModel<XcUISlab>();

@@ -30,15 +30,15 @@ namespace RENLATIA.Rebar.UI.ElemData
                 if (id != 0 && !string.IsNullOrWhiteSpace(p_CategoryName))
                 {
                     var sql = $"SELECT Thickness from T_WallThicknessAttribute where RefWallId=@RefId";
-                    var obj = (dal as XcWallInfoDal).GetScalar(sql, obj1 =>
+                    var thickness = (dal as XcWallInfoDal).GetScalar(sql, parameters =>
                     {
-                        obj1.Add("@RefId", id);
+                        parameters.Add("@RefId", id);
                     });
-                    if (obj != null && obj != DBNull.Value)
+                    if (thickness != null && thickness != DBNull.Value)
                     {
                         // A stored value that is not a whole number makes Parse throw, and the
                         // catch returns 0.
-                        return int.Parse(obj.ToString());
+                        return int.Parse(thickness.ToString());
                     }
 
                     return default;
@@ -75,7 +75,7 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // category name.
                 var sql = $"SELECT * FROM T_{p_CategoryName}Attribute WHERE RefWallId=@RefId";
 
-                var dt = (dal as XcWallInfoDal).QueryData(sql, obj => { obj.Add("@RefId", id); });
+                var dt = (dal as XcWallInfoDal).QueryData(sql, parameters => { parameters.Add("@RefId", id); });
                 if (dt?.Rows.Count > 0)
                 {
                     // Only the first matching row is used.

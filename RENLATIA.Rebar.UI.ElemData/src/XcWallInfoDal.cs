@@ -26,8 +26,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         {
             var sql = $@"PRAGMA table_info(rebar_wall_info)";
             var dataTable = QuerySql(sql);
-            var flag = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
-            if (flag)
+            var fieldMissing = dataTable.IsEmptyTable() || dataTable.Select($" name='{fieldName}'").Length == 0;
+            if (fieldMissing)
             {
                 // The new column has no declared type, and the name must not contain a single
                 // quote.
@@ -82,8 +82,8 @@ namespace RENLATIA.Rebar.UI.ElemData
         public override XcUIBaseElem GetModel(int id)
         {
             // Selects all columns for the matching ElemId.
-            var strSQL = string.Format(SQL.GenerateBpImpl("rebar_wall_info", new string[0], new string[0], "ElemId= " + id));
-            var dataTable = QuerySql(strSQL);
+            var sql = string.Format(SQL.GenerateBpImpl("rebar_wall_info", new string[0], new string[0], "ElemId= " + id));
+            var dataTable = QuerySql(sql);
             if (!dataTable.IsEmpty())
             {
                 return dataTable.ToModel<XcUIWall>();

@@ -5,6 +5,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using RENLATIA.CADTools.Utils;
 using RENLATIA.Common.Model;
+using RENLATIA.Model;
 
 namespace RENLATIA.CADTools.Read
 {
@@ -52,7 +53,7 @@ namespace RENLATIA.CADTools.Read
             foreach (var text in texts.Where(o => !string.IsNullOrWhiteSpace(o.Text)).OrderByDescending(o => o.Position.Y))
             {
                 var row = rows.LastOrDefault();
-                if (row == null || Math.Abs(row[0].Position.Y - text.Position.Y) > 1 / 304.8)
+                if (row == null || Math.Abs(row[0].Position.Y - text.Position.Y) > 1 / SysConfigModel.NUMBER_FOOT)
                     rows.Add(row = new List<XcText>());
                 row.Add(text);
             }

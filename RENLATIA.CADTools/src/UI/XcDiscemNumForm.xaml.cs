@@ -243,8 +243,7 @@ namespace RENLATIA.CADTools.UI
         public List<string> GetSelectedLayerList()
         {
             // Returns every listed layer, not just the highlighted ones.
-            var lstSelectedLayerName = this.ListBoxChoosenLineLayers.Items.OfType<object>().Select(item => item.ToString()).ToList();
-            return lstSelectedLayerName;
+            return this.ListBoxChoosenLineLayers.Items.OfType<object>().Select(item => item.ToString()).ToList();
         }
 
         public List<string> GetCheckLevelList()

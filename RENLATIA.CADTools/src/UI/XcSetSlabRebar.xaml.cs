@@ -96,8 +96,8 @@ namespace RENLATIA.CADTools.UI
         {
             // A double-click outside the storey column moves the current column to the read-only
             // slab number column.
-            var f = this.DgSlabRebarInfo.CurrentColumn.GetIndex();
-            if (f != 0) this.DgSlabRebarInfo.CurrentColumn = this.DgSlabRebarInfo.Columns[1];
+            var columnIndex = this.DgSlabRebarInfo.CurrentColumn.GetIndex();
+            if (columnIndex != 0) this.DgSlabRebarInfo.CurrentColumn = this.DgSlabRebarInfo.Columns[1];
         }
 
         /// <summary>
@@ -172,11 +172,11 @@ namespace RENLATIA.CADTools.UI
                             // case-sensitive, so "Level 2" becomes "Level2".
                             foreach (var x in tempList.Where(o => !string.IsNullOrEmpty(o.Level)))
                             {
-                                string str=x.Level.Replace("标高", "");
-                                str = str.Replace("LEVEL", "");
-                                str =str.Replace(" ", "");
+                                string levelText=x.Level.Replace("标高", "");
+                                levelText = levelText.Replace("LEVEL", "");
+                                levelText =levelText.Replace(" ", "");
 
-                                x.Level = str;
+                                x.Level = levelText;
                             }
                             // Every entry whose Level equals the selected storey's text is removed
                             // first. The storey's grid rows are the same objects, so they come
@@ -553,8 +553,8 @@ namespace RENLATIA.CADTools.UI
                 }
 
                 this._lastCellInfo = currentCellInfo;
-                this._lastRowIndex = this._lastCellInfo.Item is XcSlab model1
-                                         ? this._slabRebarListByLevel.IndexOf(model1)
+                this._lastRowIndex = this._lastCellInfo.Item is XcSlab lastSlab
+                                         ? this._slabRebarListByLevel.IndexOf(lastSlab)
                                          : 0;
 
                 targetDg.ScrollIntoView(currentCellInfo.Item);
@@ -572,8 +572,8 @@ namespace RENLATIA.CADTools.UI
                 }
                 var currentCellInfo = new DataGridCellInfo(targetDg.Items[rowIndex + 1], targetDg.Columns[1]);
                 this._lastCellInfo = currentCellInfo;
-                this._lastRowIndex = this._lastCellInfo.Item is XcSlab model1
-                                         ? this._slabRebarListByLevel.IndexOf(model1)
+                this._lastRowIndex = this._lastCellInfo.Item is XcSlab lastSlab
+                                         ? this._slabRebarListByLevel.IndexOf(lastSlab)
                                          : 0;
                 targetDg.ScrollIntoView(currentCellInfo.Item);
                 targetDg.SelectedItem = currentCellInfo.Item;
@@ -716,8 +716,8 @@ namespace RENLATIA.CADTools.UI
             }
 
             this._lastCellInfo = cell != null ? new DataGridCellInfo(cell) : this._lastCellInfo;
-            this._lastRowIndex = this._lastCellInfo.Item is XcSlab model1
-                                     ? this._slabRebarListByNum.IndexOf(model1)
+            this._lastRowIndex = this._lastCellInfo.Item is XcSlab lastSlab
+                                     ? this._slabRebarListByNum.IndexOf(lastSlab)
                                      : 0;
 
             this.DgSlabRebarInfoByNum.CurrentCell = this._lastCellInfo;

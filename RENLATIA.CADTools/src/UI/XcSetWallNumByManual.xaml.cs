@@ -338,8 +338,8 @@ namespace RENLATIA.CADTools.UI
             cell = row.GetDataGridCell(2);
 
             this._lastCellInfo = cell != null ? new DataGridCellInfo(cell) : this._lastCellInfo;
-            this._lastRowIndex = this._lastCellInfo.Item is XcWallRebarInfo model1
-                                     ? this.WallRebarInfoList.IndexOf(model1)
+            this._lastRowIndex = this._lastCellInfo.Item is XcWallRebarInfo lastRow
+                                     ? this.WallRebarInfoList.IndexOf(lastRow)
                                      : 0;
 
             this.DgWallNumInfo.CurrentCell = this._lastCellInfo;

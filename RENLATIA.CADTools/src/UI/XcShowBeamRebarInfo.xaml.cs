@@ -116,7 +116,7 @@ namespace RENLATIA.CADTools.UI
                 {
                     List<FamilyInstance> familyInstance = new List<FamilyInstance>();
                     string beamNum = xcBeamTableInfo.Name;
-                    List<FamilyInstance> list2 = list.Where(l =>
+                    List<FamilyInstance> matchingBeams = list.Where(l =>
                     {
                         bool isChoosed = false;
                         var beamNumTeklaSj = (l.LookupParameter("梁编号")?.AsString() ?? "无");
@@ -137,23 +137,23 @@ namespace RENLATIA.CADTools.UI
                     }
                          ).
                          ToList();
-                    if (list2?.Count > 0)
+                    if (matchingBeams?.Count > 0)
                     {
-                        familyInstance.AddRange(list2);
+                        familyInstance.AddRange(matchingBeams);
                         // Several beams with one mark on a level are reported, but all of them
                         // still get the row.
-                        if (list2.Count > 1)
+                        if (matchingBeams.Count > 1)
                         {
-                            errorLst.Add($"标高：{level.Name}，梁类型：{beamNum}，数量为：{list2.Count}");
+                            errorLst.Add($"标高：{level.Name}，梁类型：{beamNum}，数量为：{matchingBeams.Count}");
                         }
                         // The first row to claim a beam keeps it; later rows with the same mark
                         // skip beams already in the dictionary.
-                        Dictionary<Element, XcBeamTableInfo> dic2 = (
+                        Dictionary<Element, XcBeamTableInfo> rowByBeam = (
                        from fi in familyInstance where DicBeamRebarInfo.ContainsKey(fi) == false select fi)
                         .ToDictionary(fi => (Element)fi, fi => xcBeamTableInfo);
-                        if (dic2.Count > 0)
+                        if (rowByBeam.Count > 0)
                         {
-                            foreach (var d in dic2)
+                            foreach (var d in rowByBeam)
                             {
                                 DicBeamRebarInfo.Add(d.Key, d.Value);
                             }

@@ -115,7 +115,7 @@ namespace RENLATIA.CADTools.UI
                 {
                     List<FamilyInstance> familyInstance = new List<FamilyInstance>();
                     string columnNum = xcColumnTableInfo.Name;//修改的柱编号
-                    List<FamilyInstance> list2 = list.Where(l =>
+                    List<FamilyInstance> matchingColumns = list.Where(l =>
                     {
                         bool isChoose = false;
                         var sj = (l.LookupParameter("柱编号")?.AsString() ?? "无");
@@ -135,19 +135,19 @@ namespace RENLATIA.CADTools.UI
                     ).
                         ToList();
 
-                    if (list2?.Count > 0)
+                    if (matchingColumns?.Count > 0)
                     {
-                        familyInstance.AddRange(list2);
+                        familyInstance.AddRange(matchingColumns);
                         // Several columns with one mark on a level are reported, but all of them
                         // still get the row.
-                        if (list2.Count > 1)
+                        if (matchingColumns.Count > 1)
                         {
-                            errorLst.Add($"标高：{level.Name}，柱类型：{columnNum}，数量为：{list2.Count}");
+                            errorLst.Add($"标高：{level.Name}，柱类型：{columnNum}，数量为：{matchingColumns.Count}");
                         }
-                        Dictionary<Element, XcColumnTableInfo> dic2 = familyInstance.ToDictionary(fi => (Element)fi, fi => xcColumnTableInfo);
-                        if (dic2.Count > 0)
+                        Dictionary<Element, XcColumnTableInfo> rowByColumn = familyInstance.ToDictionary(fi => (Element)fi, fi => xcColumnTableInfo);
+                        if (rowByColumn.Count > 0)
                         {
-                            foreach (var d in dic2)
+                            foreach (var d in rowByColumn)
                             {
                                 // The first row to claim a column keeps it; later rows with the
                                 // same mark leave it alone.

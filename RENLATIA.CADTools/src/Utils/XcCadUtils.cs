@@ -24,7 +24,7 @@ namespace RENLATIA.CADTools.Utils
         /// Length tolerance in Revit internal units (feet). Segments or start-to-end gaps no longer
         /// than this count as zero length.
         /// </summary>
-        private const double Num = 0.0032808398950131233;
+        private const double ZeroLengthTolerance = 0.0032808398950131233;
 
         /// <summary>
         /// 从Dwg中获取指定图层构建Revit的详图线
@@ -553,12 +553,12 @@ namespace RENLATIA.CADTools.Utils
             var curArray = new CurveArray();
             for (int index = 0; index < vertexs.Count; index++)
             {
-                // Two-vertex case only: a vertex no further than Num from its neighbour is
+                // Two-vertex case only: a vertex no further than ZeroLengthTolerance from its neighbour is
                 // skipped, so a zero-length two-point line gives no segments. Otherwise it gives a
                 // forward segment and a closing segment back.
                 if (vertexs.Count == 2)
                 {
-                    if (vertexs[index].DistanceTo(vertexs[index == vertexs.Count - 1 ? index - 1 : index + 1]) <= Num) { continue; }
+                    if (vertexs[index].DistanceTo(vertexs[index == vertexs.Count - 1 ? index - 1 : index + 1]) <= ZeroLengthTolerance) { continue; }
                 }
 
                 Curve curve;
@@ -574,7 +574,7 @@ namespace RENLATIA.CADTools.Utils
                 curArray.Append(curve);
             }
             // With ignoreClosed, fewer than three segments gives null. For open polylines, a chain
-            // whose start and end lie within Num also gives null.
+            // whose start and end lie within ZeroLengthTolerance also gives null.
             if (ignoreClosed)
             {
                 if (cadPolyLine.IsClosed)
@@ -587,7 +587,7 @@ namespace RENLATIA.CADTools.Utils
                     {
                         var pl = curArray.CreatePolyLine();
                         var length = pl.ToLines()[0].GetEndPoint(0).DistanceTo(pl.ToLines()[pl.ToLines().Count - 1].GetEndPoint(1));
-                        if (length <= Num)
+                        if (length <= ZeroLengthTolerance)
                         {
                             return null;
                         }
@@ -626,7 +626,7 @@ namespace RENLATIA.CADTools.Utils
             {
                 if (vertexs.Count == 2)
                 {
-                    if (vertexs[index].DistanceTo(vertexs[index == vertexs.Count - 1 ? index - 1 : index + 1]) <= Num) { continue; }
+                    if (vertexs[index].DistanceTo(vertexs[index == vertexs.Count - 1 ? index - 1 : index + 1]) <= ZeroLengthTolerance) { continue; }
                 }
 
                 Curve curve;
@@ -654,7 +654,7 @@ namespace RENLATIA.CADTools.Utils
                     {
                         var pl = curArray.CreatePolyLine();
                         var length = pl.ToLines()[0].GetEndPoint(0).DistanceTo(pl.ToLines()[pl.ToLines().Count - 1].GetEndPoint(1));
-                        if (length <= Num)
+                        if (length <= ZeroLengthTolerance)
                         {
                             return null;
                         }

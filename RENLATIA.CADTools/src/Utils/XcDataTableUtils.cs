@@ -76,9 +76,7 @@ namespace RENLATIA.CADTools.Utils
             var dt4 = XcDataTableUtils.ConvertXmlToDataTable(path4);
             dt.Merge(dt4);
 
-            var excelData = dt;
-
-            return excelData;
+            return dt;
         }
 
         [Arthas]

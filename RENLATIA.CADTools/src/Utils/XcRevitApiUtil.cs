@@ -43,8 +43,7 @@ namespace RENLATIA.CADTools.Utils
             }//用户取消了请求。
             // LinkedElementId is the id inside the linked document, not the id of the host link
             // instance.
-            ElementId linkElementId = reference.LinkedElementId;
-            elementId = linkElementId;
+            elementId = reference.LinkedElementId;
             return true;
         }
         /// <summary>
@@ -135,8 +134,7 @@ namespace RENLATIA.CADTools.Utils
                 GeometryObject geometryObject = instance.GetGeometryObjectFromReference(reference);
                 // The name of the picked geometry's graphics style is used as the layer name. A
                 // cancelled pick throws and also returns null.
-                var layerName =  instance.Document.GetElement(geometryObject.GraphicsStyleId).Name;
-                return layerName;
+                return instance.Document.GetElement(geometryObject.GraphicsStyleId).Name;
             }
             catch (Exception)
             {
@@ -413,14 +411,14 @@ namespace RENLATIA.CADTools.Utils
             // Only parallelism to Z is compared, so top and bottom faces are interchangeable. The
             // first planar face whose IsParallel result matches is returned, or null if none
             // does.
-            var flag = XcXYZEx.IsParallel(normal, XYZ.BasisZ);
+            var normalParallelToZ = XcXYZEx.IsParallel(normal, XYZ.BasisZ);
             foreach (Face item in faceArray)
             {
                 if (item is PlanarFace)
                 {
                     PlanarFace planarFace = item as PlanarFace;
                     XYZ n1 = planarFace.Normal;
-                    if (flag == XcXYZEx.IsParallel(n1, XYZ.BasisZ))
+                    if (normalParallelToZ == XcXYZEx.IsParallel(n1, XYZ.BasisZ))
                     {
                         return planarFace;
                     }

@@ -102,8 +102,8 @@ namespace RENLATIA.CADTools.Utils
             // The union grows beyond the level count only when an entry is not a level name;
             // repeated entries add nothing. For example, levels {1F, 2F} and input "1F, 3F" give 3
             // names, so the input is rejected.
-            var oo = levelNameArray.Union(allLevelNames).ToList();
-            if (oo.Count != allLevelNames.Count)
+            var unionNames = levelNameArray.Union(allLevelNames).ToList();
+            if (unionNames.Count != allLevelNames.Count)
             {
                 XCMessageBox.Show(@"楼层不存在,请检查建筑施工图-内外墙或施工-集中标注", "输入有误");
                 return false;

@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using System;
+using RENLATIA.Model;
 
 namespace RENLATIA.Rebar.UI.ElemData.Model
 {
@@ -124,18 +125,18 @@ namespace RENLATIA.Rebar.UI.ElemData.Model
         public XcUIBaseSlab(Element elem)
         {
             // The int cast truncates: 0.4 ft becomes 121.92 mm, which is stored as 121.
-            Thickness = ((int)(elem.LookupParameter("厚度").AsDouble() * 304.8));
+            Thickness = ((int)(elem.LookupParameter("厚度").AsDouble() * SysConfigModel.NUMBER_FOOT));
             var level = elem.Document.GetElement(elem.LookupParameter("标高").AsElementId()) as Level;
             // Bottom level plus its offset in metres. For example, an elevation of 10 ft with no
             // offset gives 3.048.
-            var unitLevel = (level.Elevation + elem.LookupParameter("自标高的高度偏移").AsDouble()) * 304.8 / 1000;
+            var unitLevel = (level.Elevation + elem.LookupParameter("自标高的高度偏移").AsDouble()) * SysConfigModel.NUMBER_FOOT / 1000;
             Level = unitLevel.ToString();
             var topLevel = elem.Document.GetElement(elem.LookupParameter("顶部标高").AsElementId()) as Level;
-            var topUnitLevel = (topLevel.Elevation + elem.LookupParameter("顶层偏移").AsDouble()) * 304.8/1000;
+            var topUnitLevel = (topLevel.Elevation + elem.LookupParameter("顶层偏移").AsDouble()) * SysConfigModel.NUMBER_FOOT/1000;
             TopLevel = topUnitLevel.ToString();
             // Only the top offset is stored, in metres and rounded to 4 places. For example, 1 ft
             // becomes 0.3048.
-            DownOffset = Math.Round(elem.LookupParameter("顶层偏移").AsDouble() * 304.8 / 1000, 4);
+            DownOffset = Math.Round(elem.LookupParameter("顶层偏移").AsDouble() * SysConfigModel.NUMBER_FOOT / 1000, 4);
         }
     }
 }

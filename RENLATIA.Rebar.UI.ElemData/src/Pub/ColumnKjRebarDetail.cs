@@ -167,7 +167,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
             // on the result.
             bool bfind = SysConfigModel.DicReGeo.ContainsKey(geoId);
             // Stirrup count from the column's own detail; the layout below does not use it.
-            int num = _baseColumn.ColumnDetail.StirrupNum;
+            int stirrupCount = _baseColumn.ColumnDetail.StirrupNum;
            
             //存储箍筋二次进杜详细
             columndetail.DicColumnStrriupt.Add(ObjCommon.Clxs, stirrupInfo);
@@ -239,10 +239,10 @@ namespace RENLATIA.Rebar.UI.ElemData.Pub
             //6.3
             rebarspoints = Type6_3_Test(LstGuideLines[1], rebarspoints[rebarspoints.Count - 1][0].DistanceTo(rebarspoints[rebarspoints.Count - 1][1]), _baseColumn.StirrupXVector, points[points.Count - 1]);
             //加缩进
-            Line r = LstGuideLines[0] as Line;
+            Line r = LstGuideLines[0];
             // Line.Evaluate with normalized false takes a raw parameter in model length units, not
             // a 0-to-1 fraction.
-            Line s = LstGuideLines[1] as Line;
+            Line s = LstGuideLines[1];
             // Appends four inset points to every stirrup currently held. The set is then replaced
             // by the Type7_1_Test result, so these points survive only as input to that call's
             // length argument.

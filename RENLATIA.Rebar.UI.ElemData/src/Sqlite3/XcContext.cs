@@ -200,13 +200,13 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
 
                 // A property whose name is listed in _tableColumns is bound a second time. So "Id"
                 // appearing in the list would add a duplicate column.
-                foreach (var propertyInfo1 in propertyInfos)
+                foreach (var propertyInfo in propertyInfos)
                 {
-                    var fi = propertyInfo1.Name;
+                    var fi = propertyInfo.Name;
                     if (!this._tableColumns.Contains(fi))
                         continue;
                     commaJoinParameters.Add(fi);
-                    var pm = new SQLiteParameter("@" + fi, fi == "Id" ? (object)null : propertyInfo1.GetValue(data, null));
+                    var pm = new SQLiteParameter("@" + fi, fi == "Id" ? null : propertyInfo.GetValue(data, null));
                     paramList.Add(pm);
                 }
                 var sql = string.Format(command, data.GetType().Name, string.Join(",", commaJoinParameters), "@" + string.Join(",@", commaJoinParameters));
@@ -288,20 +288,12 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
 
                 sb.Append(" WHERE Id = @id;");
 
-                var pm1 = new SQLiteParameter("@id", data.Id);
-                valueParams.Add(pm1);
+                valueParams.Add(new SQLiteParameter("@id", data.Id));
 
 
-                var s = sb.ToString();
-                var sql = s;
+                var sql = sb.ToString();
 
-                var items = this._helper.ExecuteNonQuery(sql, valueParams.ToArray());
-
-
-
-
-
-                return items;
+                return this._helper.ExecuteNonQuery(sql, valueParams.ToArray());
             }
             catch (Exception ex)
             {
@@ -500,8 +492,8 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                 var sql = $"select * from {data.GetType().Name} where Id=@id";
                 var pm = new SQLiteParameter("@id", data.Id);
                 using var reader = this._helper.GetReaderBySql(sql, pm);
-                var flag = reader.Read();
-                if (!flag)
+                var hasRow = reader.Read();
+                if (!hasRow)
                     return default(T);
                 var ct = data.GetType();
                 var propertyInfos = ct.GetProperties();
@@ -540,8 +532,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                 var sql = $"select * from {table} where Id=@id";
                 var pm = new SQLiteParameter("@id", id);
                 var dt = this._helper.GetDataTableBySql(sql, pm);
-                var dr = dt.Rows.Count > 0 ? dt.Rows[0] : null;
-                return dr;
+                return dt.Rows.Count > 0 ? dt.Rows[0] : null;
             }
             catch (Exception e)
             {
@@ -560,8 +551,7 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                 var pm = new SQLiteParameter("@id", id);
                 var dt = this._helper.GetDataTableBySql(sql, pm);
                 var dr = dt.Rows.Count > 0 ? dt.Rows[0] : null;
-                var blnDr = dr != null;
-                return blnDr ? dr[0].ToString() : "无";
+                return dr != null ? dr[0].ToString() : "无";
             }
             catch (Exception e)
             {

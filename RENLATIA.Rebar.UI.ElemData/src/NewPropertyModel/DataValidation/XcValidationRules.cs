@@ -22,8 +22,8 @@ namespace RENLATIA.Rebar.UI.ElemData.NewPropertyModel.DataValidation
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             double d;
-            bool flag = double.TryParse(value.ToString(), out d);
-            if (flag)
+            bool isNumber = double.TryParse(value.ToString(), out d);
+            if (isNumber)
             {
                 return new ValidationResult(true, null);
             }
@@ -51,7 +51,7 @@ namespace RENLATIA.Rebar.UI.ElemData.NewPropertyModel.DataValidation
             //这里检查用户的输入，根据数据。
             double d;
             // The parse result is never used; only the regex decides the outcome.
-            bool flag = double.TryParse(value.ToString(), out d);
+            bool isNumber = double.TryParse(value.ToString(), out d);
             Regex regex = new Regex(sideMatch);
             if (regex.IsMatch(value.ToString()))
             {

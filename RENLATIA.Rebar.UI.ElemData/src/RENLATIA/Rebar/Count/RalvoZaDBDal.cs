@@ -55,14 +55,14 @@ VALUES ( ?,?,?,?,?,?,
 			List<char> dd = new List<char>() { '?', '?', '?', '?', '?', '?' ,'?' ,'?' ,'?' ,'?' };
 			int j = 0;
 
-			List<XcSqlAndParameter> dicSql = new List<XcSqlAndParameter>();
+			List<XcSqlAndParameter> lstSqlAndParams = new List<XcSqlAndParameter>();
 			foreach (RalvoZaDB db in lstDb)
 			{
 				// Pre-increment makes j run 1, 2, 3…; every 50th row adds ';' and every other row
 				// adds ','. For example, with 100 rows the list holds 10 '?' plus 98 ',' and 2
 				// ';'.
-				string tmp = ++j % 50 == 0 ? ";" : ",";
-				dd.Add(tmp[0]);
+				string separator = ++j % 50 == 0 ? ";" : ",";
+				dd.Add(separator[0]);
 
 
 				// Argument order must match the column list in strSql exactly, twenty values;
@@ -74,17 +74,17 @@ VALUES ( ?,?,?,?,?,?,
 
 				XcSqlAndParameter xsp = new XcSqlAndParameter();
 				xsp.ParameterList = dips;
-				dicSql.Add(xsp);
+				lstSqlAndParams.Add(xsp);
 			}
 
 			strSql = string.Format(strSql, dd.ToArray());
 
-			if (dicSql.Count > 0)
+			if (lstSqlAndParams.Count > 0)
 			{
 				// Only the first entry carries the SQL text; the helper is handed the whole list,
 				// each entry with its own parameter set.
-				dicSql[0].SqlStr = strSql;
-				return SqliteHelper.ExecuteSql(dicSql);
+				lstSqlAndParams[0].SqlStr = strSql;
+				return SqliteHelper.ExecuteSql(lstSqlAndParams);
 			}
 
 			return 0;
@@ -121,8 +121,7 @@ VALUES ( ?,?,?,?,?,?,
       ,构件类别
   FROM DBJingFa";
 			DataTable dt = SqliteHelper.GetDataTable(strSql);
-			List<RalvoZaDB> lstDb = RalvoZaDB.FromDatatable(dt);
-			return lstDb;
+			return RalvoZaDB.FromDatatable(dt);
 		}
 
 		#endregion
@@ -137,8 +136,7 @@ VALUES ( ?,?,?,?,?,?,
 			string strSql = @"SELECT *
   FROM DBJingFa";
 			DataTable dt = SqliteHelper.GetDataTable(strSql);
-			List<RalvoZaDB> lstDb = RalvoZaDB.FromDatatable(dt);
-			return lstDb;
+			return RalvoZaDB.FromDatatable(dt);
 		}
 
 		#endregion
@@ -173,7 +171,7 @@ VALUES (?   ,?  ,? ,?  ,?,?  ,? ,? ,?,?,?,?)
 
 ";
 
-			List<XcSqlAndParameter> dicSql = new List<XcSqlAndParameter>();
+			List<XcSqlAndParameter> lstSqlAndParams = new List<XcSqlAndParameter>();
 			foreach (RalvoZaDB db in lstRebar)
 			{
 				IDataParameter[] dips = GetSqliteParameters(db.HostId, db.ConstructionPartType, db.HostName, db.RebarName, db.RebarDiameter,
@@ -182,14 +180,14 @@ VALUES (?   ,?  ,? ,?  ,?,?  ,? ,? ,?,?,?,?)
 
 				XcSqlAndParameter xsp = new XcSqlAndParameter();
 				xsp.ParameterList = dips;
-				dicSql.Add(xsp);
+				lstSqlAndParams.Add(xsp);
 			}
 
 
-			if (dicSql.Count > 0)
+			if (lstSqlAndParams.Count > 0)
 			{
-				dicSql[0].SqlStr = strSql;
-				return SqliteHelper.ExecuteSql(dicSql);
+				lstSqlAndParams[0].SqlStr = strSql;
+				return SqliteHelper.ExecuteSql(lstSqlAndParams);
 			}
 
 			return 0;
@@ -375,8 +373,7 @@ WHERE 构件ID=? and 钢筋名称 = ?";
 		{
 			
 			// Returns the count the helper reports for the list it was given.
-			int sucCount = SqliteHelper.ExecuteDbCommands(lstSql);
-			return sucCount;
+			return SqliteHelper.ExecuteDbCommands(lstSql);
 			
 		}
 

@@ -44,8 +44,7 @@ namespace RENLATIA.Rebar.Count.Bll
 
 		public List<RalvoZaDB> GetReportRebarData()
 		{
-			List<RalvoZaDB> lstDb = _dal.GetReportRebarData();
-			return lstDb;
+			return _dal.GetReportRebarData();
 		}
 
 		#endregion
@@ -55,8 +54,7 @@ namespace RENLATIA.Rebar.Count.Bll
 
 		public List<RalvoZaDB> GetAllRebars()
 		{
-			List<RalvoZaDB> lstDb = _dal.GetAllRebars();
-			return lstDb;
+			return _dal.GetAllRebars();
 		}
 
 		#endregion
