@@ -304,11 +304,11 @@ namespace RENLATIA.Rebar.UI
                     var match_new = Regex.Match(strTemp, @"(\d+)\/\((\d+)(?:(.*?))(\))");
                     if (match_new.Success)
                     {
-                        var string2 = match_new.Groups[2].ToString() + match_new.Groups[3].ToString();
-                        var strKey2 = "#" + icount;
-                        dicData.Add(strKey2, string2);
+                        var bracketText = match_new.Groups[2].ToString() + match_new.Groups[3].ToString();
+                        var placeholder = "#" + icount;
+                        dicData.Add(placeholder, bracketText);
 
-                        strTemp = strTemp.Replace("(" + string2 + ")", strKey2);
+                        strTemp = strTemp.Replace("(" + bracketText + ")", placeholder);
                         icount = icount + 1;
                     }
                     else
@@ -329,20 +329,20 @@ namespace RENLATIA.Rebar.UI
                     var match_new = Regex.Match(str, @"\((\S+)\)");
                     if (match_new.Success)
                     {
-                        var string2 = match_new.Groups[1].ToString()
+                        var bracketText = match_new.Groups[1].ToString()
                             .Replace("L", "").Replace("H", "").Replace("B", "").Replace("C", "").Replace("D", "").Replace("α","");
 
-                        var strKey2 = "";
-                        if (dicData.Values.Contains(string2))
-                            strKey2 = dicData.FirstOrDefault(a => a.Value == string2).Key;
+                        var placeholder = "";
+                        if (dicData.Values.Contains(bracketText))
+                            placeholder = dicData.FirstOrDefault(a => a.Value == bracketText).Key;
                         else
                         {
-                            strKey2 = "#" + icount2;
-                            dicData.Add(strKey2, string2);
+                            placeholder = "#" + icount2;
+                            dicData.Add(placeholder, bracketText);
                             icount2 = icount2 + 1;
                         }
 
-                        str = str.Replace(match_new.Value, strKey2);
+                        str = str.Replace(match_new.Value, placeholder);
                     }
                     else
                         break;
@@ -393,58 +393,56 @@ namespace RENLATIA.Rebar.UI
             {
                 if (str.Length == 0) break;
 
-                var str1 = str;
+                var remaining = str;
 
                 if (Regex.IsMatch(str, @"\D"))
                 {
 
-                    var match_new = Regex.Match(str1, @"#(\d+)");
-                    var match_new1 = Regex.Match(str1, @"\((-?\d+)\)");
+                    var keyMatch = Regex.Match(remaining, @"#(\d+)");
+                    var bracketMatch = Regex.Match(remaining, @"\((-?\d+)\)");
 
-                    if (match_new.Success && match_new.Index == 0)
+                    if (keyMatch.Success && keyMatch.Index == 0)
                     {
-                        var string2 = match_new.Value;
-                        lstStr.Add(string2);
+                        lstStr.Add(keyMatch.Value);
 
-                        if (match_new.Length >= str1.Length)
-                            str1 = "";
+                        if (keyMatch.Length >= remaining.Length)
+                            remaining = "";
                         else
-                            str1 = str1.Substring(match_new.Length);
+                            remaining = remaining.Substring(keyMatch.Length);
                     }
-                    else if (match_new1.Success && match_new1.Index == 0)
+                    else if (bracketMatch.Success && bracketMatch.Index == 0)
                     {
-                        var string2 = match_new1.Value;
-                        lstStr.Add(string2);
+                        lstStr.Add(bracketMatch.Value);
 
-                        if (match_new1.Length >= str1.Length)
-                            str1 = "";
+                        if (bracketMatch.Length >= remaining.Length)
+                            remaining = "";
                         else
-                            str1 = str1.Substring(match_new1.Length);
+                            remaining = remaining.Substring(bracketMatch.Length);
                     }
                     else
                     {
                         // Any "#n" match can only lie further on here, so this prefix is never
                         // empty and the loop always advances.
-                        var string1 = !match_new.Success ? str1.Substring(0, 1) : str1.Substring(0, match_new.Index);
-                        lstStr.Add(string1);
+                        var leadingText = !keyMatch.Success ? remaining.Substring(0, 1) : remaining.Substring(0, keyMatch.Index);
+                        lstStr.Add(leadingText);
 
-                        if (string1.Length >= str1.Length)
-                            str1 = "";
+                        if (leadingText.Length >= remaining.Length)
+                            remaining = "";
                         else
-                            str1 = str1.Substring(string1.Length);
+                            remaining = remaining.Substring(leadingText.Length);
                     }
                 }
                 else
                 {
-                    lstStr.Add(str1.Substring(0, 1));
+                    lstStr.Add(remaining.Substring(0, 1));
 
-                    if (str1.Length == 1)
-                        str1 = "";
+                    if (remaining.Length == 1)
+                        remaining = "";
                     else
-                        str1 = str1.Substring(1);
+                        remaining = remaining.Substring(1);
                 }
 
-                str = str1;
+                str = remaining;
             }
 
             return lstStr;

@@ -190,11 +190,10 @@ namespace RENLATIA.Rebar.UI
                 else
                 {
                     Guid parentId = parents[0].Id;
-                    PropertyNodeItem nodeItem1 = new PropertyNodeItem();
-                    string name1 = txtBoxAdd.TxtElemName.Text;
-                    nodeItem1.Name = name1;
-                    nodeItem1.Id = id;
-                    nodeItem1.ParentId = parentId;
+                    PropertyNodeItem nodeItem = new PropertyNodeItem();
+                    nodeItem.Name = txtBoxAdd.TxtElemName.Text;
+                    nodeItem.Id = id;
+                    nodeItem.ParentId = parentId;
                     // The first shape-library row holds one JSON object keyed by node id. A
                     // default entry with the fixed Name and "0" values is added under the new id,
                     // and the whole JSON is written back.
@@ -220,8 +219,8 @@ namespace RENLATIA.Rebar.UI
                     rebarshapelibrary.ShapeJson = ObjDbSugar.OBJtoJson(jo);
                     DBSugar._db.Updateable<Rebarshapelibrary>(rebarshapelibrary).ExecuteCommand();
                     // First throws when the parent id is not in NodeItemList.
-                    NodeItemList.Where(a => a.Id == parentId).First().Children.Add(nodeItem1);
-                    DBSugar._db.Insertable(nodeItem1).ExecuteCommand();
+                    NodeItemList.Where(a => a.Id == parentId).First().Children.Add(nodeItem);
+                    DBSugar._db.Insertable(nodeItem).ExecuteCommand();
                 }
             }
         }

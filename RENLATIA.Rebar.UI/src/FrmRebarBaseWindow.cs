@@ -38,13 +38,13 @@ namespace RENLATIA.Rebar.UI {
             tbCCD.SetBinding(TextBox.TextProperty, ccdBind);
             canvas.Children.Add(tbCCD);
 
-            var lbl1 = new Label {
+            var unitLabel = new Label {
                 Height = 30, Width = 37,
                 Content = "mm", Tag = "mm",
             };
-            Canvas.SetLeft(lbl1, (left + 300));
-            Canvas.SetTop(lbl1,(top+5));
-            canvas.Children.Add(lbl1);
+            Canvas.SetLeft(unitLabel, (left + 300));
+            Canvas.SetTop(unitLabel,(top+5));
+            canvas.Children.Add(unitLabel);
         }
         /// <summary>
         /// The nearest T up the visual tree from obj, obj itself first; null past the root.

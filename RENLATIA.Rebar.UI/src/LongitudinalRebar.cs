@@ -31,8 +31,8 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     public override List<Dictionary<string, string>> RebarDataSources()
     {
-      List<Dictionary<string, string>> stringDictionaryList = new List<Dictionary<string, string>>();
-      string[] strArray1 = new string[11]
+      List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+      string[] choices = new string[11]
       {
         "6+2*16",
         "8+3*16",
@@ -46,7 +46,7 @@ namespace RENLATIA.Rebar.UI
         "28+3*16",
         "32+3*16"
       };
-      string[] strArray2 = new string[11]
+      string[] spacingChoices = new string[11]
       {
         "6+2*16",
         "8+3*16",
@@ -60,9 +60,9 @@ namespace RENLATIA.Rebar.UI
         "28+3*6",
         "32+3*6"
       };
-      for (int index = 0; index < strArray1.Length; ++index)
+      for (int index = 0; index < choices.Length; ++index)
       {
-        stringDictionaryList.Add(new Dictionary<string, string>()
+        rows.Add(new Dictionary<string, string>()
         {
           {
             "@",
@@ -74,23 +74,23 @@ namespace RENLATIA.Rebar.UI
           },
           {
             "选择",
-            strArray1[index]
+            choices[index]
           },
           {
             "钢筋数量",
-            strArray1[index].Split('+')[1].Split('*')[0]
+            choices[index].Split('+')[1].Split('*')[0]
           },
           {
             "钢筋方式",
-            strArray1[index].Split('+')[1].Split('*')[1]
+            choices[index].Split('+')[1].Split('*')[1]
           },
           {
             "钢筋间距",
-            strArray2[index].Split('+')[1].Split('*')[1]
+            spacingChoices[index].Split('+')[1].Split('*')[1]
           }
         });
       }
-      return stringDictionaryList;
+      return rows;
     }
 
     /// <summary>

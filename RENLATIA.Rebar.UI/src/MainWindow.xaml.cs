@@ -2355,9 +2355,9 @@ namespace RENLATIA.Rebar.UI
         /// 保存参数设置
         /// </summary>
         /// <param name="propertyInfos"></param>
-        /// <param name="obj"></param>
+        /// <param name="target"></param>
         /// <param name="richItemViewModel"></param>
-        private void SavePropertyValue(PropertyInfo[] propertyInfos, object obj,
+        private void SavePropertyValue(PropertyInfo[] propertyInfos, object target,
             ObservableCollection<RichItemViewModel> richItemViewModel)
         {
             foreach (PropertyInfo property in propertyInfos)
@@ -2381,7 +2381,7 @@ namespace RENLATIA.Rebar.UI
 
                     // The item's value is assigned as is. SetValue throws if its runtime type does
                     // not fit the property.
-                    property.SetValue(obj, item.Value, null);
+                    property.SetValue(target, item.Value, null);
                     break;
                 }
             }
@@ -2391,25 +2391,25 @@ namespace RENLATIA.Rebar.UI
         /// 保存图表设置
         /// </summary>
         /// <param name="propertyInfos"></param>
-        /// <param name="obj"></param>
-        private void SaveGraveSettingValue(PropertyInfo[] propertyInfos, XcProportion obj)
+        /// <param name="target"></param>
+        private void SaveGraveSettingValue(PropertyInfo[] propertyInfos, XcProportion target)
         {
-            foreach (PropertyInfo item in propertyInfos)
+            foreach (PropertyInfo property in propertyInfos)
             {
                 // The four collections are merged with Union, so repeats are dropped by the view
                 // model's equality. The first item whose name matches a property supplies its
                 // value.
-                foreach (RichItemViewModel property in proSetingsItemsSources
+                foreach (RichItemViewModel item in proSetingsItemsSources
                              .Union(graSetingsDefItemsSources)
                              .Union(graSetingsTwiItemsSources)
                              .Union(graSetingsGeneralItemsSources))
                 {
-                    if (item.Name != property.Name)
+                    if (property.Name != item.Name)
                     {
                         continue;
                     }
 
-                    item.SetValue(obj, property.Value, null);
+                    property.SetValue(target, item.Value, null);
                     break;
                 }
             }

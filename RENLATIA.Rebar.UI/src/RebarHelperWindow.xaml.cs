@@ -183,11 +183,11 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     private void Cbox_rebarType_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-      string str = this.Cbox_rebarType.SelectedValue as string;
-      if (string.IsNullOrEmpty(str))
+      string rebarGrade = this.Cbox_rebarType.SelectedValue as string;
+      if (string.IsNullOrEmpty(rebarGrade))
         return;
       if (this._ralvoZa != null)
-        this._ralvoZa.SelectedRebarGrade = str;
+        this._ralvoZa.SelectedRebarGrade = rebarGrade;
 
       // ItemsSource is set only by SetRebarDataGridColumns, which runs only after _ralvoZa is
       // assigned, so TranslateRebarGrade has a provider here.
@@ -198,7 +198,7 @@ namespace RENLATIA.Rebar.UI
         {
           foreach (Dictionary<string, string> dictionary in source)
           {
-            dictionary["钢筋强度"] = str;
+            dictionary["钢筋强度"] = rebarGrade;
             dictionary["选择"] = this.TranslateRebarGrade(dictionary["选择"]);
           }
           this.DGrid_RebarDatas.ItemsSource = source;
@@ -213,34 +213,34 @@ namespace RENLATIA.Rebar.UI
         {
           foreach (Dictionary<string, string> dictionary in source)
           {
-            dictionary["钢筋强度"] = str;
+            dictionary["钢筋强度"] = rebarGrade;
             dictionary["选择"] = this.TranslateRebarGrade(dictionary["选择"]);
           }
           this.DGrid_OtherDatas.ItemsSource = source;
           this.DGrid_OtherDatas.Items.Refresh();
         }
       }
-      this._appliedRebarGrade = str;
+      this._appliedRebarGrade = rebarGrade;
 
       FileStream fileStream = null;
-      string path1 = Directory.GetParent(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName).FullName + "\\RebarConfig";
-      string path2 = path1 + "\\RebarStrength.cfg";
+      string configFolder = Directory.GetParent(Directory.GetParent(Assembly.GetExecutingAssembly().Location).FullName).FullName + "\\RebarConfig";
+      string configFile = configFolder + "\\RebarStrength.cfg";
 
-      if (File.Exists(path2))
+      if (File.Exists(configFile))
       {
-        fileStream = new FileStream(path2, FileMode.Create, FileAccess.Write);
+        fileStream = new FileStream(configFile, FileMode.Create, FileAccess.Write);
       }
       else
       {
-        if (!Directory.Exists(path1))
-          Directory.CreateDirectory(path1);
-        fileStream = new FileStream(path2, FileMode.CreateNew, FileAccess.Write);
+        if (!Directory.Exists(configFolder))
+          Directory.CreateDirectory(configFolder);
+        fileStream = new FileStream(configFile, FileMode.CreateNew, FileAccess.Write);
       }
 
-      string s = str.Trim();
+      string trimmedGrade = rebarGrade.Trim();
       // Encoding.Default is the system ANSI code page, so whatever reads this file must use the
       // same encoding.
-      byte[] bytes = Encoding.Default.GetBytes(s);
+      byte[] bytes = Encoding.Default.GetBytes(trimmedGrade);
       fileStream.Write(bytes, 0, bytes.Length);
 
       fileStream.Close();
@@ -253,13 +253,13 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     private void DGridRebarDatas_SelectedCellsChanged(object sender, SelectedCellsChangedEventArgs e)
     {
-      DataGrid dataGrid1 = sender as DataGrid;
-      Dictionary<string, string> selectedItem = dataGrid1.SelectedItem as Dictionary<string, string>;
-      this._currentDataGrid = dataGrid1;
+      DataGrid dataGrid = sender as DataGrid;
+      Dictionary<string, string> selectedItem = dataGrid.SelectedItem as Dictionary<string, string>;
+      this._currentDataGrid = dataGrid;
 
       if (selectedItem == null || !this.Txtb_RebarText.IsFocused)
         return;
-      if (dataGrid1.Name == "DGrid_RebarDatas")
+      if (dataGrid.Name == "DGrid_RebarDatas")
       {
         string insertRebarText = selectedItem["选择"];
         if (string.IsNullOrEmpty(insertRebarText))
@@ -270,7 +270,7 @@ namespace RENLATIA.Rebar.UI
       }
       else
       {
-        if (!(dataGrid1.Name == "DGrid_OtherDatas"))
+        if (!(dataGrid.Name == "DGrid_OtherDatas"))
           return;
         this.Txtb_RebarText.SelectedText = selectedItem["选择"];
       }
@@ -283,15 +283,15 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     private void DGridOtherDatas_SelectedCellsChanged(object sender, SelectedCellsChangedEventArgs e)
     {
-      DataGrid dataGrid1 = sender as DataGrid;
-      Dictionary<string, string> selectedItem = dataGrid1.SelectedItem as Dictionary<string, string>;
-      this._currentDataGrid = dataGrid1;
+      DataGrid dataGrid = sender as DataGrid;
+      Dictionary<string, string> selectedItem = dataGrid.SelectedItem as Dictionary<string, string>;
+      this._currentDataGrid = dataGrid;
 
       if (selectedItem == null)
         return;
       if (this.Txtb_RebarText.IsFocused)
       {
-        if (dataGrid1.Name == "DGrid_RebarDatas")
+        if (dataGrid.Name == "DGrid_RebarDatas")
         {
           string insertRebarText = selectedItem["选择"];
           if (string.IsNullOrEmpty(insertRebarText))
@@ -302,14 +302,14 @@ namespace RENLATIA.Rebar.UI
         }
         else
         {
-          if (!(dataGrid1.Name == "DGrid_OtherDatas"))
+          if (!(dataGrid.Name == "DGrid_OtherDatas"))
             return;
           this.Txtb_RebarText.SelectedText = selectedItem["选择"];
         }
       }
       else
       {
-        if (!(dataGrid1.Name == "DGrid_OtherDatas"))
+        if (!(dataGrid.Name == "DGrid_OtherDatas"))
           return;
 
         string oldValue = this.TranslateRebarGrade(selectedItem["选择"]);
@@ -326,20 +326,20 @@ namespace RENLATIA.Rebar.UI
     /// <returns></returns>
     private int GetRebarCount(string str)
     {
-      int num = 0;
+      int rebarCount = 0;
       // The length test passes only when turning each digit run into '@' removes exactly one
       // character, so exactly one run has two digits and the rest have one.
       if (string.IsNullOrEmpty(str) || !Regex.IsMatch(str, "[0-9]{1,}") || str.Length - 1 != Regex.Replace(str, "[0-9]{1,}", "@").Length)
         return 0;
       // Each '+' piece adds the product around its '*', ignoring any '-' suffix: "3*4+2*16" gives
       // 44. A piece without '*' throws.
-      string[] strArray1 = str.Split('+');
-      for (int index = 0; index < strArray1.Length; ++index)
+      string[] pieces = str.Split('+');
+      for (int index = 0; index < pieces.Length; ++index)
       {
-        string[] strArray2 = strArray1[index].Split('-')[0].Split('*');
-        num += Convert.ToInt32(strArray2[0]) * Convert.ToInt32(strArray2[1]);
+        string[] factors = pieces[index].Split('-')[0].Split('*');
+        rebarCount += Convert.ToInt32(factors[0]) * Convert.ToInt32(factors[1]);
       }
-      return num;
+      return rebarCount;
     }
 
     /// <summary>
@@ -349,20 +349,20 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     private string TranslateRebarGrade(string selectText)
     {
-      string[] strArray = selectText.Split('+');
+      string[] pieces = selectText.Split('+');
       StringBuilder stringBuilder = new StringBuilder();
-      for (int index = 0; index < strArray.Length; ++index)
+      for (int index = 0; index < pieces.Length; ++index)
       {
-        if (!string.IsNullOrEmpty(strArray[index]))
+        if (!string.IsNullOrEmpty(pieces[index]))
         {
-          string[] strArray1 = strArray[index].Split('-');
-          string piece = strArray1[0];
+          string[] dashParts = pieces[index].Split('-');
+          string piece = dashParts[0];
           if (!string.IsNullOrEmpty(this._appliedRebarGrade) && piece.StartsWith(this._appliedRebarGrade))
             piece = piece.Substring(this._appliedRebarGrade.Length);
           else
             piece = piece.TrimStart('1', '2', '3', 'H');
-          strArray1[0] = this._ralvoZa.SelectedRebarGrade + piece;
-          stringBuilder.Append(string.Join("-", strArray1) + "+");
+          dashParts[0] = this._ralvoZa.SelectedRebarGrade + piece;
+          stringBuilder.Append(string.Join("-", dashParts) + "+");
         }
       }
       if (stringBuilder.Length > 0)
@@ -442,8 +442,7 @@ namespace RENLATIA.Rebar.UI
         }
         else
         {
-          string str = selectedItem["选择"] + "TAG12@200";
-          this.Txtb_RebarText.SelectedText = str;
+          this.Txtb_RebarText.SelectedText = selectedItem["选择"] + "TAG12@200";
         }
       }
       // Rebar rows also reach this check, fail it and return, so each click inserts once.
@@ -451,13 +450,11 @@ namespace RENLATIA.Rebar.UI
         return;
       if (this.Txtb_RebarText.Text == string.Empty || this.Txtb_RebarText.Text == "1002")
       {
-        string str1 = selectedItem["选择"];
-        this.Txtb_RebarText.Text = str1;
+        this.Txtb_RebarText.Text = selectedItem["选择"];
       }
       else
       {
-        string str1 = selectedItem["选择"];
-        this.Txtb_RebarText.SelectedText = str1;
+        this.Txtb_RebarText.SelectedText = selectedItem["选择"];
       }
     }
 

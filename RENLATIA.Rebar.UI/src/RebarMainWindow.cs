@@ -640,19 +640,19 @@ namespace RENLATIA.Rebar.UI
             // the margin. The n-th pair gets a text box for the n-th parameter key.
             if (!string.IsNullOrEmpty(textPosMessage))
             {
-                double[] array = textPosMessage.Split(new string[] { "#" }, StringSplitOptions.RemoveEmptyEntries).Select(a => Convert.ToDouble(a)).ToArray();
+                double[] coordinates = textPosMessage.Split(new string[] { "#" }, StringSplitOptions.RemoveEmptyEntries).Select(a => Convert.ToDouble(a)).ToArray();
                 // Copied before Clear so the parameter keys can still be read.
                 var parameters = rc.ParameterList.ToList();
                 int j = 0;
                 rc.ParameterList.Clear();
-                foreach (double num in array)
+                foreach (double coordinate in coordinates)
                 {
                     // j advances two per pair, so a trailing unpaired number is ignored.
-                    if (j < array.Length - 1)
+                    if (j < coordinates.Length - 1)
                     {
-                        double left = array[j] / 100;
+                        double left = coordinates[j] / 100;
                         j++;
-                        double top = array[j] / 100;
+                        double top = coordinates[j] / 100;
                         j++;
                         #region 按参数顺序创建文本框
                         // After the n-th pair, j equals 2n and the key is parameters[n-1], so j =

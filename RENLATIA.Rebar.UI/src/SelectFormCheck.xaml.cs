@@ -107,7 +107,7 @@ namespace RENLATIA.Rebar.UI
                         }
                         else
                         {
-                            this.ElemNodes = XcSelectorBll.BoxSelectElement((Autodesk.Revit.DB.View)view, level);
+                            this.ElemNodes = XcSelectorBll.BoxSelectElement(view, level);
                         }
                         break;
                     //视图方式选择
@@ -122,9 +122,7 @@ namespace RENLATIA.Rebar.UI
                     //族类型方式选择构件
                     case XcSelectStyle.FAMILY:
 
-                        List< Autodesk.Revit.DB.Element> list1 = XcSelectorBll.GetModelByColumnType();
-
-                        this.ElemNodes = XcSelectorBll.GetElemNodes(list1);
+                        this.ElemNodes = XcSelectorBll.GetElemNodes(XcSelectorBll.GetModelByColumnType());
 
                         break;
                     default:

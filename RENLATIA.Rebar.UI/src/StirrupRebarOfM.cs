@@ -43,8 +43,8 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     public override List<Dictionary<string, string>> RebarDataSources()
     {
-      List<Dictionary<string, string>> stringDictionaryList = new List<Dictionary<string, string>>();
-      string[][] strArray1 = new string[5][]
+      List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+      string[][] choiceTable = new string[5][]
       {
         new string[5]
         {
@@ -87,7 +87,7 @@ namespace RENLATIA.Rebar.UI
           "12+340*2"
         }
       };
-      string[][] strArray2 = new string[5][]
+      string[][] spacingTable = new string[5][]
       {
         new string[5]
         {
@@ -130,12 +130,12 @@ namespace RENLATIA.Rebar.UI
           "12+(463+437+411+385+363)"
         }
       };
-      for (int index1 = 0; index1 < strArray1.Length; ++index1)
+      for (int rowIndex = 0; rowIndex < choiceTable.Length; ++rowIndex)
       {
-        string[] strArray3 = strArray1[index1];
-        for (int index2 = 0; index2 < strArray3.Length; ++index2)
+        string[] choiceRow = choiceTable[rowIndex];
+        for (int columnIndex = 0; columnIndex < choiceRow.Length; ++columnIndex)
         {
-          stringDictionaryList.Add(new Dictionary<string, string>()
+          rows.Add(new Dictionary<string, string>()
           {
             {
               "@",
@@ -147,11 +147,11 @@ namespace RENLATIA.Rebar.UI
             },
             {
               "选择",
-              strArray3[index2]
+              choiceRow[columnIndex]
             },
             {
               "钢筋数量",
-              strArray3[index2].Split('+')[1].Split('*')[0]
+              choiceRow[columnIndex].Split('+')[1].Split('*')[0]
             },
             {
               "钢筋方式",
@@ -159,12 +159,12 @@ namespace RENLATIA.Rebar.UI
             },
             {
               "钢筋间距",
-              strArray2[index1][index2].Split(new char[] { '+' }, 2)[1]
+              spacingTable[rowIndex][columnIndex].Split(new char[] { '+' }, 2)[1]
             }
           });
         }
       }
-      return stringDictionaryList;
+      return rows;
     }
 
     /// <summary>

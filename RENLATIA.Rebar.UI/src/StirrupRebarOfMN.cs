@@ -40,8 +40,8 @@ namespace RENLATIA.Rebar.UI
     /// </summary>
     public override List<Dictionary<string, string>> RebarDataSources()
     {
-      List<Dictionary<string, string>> stringDictionaryList = new List<Dictionary<string, string>>();
-      string[][] strArray1 = new string[5][]
+      List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+      string[][] choiceTable = new string[5][]
       {
         new string[5]
         {
@@ -86,7 +86,7 @@ namespace RENLATIA.Rebar.UI
       };
       // These entries hold only the bracketed sum and are stored as they are, with no diameter
       // prefix to strip.
-      string[][] strArray2 = new string[5][]
+      string[][] spacingTable = new string[5][]
       {
         new string[5]
         {
@@ -129,12 +129,12 @@ namespace RENLATIA.Rebar.UI
           "(463+437+411+385+363)"
         }
       };
-      for (int index1 = 0; index1 < strArray1.Length; ++index1)
+      for (int rowIndex = 0; rowIndex < choiceTable.Length; ++rowIndex)
       {
-        string[] strArray3 = strArray1[index1];
-        for (int index2 = 0; index2 < strArray3.Length; ++index2)
+        string[] choiceRow = choiceTable[rowIndex];
+        for (int columnIndex = 0; columnIndex < choiceRow.Length; ++columnIndex)
         {
-          stringDictionaryList.Add(new Dictionary<string, string>()
+          rows.Add(new Dictionary<string, string>()
           {
             {
               "@",
@@ -146,11 +146,11 @@ namespace RENLATIA.Rebar.UI
             },
             {
               "选择",
-              strArray3[index2]
+              choiceRow[columnIndex]
             },
             {
               "钢筋数量",
-              strArray3[index2].Split('+')[1].Split('*')[0]
+              choiceRow[columnIndex].Split('+')[1].Split('*')[0]
             },
             {
               "钢筋方式",
@@ -158,12 +158,12 @@ namespace RENLATIA.Rebar.UI
             },
             {
               "钢筋间距",
-              strArray2[index1][index2]
+              spacingTable[rowIndex][columnIndex]
             }
           });
         }
       }
-      return stringDictionaryList;
+      return rows;
     }
 
     public override List<Dictionary<string, string>> OtherDataSources()

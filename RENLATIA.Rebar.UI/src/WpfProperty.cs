@@ -1,8 +1,8 @@
 namespace RENLATIA.Rebar.UI
 {
     /// <summary>
-    /// WPF settings of the add-in's user interface, held in XcGlobal.WpfPropertyUI. The first commit
-    /// names the type but none of its members.
+    /// WPF settings of the add-in's user interface, held in XcGlobal.WpfPropertyUI. It has no
+    /// members yet.
     /// </summary>
     public class WpfProperty
     {

@@ -120,26 +120,26 @@ namespace RENLATIA.Rebar.UI.FenleVio
         /// </summary>
         private void thumb1_DragDelta(object sender, DragDeltaEventArgs e)
         {
-            TranslateTransform tr1 = ((UIElement)sender).RenderTransform as TranslateTransform;
-            if (tr1 == null) return;
-            tr1.X += e.HorizontalChange;
-            tr1.Y += e.VerticalChange;
+            TranslateTransform transform = ((UIElement)sender).RenderTransform as TranslateTransform;
+            if (transform == null) return;
+            transform.X += e.HorizontalChange;
+            transform.Y += e.VerticalChange;
         }
 
         private void thumb1_DragStarted(object sender, DragStartedEventArgs e)
         {
-            Thumb thumb1 = (Thumb)sender;
-            TranslateTransform tr1 = thumb1.RenderTransform as TranslateTransform;
-            if (tr1 == null) return;
-            thumb1.ToolTip = string.Format("Drag started at : {0}", "(" + tr1.X + "," + tr1.Y + ")");
+            Thumb thumb = (Thumb)sender;
+            TranslateTransform transform = thumb.RenderTransform as TranslateTransform;
+            if (transform == null) return;
+            thumb.ToolTip = string.Format("Drag started at : {0}", "(" + transform.X + "," + transform.Y + ")");
         }
 
         private void thumb1_DragCompleted(object sender, DragCompletedEventArgs e)
         {
-            Thumb thumb1 = (Thumb)sender;
-            TranslateTransform tr1 = thumb1.RenderTransform as TranslateTransform;
-            if (tr1 == null) return;
-            thumb1.ToolTip = string.Format("Drag Completed at : {0}", "(" + tr1.X + "," + tr1.Y + ")");
+            Thumb thumb = (Thumb)sender;
+            TranslateTransform transform = thumb.RenderTransform as TranslateTransform;
+            if (transform == null) return;
+            thumb.ToolTip = string.Format("Drag Completed at : {0}", "(" + transform.X + "," + transform.Y + ")");
         }
     }
 }

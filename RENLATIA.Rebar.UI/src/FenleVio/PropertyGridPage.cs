@@ -1,8 +1,8 @@
 namespace RENLATIA.Rebar.UI.FenleVio
 {
     /// <summary>
-    /// The page of the property grid, held in XcGlobal.PropertyGridPage. The first commit names the
-    /// type but none of its members.
+    /// The page of the property grid, held in XcGlobal.PropertyGridPage. It has no members
+    /// yet.
     /// </summary>
     public class PropertyGridPage
     {

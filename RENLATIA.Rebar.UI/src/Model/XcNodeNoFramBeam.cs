@@ -99,8 +99,7 @@ namespace RENLATIA.Rebar.UI.Model
         /// </summary>
         private XcNodeItems Init(string nodeName)
         {
-            var node = SetNode(nodeName);
-            return node;
+            return SetNode(nodeName);
         }
     }
 }

@@ -890,8 +890,7 @@ namespace RENLATIA.Rebar.UI.Utils
         /// <returns></returns>
         public string GetJjText(XcColumnDetail colDetail)
         {
-            string result = colDetail.JJ.GetRebarInfo();
-            return result;
+            return colDetail.JJ.GetRebarInfo();
         }
         /// <summary>
         /// 获取当前编辑的所有纵筋的信息

@@ -60,8 +60,7 @@ namespace RENLATIA.Rebar.UI.Utils
             {
                 using (Bitmap source = new Bitmap(ms))
                 {
-                    Bitmap bitmap = new Bitmap(source);
-                    return bitmap;
+                    return new Bitmap(source);
                 }
             }
         }
@@ -78,8 +77,7 @@ namespace RENLATIA.Rebar.UI.Utils
             IntPtr bitmapPtr = bitmap.GetHbitmap();
             try
             {
-                ImageSource imageSource = Imaging.CreateBitmapSourceFromHBitmap(bitmapPtr, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
-                return imageSource;
+                return Imaging.CreateBitmapSourceFromHBitmap(bitmapPtr, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             }
             finally
             {

@@ -122,8 +122,7 @@ namespace RENLATIA.Rebar.UI.View
         {
             // The helper is looked up in an OfflineTools folder beside this assembly. If the file
             // is missing, the click does nothing.
-            var strHght = Assembly.GetExecutingAssembly().Location;
-            var strFullH = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strHght), @"OfflineTools", "梁钢筋编号助手.exe");
+            var strFullH = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"OfflineTools", "梁钢筋编号助手.exe");
             if (File.Exists(strFullH))
             {
                 // Process.Start returns at once and does not wait for the tool to exit.

@@ -1,8 +1,7 @@
 namespace RENLATIA.CommonControl
 {
     /// <summary>
-    /// Kind of a node of the element property tree. The first commit names the type but none of its
-    /// values.
+    /// Kind of a node of the element property tree. It has no values yet.
     /// </summary>
     public enum NodeType
     {

@@ -204,13 +204,13 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
                 this.levelList = new List<Level>();
                 this.levelOrSelected = true;
                 int lstCount = this.chkListBoxLevel.SelectedItems.Count;
-                string temp;
+                string levelName;
                 for (int i = 0; i < lstCount; i++) {
                     // The items are the level name strings added in GetLevelList. A name shared by
                     // several levels adds all of them.
-                    temp = (string)this.chkListBoxLevel.SelectedItems[i];
+                    levelName = (string)this.chkListBoxLevel.SelectedItems[i];
                     //找到这层,然后添加信息
-                    this.levelList.AddRange(tempList.Where(s => s.Name == temp));
+                    this.levelList.AddRange(tempList.Where(s => s.Name == levelName));
                 }
             } else {
                 this.levelOrSelected = false;
@@ -219,8 +219,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
             #region 获得控件信息
 
             //得到 和柱子是否创建过梁 洞口偏移量
-            string offset = this.textLongOffset.Text;
-            doorOffset = Convert.ToDouble(offset);
+            doorOffset = Convert.ToDouble(this.textLongOffset.Text);
 
 
             this.beamHeigth = Convert.ToDouble(this.textBeamHeigth.Text);

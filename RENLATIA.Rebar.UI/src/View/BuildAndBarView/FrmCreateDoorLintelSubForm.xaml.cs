@@ -28,8 +28,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView
         {
             try
             {
-                string a = this.textDoorOffset.Text;
-                doorOffset = Convert.ToDouble(a);
+                doorOffset = Convert.ToDouble(this.textDoorOffset.Text);
             }
             catch (Exception)
             {
@@ -39,8 +38,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView
             }
             try
             {
-                string a = this.textDoorHeigth.Text;
-                doorHeigth = Convert.ToDouble(a);
+                doorHeigth = Convert.ToDouble(this.textDoorHeigth.Text);
             }
             catch (Exception)
             {

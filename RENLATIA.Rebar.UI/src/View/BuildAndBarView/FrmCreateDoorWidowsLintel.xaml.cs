@@ -152,11 +152,11 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
                 this.levelList = new List<Level>();
                 this.levelOrSelected = true;
                 int lstCount = this.chkListBoxLevel.SelectedItems.Count;
-                string temp;
+                string levelName;
                 for (int i = 0; i < lstCount; i++) {
-                    temp = (string)this.chkListBoxLevel.SelectedItems[i];
+                    levelName = (string)this.chkListBoxLevel.SelectedItems[i];
 
-                    this.levelList.AddRange(tempList.Where(s => s.Name == temp));
+                    this.levelList.AddRange(tempList.Where(s => s.Name == levelName));
 
                 }
             } else {
@@ -199,8 +199,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView {
             // Otherwise they keep their previous values.
             this.isCreateCoping = (bool)this.chbIsCreateCoping.IsChecked;
             if (this.isCreateCoping == true) {
-                string copingOffset = this.textCopingLongOffset.Text;
-                copingLongOffset = Convert.ToDouble(copingOffset);
+                copingLongOffset = Convert.ToDouble(this.textCopingLongOffset.Text);
 
 
                 this.copingHeigth = Convert.ToDouble(this.textCopingHeigth.Text);

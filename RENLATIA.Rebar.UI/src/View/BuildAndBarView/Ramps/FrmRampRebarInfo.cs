@@ -43,8 +43,7 @@ namespace RENLATIA.Rebar.UI.View.BuildAndBarView.Ramps
         /// </summary>
         static FrmRampRebarInfo()
         {
-            string c = Assembly.GetExecutingAssembly().Location;
-            ConfPath = Path.GetDirectoryName(c);
+            ConfPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         }
 
        
