@@ -14,7 +14,7 @@ namespace RENLATIA.Common {
             // With no named values, only "Infinity" is passed, mapped to positive infinity;
             // otherwise names are passed longest first.
             if (dicDatas != null && dicDatas.Count>0) pras= dicDatas.OrderByDescending(a => a.Key.Length).ToArray();
-            expression = SetCurrentFruitsk(expression,pras);
+            expression = SetCurrentValues(expression,pras);
             {
                 try
                 {

@@ -9,7 +9,7 @@ namespace RENLATIA.Common {
         /// name inside a longer one is not replaced early); each value goes in parentheses so that a
         /// negative one keeps its sign.
         /// </summary>
-        private static string SetCurrentFruitsk(string expression, KeyValuePair<string, double>[] values)
+        private static string SetCurrentValues(string expression, KeyValuePair<string, double>[] values)
         {
             foreach (var pair in values)
                 expression = expression.Replace(pair.Key, "(" + pair.Value.ToString(CultureInfo.InvariantCulture) + ")");
