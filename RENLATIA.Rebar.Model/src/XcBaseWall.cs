@@ -81,7 +81,7 @@ namespace RENLATIA.Rebar.Model
             Conc = result[1];
             Seismic = result[2];
             Cover = RENLATIA.Common.XcValidateEx.ToInt(result[3]);
-            // The Wall cast needs elem to be a Wall; any other element type throws here. The type
+            // Wall is null unless elem is a Wall, so any other element type throws here. The type
             // must also carry the named parameter.
             Category = Wall.WallType.LookupParameter("功能").AsValueString();
         }

@@ -116,7 +116,7 @@ namespace RENLATIA.Rebar.App.Tests
 
             Assert.Equal(verticalBars + " 拉筋:5,5,5,5,5 上板上层纵筋:15 上板下层纵筋:15 上板上层分布筋:16 上板下层分布筋:16 下板上层纵筋:15 下板下层纵筋:15 下板上层分布筋:14 下板下层分布筋:14", Kinds());
             Assert.Equal(new Element[] { wall, wall, upFloor, downFloor }, new[] { "竖向筋", "拉筋", "上板下层分布筋", "下板上层纵筋" }.Select(Host));
-            // Every set lies within its host's box but those whose start points no input
+            // Every set lies within its host's box but those whose services' own start points no input
             // brings there (README): the four-wall service's upper verticals, the upper floor's bars and
             // the lower floor's lower longitudinal bars.
             var rows = Rows();

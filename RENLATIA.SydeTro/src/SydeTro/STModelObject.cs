@@ -236,7 +236,7 @@ namespace RENLATIA.SydeTro
     /// <param name="obj">模型構件。</param>
     public virtual bool Update(STModelObject obj)
     {
-      // Name and LayerIndex are copied without raising the flag; only a changed axis, or the base
+      // Name and LayerIndex are copied without setting changed; only a changed axis, or the base
       // update, makes this return true.
       bool changed = base.Update(obj);
       if (!(obj is STModelObject stObj))
