@@ -42,13 +42,12 @@ namespace Revit2016Version
         }
 
         /// <summary>
-        /// The category is passed with true, so despite the method name this sets it visible in the
-        /// active view, not hidden.
+        /// Hides the category in the active view (this release's SetVisibility takes "visible").
         /// </summary>
         public static void SetCategoryHidden(object doc, object hiddenCategoryId)
         {
             (doc as Autodesk.Revit.DB.Document).ActiveView.SetVisibility
-                                    (Autodesk.Revit.DB.Category.GetCategory(doc as Autodesk.Revit.DB.Document, hiddenCategoryId as Autodesk.Revit.DB.ElementId), true);
+                                    (Autodesk.Revit.DB.Category.GetCategory(doc as Autodesk.Revit.DB.Document, hiddenCategoryId as Autodesk.Revit.DB.ElementId), false);
         }
 
         public static object CreatePlane(Object normal, Object Origin)

@@ -41,11 +41,11 @@ namespace Revit2019Version
         }
 
         /// <summary>
-        /// Shows the category in the active view, as the 2016 version does.
+        /// Hides the category in the active view, as the 2016 version does.
         /// </summary>
         public static void SetCategoryHidden(object doc, object hiddenCategoryId)
         {
-            (doc as Document).ActiveView.SetCategoryHidden(hiddenCategoryId as ElementId, false);
+            (doc as Document).ActiveView.SetCategoryHidden(hiddenCategoryId as ElementId, true);
         }
 
         public static object CreatePlane(Object normal, Object Origin)
