@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using RENLATIA.CADTools.Model;
+using RENLATIA.CADTools.Utils;
 using RENLATIA.Common;
 using Microsoft.Win32;
 using System.Data;
@@ -37,8 +38,9 @@ namespace RENLATIA.CADTools.UI
         private int _lastRowIndex;
 
         /// <summary>
-        /// Without a config path the table starts with empty settings; otherwise the file at
-        /// configPath is read and deserialized, and that same path is used when saving.
+        /// Without a config path the table starts with empty settings and is saved to the project's
+        /// 墙钢筋表信息 configuration file; otherwise the file at configPath is read and
+        /// deserialized, and that same path is used when saving.
         /// </summary>
         public XcSetWallRebar(Document doc, string configPath, List<Level> levels, Level currentLevel)
         {
@@ -46,7 +48,7 @@ namespace RENLATIA.CADTools.UI
             _doc = doc;
             if (string.IsNullOrEmpty(configPath))
             {
-                _configPath = configPath + "\\墙钢筋表信息.json";
+                _configPath = XcConfigurationUtils.GetConfigFilePath(doc, "通用", "墙钢筋表信息", ".json");
                 _wallRebarInfoByManual = new XcWallRebarInfoByManual();
             }
             else
