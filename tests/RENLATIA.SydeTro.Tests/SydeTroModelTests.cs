@@ -1,7 +1,13 @@
 using System.IO;
 using System.Xml.Serialization;
+using RENLATIA.SydeTro.Beam.Rect;
+using RENLATIA.SydeTro.Brace.Rect;
 using RENLATIA.SydeTro.Framework;
+using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Relationship;
+using RENLATIA.SydeTro.Wall;
+using RENLATIA.XcCore;
+using RENLATIA.XcFramework.STConfig;
 using Xunit;
 
 namespace RENLATIA.SydeTro.Tests
@@ -67,6 +73,64 @@ namespace RENLATIA.SydeTro.Tests
             Assert.Equal(defaults.BasementLayers, config.BasementLayers);
             Assert.Equal(defaults.BeamCover, config.BeamCover);
             Assert.Equal(defaults.PJSolution, config.PJSolution);
+        }
+
+        [Fact]
+        public void TheTopThroughBarsOfARectBeamSpanHoldTheBarsOfAllThreePositionsOnce()
+        {
+            var output = new STBeamCRectROut { TopStartString = "2Φ25", TopCenterString = "2Φ25+2Φ20", TopEndString = "2Φ25" };
+
+            Assert.Equal("2Φ25+2Φ20", output.TopOlongString);
+        }
+
+        [Fact]
+        public void TheSecondValueOfTheHorizontalHoopTextIsTheHorizontalSide()
+        {
+            var input = new STBraceCRectRIn { TopAndBottom = 300, LeftAndRight = 400 };
+
+            input.SHoopH = "100,500";
+
+            Assert.Equal(100, input.HoopHorizontal);
+            Assert.Equal(500, input.TopAndBottom);
+            Assert.Equal(400, input.LeftAndRight);
+        }
+
+        [Fact]
+        public void BeamAndColumnSettingsWithoutACoverTakeTheirOwnDefault()
+        {
+            Assert.Equal(25, new RENLATIA.XcFramework.STConfig.STBeam { BetomLevel = ConcreteLevel.C30 }.BPT);
+            Assert.Equal(30, new STColumnConf { BetomLevel = ConcreteLevel.C30 }.BPT);
+        }
+
+        [Fact]
+        public void AWallColumnMakesItsRebarInputWhenItIsFirstNeeded()
+        {
+            Assert.NotNull(new STWallColumn().RebarInput);
+            new STWallColumn().ColumnType = STWallColumnType.端柱;
+
+            var document = new Document();
+            document.Levels.Add(new STLevel("1F", 0));
+            var column = new STWallColumn
+            {
+                UniqueId = "C1",
+                Longitudinal = new Longitudinal.Line(new Longitudinal.Point(0, 0, 0), new Longitudinal.Point(0, 0, 3000)),
+            };
+            column.SetOwner(document);
+
+            Assert.Same(document.Levels[0], column.RebarInputOriginally.Level);
+            Assert.Equal("1F", column.RebarInput.Level.Name);
+        }
+
+        [Fact]
+        public void APolygonCapTakesItsSectionFromTheSegmentItsOwnerSidNames()
+        {
+            var document = new Document();
+            var column = new STWallColumn { SID = "C1", UniqueId = "C1", Section = new Section.SectionCircle() };
+            column.SetOwner(document);
+            var cap = new Base.STCapPolygon { SID = "P1", UniqueId = "P1", OwnerSID = "C1" };
+            cap.SetOwner(document);
+
+            Assert.Same(column.Section, cap.GetSection());
         }
     }
 }

@@ -34,9 +34,9 @@ namespace RENLATIA.SydeTro.Base
 		}
 
 		/// <summary>
-		/// Getter-only with no initializer, so it keeps its default; OwnerSID is the settable link.
+		/// The segment that OwnerSID names in the document; OwnerSID is the settable link.
 		/// </summary>
-		public RENLATIA.SydeTro.Specialized.ISegmentNeedRebar Owner { get; }
+		public RENLATIA.SydeTro.Specialized.ISegmentNeedRebar Owner => this.Document.GetObject<STModelObject>(this.OwnerSID) as RENLATIA.SydeTro.Specialized.ISegmentNeedRebar;
 
 		public string SectionName
 		{

@@ -67,11 +67,11 @@ namespace RENLATIA.SydeTro.Wall
 			set
 			{
 				// Setting the same type again is a no-op; a real change discards computed rebar
-				// output because it no longer matches the column type.
+				// output, if any, because it no longer matches the column type.
 				if (_ctype != value)
 				{
 					_ctype = value;
-					this.RebarOutput.Clear();
+					this.RebarOutput?.Clear();
 					((this as ISegmentNeedRebar) as ISegmentNeedRebar).InvokePropertyChanged(ISegmentNeedRebarProperty.Count);
 				}
 			}
@@ -99,12 +99,11 @@ namespace RENLATIA.SydeTro.Wall
 				if (_combiner.POriginally == null)
 					this._combiner.POriginally = new STWallColumnRIn(this);
 				// Reading this property has side effects: it syncs Level into both inputs and
-				// copies the original input into RebarInput. RebarInput must be read before line
-				// 105, or Properties may still be null there.
+				// copies the original input into RebarInput, which is created first when missing.
 				_combiner.POriginally.Level = this.Level;
 				// The working input gets a cloned Level so edits to it do not reach the original
 				// input or this column.
-				this._combiner.Properties.Level = this.Level.Clone() as STLevel;
+				this.RebarInput.Level = this.Level.Clone() as STLevel;
 				this.RebarInput.SetData(_combiner.POriginally);
 				return _combiner.POriginally as STWallColumnRIn;
 			}
@@ -250,7 +249,7 @@ namespace RENLATIA.SydeTro.Wall
 		}
 		public STWallColumn()
 		{
-
+			this._combiner = new STOutputData<STWallColumnRIn, STWallColumnROut>(this);
 		}
 		/// <summary>
 		/// The level of the document the column stands on (see STQueryHelper.LevelAt); null outside

@@ -52,15 +52,15 @@ namespace RENLATIA.XcFramework.STConfig
         }
 
         /// <summary>
-        /// Read-only effective cover. It uses the stored value if positive, otherwise the slab
-        /// default, e.g. C30 with 0 stored gives 15 and C20 gives 20. The slab category is used
-        /// even on column and beam settings.
+        /// Read-only effective cover. It uses the stored value if positive, otherwise the default
+        /// for the settings' own category (beam, column, else slab), e.g. C30 with 0 stored gives
+        /// 15 on slab settings, 25 on beam settings and 30 on column settings.
         /// </summary>
         public int BPT
         {
             get
             {
-                return _betomProtectionThickness > 0 ? _betomProtectionThickness : GetDefaultBPT(Category.Floor, BetomLevel);
+                return _betomProtectionThickness > 0 ? _betomProtectionThickness : GetDefaultBPT(this is STBeam ? Category.Beam : this is STColumnConf ? Category.Column : Category.Floor, BetomLevel);
             }
         }
 

@@ -175,8 +175,8 @@ namespace RENLATIA.SydeTro.Beam.Rect
         #endregion
 
         /// <summary>
-        /// Starts from a copy of the start layers; the grouped dictionaries are altered in place,
-        /// but the copy itself is what gets returned.
+        /// Starts from a copy of the start layers, whose bars are replaced by copies of the groups
+        /// left in the three dictionaries after cancelling, in one layer: start, center, end.
         /// </summary>
         private OLayerCollection BuildTopOLong()
         {
@@ -189,6 +189,8 @@ namespace RENLATIA.SydeTro.Beam.Rect
             CancelCommon(dictStart, dictCenter);
             CancelCommon(dictCenter, dictEnd);
             CancelCommon(dictStart, dictEnd);
+            obj.Layers.Clear();
+            obj.AddLayer(dictStart.Values.Concat(dictCenter.Values).Concat(dictEnd.Values).Select(p => p.Clone()).ToArray());
             return obj;
         }
         /// <summary>

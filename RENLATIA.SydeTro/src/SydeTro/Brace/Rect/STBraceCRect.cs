@@ -272,8 +272,8 @@ namespace RENLATIA.SydeTro.Brace.Rect
 		{
 			get { return string.Format(@"{0:F1}", this.HoopHorizontal); }
 			// The text is split on commas, and the parts fill HoopHorizontal and then
-			// LeftAndRight.
-			set { value.FromStringMultiple(',', null, x => this.HoopHorizontal = Convert.ToDouble(x), x => this.LeftAndRight = Convert.ToDouble(x)); }
+			// TopAndBottom.
+			set { value.FromStringMultiple(',', null, x => this.HoopHorizontal = Convert.ToDouble(x), x => this.TopAndBottom = Convert.ToDouble(x)); }
 		}
 
 		/// <summary>
