@@ -1,5 +1,7 @@
 using System;
+using RENLATIA.SydeTro.Longitudinal;
 using RENLATIA.SydeTro.Section;
+using RENLATIA.SydeTro.XcAnalysis.Model;
 using RENLATIA.XcGeometry;
 using Xunit;
 
@@ -193,6 +195,55 @@ namespace RENLATIA.SydeTro.Tests
             Near(300 * 200 - 280 * 180, new SectionBoxRectangle { RHeight = 300, RWidth = 200, T = 10 }.GetArea());
             Near(200 * 12 + 150 * 10 + 2 * (400 - 12 - 10) * 8,
                 new SectionBoxAsymmetricWeld { Hheight = 400, Bf1 = 200, Tf1 = 12, Bf2 = 150, Tf2 = 10, Tw = 8 }.GetArea());
+        }
+
+        [Fact]
+        public void SectionSizesCountEveryPart()
+        {
+            // A slab's area is width by height; a Z counts its web; back-to-back channels are both
+            // channels and the gap wide; a box-frame's steel takes the steel sizes.
+            Near(1000 * 200, new SectionSlab { RWidth = 1000, RHeight = 200, Thickness = 100 }.GetArea());
+            Near(10 * 50 + 20 * 5 / 2 + 10 * 4 / 2,
+                new SectionZ { Bwidth = 10, Hheight = 50, Dwidth = 30, Fheight = 5, Uwidth = 20, Theight = 4 }.GetArea());
+            Near(2 * 100 + 20, new SectionSteelChannelBackGroup { Wwidth = 100, MidWidth = 8, Hheight = 200, Distance = 20 }.Width);
+            SectionBase steel = new SectionDoubleFrame { B = 600, H = 800, Uwidth = 400, Twidth = 500, LRThickness = 20, DUThickness = 20 }.SteelSection;
+            Near(400, steel.Width);
+            Near(500, steel.Height);
+        }
+
+        [Fact]
+        public void ArcFromTwoPointsAndASweepHasItsCentreOffTheChord()
+        {
+            Arc arc = Arc.CreateArc(new GePoint3d(1, 0, 0), new GePoint3d(0, 1, 0), Math.PI / 2);
+            Near(new GePoint3d(0, 0, 0), arc.Center.ToPoint3d());
+            Near(1, arc.Radius);
+        }
+
+        [Fact]
+        public void AnalysisLinesKeepTheirRangeAndOffsets()
+        {
+            // A line along a floor's edge keeps that edge's range.
+            var line = new LineRelation(new Line(new Point(0, 0, 0), new Point(10, 0, 0)), null);
+            var floor = new STFloor();
+            floor.Edges.Add(new STFloor.STFloorEdge(new Line(new Point(0, 0, 0), new Point(10, 0, 0))));
+            line.ModelObject = floor;
+            Near(0, line.StartDist);
+            Assert.InRange(line.EndDist, 99, 100);
+
+            // A range with edges shared with another slab on both sides is dropped.
+            var shared = new LineRelation(new Line(new Point(0, 0, 0), new Point(10, 0, 0)), null);
+            var inner = new STFloor();
+            inner.Edges.Add(new STFloor.STFloorEdge(new Line(new Point(1, 0, 0), new Point(10, 0, 0))));
+            inner.Edges.Add(new STFloor.STFloorEdge(new Line(new Point(10, 0, 0), new Point(10, 5, 0))));
+            foreach (var edge in inner.Edges)
+                edge.Units.Add(new STFloor.STFloorEdgeUnit { LinkedFloorId = "next" });
+            shared.ModelObject = inner;
+            Near(-1, shared.StartDist);
+
+            // A group of a line along x keeps its start offsets as tolerances.
+            var group = new ULineRelation(new Line(new Point(0, 5, 7), new Point(10, 5, 7)), null);
+            Near(7, group.ZTol);
+            Near(5, group.YTol);
         }
     }
 }

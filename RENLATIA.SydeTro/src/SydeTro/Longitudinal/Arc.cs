@@ -139,10 +139,11 @@ namespace RENLATIA.SydeTro.Longitudinal
             var midle_point = start_point +(end_point - start_point)/ 2;
             
             //算出半圆的圆心
-            var semi_center_point = GeUtils.Ref.polar(midle_point, (end_point - start_point).AngleFromXAxis(), ((end_point - start_point).Length) * (1 - Math.Tan(arcAngle / 4) * Math.Tan(arcAngle / 4)) * Math.Tan(arcAngle / 4) / 2);
+            var semi_center_point = GeUtils.Ref.polar(midle_point, (end_point - start_point).AngleFromXAxis() + Math.PI / 2, ((end_point - start_point).Length) * (1 - Math.Tan(arcAngle / 4) * Math.Tan(arcAngle / 4)) / Math.Tan(arcAngle / 4) / 4);
 
-            // The offset from the chord midpoint is L·(1−t²)·t/2 with t = tan(angle/4). For
-            // example, at angle π, t = 1 and the offset is 0, so the center is the midpoint.
+            // The center lies square to the chord, on its left, L·(1−t²)/(4t) from the chord
+            // midpoint with t = tan(angle/4). For example, at angle π, t = 1 and the offset is 0,
+            // so the center is the midpoint; at π/2 the offset is L/2.
             Point centerPoint = new Point(semi_center_point.X, semi_center_point.Y, semi_center_point.Z);
             
 

@@ -127,19 +127,20 @@ namespace RENLATIA.SydeTro.Section
         protected override SectionBase GetSteelSection()
         {
             IList<GePoint3d[]> poly = new List<GePoint3d[]>();
-            // n1 is the centre line of the left wall, B/2 - LRThickness/2 in from the right edge.
-            // For example, B=400 and LR=20 give n1=-190, n2=-200, n3=-180.
-            double n1 = -(B / 2 - LRThickness / 2);
-            double n2 = -(B / 2);
+            // The loops take the steel sizes Uwidth and Twidth. n1 is the centre line of the left
+            // wall, Uwidth/2 - LRThickness/2 left of the middle. For example, Uwidth=400 and LR=20
+            // give n1=-190, n2=-200, n3=-180.
+            double n1 = -(Uwidth / 2 - LRThickness / 2);
+            double n2 = -(Uwidth / 2);
             double n3 = n2 + LRThickness;
             double n4 = -n2;
             double n5 = -n1;
             double t1 = 0;
             // t1..t4 run from the bottom: the bottom flange top, the top flange bottom, and the
-            // overall height H. For example, H=500 and DU=20 give t2=20, t3=480, t4=500.
+            // steel height Twidth. For example, Twidth=500 and DU=20 give t2=20, t3=480, t4=500.
             double t2 = t1 + DUThickness;
-            double t3 = t1 + (H - DUThickness);
-            double t4 = t1 + H;
+            double t3 = t1 + (Twidth - DUThickness);
+            double t4 = t1 + Twidth;
             // The first loop runs from the full-width bottom and top edges back through the left
             // wall. The second loop is mirrored on the right using n1 and n5.
             GePoint3d[] p = new GePoint3d[]

@@ -58,9 +58,9 @@ namespace RENLATIA.SydeTro.Section
         public override string ShortSpecification => $"{_width}x{_height}x{_thickness}";
         public override double GetArea(int bpt = 0)
         {
-            // This multiplies all three dimensions, a volume rather than a plane area: 1000 x 200
-            // x 100 gives 20000000.
-            return _width * _height * _thickness;
+            // The area of the section's own width by height; the thickness takes no part: 1000 x
+            // 200 x 100 gives 200000.
+            return _width * _height;
         }
         /// <summary>
         /// No outline is produced, so callers of GetBorder must handle null for this section.

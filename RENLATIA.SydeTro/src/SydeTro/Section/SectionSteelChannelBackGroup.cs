@@ -45,10 +45,9 @@ namespace RENLATIA.SydeTro.Section
         }
 
         /// <summary>
-        /// Only one width plus half the web thickness; Distance takes no part, e.g. Wwidth 100,
-        /// MidWidth 8 gives 104.
+        /// Both channels plus the gap between their backs, e.g. Wwidth 100, Distance 20 gives 220.
         /// </summary>
-        public override double Width => this.Wwidth + this.MidWidth / 2;
+        public override double Width => 2 * this.Wwidth + this.Distance;
         public override double Height => this.Hheight;
         public override XcSectionType SectionType => XcSectionType.槽钢背对背组合;
         public override string Specification

@@ -114,12 +114,12 @@ namespace RENLATIA.SydeTro.Section
 
         public override double GetArea(int bpt = 0)
         {
-            // Area is a bottom rectangle of Bwidth by Fheight, plus a top rectangle of Uwidth by
-            // Theight, plus two triangles for the width differences. Example: B=10, F=5, U=20,
-            // T=4, D=30 gives 50+80+50+20=200. It goes negative when Dwidth or Uwidth is smaller
-            // than Bwidth.
+            // Area is a bottom rectangle of Bwidth by Fheight, plus the web and top, Bwidth wide
+            // over the rest of Hheight, plus two triangles for the width differences. Example:
+            // B=10, F=5, H=50, U=20, T=4, D=30 gives 50+450+50+20=570. A Dwidth or Uwidth smaller
+            // than Bwidth takes its triangle off.
             var ret = Bwidth * Fheight
-                + Uwidth * Theight
+                + Bwidth * (Hheight - Fheight)
                 + (Dwidth - Bwidth) * Fheight / 2
                 + (Uwidth - Bwidth) * Theight / 2;
             return ret;

@@ -352,10 +352,9 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                         lst.Add(info);
                         continue;
                     }
-                    // Clears lstInfo while it is being enumerated, which throws if the loop
-                    // reaches another item.
-                    lstInfo.Clear();
                 }
+                // lstInfo is rebuilt from the ranges kept above.
+                lstInfo.Clear();
                 if (lst.Count > 0)
                 {
                     // Shrinks the last range by DTOL so it does not touch the next storey.
@@ -373,22 +372,22 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                 }
             }
             int i1 = 0;
-            int l = lstInfo.Count - 1;
-            // Consumes lstInfo from the front. Ranges no wider than 2*DTOL are merged into the
-            // entry at index l.
+            int l = -1;
+            // Walks lstInfo from the front, l being the range last kept. Ranges no wider than
+            // 2*DTOL are merged into the entry at index l and removed.
             while (i1 < lstInfo.Count)
             {
                 var p_obj = lstInfo[i1];
-                if (p_obj.end - p_obj.start - 2 * GeTol.DTOL <= 0)
+                if (p_obj.end - p_obj.start - 2 * GeTol.DTOL <= 0 && l >= 0)
                 {
                     lstInfo[l].start = Math.Min(p_obj.start, lstInfo[l].start);
                     lstInfo[l].end = Math.Max(p_obj.end, lstInfo[l].end);
+                    lstInfo.RemoveAt(i1);
                 }
                 else
                 {
-                    --l;
+                    l = i1++;
                 }
-                lstInfo.RemoveAt(i1);
             }
 
             ++l;

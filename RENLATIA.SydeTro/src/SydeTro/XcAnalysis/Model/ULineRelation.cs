@@ -116,7 +116,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                 // Lines running mostly along local x store their z and y offsets, keeping the
                 // start values as ZTol and YTol. Other lines store the start point and zero
                 // tolerances.
-                if (Math.Abs(obj.x) - Math.Max(Math.Abs(obj.y), Math.Abs(obj.z)) < GeTol.DTOL &&
+                if (Math.Abs(obj.x) - Math.Max(Math.Abs(obj.y), Math.Abs(obj.z)) > GeTol.DTOL &&
                    Math.Abs(obj.x) > Math.Max(Math.Abs(obj.y), Math.Abs(obj.z)))
                 {
                     _ZDist = obj.x > 0 ? line.curve.StPoint[0].Point.z : -line.curve.EdPoint[0].Point.z;
