@@ -82,6 +82,14 @@ namespace RENLATIA.SydeTro.Tests
                 var fromXml = (Document)DocumentTranslator.Import(xml);
                 Assert.Equal(Path.GetFullPath(xml), fromXml.FilePath);
                 Assert.Equal(new[] { "B1", "C1" }, fromXml.ModelObjects.Select(m => m.SID));
+
+                // A beam whose alignment is left unset can't be written: the failed save keeps
+                // the files saved before.
+                new STBeamCRect { SID = "B2", UniqueId = "B2" }.SetOwner(doc);
+                Assert.Throws<System.InvalidOperationException>(() => DocumentTranslator.SaveDocument(doc, saved));
+                Assert.Throws<System.InvalidOperationException>(() => DocumentTranslator.ExportAsXML(doc, xml));
+                foreach (string path in new[] { saved, xml })
+                    Assert.Equal(2, ((Document)DocumentTranslator.Import(path)).ModelObjects.Count);
             }
             finally
             {

@@ -131,8 +131,9 @@ namespace RENLATIA.XcCore {
             var serializer = new XmlContractSerializer(typeof(Document));
            
             try {
+                serializer.Serialize(doc_Serialized, out string raw, out serializationResult);
                 using (var file = File.CreateText(desPath)) {
-                    serializer.Serialize(doc_Serialized, file, out serializationResult);
+                    file.Write(raw);
                     file.Flush();
                 }
             }
@@ -159,10 +160,10 @@ namespace RENLATIA.XcCore {
             if (path.StartsWith(OSSAccessory.OSSFilePath, false,System.Globalization.CultureInfo.CurrentCulture)) {
                 throw new NotSupportedException($"[XcCore.SaveDocument()] -- {idoc.FilePath} 为远程服务器上的文件，暂不支持保存");
             }
-            // The file is truncated before Export runs. If serialization fails, the target file is
-            // left empty.
+            // The bytes are made before the file is opened, so a failed Export leaves the file as it
+            // was.
+            var bytes = Export(idoc);
             using (var input = File.Create(path)) {
-                var bytes = Export(idoc);
                 input.Write(bytes, 0, bytes.Length);
                 input.Flush();
             }
@@ -176,8 +177,8 @@ namespace RENLATIA.XcCore {
         /// </summary>
         public static void Backup(IDocument doc, string path = null) {
             path = path ?? doc.FilePath;
+            var bytes = Export(doc);
             using (var input = File.Create(path)) {
-                var bytes = Export(doc);
                 input.Write(bytes, 0, bytes.Length);
                 input.Flush();
             }
