@@ -20,14 +20,15 @@ namespace RENLATIA.YJK
         /// </summary>
         public int 起始距离左 { get { return (int)ReadDoubleInBuffer(0); } }
         public int 起始距离上 { get { return (int)ReadDoubleInBuffer(8); } }
-        public double X1 { get { return ReadDoubleInBuffer(16); } }
-        public double X2 { get { return ReadDoubleInBuffer(20); } }
-        public double X3 { get { return ReadDoubleInBuffer(24); } }
-        public double X4 { get { return ReadDoubleInBuffer(28); } }
-        public double X5 { get { return ReadDoubleInBuffer(32); } }
-        public double X6 { get { return ReadDoubleInBuffer(36); } }
-        public double X7 { get { return ReadDoubleInBuffer(40); } }
-        public double X8 { get { return ReadDoubleInBuffer(44); } }
+        // X1 to X8 are 4-byte floats, one every 4 bytes from offset 16 to the doubles at 48.
+        public double X1 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 16); } }
+        public double X2 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 20); } }
+        public double X3 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 24); } }
+        public double X4 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 28); } }
+        public double X5 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 32); } }
+        public double X6 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 36); } }
+        public double X7 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 40); } }
+        public double X8 { get { return BitConverterPlus.ToSingle(m_Data, nStartPos + 44); } }
 
         /// <summary>
         /// Solid-slab length is right edge plus X7 and X8, minus left edge plus X1 and X2. Example:

@@ -63,22 +63,22 @@ namespace RENLATIA.YJK
         {
             get
             {
-                return this.Serializer.ReadInt32(this.MessageStart + 500);
+                return this.Serializer.ReadInt32(base._Start + 500);
             }
             set
             {
-                this.Serializer.SetInt32(this.MessageStart + 500, value);
+                this.Serializer.SetInt32(base._Start + 500, value);
             }
         }
         public int CustomBlackCout
         {
             get
             {
-                return this.Serializer.ReadInt32(this.MessageStart + 504);
+                return this.Serializer.ReadInt32(base._Start + 504);
             }
             set
             {
-                this.Serializer.SetInt32(this.MessageStart + 504, value);
+                this.Serializer.SetInt32(base._Start + 504, value);
             }
         }
         public string CustomName
@@ -86,11 +86,11 @@ namespace RENLATIA.YJK
             get
             {
                 // The custom name follows its two counts, and the string length is their sum.
-                return this.Serializer.ReadString(this.MessageStart + 508, this.CustomNameCout + this.CustomBlackCout);
+                return this.Serializer.ReadString(base._Start + 508, this.CustomNameCout + this.CustomBlackCout);
             }
             set
             {
-                this.Serializer.SetString(this.MessageStart + 508, value);
+                this.Serializer.SetString(base._Start + 508, value);
             }
         }
         public int SectionNameCout

@@ -166,13 +166,15 @@ namespace RENLATIA.YJK
         // 空数据并没分配内存，所以需要检查数据大小，需要的话重新分配内存
         if (value.Count > MaterialInfoCount)
         {
-          // Grows the buffer by 8 bytes per extra value. The old bytes are copied to the front and
-          // the new space is added at the end of the whole buffer.
+          // Grows the buffer by 8 bytes per extra value. The new space is inserted at the end of
+          // this element, and the bytes that follow it move back by that much.
           byte[] olddata = m_data;
-          m_data = new byte[m_data.Length + (int)((value.Count - MaterialInfoCount)) * 8];
+          int nEnd = m_nStartPos + Size;
+          int nGrow = (int)((value.Count - MaterialInfoCount)) * 8;
+          m_data = new byte[m_data.Length + nGrow];
           for (int i = 0; i < olddata.Length; i++)
           {
-            m_data[i] = olddata[i];
+            m_data[i < nEnd ? i : i + nGrow] = olddata[i];
           }
         }
         {

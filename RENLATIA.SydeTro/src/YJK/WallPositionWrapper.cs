@@ -69,7 +69,8 @@ namespace RENLATIA.YJK
             get
             {
 
-                // Size depends on Length, which the parsing constructor sets from Size itself.
+                // The fixed part plus Length, which the parsing constructor sets from
+                // WallSectionNum.
                 return Length + 34 * sizeof(int) + 16;
             }
         }
@@ -93,9 +94,9 @@ namespace RENLATIA.YJK
             WallMessStart = BitConverter.ToInt32(data, nStartPos + 12 * sizeof(int));
 
             WallSectionNum = BitConverter.ToInt32(data, nStartPos + 13 * sizeof(int));
-            // Length is assigned from Size while Size reads Length, so the result depends on
-            // Length's prior value.
-            Length = Size;
+            // The variable part is two words per wall section, as the parameter block's offset
+            // below shows.
+            Length = WallSectionNum * 2 * sizeof(int);
 
             LineNum = BitConverter.ToInt32(data, nStartPos + 14 * sizeof(int));
             偏轴距离 = BitConverter.ToInt32(data, nStartPos + 15 * sizeof(int));

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using RENLATIA.YJK;
+using Xunit;
+
+namespace RENLATIA.SydeTro.Tests
+{
+    /// <summary>
+    /// The YJK record wrappers on small buffers written here in the layout the wrappers read.
+    /// </summary>
+    public class YjkWrapperTests
+    {
+        [Fact]
+        public void ACoredSlabPositionReadsItsEightEdgeWidths()
+        {
+            // Left and upper start 100, X1 to X8 all 50, right and lower start 1000.
+            var data = new byte[72];
+            BitConverter.GetBytes(100.0).CopyTo(data, 0);
+            BitConverter.GetBytes(100.0).CopyTo(data, 8);
+            for (int i = 0; i < 8; i++)
+                BitConverter.GetBytes(50f).CopyTo(data, 16 + 4 * i);
+            BitConverter.GetBytes(1000.0).CopyTo(data, 48);
+            BitConverter.GetBytes(1000.0).CopyTo(data, 56);
+
+            var position = new CoredSlabPositionWrapper(data, 0, 0, 1);
+
+            Assert.Equal(50, position.X8);
+            Assert.Equal(900, position.实心板长X);
+        }
+
+        [Fact]
+        public void ALoadReadsItsCustomNameAndMessageStart()
+        {
+            var data = new byte[800];
+            BitConverter.GetBytes(2).CopyTo(data, 500);
+            Encoding.ASCII.GetBytes("Q1").CopyTo(data, 508);
+
+            var load = new LoadWrapper(data, 0, YJKVersion.None);
+
+            Assert.Equal("Q1", load.CustomName);
+            Assert.Equal(24 + 2, load.MessageStart);
+        }
+
+        [Fact]
+        public void MoreParameterValuesMakeRoomAtTheEndOfTheirElement()
+        {
+            // Name count 4, a length mark of 8 (one value) at 20, its 8-byte slot, then the next
+            // element's int at 32.
+            var data = new byte[36];
+            BitConverter.GetBytes(4).CopyTo(data, 12);
+            BitConverter.GetBytes(8).CopyTo(data, 20);
+            BitConverter.GetBytes(777).CopyTo(data, 32);
+            var parameter = new ParameterWrapper(data, 0, 0, 1);
+
+            parameter.MaterialInfo = new List<double> { 5, 6 };
+
+            Assert.Equal(new List<double> { 5, 6 }, parameter.MaterialInfo);
+            Assert.Equal(777, BitConverter.ToInt32(parameter.GetBuffer(), parameter.End));
+        }
+
+        [Fact]
+        public void AWallPositionWithoutSectionsIsItsFixedLength()
+        {
+            var position = new WallPositionWrapper(new byte[200], 0, YJKVersion.None);
+
+            Assert.Equal(34 * sizeof(int) + 16, position.Size);
+        }
+    }
+}
