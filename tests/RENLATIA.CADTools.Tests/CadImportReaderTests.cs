@@ -60,5 +60,20 @@ namespace RENLATIA.CADTools.Tests
                 Assert.Empty(XcCadUtils.GetDwgLineLayerInfo(drawing.Path + ".none", new List<string> { "A" }, Transform.Identity));
             }
         }
+
+        [Fact]
+        public void AnOpenPolylineStaysOpenAndIsKept()
+        {
+            // Four vertices of an open polyline give three segments from the first vertex to the last.
+            var polyline = new CADImport.CADPolyLine();
+            foreach (var point in new[] { new CADImport.DPoint(0, 0, 0), new CADImport.DPoint(10, 0, 0), new CADImport.DPoint(10, 10, 0), new CADImport.DPoint(0, 10, 0) })
+                polyline.Entities.Add(new CADImport.CADVertex { Point = point });
+
+            var result = XcCadUtils.Cad2Revit(polyline, Transform.Identity);
+
+            Assert.NotNull(result);
+            Assert.Equal(4, result.NumberOfCoordinates);
+            Assert.True(result.GetCoordinate(3).IsAlmostEqualTo(new XYZ(0, 10, 0)));
+        }
     }
 }

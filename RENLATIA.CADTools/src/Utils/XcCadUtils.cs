@@ -555,16 +555,17 @@ namespace RENLATIA.CADTools.Utils
             {
                 // Two-vertex case only: a vertex no further than ZeroLengthTolerance from its neighbour is
                 // skipped, so a zero-length two-point line gives no segments. Otherwise it gives a
-                // forward segment and a closing segment back.
+                // forward segment, and a closing segment back when the polyline is closed.
                 if (vertexs.Count == 2)
                 {
                     if (vertexs[index].DistanceTo(vertexs[index == vertexs.Count - 1 ? index - 1 : index + 1]) <= ZeroLengthTolerance) { continue; }
                 }
 
                 Curve curve;
-                // The last vertex always connects back to the first, whatever IsClosed says.
+                // The last vertex connects back to the first only when the polyline is closed.
                 if (index == vertexs.Count - 1)
                 {
+                    if (!cadPolyLine.IsClosed) continue;
                     curve = Line.CreateBound(transform.OfPoint(vertexs[index]), transform.OfPoint(vertexs[0]));
                 }
                 else

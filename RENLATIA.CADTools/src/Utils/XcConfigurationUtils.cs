@@ -203,7 +203,7 @@ namespace RENLATIA.CADTools.Utils
                     var elementCategory = doc.Settings.Categories.get_Item(BuiltInCategory.OST_GenericAnnotation);
 
                     //创建族类型参数
-                    var group = doc.FamilyManager.get_Parameter("转动角度").Definition.ParameterGroup;//指定参数在类型属性编辑窗口显示
+                    var group = BuiltInParameterGroup.PG_DATA;//指定参数在类型属性编辑窗口显示
 
                     foreach (var name in list)
                     {
