@@ -271,10 +271,12 @@ namespace RENLATIA.Rebar.UI.ElemData
                         {
                             var intersectionPoint = resultArray.get_Item(0).XYZPoint;
                             if (intersectionPoint.IsAlmostEqualTo(n.GetEndPoint(0)) ||
-                                intersectionPoint.IsAlmostEqualTo(n.GetEndPoint(1)))
+                                intersectionPoint.IsAlmostEqualTo(n.GetEndPoint(1)) ||
+                                intersectionPoint.IsAlmostEqualTo(line.GetEndPoint(0)) ||
+                                intersectionPoint.IsAlmostEqualTo(line.GetEndPoint(1)))
                             {
-                                // Crossings at an end of n are corners, not interior crossings, so
-                                // they are ignored.
+                                // Crossings at an end of either line are corners or T-joints, not
+                                // interior crossings, so they are ignored.
                                 continue;
                             }
 

@@ -16,8 +16,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         private XcUIBaseBeam _baseBeam;
 
         /// <summary>
-        /// This field is never assigned in the shown code, so it is only dereferenced when blnQuery
-        /// is true.
+        /// Set by the element constructor; it is only dereferenced when blnQuery is true.
         /// </summary>
         private readonly XcContext _xcContext;
 
@@ -35,6 +34,7 @@ namespace RENLATIA.Rebar.UI.ElemData
         public XcBeamInfoFactory(Autodesk.Revit.DB.Element elem)
         {
             _elem = elem;
+            _xcContext = new XcContext();
         }
 
         /// <summary>

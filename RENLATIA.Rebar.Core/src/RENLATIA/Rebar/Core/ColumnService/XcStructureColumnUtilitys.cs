@@ -134,7 +134,7 @@ namespace RENLATIA.Rebar.Core.ColumnService
         /// outpoints must hold at least four points: the midpoint of the first two is moved 300
         /// along the direction from the third to the fourth.
         /// </summary>
-        public static bool GetColumn1(Document doc, Line line, List<XYZ> outpoints, double range, XcBaseColumn columninfo)
+        public static bool GetColumn1(Document doc, Line line, List<XYZ> outpoints, double range, ref XcBaseColumn columninfo)
         {
             XYZ middlepoint = (outpoints[0] + outpoints[1]) * 0.5;
             XYZ middlevector = (outpoints[3] - outpoints[2]).Normalize();
@@ -166,7 +166,7 @@ namespace RENLATIA.Rebar.Core.ColumnService
             else
                 return false;
         }
-        public static bool GetColumn(Document doc, XYZ location, double range, XcBaseColumn columninfo)
+        public static bool GetColumn(Document doc, XYZ location, double range, ref XcBaseColumn columninfo)
         {
             List<FamilyInstance> columns = SydeTroService.GetFamilyInstances(doc, location, range, XcRevitNetUpdater.ColumnCategory);
             if (null == columns || 0 == columns.Count)
