@@ -26,8 +26,8 @@ namespace RENLATIA.Rebar.UI
     /// <summary>
     /// Builds 11 rows pairing entries of both tables by index. Each entry is "A+B*C". 数量 is B and
     /// 方式 is C from the first table, and 间距 is C from the second, so index 2 gives 3, 16 and 8.
-    /// Both arrays must keep equal length. 钢筋强度 copies the raw field, which is null until
-    /// SelectedRebarGrade is read or set.
+    /// Both arrays must keep equal length. 钢筋强度 reads SelectedRebarGrade, so it is "HRB335"
+    /// until a grade is set.
     /// </summary>
     public override List<Dictionary<string, string>> RebarDataSources()
     {
@@ -70,7 +70,7 @@ namespace RENLATIA.Rebar.UI
           },
           {
             "钢筋强度",
-            this._selectedRebarGrade
+            this.SelectedRebarGrade
           },
           {
             "选择",

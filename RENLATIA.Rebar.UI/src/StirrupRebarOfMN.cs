@@ -142,7 +142,7 @@ namespace RENLATIA.Rebar.UI
             },
             {
               "钢筋强度",
-              this._selectedRebarGrade
+              this.SelectedRebarGrade
             },
             {
               "选择",

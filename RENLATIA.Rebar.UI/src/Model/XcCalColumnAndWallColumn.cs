@@ -177,7 +177,7 @@ namespace RENLATIA.Rebar.UI.Model
         [DisplayName("柱-墙柱第一个箍筋距楼板面的距离")]
         [Description("输入格式：具体整数或s（s为加密间距）或s-bhc（bhc为保护层）或s-[1,100]整数。来源16G101-3第66页。")]
         [PropertyOrder(2)]
-        public int ColumnFirstStirrupDis { get; set; }
+        public string ColumnFirstStirrupDis { get; set; }
 
 
         #endregion
@@ -417,7 +417,7 @@ namespace RENLATIA.Rebar.UI.Model
 
         /// <summary>
         /// The property types match the editable model, so stirrup counts carry over as
-        /// XcColumnStirrupNum and the floor distance as int.
+        /// XcColumnStirrupNum and the floor distance as string.
         /// </summary>
         [DisplayName("柱-墙柱在基础插筋锚固区内的箍筋数量")]
         public XcColumnStirrupNum ColumnAncStirrupCount { get; set; }
@@ -426,7 +426,7 @@ namespace RENLATIA.Rebar.UI.Model
         public XcColumnStirrupNum BeamAncStirrupCount { get; set; }
 
         [DisplayName("柱-墙柱第一个箍筋距楼板面的距离")]
-        public int ColumnFirstStirrupDis { get; set; }
+        public string ColumnFirstStirrupDis { get; set; }
 
         #endregion
 

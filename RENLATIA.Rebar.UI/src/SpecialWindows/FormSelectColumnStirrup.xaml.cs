@@ -191,9 +191,8 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             if (sender1.SelectedItem == null)
                 return;
 
-            // AbsolutePath is the escaped URI path, so characters such as spaces are stored
-            // percent-encoded in BImageSource.
-            string imageSource = (((ListBoxItem)sender1.SelectedItem).Content as BitmapImage).UriSource.AbsolutePath;
+            // LocalPath is the file's own path, unescaped, so BImageSource holds it as on disk.
+            string imageSource = (((ListBoxItem)sender1.SelectedItem).Content as BitmapImage).UriSource.LocalPath;
             xcColumnStirrup.BImageSource = imageSource;
             string fileName = Path.GetFileName(xcColumnStirrup.BImageSource);
             // A name with at least three dot-separated parts refills the H list while it has no
@@ -217,7 +216,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             if (sender1.SelectedItem == null)
                 return;
 
-            string imageSource = (((ListBoxItem)sender1.SelectedItem).Content as BitmapImage).UriSource.AbsolutePath;
+            string imageSource = (((ListBoxItem)sender1.SelectedItem).Content as BitmapImage).UriSource.LocalPath;
             xcColumnStirrup.HImageSource = imageSource;
             string fileName = Path.GetFileName(xcColumnStirrup.HImageSource);
             string[] items = fileName.Split('.');

@@ -89,10 +89,10 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             // Call only on an LLNode_One. On any other type, the as-cast yields null and the next
             // line throws NullReferenceException.
             LLNode_One model = this as LLNode_One;
-            model.Left_LAE1 = this.Left_LAE1;
+            model.Left_LAE1 = model.Left_LAE;
             model.Right_LAE1 = this.Right_LAE1;
-            model.BrokenLineReabr1 = this.BrokenLineReabr1;
-            model.DiagonalRebar1 = this.DiagonalRebar1;
+            model.BrokenLineReabr1 = model.BrokenLineReabr;
+            model.DiagonalRebar1 = model.DiagonalRebar;
    
         }
         public void SetNodeTwoValue()
@@ -100,7 +100,7 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             // Call only on an LLNode_Two; any other type throws on the following line.
             LLNode_Two model = this as LLNode_Two;
             model.Right_LAE2 = this.Right_LAE2;
-            model.JZDiagonalRebar2 = this.JZDiagonalRebar2;
+            model.JZDiagonalRebar2 = model.JZDiagonalRebar;
         }
 
         public void SetNodeThreeValue()
@@ -108,11 +108,11 @@ namespace RENLATIA.Rebar.UI.SpecialWindows.PropertyWindows
             // Call only on an LLNode_Three; any other type throws on the following line.
             LLNode_Three model = this as LLNode_Three;
             model.Right_LAE3 = this.Right_LAE3;
-            model.DiagonalACVerRebar3 = this.DiagonalACVerRebar3;
-            model.DiagonalACStirrupRebar3 = this.DiagonalACStirrupRebar3;
-            model.DiagonalACDragRebar3 = this.DiagonalACDragRebar3;
-            model.SizeL3 = this.SizeL3;
-            model.SizeR3 = this.SizeR3;
+            model.DiagonalACVerRebar3 = model.DiagonalACVerRebar;
+            model.DiagonalACStirrupRebar3 = model.DiagonalACStirrupRebar;
+            model.DiagonalACDragRebar3 = model.DiagonalACDragRebar;
+            model.SizeL3 = model.SizeL;
+            model.SizeR3 = model.SizeR;
         }
     }
 }
