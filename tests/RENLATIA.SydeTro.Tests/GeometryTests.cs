@@ -201,10 +201,15 @@ namespace RENLATIA.SydeTro.Tests
         public void SectionSizesCountEveryPart()
         {
             // A slab's area is width by height; a Z counts its web; back-to-back channels are both
-            // channels and the gap wide; a box-frame's steel takes the steel sizes.
+            // channels and the gap wide; a box-frame's steel takes the steel sizes; lipped angles
+            // and Z's count each leg and lip at its own thickness.
             Near(1000 * 200, new SectionSlab { RWidth = 1000, RHeight = 200, Thickness = 100 }.GetArea());
             Near(10 * 50 + 20 * 5 / 2 + 10 * 4 / 2,
                 new SectionZ { Bwidth = 10, Hheight = 50, Dwidth = 30, Fheight = 5, Uwidth = 20, Theight = 4 }.GetArea());
+            Near(100 * 4 + 80 * 3 + 20 * (4 + 3),
+                new SectionLippedAngle { Hwidth = 100, Bwidth = 4, Dwidth = 80, Fwidth = 3, Cwidth = 20 }.GetArea());
+            Near(60 * 2 + 200 * 3 + 50 * 2.5 + 20 * (2 + 2.5),
+                new SectionLippedZ { Uwidth = 60, Theight = 2, Hheight = 200, Bwidth = 3, Dwidth = 50, Fheight = 2.5, Cwidth = 20 }.GetArea());
             Near(2 * 100 + 20, new SectionSteelChannelBackGroup { Wwidth = 100, MidWidth = 8, Hheight = 200, Distance = 20 }.Width);
             SectionBase steel = new SectionDoubleFrame { B = 600, H = 800, Uwidth = 400, Twidth = 500, LRThickness = 20, DUThickness = 20 }.SteelSection;
             Near(400, steel.Width);
@@ -217,6 +222,14 @@ namespace RENLATIA.SydeTro.Tests
             Arc arc = Arc.CreateArc(new GePoint3d(1, 0, 0), new GePoint3d(0, 1, 0), Math.PI / 2);
             Near(new GePoint3d(0, 0, 0), arc.Center.ToPoint3d());
             Near(1, arc.Radius);
+        }
+
+        [Fact]
+        public void ArcFromACentreAndAnglesLiesOnItsCircle()
+        {
+            var arc = new Arc(new Point(10, 5, 0), GeDirection3d.AxisZ, 2, 0, Math.PI / 2);
+            Near(new GePoint3d(12, 5, 0), arc.Start.ToPoint3d());
+            Near(new GePoint3d(10, 7, 0), arc.End.ToPoint3d());
         }
 
         [Fact]
@@ -244,6 +257,16 @@ namespace RENLATIA.SydeTro.Tests
             var group = new ULineRelation(new Line(new Point(0, 5, 7), new Point(10, 5, 7)), null);
             Near(7, group.ZTol);
             Near(5, group.YTol);
+        }
+
+        [Fact]
+        public void AnAdjustedGroupTurnsByItsYOffsetAgainstTheLinesY()
+        {
+            // The y offset 5 and the line's fall of 3 in y have the same sign, so nothing turns.
+            var group = new ULineRelation(new Line(new Point(0, 5, 0), new Point(10, 2, 0)), null);
+            GeVector3d normal = group.Normal.GetAsVector3d();
+            group.AdjustLine();
+            Near(normal, group.Normal.GetAsVector3d());
         }
     }
 }

@@ -163,8 +163,8 @@ namespace RENLATIA.SydeTro.Longitudinal
             NormalizeAngle(ref startAngle);
             NormalizeAngle(ref endAngle);
             _Normal = normal;
-            this.Start = this.Transformed(new GePoint3d(center.X + (radius * Math.Cos(startAngle)), center.Y + (radius * Math.Sin(startAngle)), center.Z));
-            this.End = this.Transformed(new GePoint3d(center.X + (radius * Math.Cos(endAngle)), center.Y + (radius * Math.Sin(endAngle)), center.Z));
+            this.Start = this.Transformed(new GePoint3d(radius * Math.Cos(startAngle), radius * Math.Sin(startAngle), 0));
+            this.End = this.Transformed(new GePoint3d(radius * Math.Cos(endAngle), radius * Math.Sin(endAngle), 0));
         }
         private Point Transformed(GePoint3d p_obj)
         {
@@ -172,7 +172,7 @@ namespace RENLATIA.SydeTro.Longitudinal
             oa.TransformBy((new GeVector3d(GeVector3d.XAxis)).TransformBy(GeUtils.Ref.ParseXY(this.Normal, new GeVector3d(p_obj.X, p_obj.Y, p_obj.Z))));
             p_obj = new GePoint3d(oa.X, oa.Y, oa.Z);
 
-            var translate = this._Center.ToPoint3d().GetVectorTo(GeVector3d.Origin);
+            var translate = GePoint3d.Origin.GetVectorTo(this._Center.ToPoint3d());
             p_obj += translate;
 
             return new Point(p_obj.X, p_obj.Y, p_obj.Z);

@@ -81,11 +81,11 @@ namespace RENLATIA.SydeTro.Section
         /// <returns></returns>
         public override double GetArea(int bpt = 0)
         {
-            //面积=Hwidth*Tw+Dwidth*Tf+2*Cwidth*(Tw-Tf)
-            double result = Hwidth * Tw + Dwidth * Tf + 2 * Cwidth * (Tw - Tf);
-            // The result uses the thickness properties Tw and Tf, not Bwidth or Fwidth. The lips
-            // add 2*Cwidth*(Tw-Tf), so with equal thicknesses they add nothing. Example: Hwidth
-            // 100, Dwidth 80, Tw and Tf both 3, Cwidth 20 gives 300 + 240 + 0 = 540.
+            //面积=Hwidth*Bwidth+Dwidth*Fwidth+Cwidth*(Bwidth+Fwidth)
+            double result = Hwidth * Bwidth + Dwidth * Fwidth + Cwidth * (Bwidth + Fwidth);
+            // Each leg is its length by its thickness (Bwidth for the side leg, Fwidth for the
+            // bottom one), and each lip takes its leg's thickness. Example: Hwidth 100, Dwidth 80,
+            // Bwidth and Fwidth both 3, Cwidth 20 gives 300 + 240 + 120 = 660.
             return result;
         }
     }

@@ -98,12 +98,12 @@ namespace RENLATIA.SydeTro.Section
         }
 
         /// <summary>
-        /// Same strip sum as the outer Z, but multiplied by 2*Cwidth instead of 100, so a zero
-        /// Cwidth gives zero area; bpt is not used.
+        /// The flange and web strips plus the two lips, each lip as thick as its flange; bpt is
+        /// not used.
         /// </summary>
         public override double GetArea(int bpt = 0)
         {
-            return (Uwidth * Theight + Hheight * Bwidth + Dwidth * Fheight + 0.75 * Cwidth) * Cwidth * 2;
+            return Uwidth * Theight + Hheight * Bwidth + Dwidth * Fheight + Cwidth * (Theight + Fheight);
         }
 
         /// <summary>

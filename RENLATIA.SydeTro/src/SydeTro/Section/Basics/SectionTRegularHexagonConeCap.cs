@@ -13,5 +13,12 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("", 99999)]
     public class SectionTRegularHexagonConeCap : SectionTRegularHexagonCap
     {
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.SectionTRegularPolygonConeCap;
+            }
+        }
     }
 }

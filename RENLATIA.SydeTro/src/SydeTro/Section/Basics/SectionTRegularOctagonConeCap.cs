@@ -13,5 +13,12 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("", 99999)]
     public class SectionTRegularOctagonConeCap : SectionTRegularOctagonCap
     {
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.SectionTRegularPolygonConeCap;
+            }
+        }
     }
 }

@@ -13,5 +13,12 @@ namespace RENLATIA.SydeTro.Section.Basics
     [SectionType("", 99999)]
     public class SectionTRegularPentagonConeCap : SectionTRegularPentagonCap
     {
+        public override XcSectionType SectionType
+        {
+            get
+            {
+                return XcSectionType.SectionTRegularPolygonConeCap;
+            }
+        }
     }
 }

@@ -261,7 +261,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                         {
                             Vector3d vect = new Vector3d(_Lines[0].curve.StPoint.AsVector() - _Lines[0].curve.EdPoint.AsVector());
                             vect.PreMultiplyByInverseOf(Matrix3d.kCoordinateSystem);
-                            if (tol1 * vect.Dot(Vector3d.XAxis) < 0)
+                            if (tol1 * vect.Dot(Vector3d.YAxis) < 0)
                             {
                                 _Normal.Set(_Normal.Opposite());
                                 _XDirection.Set(_XDirection.Opposite());
