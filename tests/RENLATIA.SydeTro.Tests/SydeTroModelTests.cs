@@ -2,11 +2,13 @@ using System.IO;
 using System.Xml.Serialization;
 using RENLATIA.SydeTro.Beam.Rect;
 using RENLATIA.SydeTro.Brace.Rect;
+using RENLATIA.SydeTro.Column.Cross;
 using RENLATIA.SydeTro.Framework;
 using RENLATIA.SydeTro.Material;
 using RENLATIA.SydeTro.Relationship;
 using RENLATIA.SydeTro.Wall;
 using RENLATIA.XcCore;
+using RENLATIA.XcFramework.SectionName;
 using RENLATIA.XcFramework.STConfig;
 using Xunit;
 
@@ -131,6 +133,60 @@ namespace RENLATIA.SydeTro.Tests
             cap.SetOwner(document);
 
             Assert.Same(column.Section, cap.GetSection());
+        }
+
+        [Fact]
+        public void CrossColumnOutputsOfDifferentInputsHaveDifferentKeys()
+        {
+            string Key(double area)
+            {
+                var column = new STColumnCCross { RebarInput = new STColumnCCrossRIn { AreaM = area, H0M = 550 } };
+                return new STColumnCCrossROut { Owner = column }.CreateKey();
+            }
+
+            Assert.NotEqual(Key(1200), Key(1500));
+        }
+
+        [Fact]
+        public void AGridIsEqualToItself()
+        {
+            var grid = new STGrid();
+
+            Assert.True(grid.IsEquals(grid));
+        }
+
+        [Fact]
+        public void AWallColumnKeepsTheOriginalInputItIsGiven()
+        {
+            var document = new Document();
+            document.Levels.Add(new STLevel("1F", 0));
+            var column = new STWallColumn
+            {
+                UniqueId = "C1",
+                Longitudinal = new Longitudinal.Line(new Longitudinal.Point(0, 0, 0), new Longitudinal.Point(0, 0, 3000)),
+            };
+            // Outside a document the column has no level, and its original input has none either.
+            Assert.Null(column.RebarInputOriginally.Level);
+            column.SetOwner(document);
+            var input = new STWallColumnRIn();
+            input.Hoops.Add(new STWallColumnHoop { GraphEdgeId = 3 });
+
+            column.RebarInputOriginally = input;
+
+            Assert.Same(input, column.RebarInputOriginally);
+            Assert.Equal(3, Assert.Single(column.RebarInput.Hoops).GraphEdgeId);
+        }
+
+        [Fact]
+        public void ASectionWhoseValueNoChildTypeNamesFindsNoName()
+        {
+            var child = new SectionNameChildType { Types = "200", SectionParms = new Utils.ControledObservableCollection<SectionNameParam>() };
+            var type = new SectionNameType { PropertyName = "Bwidth", SectionChildTypes = new Utils.ControledObservableCollection<SectionNameChildType> { child } };
+
+            Assert.Null(type.Find(new Section.SectionFrame { Hheight = 600, Bwidth = 300, Tw = 10, Tf = 16 }));
+            type.PropertyName = null;
+            type.MustExistPropertyName = "Bwidth**&&300";
+            Assert.Null(type.Find(new Section.SectionFrame { Hheight = 600, Bwidth = 300, Tw = 10, Tf = 16 }));
         }
     }
 }

@@ -259,9 +259,8 @@ namespace RENLATIA.SydeTro
             var v = typeof(ICloneable);
             if(v.IsAssignableFrom(this.GetType()))
             {
-                // The result depends on the Equals of the cloned objects; it is not a
-                // field-by-field comparison.
-                return ((ICloneable)this).Clone().Equals(((ICloneable)obj).Clone());
+                // The result is the type's own Equals; it is not a field-by-field comparison.
+                return this.Equals(obj);
             }
             return false;
         }

@@ -451,8 +451,8 @@ namespace RENLATIA.YJK
 
             var steelType = RENLATIA.SydeTro.Brace.Cross.BraceSteelType.包钢;
             double lgx = Lgx, lgy = Lgy;
-            // The fourth size is tw - 2*tf, e.g. tw 300 and tf 12 give 276.
-            var sts = new RENLATIA.SydeTro.Brace.Cross.BraceCross(lgx, lgy, (float)A, steelType, (float)H, (float)B, (float)tf, (float)(tw - 2 * tf), (float)tw);
+            // The fourth size is the web clear height H - 2*tf, e.g. H 300 and tf 12 give 276.
+            var sts = new RENLATIA.SydeTro.Brace.Cross.BraceCross(lgx, lgy, (float)A, steelType, (float)H, (float)B, (float)tf, (float)(H - 2 * tf), (float)tw);
 
             double fy = Fy;
             double fyv = Fyv;

@@ -102,8 +102,8 @@ namespace RENLATIA.SydeTro.Wall
 				// copies the original input into RebarInput, which is created first when missing.
 				_combiner.POriginally.Level = this.Level;
 				// The working input gets a cloned Level so edits to it do not reach the original
-				// input or this column.
-				this.RebarInput.Level = this.Level.Clone() as STLevel;
+				// input or this column; outside a document both get none.
+				this.RebarInput.Level = this.Level?.Clone() as STLevel;
 				this.RebarInput.SetData(_combiner.POriginally);
 				return _combiner.POriginally as STWallColumnRIn;
 			}
@@ -111,8 +111,9 @@ namespace RENLATIA.SydeTro.Wall
 			{
 				if (value != null)
 				{
-					// Properties and OriginallyOld each get their own clone, so later edits to the
-					// passed value do not change either of them.
+					// The value becomes the original input; Properties and OriginallyOld each get their
+					// own clone, so later edits to the passed value do not change either of them.
+					_combiner.POriginally = value;
 					_combiner.Properties = value.Clone() as STWallColumnRIn;
 					_combiner.Properties.SetData(_combiner.POriginally);
 					_combiner.OriginallyOld = value.Clone() as STWallColumnRIn;

@@ -314,9 +314,9 @@ namespace RENLATIA.XcFramework.SectionName
             {
                 if (PropertyName == item.Name)
                 {
-                    // If no child type has this property value, FirstOrDefault yields null and the
-                    // chained call throws.
-                    return SectionChildTypes.Where(p_temp => p_temp.Types == item.GetValue(sect, null) + "").FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
+                    // If no child type has this property value, there is no match and null is
+                    // returned.
+                    return SectionChildTypes.Where(p_temp => p_temp.Types == item.GetValue(sect, null) + "").FirstOrDefault()?.SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
                 }
             }
             if (MustExistPropertyName != null && MustExistPropertyName != "")
@@ -336,9 +336,9 @@ namespace RENLATIA.XcFramework.SectionName
                         {
                             if (strValue == item.GetValue(sect, null)+"")
                             {
-                                // Needs a child type flagged IsTypeForNotExist, otherwise this
-                                // throws once a rule matches.
-                                return SectionChildTypes.Where(p_temp => p_temp.IsTypeForNotExist == true).FirstOrDefault().SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
+                                // Without a child type flagged IsTypeForNotExist there is no
+                                // match and null is returned.
+                                return SectionChildTypes.Where(p_temp => p_temp.IsTypeForNotExist == true).FirstOrDefault()?.SectionParms.Where(p_sectionParam => p_sectionParam.Param == sect.SectionString).FirstOrDefault();
 
                             }
 

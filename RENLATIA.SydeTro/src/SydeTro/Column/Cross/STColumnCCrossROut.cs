@@ -248,10 +248,11 @@ namespace RENLATIA.SydeTro.Column.Cross
         /// <returns>标识字符串</returns>
         public override string CreateKey()
         {
-            // Both key inputs are always 0 here, so every cross-shaped output produces the same
-            // key.
-            double b = 0;
-            double h0 = 0;
+            // Both key inputs stay 0 unless the parent is an ISTSegment carrying a ColumnRInput,
+            // so such outputs all share one key.
+            ColumnRInput rinput = (ParentElement as ISTSegment)?.RebarInput as ColumnRInput;
+            double b = rinput != null ? rinput.AreaM : 0;
+            double h0 = rinput != null ? rinput.H0M : 0;
 
             return ColumnRInput.CreateKey(null, 0.0, 0.0, 0.0, String.Empty, b, h0);
         }
