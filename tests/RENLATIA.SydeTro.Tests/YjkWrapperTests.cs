@@ -66,5 +66,50 @@ namespace RENLATIA.SydeTro.Tests
 
             Assert.Equal(34 * sizeof(int) + 16, position.Size);
         }
+
+        [Fact]
+        public void AMiddlesListSpansItsCountsAndInnerBlocks()
+        {
+            // An inner block: count 5, then five 12-byte entries; a middles list of one middle.
+            var inner = new byte[8 + 5 * 12];
+            BitConverter.GetBytes(5).CopyTo(inner, 0);
+            var ins = new MiddleInsWrapper();
+            ins.Parse(inner, 0);
+            var outer = new byte[12 + 176];
+            BitConverter.GetBytes(1).CopyTo(outer, 0);
+            var middles = new MiddlesWrapper();
+            middles.Parse(outer, 0);
+            middles.Parents[0]._middle = ins;
+
+            Assert.Equal(4 + 5 * 12, ins.Size);
+            Assert.Equal(4 + 176 + 4 + 5 * 12, middles.Size);
+        }
+
+        [Fact]
+        public void ASpaceLoadReadsItsDistributionModeAfterTheLoadValue()
+        {
+            // Load value 2.5 as the double at 16, distribution mode 1 (normal) at 24.
+            var data = new byte[88];
+            BitConverter.GetBytes(2.5).CopyTo(data, 16);
+            BitConverter.GetBytes(1).CopyTo(data, 24);
+
+            var load = new SpaceLoadWrapper(data, 0, YJKVersion.None);
+
+            Assert.Equal(2.5, load.荷载值);
+            Assert.Equal(SpaceLoadWrapper.Type2.法线, load.导荷方式);
+        }
+
+        [Fact]
+        public void AnUnnamedSectionStoresBarOnlyAndSteelConcreteAsTheCodesItReads()
+        {
+            // Both string lengths 0, so the material code is the int at 360 + 304.
+            var section = new UnSectionWrapper(new byte[700], 0, YJKVersion.None);
+
+            section.MaterialType = SydeTro.Material.MaterialType.RebarOnly;
+            Assert.Equal(8, section.Material);
+            section.MaterialType = SydeTro.Material.MaterialType.SteelReinforcedConcrete;
+            Assert.Equal(9, section.Material);
+            Assert.Equal(SydeTro.Material.MaterialType.SteelReinforcedConcrete, section.MaterialType);
+        }
     }
 }

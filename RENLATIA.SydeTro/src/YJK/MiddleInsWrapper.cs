@@ -5,14 +5,14 @@ namespace RENLATIA.YJK
     class MiddleInsWrapper : ElementsWrapper<MiddleInWrapper>
     {
         /// <summary>
-        /// There is no 4-byte count in this size, even though CreateElements skips 4 bytes before
-        /// the first entry. The parent uses this size to step to the next middle block.
+        /// The 4-byte count that CreateElements skips before the first entry is part of this size.
+        /// The parent uses this size to step to the next middle block.
         /// </summary>
         public override int Size
         {
             get
             {
-                return this.m_Elements.Select(fe => fe.Size).Sum();
+                return 4 + this.m_Elements.Select(fe => fe.Size).Sum();
             }
         }
 

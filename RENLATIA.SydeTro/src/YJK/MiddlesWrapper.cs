@@ -8,8 +8,8 @@ namespace RENLATIA.YJK
         {
             get
             {
-                // The 4 bytes are the count field. The inner blocks are not included.
-                return 4 + this._elements.Select(fe => fe.Size).Sum();
+                // The 4 bytes are the count field; each middle is followed by its inner block.
+                return 4 + this._elements.Select(fe => fe.Size + fe._middle.Size).Sum();
             }
         }
 
@@ -25,7 +25,7 @@ namespace RENLATIA.YJK
         {
             // Each middle is followed by its inner block, so the offset is found by adding up
             // earlier entries. For example, two entries with 5 inner items each give 4 + 2*(176 +
-            // 60). Entry i needs _middle set on every earlier entry.
+            // 4 + 60). Entry i needs _middle set on every earlier entry.
             int nPos = nStartPos + 4;
             for (int i = 0; i < nIndex; i++)
             {

@@ -15,10 +15,10 @@ namespace RENLATIA.YJK
         public Type1 工况 => (Type1)_Start.Integer4;
         /// <summary>
         /// Reads the load value as a double at byte offset 16 of the record, alongside the integer
-        /// fields.
+        /// fields; it fills the slots Integer5 and Integer6.
         /// </summary>
         public double 荷载值 => MainDataWrapper.BytesToDouble(_Start.Bytes, 16);
-        public Type2 导荷方式 => (Type2)_Start.Integer5;
+        public Type2 导荷方式 => (Type2)_Start.Integer7;
 
         public SpaceLoadWrapper(byte[] data, int nStartPos, YJKVersion version) : base(data, nStartPos, version, null, null)
         {

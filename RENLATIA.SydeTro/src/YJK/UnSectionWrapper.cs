@@ -212,7 +212,7 @@ namespace RENLATIA.YJK
 
         /// <summary>
         /// Stored codes 8 and 9 are read as MaterialType 4 and 5; the setter writes RebarOnly and
-        /// SteelReinforcedConcrete back as 4 and 5. Every other value passes through unchanged.
+        /// SteelReinforcedConcrete back as 8 and 9. Every other value passes through unchanged.
         /// </summary>
         public virtual MaterialType MaterialType
         {
@@ -239,10 +239,10 @@ namespace RENLATIA.YJK
                 switch (value)
                 {
                     case MaterialType.RebarOnly:
-                        mater = 4;
+                        mater = 8;
                         break;
                     case MaterialType.SteelReinforcedConcrete:
-                        mater = 5;
+                        mater = 9;
                         break;
                     default:
                         mater = (int)value;
