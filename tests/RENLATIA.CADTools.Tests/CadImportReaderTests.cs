@@ -62,6 +62,29 @@ namespace RENLATIA.CADTools.Tests
         }
 
         [Fact]
+        public void CirclesAreReadOnlyFromTheChosenLayers()
+        {
+            // Two circles and two closed polylines of two vertices, one of each on layers A and B.
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "circles" + System.Guid.NewGuid().ToString("N") + ".dxf");
+            System.IO.File.WriteAllLines(path, new[] { "0", "SECTION", "2", "ENTITIES",
+                "0", "CIRCLE", "8", "A", "10", "0", "20", "0", "30", "0", "40", "1",
+                "0", "CIRCLE", "8", "B", "10", "5", "20", "5", "30", "0", "40", "1",
+                "0", "LWPOLYLINE", "8", "A", "90", "2", "70", "1", "10", "0", "20", "0", "42", "1", "10", "2", "20", "0", "42", "1",
+                "0", "LWPOLYLINE", "8", "B", "90", "2", "70", "1", "10", "5", "20", "5", "42", "1", "10", "7", "20", "5", "42", "1",
+                "0", "ENDSEC", "0", "EOF" });
+            try
+            {
+                var layers = new List<string> { "A" };
+                Assert.Equal("A", Assert.Single(XcCadUtils.GetDwgCircleLayerInfo(path, layers)).LayerName);
+                Assert.Equal("A", Assert.Single(XcCadUtils.GetDwgPolylineLayerToCircleInfo(path, layers, Transform.Identity)).LayerName);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void AnOpenPolylineStaysOpenAndIsKept()
         {
             // Four vertices of an open polyline give three segments from the first vertex to the last.

@@ -498,12 +498,12 @@ namespace RENLATIA.CADTools.UI
                 //如果参考层是过滤条件的话
                 else if (TbLevel.Visibility == Visibility.Hidden)
                 {
-                    // num becomes the second '_' part of the first column whose fourth part
-                    // differs from the previous column's. Columns after the first need at least
-                    // four '_' parts.
-                    for (int s = 0; s < DataSource.Columns.Count; s++)
+                    // num becomes the second '_' part of the first level column whose fourth
+                    // part differs from the previous column's. The rebar number column 0 is
+                    // skipped; level columns after the first need at least four '_' parts.
+                    for (int s = 1; s < DataSource.Columns.Count; s++)
                     {
-                        if ((s - 1) >= 0)
+                        if ((s - 1) >= 1)
                         {
                             if (DataSource.Columns[s].ColumnName.Split('_')[3] != DataSource.Columns[s - 1].ColumnName.Split('_')[3])
                             {

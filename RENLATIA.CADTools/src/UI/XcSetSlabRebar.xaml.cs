@@ -320,6 +320,11 @@ namespace RENLATIA.CADTools.UI
                 }
             }
 
+            // Rows added to the storey grid shown so far are kept in the backing list before the
+            // grid is rebuilt for the new storey.
+            if (this.DgSlabRebarInfo.ItemsSource is ObservableCollection<XcSlab> shownRows)
+                _slabRebarListByLevel.AddRange(shownRows.Where(o => !_slabRebarListByLevel.Contains(o)));
+
             string levelName = this.CbLevel.SelectedItem as string;
             if(string.IsNullOrEmpty(levelName))
             {

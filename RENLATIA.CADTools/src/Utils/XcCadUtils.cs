@@ -270,8 +270,8 @@ namespace RENLATIA.CADTools.Utils
             var cadImage = GetCadImage<CADImageDXF>(filePath);
             if (cadImage == null) return result;
 
-            // Every circle in the drawing is read and keeps its own layer.
-            var circleLayer = cadImage.FindBy("Circle");
+            // Only circles on the given layers are read; each keeps its own layer.
+            var circleLayer = cadImage.FindBy("Circle").Where(x => barLineLayer.Contains(x.LayerName)).ToList();
 
             foreach (CADEntity entity in circleLayer)
             {
@@ -363,7 +363,8 @@ namespace RENLATIA.CADTools.Utils
             if (cadImage == null) return result;
 
             var lineLayers = cadImage.FindByLayer("XC", CADImage.FindMethod.CompleteMatch);
-            foreach (CADEntity entity in lineLayers)
+            var filteredLayers = lineLayers.Where(o => barLineLayer.Contains(((CADPenTableItem)o.Layer).Name)).ToList();
+            foreach (CADEntity entity in filteredLayers)
             {
                 switch (entity)
                 {
