@@ -104,10 +104,10 @@ namespace RENLATIA.Rebar.UI.ElemData
                 // Create RebarLocation object
                 baseBeam.RebarLocation = new RalvoZaLocation();
 
-                // All three points are set from the same call to CurveLocation.
-                baseBeam.RebarLocation.StartPoint = ((LocationCurve)_elem.Location).CurveLocation();
-                baseBeam.RebarLocation.EndPoint = ((LocationCurve)_elem.Location).CurveLocation();
-                baseBeam.RebarLocation.MidlePoint = ((LocationCurve)_elem.Location).CurveLocation();
+                // Start and end are the ends of the location curve, the middle point its midpoint.
+                baseBeam.RebarLocation.StartPoint = ((LocationCurve)_elem.Location).Curve.GetEndPoint(0);
+                baseBeam.RebarLocation.EndPoint = ((LocationCurve)_elem.Location).Curve.GetEndPoint(1);
+                baseBeam.RebarLocation.MidlePoint = ((LocationCurve)_elem.Location).Curve.Evaluate(0.5, true);
 
                 // 后续计算获得
                 baseBeam.RebarLocation.IsRectangle = true;

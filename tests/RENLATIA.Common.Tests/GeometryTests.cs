@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using RENLATIA.Common.RENLATIA.Common.Revit;
 using RENLATIA.Common.Revit;
 using RENLATIA.Common.RevitEx;
 using Xunit;
@@ -77,6 +78,26 @@ namespace RENLATIA.Common.Tests
             Line made = XcLineEx.Create(-XYZ.BasisX, 2, P(3, 1));
             Assert.True(made.End().IsAlmostEqualTo(P(1, 1)));
             Assert.True(XcXYZEx.GetPoint(new XYZ(0, 2, 0), P(1, 1), 3).IsAlmostEqualTo(P(1, 4)));
+        }
+
+        [Fact]
+        public void StairEndFindsTheLandingFloorBelowIt()
+        {
+            // A 10 x 5 ft landing slab with its top at 0; the stair ends 1 ft above its middle.
+            var doc = new Document();
+            Floor floor;
+            using (var transaction = new Transaction(doc, "landing"))
+            {
+                transaction.Start();
+                floor = doc.Add(new Floor(doc) { Location = new LocationPoint(XYZ.Zero) });
+                transaction.Commit();
+            }
+            floor.GeometryObjects.Add(new Solid(new XYZ(0, 0, -0.5), new XYZ(10, 5, 0)));
+            floor.AddParameter("楼板层类型").Set("层楼板");
+
+            var landing = XcStairUtils.GetRestPlatform(doc, new XYZ(5, 2, 1), XYZ.BasisX);
+            Assert.Equal(floor.Id.IntegerValue, landing?.BasePlatFormElementId);
+            Assert.Equal(0, landing.Elevation);
         }
     }
 }

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
+using RENLATIA.Rebar.UI.ElemData.Model;
+using RENLATIA.Rebar.UI.ElemData.Sqlite3;
 using Xunit;
 
 namespace RENLATIA.Rebar.UI.ElemData.Tests
@@ -40,6 +42,25 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
 
             Assert.Equal(1001L, Convert.ToInt64(bll.GetScalar("SELECT count(*) FROM rebar_wall_info")));
             Assert.Equal(0, bll.ExecuteSqlTran(new List<string> { "INSERT INTO no_such_table VALUES (1)" }));
+        }
+
+        /// <summary>A bridge element row; the context takes its table from the type's name.</summary>
+        private class XcUIBridgeColumn : XcUIBaseElem { }
+
+        [Fact]
+        public void DeleteAfterSetRemovesTheBridgeRowAndItsBars()
+        {
+            helper.ExecuteNonQuery("CREATE TABLE RebarInfo (ElemId INTEGER, SqlName TEXT)");
+            XcContext._connStr = dbPath;
+            var context = new XcContext();
+            var column = new XcUIBridgeColumn { ElemId = 7 };
+            context.Set(column);
+            int id = context.Add(column);
+            helper.ExecuteNonQuery($"INSERT INTO RebarInfo VALUES ({id}, 'XcUIBridgeColumn')");
+
+            Assert.Equal(1, context.Delete(id));
+            Assert.Null(context.Select("XcUIBridgeColumn", id));
+            Assert.Equal(0L, Convert.ToInt64(helper.ExecuteScalar("SELECT count(*) FROM RebarInfo")));
         }
     }
 }

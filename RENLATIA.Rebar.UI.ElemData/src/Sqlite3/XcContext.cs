@@ -151,8 +151,8 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
         #region 增删改查
 
         /// <summary>
-        /// This chooses the column list for a bridge type from the runtime type name. It then
-        /// clears _table, so Delete cannot use the table name afterwards.
+        /// This chooses the table and its column list for a bridge type from the runtime type
+        /// name; Delete then works on that table.
         /// </summary>
         public void Set<T>(T data)
         {
@@ -180,7 +180,6 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                 default:
                     throw new ArgumentOutOfRangeException(nameof(data), data, null);
             }
-            this._table = null;
         }
 
         /// <summary>

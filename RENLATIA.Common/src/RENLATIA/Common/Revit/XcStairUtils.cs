@@ -207,9 +207,9 @@ namespace RENLATIA.Common.RENLATIA.Common.Revit
                 result.AddRange(restPlatformFloors.Select(m => GetRestPlatformByFloor(m as Floor)));
                 result.AddRange(restPlatformBeams.Select(m => GetRestPlatformByBeam(m as FamilyInstance)));
 
-                // Keeps only entries whose extent is degenerate in X or Y, so it keeps the beam
-                // lines laid along an axis.
-                result = result.Where(l => l.Westing == l.Easting || l.Southing == l.Northing).ToList();
+                // Floors keep their plan region; a beam is kept only when its extent is degenerate
+                // in X or Y, that is when its line lies along an axis.
+                result = result.Where(l => doc.GetElement(new ElementId(l.BasePlatFormElementId)) is Floor || l.Westing == l.Easting || l.Southing == l.Northing).ToList();
 
                 
                 // The platform must contain the point in plan and lie at or below it; the closest
