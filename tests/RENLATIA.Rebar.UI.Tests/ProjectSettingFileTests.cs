@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Newtonsoft.Json.Linq;
 using RENLATIA.Rebar.UI.Model;
 using RENLATIA.Rebar.UI.Model.损耗设置;
 using RENLATIA.Rebar.UI.Utils;
@@ -89,6 +90,29 @@ namespace RENLATIA.Rebar.UI.Tests
             Assert.Equal(new[] { "F1", "F2" }, read.FloorSettings.Select(f => f.Name));
             Assert.Equal("50%", read.CalProperty.XcCalWall.LongBarLapMiss);
             Assert.Equal(new[] { read.ProjectInfo.Loss }, read.Loss.WasteTemplateSetting.Select(t => t.Name));
+        }
+
+        /// <summary>
+        /// The masonry lengths keep the written forms their descriptions give (a multiple of the
+        /// anchorage length, the spacing less the cover); an older file's plain numbers still load.
+        /// </summary>
+        [Fact]
+        public void MasonryLengthsWrittenAsFormulasAreReadBack()
+        {
+            FileUtils.SaveProjectSettingJson(Settings());
+            JObject json = JObject.Parse(File.ReadAllText(FileUtils.ProjectSettingFile));
+            JToken masonry = json["CalProperty"]["XcCalMasonryStr"];
+            var read = new List<object>();
+            foreach (JToken[] values in new[] { new JToken[] { "1.2*lae", "s-bhc" }, new JToken[] { 0.0, 0 } })
+            {
+                masonry["QllcroxjbnLe"] = values[0];
+                masonry["GzfrscrupdisfU"] = values[1];
+                File.WriteAllText(FileUtils.ProjectSettingFile, json.ToString());
+                XcCalMasonryStr cal = FileUtils.ReadProjectSettingJson().CalProperty.XcCalMasonryStr;
+                read.Add(cal.QllcroxjbnLe);
+                read.Add(cal.GzfrscrupdisfU);
+            }
+            Assert.Equal(new object[] { "1.2*lae", "s-bhc", "0.0", "0" }, read);
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace RENLATIA.Rebar.UI.Model
         [Description("输入格式：具体数值或s(s为钢筋间距)或s-bhc(bhc为保护层)或s-[1,100]的整数。")]
         [PropertyOrder(4)]
         [Category("构造柱")]
-        public int GzfrscrupdisfU { get; set; }
+        public string GzfrscrupdisfU { get; set; }
         [Description("提供三种选择")]
         [Editor(typeof(ElemData.NewPropertyModel.PropertyIItemsSource.PercentItemsSource), typeof(ElemData.NewPropertyModel.PropertyIItemsSource.PercentItemsSource))]
         [ItemsSource(typeof(ElemData.NewPropertyModel.PropertyIItemsSource.PercentItemsSource))]
@@ -110,8 +110,9 @@ namespace RENLATIA.Rebar.UI.Model
         #region 圈梁
 
         /// <summary>
-        /// QlljSet and QllcroxjbnLe have the same names and types as properties in
-        /// XcCalMasonryStrRingBeam. Qlmgcd and Qlwzcd have no counterpart there.
+        /// QlljSet and QllcroxjbnLe have the same names as properties in XcCalMasonryStrRingBeam;
+        /// QllcroxjbnLe is a string here, as it takes the written forms. Qlmgcd and Qlwzcd have no
+        /// counterpart there.
         /// </summary>
         [DisplayName("圈梁拉筋配置")]
         [Description("输入格式：级别+直径或级别+直径@间距。来源03G101-1第64页。")]
@@ -123,7 +124,7 @@ namespace RENLATIA.Rebar.UI.Model
         [Description("输入格式：数值*lae(labe)(lae为锚固长度，labe为基本锚固长度)或数值*d(d为钢筋直径)或具体数值。")]
         [PropertyOrder(1)]
         [Category("圈梁")]
-        public double QllcroxjbnLe { get; set; }
+        public string QllcroxjbnLe { get; set; }
 
         /// <summary>
         /// The accessors below add no checks, so any string, including null, is stored exactly as

@@ -4,7 +4,7 @@ namespace RENLATIA.Rebar.UI.Model
 {
     /// <summary>
     /// This mirrors the 构造柱 settings of XcCalMasonryStr, but choices are XcComBoxInfo instead of
-    /// strings and GzfrscrupdisfU is double instead of int. Copying values between the two needs a
+    /// strings and GzfrscrupdisfU is double instead of string. Copying values between the two needs a
     /// conversion for each property.
     /// </summary>
     public class XcCalMasonryStrColumn

@@ -4,8 +4,8 @@ using System.ComponentModel;
 namespace RENLATIA.Rebar.UI.Model
 {
     /// <summary>
-    /// QlljSet and QllcroxjbnLe share name and type with the 圈梁 category of XcCalMasonryStr. The
-    /// other settings exist only here.
+    /// QlljSet and QllcroxjbnLe share their names with the 圈梁 category of XcCalMasonryStr, where
+    /// QllcroxjbnLe is a string. The other settings exist only here.
     /// </summary>
     public class XcCalMasonryStrRingBeam
     {

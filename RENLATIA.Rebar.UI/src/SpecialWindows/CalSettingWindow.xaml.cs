@@ -539,13 +539,20 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             }
             xcCalMasonryStr = newModel;
 
+            //公共设置项
+            // Seeded with the ElementProperty rows, as the other types are. Its first three rows
+            // are what SaveXcCalMasonryStr reads by index.
+            xcCalMasonryStrItemsSources = ReadClass(new object(), xcCalMasonryStr.ElementProperty, xcCalMasonryStr.ElementProperty);
+
             //构造柱
-            xcCalMasonryStrItemsSources = ReadClass(new XcCalPropertyConstructionColumnModel(), xcCalMasonryStr.XcCalPropertyConstructionColumnModel, xcCalMasonryStr.ElementProperty);
+            var realItemsSources = ReadClass(new XcCalPropertyConstructionColumnModel(), xcCalMasonryStr.XcCalPropertyConstructionColumnModel, xcCalMasonryStr.ElementProperty);
+            foreach (var item in realItemsSources)
+            {
+                xcCalMasonryStrItemsSources.Add(item);
+            }
 
             //圈梁
             var realItemsSources1 = ReadClass(new XcCalPropertyGroundTitleModel(), xcCalMasonryStr.XcCalPropertyGroundTitleModel, xcCalMasonryStr.ElementProperty);
-            // This collection is not seeded with ElementProperty rows alone, as the other types
-            // are. Its first three rows are what SaveXcCalMasonryStr reads by index.
             foreach (var item in realItemsSources1)
             {
                 xcCalMasonryStrItemsSources.Add(item);

@@ -11,6 +11,7 @@ using Arthas.Controls.Metro;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 
 namespace RENLATIA.Rebar.UI.SpecialWindows
@@ -130,18 +131,30 @@ namespace RENLATIA.Rebar.UI.SpecialWindows
             {
                 //并取出输入的文字
                 string text = (e.EditingElement as TextBox).Text;
+                // The grid rows are copies: the edited row's key before this edit (null on a new
+                // row) finds its entry in ListViewValue.
+                string oldKey = (e.Row.Item as XcPopupBoxInfo.PKeyValueAboutIsChecked)?.KeyF;
+                var oldItem = this.xcPopupBoxInfo.ListViewValue.FirstOrDefault(k => oldKey != null && k.KeyF == oldKey);
                 //判断是否已经存在指定文字
                 if (false == text.EqualsIgnoreCase(KeySetMayType.NONE.GetAttributeValue<DescriptionAttribute, string>(t => t.Description))
                     && false == this.xcPopupBoxInfo.ListViewValue.ContainsKeyF(text))
                 {
-                    //添加到List列表上
-                    this.xcPopupBoxInfo.ListViewValue.Add(new XcPopupBoxInfo.PKeyValueAboutIsChecked()
+                    if (oldItem != null)
                     {
-                        KeyF = text,
-                        IsChecked = YNType.N
-                    });
+                        // A renamed row renames its entry.
+                        oldItem.KeyF = text;
+                    }
+                    else
+                    {
+                        //添加到List列表上
+                        this.xcPopupBoxInfo.ListViewValue.Add(new XcPopupBoxInfo.PKeyValueAboutIsChecked()
+                        {
+                            KeyF = text,
+                            IsChecked = YNType.N
+                        });
+                    }
                 }
-                else
+                else if (text != oldKey)
                 {
                     // Cancelling keeps the cell in edit mode so the user has to correct the text.
                     e.Cancel = true;
