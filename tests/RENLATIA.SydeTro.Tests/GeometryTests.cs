@@ -201,8 +201,8 @@ namespace RENLATIA.SydeTro.Tests
         public void SectionSizesCountEveryPart()
         {
             // A slab's area is width by height; a Z counts its web; back-to-back channels are both
-            // channels and the gap wide; a box-frame's steel takes the steel sizes; lipped angles
-            // and Z's count each leg and lip at its own thickness.
+            // channels and the gap wide; a box-frame's steel takes the steel sizes; lipped angles,
+            // Z's and channels count each leg and lip at its own thickness.
             Near(1000 * 200, new SectionSlab { RWidth = 1000, RHeight = 200, Thickness = 100 }.GetArea());
             Near(10 * 50 + 20 * 5 / 2 + 10 * 4 / 2,
                 new SectionZ { Bwidth = 10, Hheight = 50, Dwidth = 30, Fheight = 5, Uwidth = 20, Theight = 4 }.GetArea());
@@ -210,6 +210,8 @@ namespace RENLATIA.SydeTro.Tests
                 new SectionLippedAngle { Hwidth = 100, Bwidth = 4, Dwidth = 80, Fwidth = 3, Cwidth = 20 }.GetArea());
             Near(60 * 2 + 200 * 3 + 50 * 2.5 + 20 * (2 + 2.5),
                 new SectionLippedZ { Uwidth = 60, Theight = 2, Hheight = 200, Bwidth = 3, Dwidth = 50, Fheight = 2.5, Cwidth = 20 }.GetArea());
+            Near(60 * 2 + 200 * 3 + 50 * 2.5 + 20 * (2 + 2.5),
+                new SectionLippedU { TopWidth = 60, TopHeight = 2, MidWidth = 3, Hheight = 200, BotWidth = 50, BotHeight = 2.5, Cwidth = 20 }.GetArea());
             Near(2 * 100 + 20, new SectionSteelChannelBackGroup { Wwidth = 100, MidWidth = 8, Hheight = 200, Distance = 20 }.Width);
             SectionBase steel = new SectionDoubleFrame { B = 600, H = 800, Uwidth = 400, Twidth = 500, LRThickness = 20, DUThickness = 20 }.SteelSection;
             Near(400, steel.Width);
@@ -233,6 +235,19 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
+        public void APointsDistanceToAnArcIsToItsNearestPoint()
+        {
+            // Inside the sweep the distance is off the circle; beyond it, to the nearer end.
+            var quarter = new Arc(new Point(10, 0, 0), new Point(0, 10, 0), new Point(0, 0, 0), GeDirection3d.AxisZ);
+            Near(5, quarter.GetProjectDistance(new GePoint3d(3, 4, 0)));
+            Near(10, quarter.GetProjectDistance(new GePoint3d(12, 16, 0)));
+            Near(5, quarter.GetProjectDistance(new GePoint3d(10, -5, 0)));
+            var threeQuarters = new Arc(new Point(10, 0, 0), new Point(0, -10, 0), new Point(0, 0, 0), GeDirection3d.AxisZ);
+            Near(5, threeQuarters.GetProjectDistance(new GePoint3d(-5, 0, 0)));
+            Near(5, threeQuarters.GetProjectDistance(new GePoint3d(10, -5, 0)));
+        }
+
+        [Fact]
         public void AnalysisLinesKeepTheirRangeAndOffsets()
         {
             // A line along a floor's edge keeps that edge's range.
@@ -253,10 +268,31 @@ namespace RENLATIA.SydeTro.Tests
             shared.ModelObject = inner;
             Near(-1, shared.StartDist);
 
+            // A line on no floor yet takes an edge across it.
+            var bare = new LineRelation(new Line(new Point(0, 0, 0), new Point(10, 0, 0)), null);
+            bare.Add(new STFloor.STFloorEdge(new Line(new Point(2, 0, 0), new Point(8, 1, 0))));
+            Near(20, bare.StartDist);
+            Assert.InRange(bare.EndDist, 79, 80);
+
             // A group of a line along x keeps its start offsets as tolerances.
             var group = new ULineRelation(new Line(new Point(0, 5, 7), new Point(10, 5, 7)), null);
             Near(7, group.ZTol);
             Near(5, group.YTol);
+        }
+
+        [Fact]
+        public void LinesFromOneStartSortWithTheOneAlongTheGroupFirst()
+        {
+            var along = new Line(new Point(0, 0, 0), new Point(10, 0, 0));
+            var group = new ULineRelation(along, null);
+            group.Lines.Add(new LineRelation(new Line(new Point(0, 0, 0), new Point(-10, 0, 0)), null));
+            group.Sort();
+            Assert.Same(along, group.Lines[0].curve);
+
+            // Many equal lines sort without the sort finding the order inconsistent.
+            for (int i = 0; i < 40; ++i)
+                group.Lines.Add(new LineRelation(new Line(new Point(0, 0, 0), new Point(10, 0, 0)), null));
+            group.Sort();
         }
 
         [Fact]

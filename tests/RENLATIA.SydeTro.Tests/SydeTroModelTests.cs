@@ -1,5 +1,6 @@
 using System.IO;
 using System.Xml.Serialization;
+using RENLATIA.SydeTro.Beam.Cross;
 using RENLATIA.SydeTro.Beam.Rect;
 using RENLATIA.SydeTro.Brace.Rect;
 using RENLATIA.SydeTro.Column.Cross;
@@ -62,6 +63,11 @@ namespace RENLATIA.SydeTro.Tests
             Assert.Equal("B2", read.Tag);
             Assert.Equal(RefType.P1, read.Type);
             Assert.Equal("A1_P1", read.__DataForSerialization);
+
+            // An SID may itself hold underscores; only the last part names the type.
+            read = RoundTrip(new Relation { SID = "AGT2017_WallHook_Line1500", Type = RefType.NPTop });
+            Assert.Equal("AGT2017_WallHook_Line1500", read.SID);
+            Assert.Equal(RefType.NPTop, read.Type);
         }
 
         [Fact]
@@ -175,6 +181,27 @@ namespace RENLATIA.SydeTro.Tests
 
             Assert.Same(input, column.RebarInputOriginally);
             Assert.Equal(3, Assert.Single(column.RebarInput.Hoops).GraphEdgeId);
+        }
+
+        [Fact]
+        public void AWallColumnEdgeWithoutAColumnTakesTheWallEdgeFlag()
+        {
+            // As when the edge is read back from a file, where its column is not written.
+            var edge = new STWallColumnEdge { IsWallEdge = true };
+            edge.IsWallEdge = false;
+
+            Assert.True(edge.IsAssert());
+        }
+
+        [Fact]
+        public void MergingTheTopBarsOfACrossBeamLeavesItsInputLayerAsItWas()
+        {
+            var output = new STBeamCCrossROut { Bwidth = 300, H = 600, ConcreteCover = 25, TopStartString = "2Φ25+3Φ25" };
+            var start = output.TopStart;
+
+            // The two entries of one key merge into one of five bars; the input layer still holds five.
+            Assert.Equal(5, output.TopOLong.GetCount());
+            Assert.Equal(5, start.GetCount());
         }
 
         [Fact]

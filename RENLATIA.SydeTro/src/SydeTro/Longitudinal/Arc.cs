@@ -295,20 +295,13 @@ namespace RENLATIA.SydeTro.Longitudinal
             double r = this.Radius;
 
             // 求投影
-            var p_o = this.Transformed(point).ToPoint3d();
+            var p_o = c_p.ToRadius(r);
 
-            p_o = p_o.ToRadius(r);
-
-            var ang = p_o.AngleTo(c_s);
-            if (ang > Math.PI)
+            // A projection that turns from the start, about the normal, further than the end does
+            // lies off the arc, and the nearer end is then the closest point.
+            if (new Arc(this.Start, new Point(point), this._Center, this.Normal).Angle > this.Angle)
             {
-                p_o += c_s;
-            }
-            else
-            {
-                p_o += c_e;
-                ang = p_o.AngleTo(c_e);
-                Debug.Assert(ang <= Math.PI);
+                p_o = (c_s - c_p).Length < (c_e - c_p).Length ? c_s : c_e;
             }
 
 

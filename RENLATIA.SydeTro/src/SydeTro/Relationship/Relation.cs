@@ -114,8 +114,8 @@ namespace RENLATIA.SydeTro.Relationship
                 var strs = value.Split('_');
                 if (strs.Length < 2)
                 { throw new NotSupportedException(); }
-                SID = strs[0];
-                Type = (RefType)Enum.Parse(typeof(RefType), strs[1]);
+                SID = string.Join("_", strs, 0, strs.Length - 1);
+                Type = (RefType)Enum.Parse(typeof(RefType), strs[strs.Length - 1]);
             }
         }
         #endregion

@@ -139,15 +139,12 @@ namespace RENLATIA.SydeTro.Section
 
 
         /// <summary>
-        /// b is the sum of the flange widths times Hheight, minus Hheight squared. a is a lip
-        /// correction that uses 0.86*Cwidth²; only its magnitude is subtracted, so its sign does
-        /// not matter. The result is scaled by 100; bpt is not used.
+        /// The two flanges and the web, each by its own thickness, plus the two lips, each lip as
+        /// thick as its flange; bpt is not used.
         /// </summary>
         public override double GetArea(int bpt = 0)
         {
-            var b = (BotWidth + TopWidth) * Hheight - Hheight * Hheight;
-            var a = (BotWidth - TopWidth) * Cwidth - Cwidth * Cwidth - 0.86 * Cwidth * Cwidth;
-            return (b - Math.Abs(a)) * 100;
+            return TopWidth * TopHeight + Hheight * MidWidth + BotWidth * BotHeight + Cwidth * (TopHeight + BotHeight);
         }
         #endregion
 

@@ -653,8 +653,8 @@ namespace RENLATIA.SydeTro.Wall
 			{
 				this._lcReadOnly = value;
 				// Making the edge read-only drops the owner's cached contour outlines so they are
-				// rebuilt. This needs Owner to be set.
-				if (this._lcReadOnly)
+				// rebuilt; an edge without an owner has none to drop.
+				if (this._lcReadOnly && this.Owner != null)
 				{
 					this.Owner.ContourOutlines = null;
 				}
@@ -667,7 +667,7 @@ namespace RENLATIA.SydeTro.Wall
 			set
 			{
 				this._lenReadOnly = value;
-				if (this._lenReadOnly)
+				if (this._lenReadOnly && this.Owner != null)
 				{
 					this.Owner.ContourOutlines = null;
 				}
@@ -690,7 +690,7 @@ namespace RENLATIA.SydeTro.Wall
 					this.IsLengthReadOnly =
 					this.IsLcReadOnly = true;
 				}
-				else
+				else if (this.Owner != null)
 				{
 					this.Owner.ContourOutlines = null;
 				}

@@ -385,8 +385,8 @@ namespace RENLATIA.SydeTro.Beam.Cross
                             }
                             else
                             {
-                                // Changes the count on the bar object shared with TopStart, not on
-                                // a copy.
+                                // Changes the count on the merged copy of the first start bar,
+                                // which is in the returned layer.
                                 startBars.Values.First<OLongitudinal>().Count = barCount;
                             }
                         }
@@ -897,12 +897,12 @@ namespace RENLATIA.SydeTro.Beam.Cross
             {
                 foreach (OLongitudinal oLongitudinal in layers.Longitudinals)
                 {
-                    // Bars with the same StdKey merge into the first instance and their counts add
-                    // to it, so that object in the source layer is changed.
+                    // Bars with the same StdKey merge into a copy of the first instance and their
+                    // counts add to it, so the source layer is not changed.
                     string stdKey = oLongitudinal.StdKey;
                     if (!dictionary.ContainsKey(stdKey))
                     {
-                        dictionary.Add(stdKey, oLongitudinal);
+                        dictionary.Add(stdKey, oLongitudinal.Clone());
                     }
                     else
                     {

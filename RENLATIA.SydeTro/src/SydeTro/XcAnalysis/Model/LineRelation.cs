@@ -80,7 +80,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
 
         public LongBase curve { get; set; }
 
-        private List<STFloorEdge> lstSTFloorEdge;
+        private List<STFloorEdge> lstSTFloorEdge = new List<STFloorEdge>();
 
         public bool IsArc { get; set; }
 

@@ -403,7 +403,8 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
 
         /// <summary>
         /// Orders lines by SumNorm within DTOL, then by the id of the start point. When the start
-        /// points are equal, opposite or perpendicular directions sort after.
+        /// points are equal, the line running further along XDirection sorts first, so opposite or
+        /// perpendicular directions sort after.
         /// </summary>
         private int Compare(LineRelation p_obj, LineRelation other)
         {
@@ -417,11 +418,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
             {
                 return p_obj.curve.StPoint[0].Id - other.curve.StPoint[0].Id;
             }
-            if (p_obj.curve.DirWire().Dot(other.curve.DirWire()) <= 0)
-            {
-                return 1;
-            }
-            return -1;
+            return other.curve.DirWire().Dot(_XDirection).CompareTo(p_obj.curve.DirWire().Dot(_XDirection));
         }
         private double Precision()
         {
