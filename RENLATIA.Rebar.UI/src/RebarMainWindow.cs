@@ -369,7 +369,7 @@ namespace RENLATIA.Rebar.UI
             var data = DgridRebarInfo.ItemsSource as IEnumerable<RebarinfoViewModel>;
 
             var index = DgridRebarInfo.SelectedIndex;
-            if (index >= data.Count())
+            if (data == null || index >= data.Count())
                 return;
 
             var selectedItem = data.FirstOrDefault(a => a.OrderNum == index + 1);

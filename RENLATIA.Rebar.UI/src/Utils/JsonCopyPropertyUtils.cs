@@ -64,9 +64,9 @@ namespace RENLATIA.Rebar.UI.Utils
                 }
                 else
                 {
-                    // On the fallback path result stays false, so the method returns false even
-                    // though rebarJson may be filled.
+                    // On the fallback path the method succeeds when the copy filled rebarJson.
                     CopyDetail_FJ(fromElem, toElem, ref rebarJson);
+                    result = !string.IsNullOrEmpty(rebarJson);
                 }
             }
 
