@@ -9,6 +9,7 @@ using Autodesk.Revit.DB;
 using RENLATIA.Common;
 using RENLATIA.Common.Model;
 using RENLATIA.Common.Revit;
+using RENLATIA.Model;
 
 #endregion
 
@@ -122,16 +123,15 @@ namespace RENLATIA.Rebar.UI.ElemData
                 var pts = new PointF[xyzList.Count];
                 for (var i = 0; i < xyzList.Count; i++)
                 {
-                    // Coordinates are cast to float, so very large model coordinates lose
-                    // precision.
-                    pts[i] = new PointF((float) xyzList[i].X, (float) xyzList[i].Y);
+                    // The region counts whole units, so the test runs in millimetres. Coordinates
+                    // are cast to float, so very large model coordinates lose precision.
+                    pts[i] = new PointF((float) (xyzList[i].X * SysConfigModel.NUMBER_FOOT), (float) (xyzList[i].Y * SysConfigModel.NUMBER_FOOT));
                 }
 
                 gp.AddPolygon(pts);
                 var r = new System.Drawing.Region(gp);
-                // The test point is cut to whole feet before the test. For example (3.9, 2.2) is
-                // tested as (3, 2).
-                var p = new System.Drawing.Point((int) point.X, (int) point.Y);
+                // The test point is taken to millimetres like the polygon's points.
+                var p = new PointF((float) (point.X * SysConfigModel.NUMBER_FOOT), (float) (point.Y * SysConfigModel.NUMBER_FOOT));
                 return r.IsVisible(p);
             }
             catch (Exception e)
@@ -400,7 +400,7 @@ namespace RENLATIA.Rebar.UI.ElemData
             if (blnVertical || blnHorizontal)
             {
                 p_blnX = blnHorizontal;
-                p_blnPositiveDirection = tempHasFlag > 0;
+                p_blnPositiveDirection = (blnHorizontal ? tempHasFlag : p_lineDirection.DotProduct(XYZ.BasisY)) > 0;
             }
         }
 

@@ -48,13 +48,15 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
         public void BarAndHostRowsGoIntoTheDatabaseBesideTheModel()
         {
             Assert.Equal(2, new RalvoZaBll(connection).Insert(null, new List<RalvoZaDB> { Row(301, "水平筋", "b-1"), Row(302, "竖向筋", "b-2") }));
-            Assert.Equal(1, new XcHostBll(connection).Insert(new List<XcHost> { new XcHost { m_ID = 1, m_strElementType = "墙", m_iElementID = 301 } }));
+            Assert.Equal(1, new XcHostBll(connection).Insert(new List<XcHost> { new XcHost { m_ID = 1, m_strElementType = "墙", m_iElementID = 301, m_dGL = 2.5, m_Spec_large = "C12" } }));
 
             Assert.True(File.Exists(Path.Combine(folder, "Tower.db3")));
             Assert.Equal(new[] { "301|水平筋|b-1", "302|竖向筋|b-2" }, Rows());
             var read = new RalvoZaBll(connection).GetReportRebarData().Single(r => r.RebarUniqeId == "b-1");
             Assert.Equal(new object[] { "Q301", 12.0, 5 }, new object[] { read.HostName, read.RebarDiameter, read.RebarCount });
             Assert.Equal("301", new XcSQLiteHelper(connection).ExecuteScalar("SELECT 构件ID FROM HostProperty") + "");
+            // The large-core bars stay in their own columns; the host has no 板负筋 values.
+            Assert.Equal("2.5|C12||", new XcSQLiteHelper(connection).ExecuteScalar("SELECT 大芯模钢筋长度 || '|' || 大芯模钢筋规格 || '|' || ifnull(板负筋长度, '') || '|' || ifnull(板负筋规格, '') FROM HostProperty") + "");
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using RENLATIA.Common.Model;
 using RENLATIA.DBHelper;
 using RENLATIA.Rebar.UI.ElemData;
 using RENLATIA.Rebar.UI.ElemData.Model;
@@ -61,6 +62,26 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
             Assert.Equal(1, context.Delete(id));
             Assert.Null(context.Select("XcUIBridgeColumn", id));
             Assert.Equal(0L, Convert.ToInt64(helper.ExecuteScalar("SELECT count(*) FROM RebarInfo")));
+        }
+
+        [Fact]
+        public void UpdatingAColumnBarGroupRemovesItsLongBarRows()
+        {
+            helper.ExecuteNonQuery("CREATE TABLE CColumnInfoBg (Id INTEGER PRIMARY KEY, ElemId, Name, NumberName, Cover, CalSetting, NodeSetting, LapSetting)");
+            helper.ExecuteNonQuery("CREATE TABLE XcLongBarInfo (Id INTEGER PRIMARY KEY)");
+            helper.ExecuteNonQuery("INSERT INTO XcLongBarInfo VALUES (1), (2), (3)");
+            XcContext._connStr = dbPath;
+            var context = new XcContext();
+            context.Set(new XcUIBridgeColumn());
+            var group = new CColumnInfoBg { Id = 5 };
+            group.AllLongBarInfos.Add(new XcLongBarInfo { Id = 1 });
+            group.AllLongBarInfos.Add(new XcLongBarInfo { Id = 2 });
+            // A stirrup's id names no long bar row.
+            group.AllStirrupInfos.Add(new XcStirrupInfo { Id = 3 });
+
+            context.Update(group);
+
+            Assert.Equal("3", helper.ExecuteScalar("SELECT group_concat(Id) FROM XcLongBarInfo") + "");
         }
     }
 }

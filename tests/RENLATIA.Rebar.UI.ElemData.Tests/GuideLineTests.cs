@@ -26,5 +26,22 @@ namespace RENLATIA.Rebar.UI.ElemData.Tests
             Assert.True(new XYZ(5, 0, 0).IsAlmostEqualTo(Assert.Single(points.Keys)));
             Assert.Equal(3.0, points.Values.Single().Length, 6);
         }
+
+        [Fact]
+        public void PointsAndDirectionsAreJudgedByTheirOwnCoordinates()
+        {
+            var com = new AutoSetRebarCom();
+            var square = new List<XYZ> { new XYZ(0.5, 0.5, 0), new XYZ(3.5, 0.5, 0), new XYZ(3.5, 3.5, 0), new XYZ(0.5, 3.5, 0) };
+            Assert.True(com.IsContain(square, new XYZ(0.9, 2.2, 0)));
+            Assert.False(com.IsContain(square, new XYZ(3.9, 2.2, 0)));
+
+            // A line along +Y runs in the positive direction, one along -Y does not.
+            bool alongX = true, positive = false;
+            com.IsCheckDirection(XYZ.BasisY, ref alongX, ref positive);
+            Assert.False(alongX);
+            Assert.True(positive);
+            com.IsCheckDirection(-XYZ.BasisY, ref alongX, ref positive);
+            Assert.False(positive);
+        }
     }
 }

@@ -398,24 +398,24 @@ namespace CADImport
 
 				// Left first
 				cPoint = GetPoint(ImgEnt.Point2);
-				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
-				// Place texture coordinates here, see map above.
+				// Place texture coordinates here, see map above; they apply to the next vertex.
 				GL.glTexCoord2d(1, 0.0F);
+				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 
 				// Right first
 				cPoint = GetPoint(ImgEnt.Point3);
-				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 				GL.glTexCoord2d(1, 1);
+				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 
 				// Right second
 				cPoint = GetPoint(ImgEnt.Point1);
-				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 				GL.glTexCoord2d(0, 1);
+				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 
 				// Left second
 				cPoint = GetPoint(ImgEnt.Point);
-				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 				GL.glTexCoord2d(0, 0);
+				GL.glVertex3d(cPoint.X, cPoint.Y, cPoint.Z);
 
 
 				GL.glEnd();

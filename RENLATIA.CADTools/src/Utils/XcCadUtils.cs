@@ -892,8 +892,8 @@ namespace RENLATIA.CADTools.Utils
                            rect.UpperRight.X > XcDoubleEx.MmToFeet(mText.Point0.X) &&
                            rect.UpperRight.Y > XcDoubleEx.MmToFeet(mText.Point0.Y))
                         {
-                            result.Add(new XcText(new XYZ(mText.Point0.X, mText.Point0.Y, mText.Point0.Z),
-                               new XYZ(mText.Point0.X, mText.Point0.Y, mText.Point0.Z), mText.CaptionString));
+                            result.Add(new XcText(XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(mText.Point0), 0),
+                               XcXYZEx.SetValueOfZ(XcXYZEx.ConvertFeetXYZ(mText.Point0), 0), mText.CaptionString));
                         }
                         break;
                 }

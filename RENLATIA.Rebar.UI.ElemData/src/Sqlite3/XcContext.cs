@@ -274,13 +274,15 @@ namespace RENLATIA.Rebar.UI.ElemData.Sqlite3
                             }
                             foreach (var n in (data as CColumnInfoBg).AllLongBarInfos)
                             {
-                                var pm = new SQLiteParameter("@LongBarInfos" + n.Id, null);
+                                var pm = new SQLiteParameter("@LongBarInfos" + n.Id, n.Id);
                                 paramList.Add(pm);
                             }
 
-                            var istr = $"DELETE FROM XcLongBarInfo WHERE Id IN ('{string.Join("','", paramList.Select(n => n.Value))}');";
+                            // The IN list holds the long bar ids only; stirrup ids are no XcLongBarInfo rows.
+                            var longBarParams = paramList.Where(n => n.ParameterName.StartsWith("@LongBarInfos")).ToArray();
+                            var istr = $"DELETE FROM XcLongBarInfo WHERE Id IN ({string.Join(",", longBarParams.Select(n => n.ParameterName))});";
 
-                            var ss = _helper.ExecuteNonQuery(istr);
+                            var ss = _helper.ExecuteNonQuery(istr, longBarParams);
                         }
                         break;
                 }

@@ -75,10 +75,11 @@ jf.m_Amount_foundation,
 jf.m_strUnit_foundation,
 
 jf.m_Amount_rebarPibbed,
-jf.m_dGL,
-jf.m_Spec_large,
-jf.m_Area_large,
-jf.m_strUnit_large,
+// XcHost keeps no 板负筋 length, spec, area or unit, so those columns stay empty.
+null,
+null,
+null,
+null,
 
 
 jf.concreteProjectAmount,
