@@ -232,6 +232,11 @@ namespace RENLATIA.SydeTro.Tests
             var arc = new Arc(new Point(10, 5, 0), GeDirection3d.AxisZ, 2, 0, Math.PI / 2);
             Near(new GePoint3d(12, 5, 0), arc.Start.ToPoint3d());
             Near(new GePoint3d(10, 7, 0), arc.End.ToPoint3d());
+
+            // The ends of an arc lie on it, also away from the origin.
+            var ge = GeArc3d.CreateArc3d(new GePoint3d(0, 0, 5), new GePoint3d(2, 0, 5), new GePoint3d(0, 2, 5));
+            Assert.True(ge.IsOnArc(ge.StartPoint));
+            Assert.True(ge.IsOnArc(ge.EndPoint));
         }
 
         [Fact]
@@ -245,6 +250,20 @@ namespace RENLATIA.SydeTro.Tests
             var threeQuarters = new Arc(new Point(10, 0, 0), new Point(0, -10, 0), new Point(0, 0, 0), GeDirection3d.AxisZ);
             Near(5, threeQuarters.GetProjectDistance(new GePoint3d(-5, 0, 0)));
             Near(5, threeQuarters.GetProjectDistance(new GePoint3d(10, -5, 0)));
+        }
+
+        [Fact]
+        public void APointsDistanceAlongALineRunsFromItsStart()
+        {
+            var line = new Line(new Point(5, 0, 0), new Point(5, 10, 0));
+            Near(3, line.GetProjectDistance(new GePoint3d(7, 3, 0)));
+            var slanted = new Line(new Point(5, 0, 0), new Point(11, 8, 0));
+            Near(5, slanted.GetProjectDistance(new GePoint3d(8, 4, 0)));
+        }
+
+        private class Document : AnalysisDocument
+        {
+            public override RENLATIA.SydeTro.Utils.ControledObservableCollection<AnSection> Sections { get { return null; } }
         }
 
         [Fact]
@@ -273,6 +292,13 @@ namespace RENLATIA.SydeTro.Tests
             bare.Add(new STFloor.STFloorEdge(new Line(new Point(2, 0, 0), new Point(8, 1, 0))));
             Near(20, bare.StartDist);
             Assert.InRange(bare.EndDist, 79, 80);
+
+            // A downward member clipped to its storey takes the end of its range from the clipped
+            // end, not from the start.
+            var doc = new Document { CurrentLayer = new AnLayer { Elevation = -10, Height = 30 } };
+            var down = new LineRelation(new Line(new Point(0, 0, 0), new Point(0, 0, -4)), doc);
+            down.ModelObject = new STGrid { Longitudinal = new Line(new Point(0, 0, 0), new Point(0, 0, -4)) };
+            Assert.InRange(down.EndDist, -0.001, 0);
 
             // A group of a line along x keeps its start offsets as tolerances.
             var group = new ULineRelation(new Line(new Point(0, 5, 7), new Point(10, 5, 7)), null);

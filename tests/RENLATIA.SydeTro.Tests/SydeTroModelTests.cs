@@ -154,6 +154,12 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
+        public void ANewSingleFootingHasNoColumnCup()
+        {
+            Assert.False(new RENLATIA.SydeTro.Base.STFootingSingle().HasColumnCup);
+        }
+
+        [Fact]
         public void AGridIsEqualToItself()
         {
             var grid = new STGrid();

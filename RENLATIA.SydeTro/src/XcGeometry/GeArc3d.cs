@@ -327,13 +327,14 @@ namespace RENLATIA.XcGeometry
             // between start and end is not checked.
             bool bOnPlane = Plane.IsOn(point);
             var pc = new GeVector3d(Center, point);
-            // This direction is built from the point's own coordinates, not from the centre to the
-            // point.
-            var dir = new GeDirection3d(point);
+            // The direction runs from the centre to the point.
+            var dir = new GeDirection3d(Center, point);
             bool bOnCircle = Math.Abs(pc.GetLength() - Radius) < 1e-8;
             if (!bOnCircle || !bOnPlane) return false;
+            // X cross an in-plane direction lies along the normal, or is zero where that direction
+            // runs along X, as at a start point at angle 0.
             var c = XDirection.CrossProduct(dir);
-            return c == Normal || c == Normal.Negate();
+            return c == Normal || c == Normal.Negate() || dir.IsParallelTo(XDirection);
         }
     }
 }

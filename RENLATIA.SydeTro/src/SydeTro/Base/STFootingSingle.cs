@@ -17,10 +17,10 @@ namespace RENLATIA.SydeTro.Base
     public class STFootingSingle : STFootingWithStepSection, ISegmentNeedRebar, ISTSegment, IElement, ISectionElement, INeedRebar
     {
         /// <summary>
-        /// Holds the SIDs of the columns seated on this footing; HasColumnCup reads it directly, so
-        /// it must be set to a list, possibly empty, before that property is used.
+        /// Holds the SIDs of the columns seated on this footing; a new footing starts with an empty
+        /// list, so HasColumnCup is then false.
         /// </summary>
-        private List<string> _ColumnSIDs;
+        private List<string> _ColumnSIDs = new List<string>();
 
         private bool _IsLocked;
 
@@ -131,8 +131,7 @@ namespace RENLATIA.SydeTro.Base
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                // This is true as soon as any column SID is present; a null list throws instead of
-                // returning false.
+                // This is true as soon as any column SID is present.
                 return ColumnSIDs.Any();
             }
         }

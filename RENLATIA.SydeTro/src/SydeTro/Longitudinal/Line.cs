@@ -102,8 +102,8 @@ namespace RENLATIA.SydeTro.Longitudinal
         }
 
         /// <summary>
-        /// When the X values of the ends differ by no more than 0.1 the projection runs along the
-        /// line itself; otherwise it runs along the vector from (0, Start.Y, 0) to End.
+        /// The projection runs along the line itself from Start, whether or not the X values of the
+        /// ends differ by more than 0.1.
         /// </summary>
         public override double GetProjectDistance(GePoint3d point)
         {
@@ -117,7 +117,7 @@ namespace RENLATIA.SydeTro.Longitudinal
             }
             else
             {
-                endPoint2 = this.End - new Point(0, this.Start.GetY(), 0);
+                endPoint2 = this.End - this.Start;
             }
 
             return endPoint2.DotProduct(startPoint2) / endPoint2.Length();

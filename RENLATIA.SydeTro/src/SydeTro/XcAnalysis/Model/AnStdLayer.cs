@@ -276,7 +276,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
 
                 var lsts = p_obj2 as List<ULineRelation>;
                 // Groups are ordered by normal in the local system, flipped to upward z, comparing
-                // Z, then X, then Y, then YDist, then ZDist. The comparer never returns 0.
+                // Z, then X, then Y, then YDist, then ZDist; groups equal in all of these compare 0.
                 lsts.Sort((p, p_obj) =>
                 {
                     Vector3d vect1 = p.Normal;
@@ -307,7 +307,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                     {
                         return p.YDist < p_obj.YDist ? -1 : 1;
                     }
-                    return p.ZDist < p_obj.ZDist ? -1 : 1;
+                    return p.ZDist.CompareTo(p_obj.ZDist);
                 });
             };
         }

@@ -294,7 +294,7 @@ namespace RENLATIA.SydeTro.XcAnalysis.Model
                                 end /= stObj.ElementLength;
                                 double d = 0;
                                 info.start = Math.Min(d, info.start + start);
-                                info.end = Math.Max(d, info.end - start);
+                                info.end = Math.Max(d, info.end + end);
                                 lst.Add(info);
 
                             }
