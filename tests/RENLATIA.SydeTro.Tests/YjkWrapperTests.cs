@@ -68,6 +68,23 @@ namespace RENLATIA.SydeTro.Tests
         }
 
         [Fact]
+        public void AWallNumberReadsItsTailPastThePairsOfTheSecondTable()
+        {
+            // Two layers: a first-table entry of 4 at 84, a second-table entry (1, 0, 5, 0) at
+            // 108 whose five pairs fill 108 to 148; U11 is 128 past Count2 and those five pairs.
+            var data = new byte[256];
+            BitConverter.GetBytes(2).CopyTo(data, 40);
+            BitConverter.GetBytes(4).CopyTo(data, 84);
+            BitConverter.GetBytes(1).CopyTo(data, 108);
+            BitConverter.GetBytes(5).CopyTo(data, 116);
+            BitConverter.GetBytes(77).CopyTo(data, 128 + 4 + 5 * 8);
+
+            var wall = new WallNumWrapper(data, 0, 0, 1);
+
+            Assert.Equal(77, wall.U11);
+        }
+
+        [Fact]
         public void AMiddlesListSpansItsCountsAndInnerBlocks()
         {
             // An inner block: count 5, then five 12-byte entries; a middles list of one middle.

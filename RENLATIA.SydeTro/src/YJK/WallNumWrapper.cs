@@ -279,9 +279,8 @@ namespace RENLATIA.YJK
 
                         }
                         Sizes2.Add(vs.Where(p => p > 0).ToArray());
-                        // The skip is sized by array1[0] although the pairs read were array1[2],
-                        // so both must agree for later offsets to line up.
-                        addlong = addlong + array1[0] * 2 * 4;
+                        // The skip is sized by array1[2], the number of pairs read.
+                        addlong = addlong + array1[2] * 2 * 4;
 
 
                     }

@@ -39,9 +39,9 @@ namespace RENLATIA.YJK
         protected override SectionBase SectionBase { get { return GetSectionBase(header.Positions); } }
         private SectionBase GetSectionBase(List<float> positions)
         {
-            // The steel lookup is keyed only on the outer diameter, passed three times. The inner
-            // diameter has no part in choosing the steel.
-            var steel = ConvertHelper.GetSteel(材料分类.slChinese, XC4IO.柱内圆钢管, XC4DB.钢材, 钢管外径, 钢管外径, 钢管外径);
+            // The steel lookup takes the tube's wall thickness, half the difference of its
+            // diameters, as both plate thicknesses, and the outer diameter as its height.
+            var steel = ConvertHelper.GetSteel(材料分类.slChinese, XC4IO.柱内圆钢管, XC4DB.钢材, (钢管外径 - 钢管内径) / 2, (钢管外径 - 钢管内径) / 2, 钢管外径);
             if (null == steel)
             {
                 // If no steel matches, this throws, so the column cannot be converted.
